@@ -1,0 +1,381 @@
+using Liabrary;
+namespace Reports
+{
+    partial class RepLRUnLoadDet
+    {
+        private System.ComponentModel.IContainer components;
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            Xceed.Grid.GradientMap gradientMap1 = new Xceed.Grid.GradientMap();
+            Xceed.Grid.GradientStop gradientStop1 = new Xceed.Grid.GradientStop();
+            Xceed.Grid.GradientStop gradientStop2 = new Xceed.Grid.GradientStop();
+            this.rboPending = new Liabrary.ZalverioRadioButton(this.components);
+            this.rboClose = new Liabrary.ZalverioRadioButton(this.components);
+            this.rboAll = new Liabrary.ZalverioRadioButton(this.components);
+            this.cboItemId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboDriverId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboVehicleId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboHasteId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel9 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel4 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel6 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel1 = new Liabrary.ZalverioLabel(this.components);
+            this.txtFDate = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.zalverioLabel3 = new Liabrary.ZalverioLabel(this.components);
+            this.txtTDate = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.zalverioLabel2 = new Liabrary.ZalverioLabel(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataRowTemplate1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.columnManagerRow1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gridControl1
+            // 
+            this.gridControl1.ErrorVisualStyle.OverrideUIStyle = false;
+            this.gridControl1.InactiveSelectionVisualStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
+            this.gridControl1.InactiveSelectionVisualStyle.ForeColor = System.Drawing.Color.Black;
+            this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Default;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Default;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Default;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Default;
+            gradientMap1.GradientMode = Xceed.UI.GradientMode.Horizontal;
+            gradientStop1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
+            gradientStop1.Offset = 0D;
+            gradientStop2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(175)))), ((int)(((byte)(210)))), ((int)(((byte)(255)))));
+            gradientStop2.Offset = 1D;
+            gradientMap1.GradientStops.Add(gradientStop1);
+            gradientMap1.GradientStops.Add(gradientStop2);
+            this.gridControl1.RowSelectorPane.GradientMap = gradientMap1;
+            this.gridControl1.RowSelectorPane.HotVisualStyle.OverrideUIStyle = true;
+            this.gridControl1.RowSelectorPane.OverrideUIStyle = true;
+            this.gridControl1.SelectionVisualStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(167)))), ((int)(((byte)(205)))), ((int)(((byte)(240)))));
+            this.gridControl1.SelectionVisualStyle.ForeColor = System.Drawing.Color.Black;
+            this.gridControl1.SelectionVisualStyle.OverrideUIStyle = true;
+            this.gridControl1.Size = new System.Drawing.Size(1070, 441);
+            // 
+            // splitContainer1.Panel1
+            // 
+            this.splitContainer1.Panel1.Controls.Add(this.cboItemId);
+            this.splitContainer1.Panel1.Controls.Add(this.cboDriverId);
+            this.splitContainer1.Panel1.Controls.Add(this.cboVehicleId);
+            this.splitContainer1.Panel1.Controls.Add(this.cboHasteId);
+            this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel9);
+            this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel4);
+            this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel6);
+            this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel1);
+            this.splitContainer1.Panel1.Controls.Add(this.txtFDate);
+            this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel3);
+            this.splitContainer1.Panel1.Controls.Add(this.txtTDate);
+            this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel2);
+            this.splitContainer1.Panel1.Controls.Add(this.rboPending);
+            this.splitContainer1.Panel1.Controls.Add(this.rboClose);
+            this.splitContainer1.Panel1.Controls.Add(this.rboAll);
+            this.splitContainer1.SplitterDistance = 100;
+            // 
+            // dataRowTemplate1
+            // 
+            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.Minimum;
+            this.dataRowTemplate1.Height = 22;
+            this.dataRowTemplate1.VerticalAlignment = Xceed.Grid.VerticalAlignment.Center;
+            // 
+            // groupByRow1
+            // 
+            this.groupByRow1.HotVisualStyle.OverrideUIStyle = true;
+            // 
+            // columnManagerRow1
+            // 
+            this.columnManagerRow1.HotVisualStyle.OverrideUIStyle = false;
+            // 
+            // visualGridElementStyle1
+            // 
+            this.visualGridElementStyle1.HotVisualStyle.OverrideUIStyle = true;
+            // 
+            // btnShow
+            // 
+            this.btnShow.TabIndex = 8;
+            this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
+            // 
+            // btnPreview
+            // 
+            this.btnPreview.TabIndex = 11;
+            // 
+            // btnSettings
+            // 
+            this.btnSettings.TabIndex = 9;
+            // 
+            // btnSaveSettings
+            // 
+            this.btnSaveSettings.TabIndex = 10;
+            // 
+            // zalverioLabel5
+            // 
+            this.zalverioLabel5.Location = new System.Drawing.Point(831, 51);
+            // 
+            // cboStyle
+            // 
+            this.cboStyle.Location = new System.Drawing.Point(874, 45);
+            // 
+            // btnExcel
+            // 
+            this.btnExcel.TabIndex = 12;
+            // 
+            // btnHelp
+            // 
+            this.btnHelp.TabIndex = 13;
+            // 
+            // rboPending
+            // 
+            this.rboPending.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.rboPending.AutoSize = true;
+            this.rboPending.Location = new System.Drawing.Point(983, 72);
+            this.rboPending.Name = "rboPending";
+            this.rboPending.Size = new System.Drawing.Size(71, 19);
+            this.rboPending.TabIndex = 59;
+            this.rboPending.TabStop = true;
+            this.rboPending.Text = "Pending";
+            this.rboPending.UseVisualStyleBackColor = true;
+            // 
+            // rboClose
+            // 
+            this.rboClose.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.rboClose.AutoSize = true;
+            this.rboClose.Location = new System.Drawing.Point(923, 72);
+            this.rboClose.Name = "rboClose";
+            this.rboClose.Size = new System.Drawing.Size(56, 19);
+            this.rboClose.TabIndex = 58;
+            this.rboClose.TabStop = true;
+            this.rboClose.Text = "Close";
+            this.rboClose.UseVisualStyleBackColor = true;
+            // 
+            // rboAll
+            // 
+            this.rboAll.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.rboAll.AutoSize = true;
+            this.rboAll.Location = new System.Drawing.Point(877, 72);
+            this.rboAll.Name = "rboAll";
+            this.rboAll.Size = new System.Drawing.Size(38, 19);
+            this.rboAll.TabIndex = 57;
+            this.rboAll.TabStop = true;
+            this.rboAll.Text = "All";
+            this.rboAll.UseVisualStyleBackColor = true;
+            // 
+            // cboItemId
+            // 
+            this.cboItemId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboItemId.BackColor = System.Drawing.Color.White;
+            this.cboItemId.ColsToDisp = 0;
+            this.cboItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemId.EntityName = "";
+            this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboItemId.FormattingEnabled = true;
+            this.cboItemId.Location = new System.Drawing.Point(383, 38);
+            this.cboItemId.Name = "cboItemId";
+            this.cboItemId.Size = new System.Drawing.Size(196, 24);
+            this.cboItemId.SQLQuery.Add("Select 0 as ColChk,isnull(ItemGrpMst.ItemGrpName,\'\') ItemGrpName,");
+            this.cboItemId.SQLQuery.Add("isnull(ItemGrpMst.ItemGrpId,0) ItemGrpId");
+            this.cboItemId.SQLQuery.Add("From CurrDb.ItemGrpMst ");
+            this.cboItemId.SQLQuery.Add("order by isnull(ItemGrpMst.ItemGrpName,\'\')");
+            this.cboItemId.TabIndex = 5;
+            // 
+            // cboDriverId
+            // 
+            this.cboDriverId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboDriverId.BackColor = System.Drawing.Color.White;
+            this.cboDriverId.ColsToDisp = 0;
+            this.cboDriverId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboDriverId.EntityName = "";
+            this.cboDriverId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboDriverId.FormattingEnabled = true;
+            this.cboDriverId.Location = new System.Drawing.Point(76, 67);
+            this.cboDriverId.Name = "cboDriverId";
+            this.cboDriverId.Size = new System.Drawing.Size(238, 24);
+            this.cboDriverId.SQLQuery.Add("Select 0 as ColChk,isnull(ItemGrpMst.ItemGrpName,\'\') ItemGrpName,");
+            this.cboDriverId.SQLQuery.Add("isnull(ItemGrpMst.ItemGrpId,0) ItemGrpId");
+            this.cboDriverId.SQLQuery.Add("From CurrDb.ItemGrpMst ");
+            this.cboDriverId.SQLQuery.Add("order by isnull(ItemGrpMst.ItemGrpName,\'\')");
+            this.cboDriverId.TabIndex = 3;
+            // 
+            // cboVehicleId
+            // 
+            this.cboVehicleId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboVehicleId.BackColor = System.Drawing.Color.White;
+            this.cboVehicleId.ColsToDisp = 0;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboVehicleId.EntityName = "";
+            this.cboVehicleId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboVehicleId.FormattingEnabled = true;
+            this.cboVehicleId.Location = new System.Drawing.Point(77, 38);
+            this.cboVehicleId.Name = "cboVehicleId";
+            this.cboVehicleId.Size = new System.Drawing.Size(237, 24);
+            this.cboVehicleId.SQLQuery.Add("Select 0 as ColChk,isnull(ItemGrpMst.ItemGrpName,\'\') ItemGrpName,");
+            this.cboVehicleId.SQLQuery.Add("isnull(ItemGrpMst.ItemGrpId,0) ItemGrpId");
+            this.cboVehicleId.SQLQuery.Add("From CurrDb.ItemGrpMst ");
+            this.cboVehicleId.SQLQuery.Add("order by isnull(ItemGrpMst.ItemGrpName,\'\')");
+            this.cboVehicleId.TabIndex = 2;
+            // 
+            // cboHasteId
+            // 
+            this.cboHasteId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboHasteId.BackColor = System.Drawing.Color.White;
+            this.cboHasteId.ColsToDisp = 0;
+            this.cboHasteId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboHasteId.EntityName = "";
+            this.cboHasteId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboHasteId.FormattingEnabled = true;
+            this.cboHasteId.Location = new System.Drawing.Point(383, 11);
+            this.cboHasteId.Name = "cboHasteId";
+            this.cboHasteId.Size = new System.Drawing.Size(196, 24);
+            this.cboHasteId.SQLQuery.Add("Select 0 as ColChk,isnull(ItemGrpMst.ItemGrpName,\'\') ItemGrpName,");
+            this.cboHasteId.SQLQuery.Add("isnull(ItemGrpMst.ItemGrpId,0) ItemGrpId");
+            this.cboHasteId.SQLQuery.Add("From CurrDb.ItemGrpMst ");
+            this.cboHasteId.SQLQuery.Add("order by isnull(ItemGrpMst.ItemGrpName,\'\')");
+            this.cboHasteId.TabIndex = 4;
+            // 
+            // zalverioLabel9
+            // 
+            this.zalverioLabel9.AutoSize = true;
+            this.zalverioLabel9.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel9.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel9.Location = new System.Drawing.Point(26, 43);
+            this.zalverioLabel9.Name = "zalverioLabel9";
+            this.zalverioLabel9.Size = new System.Drawing.Size(48, 13);
+            this.zalverioLabel9.TabIndex = 157;
+            this.zalverioLabel9.Text = "Vehicle";
+            // 
+            // zalverioLabel4
+            // 
+            this.zalverioLabel4.AutoSize = true;
+            this.zalverioLabel4.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel4.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel4.Location = new System.Drawing.Point(328, 17);
+            this.zalverioLabel4.Name = "zalverioLabel4";
+            this.zalverioLabel4.Size = new System.Drawing.Size(47, 13);
+            this.zalverioLabel4.TabIndex = 156;
+            this.zalverioLabel4.Text = "Branch";
+            // 
+            // zalverioLabel6
+            // 
+            this.zalverioLabel6.AutoSize = true;
+            this.zalverioLabel6.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel6.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel6.Location = new System.Drawing.Point(30, 72);
+            this.zalverioLabel6.Name = "zalverioLabel6";
+            this.zalverioLabel6.Size = new System.Drawing.Size(43, 13);
+            this.zalverioLabel6.TabIndex = 155;
+            this.zalverioLabel6.Text = "Driver";
+            // 
+            // zalverioLabel1
+            // 
+            this.zalverioLabel1.AutoSize = true;
+            this.zalverioLabel1.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel1.Location = new System.Drawing.Point(167, 15);
+            this.zalverioLabel1.Name = "zalverioLabel1";
+            this.zalverioLabel1.Size = new System.Drawing.Size(21, 13);
+            this.zalverioLabel1.TabIndex = 154;
+            this.zalverioLabel1.Text = "To";
+            // 
+            // txtFDate
+            // 
+            this.txtFDate.BackColor = System.Drawing.Color.White;
+            this.txtFDate.DataType = Liabrary.enumDataType.Date;
+            this.txtFDate.DisplayFormat = "";
+            this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtFDate.Location = new System.Drawing.Point(79, 10);
+            this.txtFDate.Mask = "00/00/0000";
+            this.txtFDate.Name = "txtFDate";
+            this.txtFDate.Size = new System.Drawing.Size(85, 23);
+            this.txtFDate.TabIndex = 0;
+            // 
+            // zalverioLabel3
+            // 
+            this.zalverioLabel3.AutoSize = true;
+            this.zalverioLabel3.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel3.Location = new System.Drawing.Point(328, 45);
+            this.zalverioLabel3.Name = "zalverioLabel3";
+            this.zalverioLabel3.Size = new System.Drawing.Size(50, 13);
+            this.zalverioLabel3.TabIndex = 153;
+            this.zalverioLabel3.Text = "Product";
+            // 
+            // txtTDate
+            // 
+            this.txtTDate.BackColor = System.Drawing.Color.White;
+            this.txtTDate.CurrentDateTime = true;
+            this.txtTDate.DataType = Liabrary.enumDataType.Date;
+            this.txtTDate.DisplayFormat = "";
+            this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtTDate.Location = new System.Drawing.Point(193, 11);
+            this.txtTDate.Mask = "00/00/0000";
+            this.txtTDate.Name = "txtTDate";
+            this.txtTDate.Size = new System.Drawing.Size(92, 23);
+            this.txtTDate.TabIndex = 1;
+            // 
+            // zalverioLabel2
+            // 
+            this.zalverioLabel2.AutoSize = true;
+            this.zalverioLabel2.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel2.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel2.Location = new System.Drawing.Point(39, 13);
+            this.zalverioLabel2.Name = "zalverioLabel2";
+            this.zalverioLabel2.Size = new System.Drawing.Size(36, 13);
+            this.zalverioLabel2.TabIndex = 152;
+            this.zalverioLabel2.Text = "From";
+            // 
+            // RepLRUnLoadDet
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1070, 542);
+            this.Name = "RepLRUnLoadDet";
+            this.Text = "LR UnLoad Detail Reports";
+            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.PerformLayout();
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
+            this.splitContainer1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dataRowTemplate1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.columnManagerRow1)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+
+        private ZalverioRadioButton rboPending;
+        private ZalverioRadioButton rboClose;
+        private ZalverioRadioButton rboAll;
+        private ZalverioMultiCombo cboItemId;
+        private ZalverioMultiCombo cboDriverId;
+        private ZalverioMultiCombo cboVehicleId;
+        private ZalverioMultiCombo cboHasteId;
+        private ZalverioLabel zalverioLabel9;
+        private ZalverioLabel zalverioLabel4;
+        private ZalverioLabel zalverioLabel6;
+        private ZalverioLabel zalverioLabel1;
+        private ZalverioMaskTextBox txtFDate;
+        private ZalverioLabel zalverioLabel3;
+        private ZalverioMaskTextBox txtTDate;
+        private ZalverioLabel zalverioLabel2;
+    }
+}

@@ -124,7 +124,7 @@ namespace Transaction.Models.SaleChlnMst
 
         // Navigation
         public virtual SaleChlnMst SaleChln { get; set; }
-        public virtual SaleOrdTrn.SaleOrdDet SaleOrdDet { get; set; }
+        public virtual SaleOrdDet SaleOrdDet { get; set; }
         public virtual ICollection<SaleChlnSubDet> SaleChlnSubDet { get; set; }
     }
 }

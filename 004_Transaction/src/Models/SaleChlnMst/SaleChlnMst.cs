@@ -158,7 +158,7 @@ namespace Transaction.Models.SaleChlnMst
         public string IsPrint { get; set; }
 
         // Navigation
-        public virtual SaleOrdTrn.SaleOrdMst SaleOrd { get; set; }
+        public virtual SaleOrdMst SaleOrd { get; set; }
         /// <summary>
         /// Each line's SaleChlnId must match this challan's key.
         /// </summary>

@@ -14,7 +14,7 @@ namespace Transaction.Models.SaleMst
             // Initialising both collections here means a new line item never holds a null
             // navigation collection, so callers can add challan lines or invoice lines at once
             // without a null check.
-            SaleChlnDet = new List<SaleChlnTrn.SaleChlnDet>();
+            SaleChlnDet = new List<SaleChlnDet>();
             SaleDet = new List<SaleDet>();
         }
         public int SaleOrdDetId { get; set; }
@@ -88,7 +88,7 @@ namespace Transaction.Models.SaleMst
         /// One order line can be referenced by many challan lines through SaleChlnDet.SaleOrdDetId,
         /// so an order line may be delivered over several challans.
         /// </summary>
-        public virtual ICollection<SaleChlnTrn.SaleChlnDet> SaleChlnDet { get; set; }
+        public virtual ICollection<SaleChlnDet> SaleChlnDet { get; set; }
         public virtual ICollection<SaleDet> SaleDet { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace Transaction.Models.SaleMst
         {
             // Both collections start empty rather than null, so an order with no lines or challans
             // yet can still be enumerated safely.
-            SaleChlnMst = new List<SaleChlnMst.SaleChlnMst>();
+            SaleChlnMst = new List<SaleChlnMst>();
             SaleOrdDet = new List<SaleOrdDet>();
         }
         /// <summary>
@@ -105,7 +105,7 @@ namespace Transaction.Models.SaleMst
         public string IsPrint { get; set; }
 
         // Navigation
-        public virtual ICollection<SaleChlnMst.SaleChlnMst> SaleChlnMst { get; set; }
+        public virtual ICollection<SaleChlnMst> SaleChlnMst { get; set; }
         public virtual ICollection<SaleOrdDet> SaleOrdDet { get; set; }
     }
 }

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+
+namespace Transaction.Models.PurcMst
+{
+    /// <summary>
+    /// Header of a purchase challan (delivery note); its lines are in PurcChlnDet.
+    /// </summary>
+    public partial class PurcChlnMst
+    {
+        public PurcChlnMst()
+        {
+            PurcChlnDet = new HashSet<PurcChlnDet>();
+        }
+
+        public int PurcChlnId { get; set; }
+        public string Entry { get; set; }
+        public string Code { get; set; }
+        public string TaxType { get; set; }
+        public string SerialChr { get; set; }
+        public int? SerialNo { get; set; }
+        public DateTime? SerialDt { get; set; }
+        public string ChlChr { get; set; }
+        public int? ChlNo { get; set; }
+        public DateTime? ChlDt { get; set; }
+        public DateTime? eBillDt { get; set; }
+        public string eBillNo { get; set; }
+        public string FromOrdChl { get; set; }
+        public int? BookId { get; set; }
+        public int? AccId { get; set; }
+        public int? AgentId { get; set; }
+        public int? AreaId { get; set; }
+        public int? HasteId { get; set; }
+        public int? VehicleId { get; set; }
+        public int? DriverId { get; set; }
+        public int? TransportId { get; set; }
+        public int? CurrencyId { get; set; }
+        public double? CurrencyRate { get; set; }
+        public double? CurrencyAmt { get; set; }
+        public string Remarks { get; set; }
+        public string LocalOgs { get; set; }
+        public string RdUrd { get; set; }
+        public string LrNo { get; set; }
+        public DateTime? LrDt { get; set; }
+        public double? TAmt { get; set; }
+        public double? TDiscAmt { get; set; }
+        public double? TDisc1Amt { get; set; }
+        public double? TDisc2Amt { get; set; }
+        public double? TVatAmt { get; set; }
+        public double? TCessAmt { get; set; }
+        public double? TSGstAmt { get; set; }
+        public double? TCGstAmt { get; set; }
+        public double? TIGstAmt { get; set; }
+        public double? TFSGstAmt { get; set; }
+        public double? TFCGstAmt { get; set; }
+        public double? TFIGstAmt { get; set; }
+        public double? TGAmt { get; set; }
+        public double? CstAcId { get; set; }
+        public double? CstPer { get; set; }
+        public double? CstAmt { get; set; }
+        public double? LessAcId { get; set; }
+        public double? LessPer { get; set; }
+        public double? LessAmt { get; set; }
+        public double? AddAcId { get; set; }
+        public double? AddPer { get; set; }
+        public double? AddAmt { get; set; }
+        public double? NetAmt { get; set; }
+        public int? PrevPurcChlnId { get; set; }
+        public int? BranchId { get; set; }
+        public int? CrtBy { get; set; }
+        public DateTime? CrtDate { get; set; }
+        public int? MdfBy { get; set; }
+        public DateTime? MdfDate { get; set; }
+        public string IsPrint { get; set; }
+
+        public virtual ICollection<PurcChlnDet> PurcChlnDet { get; set; }
+    }
+}

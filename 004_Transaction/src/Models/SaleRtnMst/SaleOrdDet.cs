@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+
+namespace Transaction.Models.SaleRtnMst
+{
+    /// <summary>
+    /// Line of a sale order.
+    /// </summary>
+    public partial class SaleOrdDet
+    {
+        public SaleOrdDet()
+        {
+            SaleChlnDet = new HashSet<SaleChlnDet>();
+            SaleDet = new HashSet<SaleDet>();
+        }
+
+        public int SaleOrdDetId { get; set; }
+        public int SaleOrdId { get; set; }
+        public int? ItemId { get; set; }
+        public int? SrNo { get; set; }
+        public int? LotId { get; set; }
+        public int? ItemSubGrpId { get; set; }
+        public string ExpDt { get; set; }
+        public DateTime? DispDate { get; set; }
+        public string Type { get; set; }
+        public double? PCase { get; set; }
+        public double? Box { get; set; }
+        public double? Pcs { get; set; }
+        public double? NetPcs { get; set; }
+        public double? FNetPcs { get; set; }
+        public double? FCase { get; set; }
+        public double? FBox { get; set; }
+        public double? FPcs { get; set; }
+        public double? PackPer { get; set; }
+        public double? MstRate { get; set; }
+        public double? Rate { get; set; }
+        public double? Mrp { get; set; }
+        public double? RatePerUnit { get; set; }
+        public string RateApp { get; set; }
+        public string RateAppOnField { get; set; }
+        public double? Amount { get; set; }
+        public double? SGstPer { get; set; }
+        public double? SGstAmt { get; set; }
+        public double? CGstPer { get; set; }
+        public double? CGstAmt { get; set; }
+        public double? IGstPer { get; set; }
+        public double? IGstAmt { get; set; }
+        public double? GAmt { get; set; }
+        public double? VatGAmt { get; set; }
+        public double? GstGAmt { get; set; }
+        public double? FSGstPer { get; set; }
+        public double? FSGstAmt { get; set; }
+        public double? FCGstPer { get; set; }
+        public double? FCGstAmt { get; set; }
+        public double? FIGstPer { get; set; }
+        public double? FIGstAmt { get; set; }
+        public double? FGstGAmt { get; set; }
+        public string Remarks { get; set; }
+        public string Status { get; set; }
+        public int? BranchId { get; set; }
+        public int? CrtBy { get; set; }
+        public DateTime? CrtDate { get; set; }
+        public int? MdfBy { get; set; }
+        public DateTime? MdfDate { get; set; }
+        public string IsPrint { get; set; }
+
+        public virtual SaleOrdMst SaleOrd { get; set; }
+        public virtual ICollection<SaleChlnDet> SaleChlnDet { get; set; }
+        public virtual ICollection<SaleDet> SaleDet { get; set; }
+    }
+}

@@ -95,6 +95,16 @@ namespace Transaction.Models.PurcChlnMst
                 entity.HasOne(d => d.PurcOrdDet)
                     .WithMany(p => p.PurcChlnDet)
                     .HasForeignKey(d => d.PurcOrdDetId);
+
+                // These properties have no column in the PurcChlnDet table.
+                entity.Ignore(e => e.Amount);
+                entity.Ignore(e => e.ManualItemCode);
+                entity.Ignore(e => e.ManualItemName);
+                entity.Ignore(e => e.ManualHsnCode);
+                entity.Ignore(e => e.RtnReason);
+                entity.Ignore(e => e.ComAmount);
+                entity.Ignore(e => e.ProdNo);
+                entity.Ignore(e => e.SuppType);
             });
 
              modelBuilder.Entity<PurcChlnMst>(entity =>
@@ -139,6 +149,11 @@ namespace Transaction.Models.PurcChlnMst
                 entity.Property(e => e.eBillDt).HasColumnType("datetime");
 
                 entity.Property(e => e.eBillNo).HasMaxLength(40);
+
+                // These properties have no column in the PurcChlnMst table.
+                entity.Ignore(e => e.StationId);
+                entity.Ignore(e => e.Custom);
+                entity.Ignore(e => e.Backup);
             });
 
 

@@ -60,5 +60,6 @@ namespace Transaction.Models.RcvdMst
         public string IsPrint { get; set; }
 
         public virtual RcvdMst Rcvd { get; set; }
+        public virtual IssueDet IssueDet { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using Liabrary;
 namespace Transaction.Models.RcvdMst
 {
     /// <summary>
-    /// EF Core context for branch receipts (RcvdMst) and their lines (RcvdDet), pointed at the currently selected company database.
+    /// EF Core context for branch receipts (RcvdMst), their lines (RcvdDet) and the issue lines they receive (IssueDet), pointed at the currently selected company database.
     /// </summary>
     public class RcvdMstContext : DbContext
     {
@@ -35,6 +35,7 @@ namespace Transaction.Models.RcvdMst
             }
         }
 
+        public virtual DbSet<IssueDet> IssueDet { get; set; }
         public virtual DbSet<RcvdDet> RcvdDet { get; set; }
         public virtual DbSet<RcvdMst> RcvdMst { get; set; }
 
@@ -42,6 +43,10 @@ namespace Transaction.Models.RcvdMst
         {
             modelBuilder.Entity<RcvdDet>(entity =>
             {
+                entity.HasOne(d => d.IssueDet)
+                    .WithMany(p => p.RcvdDet)
+                    .HasForeignKey(d => d.IssueDetId);
+
                 entity.HasOne(d => d.Rcvd)
                     .WithMany(p => p.RcvdDet)
                     .HasForeignKey(d => d.RcvdId);

@@ -12,31 +12,6 @@ namespace Transaction
 {
     public partial class frmPurcChlnMst : Liabrary.frmNavigation
     {
-        protected Transaction.Models.Services.PurcChlnMstService PurcChlnmstService;
-        protected Transaction.Models.PurcChlnMst.PurcChlnMst PurcChlnmst;
-
-        private ZalverioMultiCombo cboAccId;
-        private ZalverioDataGridView grdPurc;
-        private ZalverioMaskTextBox txtChlDt;
-        private ZalverioTextBox txtChlNo;
-        private ZalverioMultiCombo cboBookId;
-        private ZalverioTextBox TextAddress;
-        private ZalverioMultiCombo cboAreaId;
-        private ZalverioMultiCombo cboFromOrdChl;
-        private ZalverioMaskTextBox txtSerialDt;
-        private ZalverioTextBox txtSerialNo;
-        private ZalverioMultiCombo cboTaxType;
-        private ZalverioTextBox txtSerialChr;
-        private ZalverioTextBox txtChlChr;
-        private ZalverioTextBoxColumn ColExpDt;
-        private ZalverioTextBoxColumn colPCase;
-        private ZalverioTextBoxColumn ColBox;
-        private ZalverioTextBoxColumn ColPcs;
-        private BindingSource bindingSourceDet;
-
-        string Entry = "";
-        string Code = "";
-
         /// <summary>
         /// Replaces every line in the grid with the order balances picked in the selection list.
         /// The old lines are deleted through the service before the new ones are added. Nothing

@@ -1,16 +1,9 @@
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
-using Transaction.Models.KatKstView;
 using Liabrary;
-using Transaction.Models.CitrCtView;
-using Transaction.Models.PorgPtView;
-using Transaction.Models.StaxScView;
 using Transaction.Models;
-using Transaction.Models.VhclMstView;
-using Transaction.Models.StaxStView;
 using Transaction.Models.PurcChlnMst;
-using Transaction.Models.PurcChlnDtl;
 
 namespace Transaction
 {

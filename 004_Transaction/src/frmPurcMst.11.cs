@@ -7,7 +7,6 @@ using Microsoft.EntityFrameworkCore;
 using Liabrary;
 
 using Transaction.Models;
-using Transaction.Models.Memory;
 using Transaction.Models.Services;
 using Transaction.Models.PurcMst;
 using Transaction.Models.SaleMst;

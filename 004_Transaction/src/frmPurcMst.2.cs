@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Threading.Tasks;
 using Liabrary;
-using Transaction.Helper.PurcMst;
 using Transaction.Models.PurcMst;
 
 namespace Transaction 

@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Linq;
-using Transaction.CommonForms;
 using System.Data;
 using System.Linq.Expressions;
 using Transaction.Models.SaleChlnMst;
-using Liabrary.Models.OnLine;
 
 namespace Transaction
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Transaction;
 using Liabrary;
 using Transaction.Models;
-using Transaction.Models.ViewModels;
 using Transaction.Models.Services;
 
 namespace Transaction

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Resources;
 using Transaction.Models.PurcRtnMst;
 using Liabrary;
-using Transaction.Models.PurcBillMst;
 using System.Data.SqlClient;
-using Transaction.Models.PurcOrds;
 
 namespace Transaction
 {

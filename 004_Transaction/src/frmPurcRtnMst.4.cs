@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models;
-using Transaction.Models.DBContext;
-using Transaction.Models.PurcBillTrn;
 using Transaction.Models.PurcRtnMst;
 
 namespace Transaction

@@ -1,4 +1,3 @@
-using BLL;
 using Liabrary;
 using System;
 using System.Collections.Generic;
@@ -8,9 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models;
 using Transaction.Models.PurcRtnMst;
-using Transaction.Models.PurcRtnMst.Config;
-using Transaction.Models.PurcRtnMst.Repositories;
-using Transaction.Models.PurcRtnMst.UnitOfWorks;
 
 namespace Transaction
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DataLayer.Models;
 using Liabrary;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models.PurcRtnMst;

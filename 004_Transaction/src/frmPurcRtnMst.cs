@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.Services;
-using Transaction.Models.PurcOrdSchMst;
 using DataTable = System.Data.DataTable;
 
 namespace Transaction

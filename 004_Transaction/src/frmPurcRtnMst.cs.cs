@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Transaction.Models;
-using Transaction.Purchase;
 namespace Transaction
 {
     public partial class frmPurcRtnMst : Liabrary.frmNavigation

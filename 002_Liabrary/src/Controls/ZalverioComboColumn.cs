@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    /// <summary>
+    /// Combo column that fills its list from SQLQuery in the database named by Database once it
+    /// is placed in a grid, showing DispMember and keeping ValMember, the rows narrowed by Filter
+    /// (a DataView row filter). FormName_WithDll names the master form that adds to the list.
+    /// </summary>
+    public class ZalverioComboColumn : DataGridViewComboBoxColumn
+    {
+        #region "New Properties"
+        enumDatabase m_Database = enumDatabase.CurrentDb;
+        [Category("ZalverioSolution")]
+        public enumDatabase Database
+        {
+            get { return m_Database; }
+            set { m_Database = value; }
+        }
+        List<string> m_SQLQuery = new List<string>();
+        [Category("ZalverioSolution")]
+        public List<string> SQLQuery
+        {
+            get { return m_SQLQuery; }
+            set { m_SQLQuery = value ?? new List<string>(); }
+        }
+        string m_DispMember = "";
+        [Category("ZalverioSolution")]
+        public string DispMember
+        {
+            get { return m_DispMember; }
+            set { m_DispMember = value; DisplayMember = value; }
+        }
+        string m_ValMember = "";
+        [Category("ZalverioSolution")]
+        public string ValMember
+        {
+            get { return m_ValMember; }
+            set { m_ValMember = value; ValueMember = value; }
+        }
+        string m_EntityName = "";
+        [Category("ZalverioSolution")]
+        public string EntityName
+        {
+            get { return m_EntityName; }
+            set { m_EntityName = value; }
+        }
+        string m_Filter = "";
+        [Category("ZalverioSolution")]
+        public string Filter
+        {
+            get { return m_Filter; }
+            set
+            {
+                m_Filter = value ?? "";
+                if (DataSource is DataView) { ((DataView)DataSource).RowFilter = m_Filter; }
+            }
+        }
+        string m_FormName_WithDll = "";
+        [Category("ZalverioSolution")]
+        public string FormName_WithDll
+        {
+            get { return m_FormName_WithDll; }
+            set { m_FormName_WithDll = value; }
+        }
+        bool m_TabStop = true;
+        [Category("ZalverioSolution")]
+        [DefaultValue(true)]
+        public bool TabStop
+        {
+            get { return m_TabStop; }
+            set { m_TabStop = value; }
+        }
+        #endregion
+        protected override void OnDataGridViewChanged()
+        {
+            base.OnDataGridViewChanged();
+            if (DataGridView != null && DataSource == null && Items.Count == 0 && m_SQLQuery.Count > 0
+                && LicenseManager.UsageMode != LicenseUsageMode.Designtime)
+            {
+                DataTable dt = new DataTable();
+                BaseClass.FillTable(dt, ComboQuery.BuildSql(m_SQLQuery, m_Database));
+                DataView dv = dt.DefaultView;
+                dv.RowFilter = m_Filter;
+                DataSource = dv;
+                DisplayMember = m_DispMember;
+                ValueMember = m_ValMember;
+            }
+        }
+        public override object Clone()
+        {
+            ZalverioComboColumn col = (ZalverioComboColumn)base.Clone();
+            col.Database = Database;
+            col.SQLQuery = new List<string>(SQLQuery);
+            col.m_DispMember = m_DispMember;
+            col.m_ValMember = m_ValMember;
+            col.EntityName = EntityName;
+            col.m_Filter = m_Filter;
+            col.FormName_WithDll = FormName_WithDll;
+            col.TabStop = TabStop;
+            return col;
+        }
+    }
+}

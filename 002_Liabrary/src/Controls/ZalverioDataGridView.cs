@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    /// <summary>
+    /// Entry grid: with TabOnEnterKey, Return moves to the next cell that takes input (skipping
+    /// read-only, hidden and TabStop-false columns and the ColumnToSkip index) and on to the next
+    /// row; numeric columns accept only numbers. SumThisColumn columns give their total through
+    /// SummaryValue.
+    /// </summary>
+    public class ZalverioDataGridView : DataGridView
+    {
+        #region "New Properties"
+        int m_ColumnToSkip = -1;
+        [Category("ZalverioSolution")]
+        [DefaultValue(-1)]
+        public int ColumnToSkip
+        {
+            get { return m_ColumnToSkip; }
+            set { m_ColumnToSkip = value; }
+        }
+        List<string> m_Fields_TO_Display = new List<string>();
+        [Category("ZalverioSolution")]
+        public List<string> Fields_TO_Display
+        {
+            get { return m_Fields_TO_Display; }
+            set { m_Fields_TO_Display = value ?? new List<string>(); }
+        }
+        List<string> m_Fields_TO_SubDisplay = new List<string>();
+        [Category("ZalverioSolution")]
+        public List<string> Fields_TO_SubDisplay
+        {
+            get { return m_Fields_TO_SubDisplay; }
+            set { m_Fields_TO_SubDisplay = value ?? new List<string>(); }
+        }
+        List<string> m_Fields_TO_Update = new List<string>();
+        [Category("ZalverioSolution")]
+        public List<string> Fields_TO_Update
+        {
+            get { return m_Fields_TO_Update; }
+            set { m_Fields_TO_Update = value ?? new List<string>(); }
+        }
+        List<object> m_SubParameters = new List<object>();
+        [Category("ZalverioSolution")]
+        public List<object> SubParameters
+        {
+            get { return m_SubParameters; }
+            set { m_SubParameters = value ?? new List<object>(); }
+        }
+        bool m_FooterTotal;
+        [Category("ZalverioSolution")]
+        [DefaultValue(false)]
+        public bool FooterTotal
+        {
+            get { return m_FooterTotal; }
+            set { m_FooterTotal = value; }
+        }
+        string m_Method_For_List = "";
+        [Category("ZalverioSolution")]
+        public string Method_For_List
+        {
+            get { return m_Method_For_List; }
+            set { m_Method_For_List = value; }
+        }
+        string m_Method_For_SubList = "";
+        [Category("ZalverioSolution")]
+        public string Method_For_SubList
+        {
+            get { return m_Method_For_SubList; }
+            set { m_Method_For_SubList = value; }
+        }
+        int m_SelectionList_Width;
+        [Category("ZalverioSolution")]
+        [DefaultValue(0)]
+        public int SelectionList_Width
+        {
+            get { return m_SelectionList_Width; }
+            set { m_SelectionList_Width = value; }
+        }
+        bool m_TabOnEnterKey = true;
+        [Category("ZalverioSolution")]
+        [DefaultValue(true)]
+        public bool TabOnEnterKey
+        {
+            get { return m_TabOnEnterKey; }
+            set { m_TabOnEnterKey = value; }
+        }
+        #endregion
+        #region Constructor
+        public ZalverioDataGridView()
+        {
+        }
+        public ZalverioDataGridView(IContainer container)
+        {
+            container.Add(this);
+        }
+        #endregion
+        #region "Enter key"
+        private bool TakesInput(int col, int row)
+        {
+            DataGridViewColumn c = Columns[col];
+            if (!c.Visible || c.ReadOnly || col == m_ColumnToSkip) { return false; }
+            if (c is ZalverioTextBoxColumn && !((ZalverioTextBoxColumn)c).TabStop) { return false; }
+            if (c is ZalverioComboColumn && !((ZalverioComboColumn)c).TabStop) { return false; }
+            if (c is ZalverioMaskTextBoxColumn && !((ZalverioMaskTextBoxColumn)c).TabStop) { return false; }
+            return !Rows[row].Cells[col].ReadOnly;
+        }
+        /// <summary>
+        /// Moves to the next cell that takes input; past the last one of a row it goes to the
+        /// first of the next row, and past the last row it leaves the grid.
+        /// </summary>
+        private void MoveNextCell()
+        {
+            if (CurrentCell == null) { return; }
+            int col = CurrentCell.ColumnIndex, row = CurrentCell.RowIndex;
+            while (true)
+            {
+                col++;
+                if (col >= Columns.Count)
+                {
+                    col = 0;
+                    row++;
+                    if (row >= Rows.Count)
+                    {
+                        if (FindForm() != null) { FindForm().SelectNextControl(this, true, true, true, true); }
+                        return;
+                    }
+                }
+                if (TakesInput(col, row))
+                {
+                    CurrentCell = Rows[row].Cells[col];
+                    return;
+                }
+                if (col == CurrentCell.ColumnIndex && row == CurrentCell.RowIndex) { return; }
+            }
+        }
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (m_TabOnEnterKey && keyData == Keys.Return)
+            {
+                EndEdit();
+                MoveNextCell();
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (m_TabOnEnterKey && e.KeyCode == Keys.Return && !e.Shift && !e.Control)
+            {
+                MoveNextCell();
+                return true;
+            }
+            return base.ProcessDataGridViewKey(e);
+        }
+        #endregion
+        #region "Numeric input"
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= NumericKeyPress;
+            ZalverioTextBoxColumn col = CurrentCell == null ? null : CurrentCell.OwningColumn as ZalverioTextBoxColumn;
+            if (col != null && col.DataType == enumDataType.NumericOnly)
+            {
+                e.Control.KeyPress += NumericKeyPress;
+            }
+            base.OnEditingControlShowing(e);
+        }
+        private void NumericKeyPress(object sender, KeyPressEventArgs e)
+        {
+            ZalverioTextBoxColumn col = CurrentCell == null ? null : CurrentCell.OwningColumn as ZalverioTextBoxColumn;
+            if (col == null || char.IsControl(e.KeyChar)) { return; }
+            TextBox tb = sender as TextBox;
+            string text = tb == null ? "" : tb.Text;
+            string selected = tb == null ? "" : tb.SelectedText;
+            if (char.IsDigit(e.KeyChar)) { return; }
+            if (e.KeyChar == '.' && (text.IndexOf('.') < 0 || selected.IndexOf('.') > -1)) { return; }
+            if (e.KeyChar == '-' && col.AllowNegative && tb != null && tb.SelectionStart == 0 && text.IndexOf('-') < 0) { return; }
+            e.Handled = true;
+        }
+        #endregion
+    }
+
+    /// <summary>
+    /// Grid that holds the add/less (charges and deductions) rows of an invoice.
+    /// </summary>
+    public class AddLessGridView : ZalverioDataGridView
+    {
+        public AddLessGridView()
+        {
+        }
+        public AddLessGridView(IContainer container) : base(container)
+        {
+        }
+    }
+}

@@ -1,0 +1,419 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    /// <summary>
+    /// The engine of every entry screen: a BindingNavigator whose buttons (btnAdd, btnEdit,
+    /// btnSave, btnCancel, btnDelete, btnView, btnPrint, btnDetail, btnFirst, btnPrevious, btnNext,
+    /// btnLast, btnExit) run the add/edit/view cycle and raise the Before/After events the screen
+    /// handles. nAddEditMode is 0 while viewing, 1 while adding and 2 while editing; entry controls
+    /// take input only while adding or editing. First/Previous/Next/Last put "MASTER-0".."MASTER-3"
+    /// in btnView's Tag and raise View_Click, which steps through the screen's list.
+    /// </summary>
+    public class frmNavigation : BaseForm
+    {
+        public delegate void eventDelegate(object sender, CancelEventArgs e);
+        public delegate void LoadDelegate(EventArgs e);
+
+        public event eventDelegate InsertBefore_Click;
+        public event eventDelegate InsertAfter_Click;
+        public event eventDelegate EditBefore_Click;
+        public event eventDelegate EditAfter_Click;
+        public event eventDelegate SaveBefore_Click;
+        public event eventDelegate SaveAfter_Click;
+        public event eventDelegate CancelBefore_Click;
+        public event eventDelegate CancelAfter_Click;
+        public event eventDelegate DeleteBefore_Click;
+        public event eventDelegate DeleteAfter_Click;
+        public event eventDelegate View_Click;
+        public event eventDelegate Print_Click;
+        public event eventDelegate Detail_Click;
+        public event LoadDelegate OnLoadNav;
+
+        #region Properties
+        public int nAddEditMode = 0;
+        public int nRecordNo = 0;
+        /// <summary>
+        /// The screen saves through the EF Core entities bound to bindingSource.
+        /// </summary>
+        public bool lEntityCore = false;
+        public bool lIsMaster = false;
+        public string Entry = "";
+        public string Code = "";
+        [Category("ZalverioSolution")]
+        public int ViewBoxWidth { get; set; } = 400;
+        [Category("ZalverioSolution")]
+        public string NavigationField { get; set; } = "";
+        [Category("ZalverioSolution")]
+        public bool msgInsertAfterSave { get; set; } = true;
+        [Category("ZalverioSolution")]
+        public bool msgInsertNotify { get; set; } = true;
+        public bool msgDeleteAlert = true;
+        /// <summary>
+        /// The screen's settings as (name, value) pairs, filled by FillControlCenterArray.
+        /// </summary>
+        public List<object[]> aControlCenter = new List<object[]>();
+
+        // Settings of the screens.
+        public string BookWise_InvNo = "N";
+        public string TaxWise_InvNo = "N";
+        public string PartyTaxType = "N";
+        public string ChqNoIncrement = "Y";
+        public string DiscountFromSchemeOnly = "N";
+        public string SmsTemplateAdd = "";
+        public string SmsTemplateModify = "";
+        public bool lInclusiveVat = false;
+        public bool lVatAcEffect = false;
+        public bool lVatRoundOff = false;
+        public bool lNetAmtRndOff = true;
+        public bool lPcsSrNoSum = false;
+        public bool lFreePcsGst = false;
+        public bool lVisibleSubGridFields = false;
+        public bool lPetrolCess = false;
+        public bool lLastRate = false;
+        public bool lSameItemAlert = false;
+        public bool lRepeatGridRowValue = false;
+        public bool lPackRevCal = false;
+        public bool lPcsDefault1 = false;
+        public bool lLumSum = false;
+        public bool lSummarised = false;
+        public bool lRefreshAllList = false;
+        public bool lSMSAlert = false;
+        public bool lSMSAlertAgent = false;
+        public bool lWhatsAppAlert = false;
+        public bool lBrcdPrintAlert = false;
+        public bool lAttachDocAlert = false;
+        public bool lActiveRateListMst = false;
+        public bool lRateUpdateInItemMst = false;
+        #endregion
+
+        protected System.ComponentModel.IContainer components = null;
+        public BindingSource bindingSource;
+        public BindingNavigator bindingNavigator;
+        private ToolStripButton btnFirst, btnPrevious, btnNext, btnLast, btnAdd, btnEdit, btnSave, btnCancel, btnDelete, btnView, btnPrint, btnDetail, btnExit;
+        private ToolStripTextBox btnbindingNavigatorPositionItem;
+        private readonly List<Control> lstDesignDisabled = new List<Control>();
+
+        public frmNavigation()
+        {
+            InitializeComponent();
+        }
+
+        private ToolStripButton NavButton(string name, string text, Keys keys)
+        {
+            ToolStripButton btn = new ToolStripButton();
+            btn.Name = name;
+            btn.Text = text;
+            btn.Tag = "";
+            btn.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            btn.ToolTipText = text + (keys != Keys.None ? " (" + keys.ToString().Replace(", ", "+") + ")" : "");
+            btn.Click += new EventHandler(NavButton_Click);
+            return btn;
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.bindingSource = new BindingSource(this.components);
+            this.bindingNavigator = new BindingNavigator(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavigator)).BeginInit();
+            this.SuspendLayout();
+            this.btnFirst = NavButton("btnFirst", "First", Keys.Control | Keys.Home);
+            this.btnPrevious = NavButton("btnPrevious", "Previous", Keys.PageUp);
+            this.btnbindingNavigatorPositionItem = new ToolStripTextBox();
+            this.btnbindingNavigatorPositionItem.Name = "btnbindingNavigatorPositionItem";
+            this.btnbindingNavigatorPositionItem.ReadOnly = true;
+            this.btnbindingNavigatorPositionItem.Size = new Size(50, 23);
+            this.btnNext = NavButton("btnNext", "Next", Keys.PageDown);
+            this.btnLast = NavButton("btnLast", "Last", Keys.Control | Keys.End);
+            this.btnAdd = NavButton("btnAdd", "&Add", Keys.None);
+            this.btnEdit = NavButton("btnEdit", "&Edit", Keys.None);
+            this.btnSave = NavButton("btnSave", "&Save", Keys.None);
+            this.btnCancel = NavButton("btnCancel", "&Cancel", Keys.None);
+            this.btnDelete = NavButton("btnDelete", "&Delete", Keys.None);
+            this.btnView = NavButton("btnView", "&View", Keys.None);
+            this.btnPrint = NavButton("btnPrint", "&Print", Keys.None);
+            this.btnDetail = NavButton("btnDetail", "De&tail", Keys.None);
+            this.btnExit = NavButton("btnExit", "E&xit", Keys.None);
+            // The navigator's own record buttons are not used: moving goes through View_Click.
+            this.bindingNavigator.AddNewItem = null;
+            this.bindingNavigator.DeleteItem = null;
+            this.bindingNavigator.CountItem = null;
+            this.bindingNavigator.MoveFirstItem = null;
+            this.bindingNavigator.MovePreviousItem = null;
+            this.bindingNavigator.MoveNextItem = null;
+            this.bindingNavigator.MoveLastItem = null;
+            this.bindingNavigator.PositionItem = null;
+            this.bindingNavigator.Items.Clear();
+            this.bindingNavigator.Items.AddRange(new ToolStripItem[] {
+                this.btnFirst, this.btnPrevious, this.btnbindingNavigatorPositionItem, this.btnNext, this.btnLast,
+                new ToolStripSeparator(), this.btnAdd, this.btnEdit, this.btnSave, this.btnCancel, this.btnDelete,
+                this.btnView, this.btnPrint, this.btnDetail, new ToolStripSeparator(), this.btnExit });
+            this.bindingNavigator.BindingSource = this.bindingSource;
+            this.bindingNavigator.Dock = DockStyle.Top;
+            this.bindingNavigator.Name = "bindingNavigator";
+            this.bindingNavigator.TabStop = true;
+            this.bindingNavigator.Font = new Font("Verdana", 9.75F, FontStyle.Bold);
+            this.Controls.Add(this.bindingNavigator);
+            this.ClientSize = new Size(800, 500);
+            this.Name = "frmNavigation";
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavigator)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Load
+        private IEnumerable<Control> EntryControls(Control.ControlCollection ctrls)
+        {
+            foreach (Control c in ctrls)
+            {
+                if (c == bindingNavigator) { continue; }
+                if (c is Label || c is GroupBox || c is Panel || c is TabControl || c is TabPage || c is SplitContainer)
+                {
+                    foreach (Control cc in EntryControls(c.Controls)) { yield return cc; }
+                    continue;
+                }
+                yield return c;
+            }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!DesignMode)
+            {
+                // Controls the designer left disabled stay disabled in every mode.
+                lstDesignDisabled.Clear();
+                lstDesignDisabled.AddRange(EntryControls(Controls).Where(c => !c.Enabled));
+            }
+            base.OnLoad(e);
+            if (DesignMode) { return; }
+            FillControlCenterArray();
+            if (OnLoadNav != null) { OnLoadNav(e); }
+            if (nAddEditMode == 0) { SetMode(); }
+        }
+
+        /// <summary>
+        /// Lists the screen's settings as (name, value) pairs in aControlCenter.
+        /// </summary>
+        public void FillControlCenterArray()
+        {
+            aControlCenter.Clear();
+            foreach (System.Reflection.FieldInfo fi in typeof(frmNavigation).GetFields())
+            {
+                if (fi.FieldType == typeof(bool) || fi.FieldType == typeof(string))
+                {
+                    aControlCenter.Add(new object[] { fi.Name, fi.GetValue(this) });
+                }
+            }
+        }
+        #endregion
+
+        #region Mode
+        /// <summary>
+        /// Entry controls take input only while adding or editing; the record buttons work only
+        /// while viewing.
+        /// </summary>
+        private void SetMode()
+        {
+            bool lEdit = nAddEditMode != 0;
+            foreach (Control c in EntryControls(Controls))
+            {
+                if (!lstDesignDisabled.Contains(c))
+                {
+                    c.Enabled = lEdit;
+                }
+            }
+            btnSave.Enabled = btnCancel.Enabled = lEdit;
+            btnAdd.Enabled = btnEdit.Enabled = btnDelete.Enabled = btnView.Enabled = btnPrint.Enabled = btnDetail.Enabled = !lEdit;
+            btnFirst.Enabled = btnPrevious.Enabled = btnNext.Enabled = btnLast.Enabled = !lEdit;
+            btnExit.Enabled = true;
+            btnbindingNavigatorPositionItem.Text = nRecordNo > 0 ? nRecordNo.ToString() : "";
+        }
+
+        private void FocusFirst()
+        {
+            Control c = EntryControls(Controls).Where(x => x.Enabled && x.Visible && x.TabStop).OrderBy(x => x.TabIndex).FirstOrDefault();
+            if (c != null) { c.Focus(); }
+        }
+
+        private bool Raise(eventDelegate handler, object sender)
+        {
+            CancelEventArgs e = new CancelEventArgs();
+            if (handler != null) { handler(sender, e); }
+            return !e.Cancel;
+        }
+
+        public void RaiseInsert_Click()
+        {
+            DoInsert(btnAdd);
+        }
+
+        private void DoInsert(object sender)
+        {
+            if (!Raise(InsertBefore_Click, sender)) { return; }
+            nAddEditMode = 1;
+            SetMode();
+            FocusFirst();
+            Raise(InsertAfter_Click, sender);
+        }
+
+        private void DoEdit(object sender)
+        {
+            if (bindingSource.Current == null) { return; }
+            if (!Raise(EditBefore_Click, sender)) { return; }
+            nAddEditMode = 2;
+            SetMode();
+            FocusFirst();
+            Raise(EditAfter_Click, sender);
+        }
+
+        private void DoSave(object sender)
+        {
+            if (nAddEditMode == 0) { return; }
+            // The entry controls are validated first; a failed check keeps the screen in edit.
+            if (!ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Visible)) { return; }
+            int nMode = nAddEditMode;
+            btnSave.Checked = true;
+            try
+            {
+                Validate();
+                bindingSource.EndEdit();
+                if (!Raise(SaveBefore_Click, sender)) { return; }
+                Raise(SaveAfter_Click, sender);
+                if (IsDisposed) { return; }
+                nAddEditMode = 0;
+                SetMode();
+            }
+            finally
+            {
+                if (!IsDisposed) { btnSave.Checked = false; }
+            }
+            if (nMode == 1 && msgInsertAfterSave && !IsDisposed)
+            {
+                if (MessageBox.Show(this, "Want to add another record ?", "Contoso Office", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    DoInsert(btnAdd);
+                    return;
+                }
+            }
+            if (!IsDisposed)
+            {
+                bindingNavigator.Focus();
+                btnAdd.Select();
+            }
+        }
+
+        private void DoCancel(object sender)
+        {
+            if (nAddEditMode == 0) { return; }
+            btnCancel.Checked = true;
+            try
+            {
+                if (!Raise(CancelBefore_Click, sender)) { return; }
+                bindingSource.CancelEdit();
+                nAddEditMode = 0;
+                SetMode();
+                Raise(View_Click, null);
+                Raise(CancelAfter_Click, sender);
+            }
+            finally
+            {
+                btnCancel.Checked = false;
+            }
+            bindingNavigator.Focus();
+            btnAdd.Select();
+        }
+
+        private void DoDelete(object sender)
+        {
+            if (bindingSource.Current == null) { return; }
+            if (msgDeleteAlert && MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            {
+                return;
+            }
+            if (!Raise(DeleteBefore_Click, sender)) { return; }
+            Raise(DeleteAfter_Click, sender);
+            Move("MASTER-1");
+        }
+
+        private void Move(string cTag)
+        {
+            btnView.Tag = cTag;
+            try
+            {
+                Raise(View_Click, btnView);
+            }
+            finally
+            {
+                btnView.Tag = "";
+            }
+            SetMode();
+        }
+
+        private void NavButton_Click(object sender, EventArgs e)
+        {
+            ToolStripButton btn = (ToolStripButton)sender;
+            switch (btn.Name)
+            {
+                case "btnAdd": DoInsert(btn); break;
+                case "btnEdit": DoEdit(btn); break;
+                case "btnSave": DoSave(btn); break;
+                case "btnCancel": DoCancel(btn); break;
+                case "btnDelete": DoDelete(btn); break;
+                case "btnView": Raise(View_Click, btn); SetMode(); break;
+                case "btnPrint": Raise(Print_Click, btn); break;
+                case "btnDetail": Raise(Detail_Click, btn); break;
+                case "btnFirst": Move("MASTER-0"); break;
+                case "btnPrevious": Move("MASTER-1"); break;
+                case "btnNext": Move("MASTER-2"); break;
+                case "btnLast": Move("MASTER-3"); break;
+                case "btnExit": Close(); break;
+            }
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (nAddEditMode == 0)
+            {
+                switch (keyData)
+                {
+                    case Keys.Control | Keys.Home: Move("MASTER-0"); return true;
+                    case Keys.PageUp: Move("MASTER-1"); return true;
+                    case Keys.PageDown: Move("MASTER-2"); return true;
+                    case Keys.Control | Keys.End: Move("MASTER-3"); return true;
+                    case Keys.Escape: Close(); return true;
+                }
+            }
+            else if (keyData == Keys.Escape)
+            {
+                DoCancel(btnCancel);
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        protected override bool IsCurrentValue(string field, string value)
+        {
+            if (nAddEditMode != 2 || bindingSource.Current == null) { return false; }
+            System.Reflection.PropertyInfo pi = bindingSource.Current.GetType().GetProperty(field);
+            return pi != null && Extension.Tostring(pi.GetValue(bindingSource.Current, null)).Trim().ToUpper() == value.Trim().ToUpper();
+        }
+        #endregion
+    }
+}

@@ -396,7 +396,7 @@ namespace Liabrary
             this.cboAcGrpName.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpName.BackColor = System.Drawing.Color.White;
             this.cboAcGrpName.ColsToDisp = 1;
-            this.cboAcGrpName.Database = Liabrary.enumDatabase.Current;
+            this.cboAcGrpName.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAcGrpName.DisplayMember = "AcGrpName";
             this.cboAcGrpName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAcGrpName.EntityName = "AcGrpMst";
@@ -416,7 +416,7 @@ namespace Liabrary
             this.cboStateId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStateId.BackColor = System.Drawing.Color.White;
             this.cboStateId.ColsToDisp = 1;
-            this.cboStateId.Database = Liabrary.enumDatabase.Current;
+            this.cboStateId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboStateId.DisplayMember = "StateName";
             this.cboStateId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStateId.EntityName = "StateMst";
@@ -439,7 +439,7 @@ namespace Liabrary
             this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = 1;
-            this.cboCityId.Database = Liabrary.enumDatabase.Current;
+            this.cboCityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCityId.DisplayMember = "CityName";
             this.cboCityId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCityId.EntityName = "CityMst";
@@ -463,7 +463,7 @@ namespace Liabrary
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 1;
-            this.cboAreaId.Database = Liabrary.enumDatabase.Current;
+            this.cboAreaId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAreaId.DisplayMember = "AreaName";
             this.cboAreaId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAreaId.EntityName = "AreaMst";
@@ -486,7 +486,7 @@ namespace Liabrary
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
+            this.cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -511,7 +511,7 @@ namespace Liabrary
             this.cboBlackList.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBlackList.BackColor = System.Drawing.Color.White;
             this.cboBlackList.ColsToDisp = 1;
-            this.cboBlackList.Database = Liabrary.enumDatabase.Current;
+            this.cboBlackList.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBlackList.DisplayMember = "BlackList";
             this.cboBlackList.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBlackList.EntityName = "";

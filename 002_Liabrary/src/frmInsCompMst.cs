@@ -497,7 +497,7 @@ namespace Liabrary
             this.cboInsCompName.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboInsCompName.BackColor = System.Drawing.Color.White;
             this.cboInsCompName.ColsToDisp = 1;
-            this.cboInsCompName.Database = ZalverioControl2.enumDatabase.Current;
+            this.cboInsCompName.Database = ZalverioControl2.enumDatabase.CurrentDb;
             this.cboInsCompName.DisplayMember = "InsCompName";
             this.cboInsCompName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboInsCompName.EntityName = "InsCompMst";

@@ -2351,7 +2351,7 @@ namespace Liabrary
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 2;
-            this.cboAccId.Database = enumDatabase.Current;
+            this.cboAccId.Database = enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -2615,7 +2615,7 @@ namespace Liabrary
             this.cboMode.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
-            this.cboMode.Database = enumDatabase.Current;
+            this.cboMode.Database = enumDatabase.CurrentDb;
             this.cboMode.DisplayMember = "Mode";
             this.cboMode.EntityName = "";
             this.cboMode.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -2659,7 +2659,7 @@ namespace Liabrary
             this.cboBillType.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboBillType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBillType.BackColor = System.Drawing.Color.White;
-            this.cboBillType.Database = enumDatabase.Current;
+            this.cboBillType.Database = enumDatabase.CurrentDb;
             this.cboBillType.DisplayMember = "BillType";
             this.cboBillType.EntityName = "";
             this.cboBillType.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -2950,7 +2950,7 @@ namespace Liabrary
             // 
             // ColEntry
             // 
-            this.ColEntry.Database = enumDatabase.Current;
+            this.ColEntry.Database = enumDatabase.CurrentDb;
             this.ColEntry.DataPropertyName = "Entry";
             this.ColEntry.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColEntry.DispMember = "Entry";
@@ -3198,7 +3198,7 @@ namespace Liabrary
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 2;
-            this.cboBookId.Database = enumDatabase.Current;
+            this.cboBookId.Database = enumDatabase.CurrentDb;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";

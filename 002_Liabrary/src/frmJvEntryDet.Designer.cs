@@ -136,7 +136,7 @@ namespace Liabrary
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 2;
-            this.cboBookId.Database = enumDatabase.Current;
+            this.cboBookId.Database = enumDatabase.CurrentDb;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -183,7 +183,7 @@ namespace Liabrary
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
             this.cboMode.ColsToDisp = 1;
-            this.cboMode.Database = enumDatabase.Current;
+            this.cboMode.Database = enumDatabase.CurrentDb;
             this.cboMode.DisplayMember = "Mode";
             this.cboMode.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboMode.EntityName = "";
@@ -282,7 +282,7 @@ namespace Liabrary
             // 
             // ColAccId
             // 
-            this.ColAccId.Database = enumDatabase.Current;
+            this.ColAccId.Database = enumDatabase.CurrentDb;
             this.ColAccId.DataPropertyName = "AccId";
             this.ColAccId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColAccId.DispMember = "AccName";

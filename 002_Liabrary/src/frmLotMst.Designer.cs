@@ -264,7 +264,7 @@ namespace Liabrary
 			this.cboLotNo.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboLotNo.BackColor = System.Drawing.Color.White;
 			this.cboLotNo.ColsToDisp = 1;
-			this.cboLotNo.Database = enumDatabase.Current;
+			this.cboLotNo.Database = enumDatabase.CurrentDb;
 			this.cboLotNo.DisplayMember = "LotNo";
 			this.cboLotNo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboLotNo.EntityName = "LotMst";
@@ -294,7 +294,7 @@ namespace Liabrary
 			this.TextRemarks.BackColor = System.Drawing.Color.White;
 			this.TextRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.TextRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-			this.TextRemarks.DataType = ZalverioCloodBack.enumDataType.Normal;
+			this.TextRemarks.DataType = Liabrary.enumDataType.Normal;
 			this.TextRemarks.DisplayFormat = "";
 			this.TextRemarks.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.TextRemarks.Location = new System.Drawing.Point(444, 378);
@@ -318,7 +318,7 @@ namespace Liabrary
 			// txtComplitionTime1
 			// 
 			this.txtComplitionTime1.BackColor = System.Drawing.Color.White;
-			this.txtComplitionTime1.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtComplitionTime1.DataType = Liabrary.enumDataType.Time;
 			this.txtComplitionTime1.DisplayFormat = "hh:mm tt";
 			this.txtComplitionTime1.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtComplitionTime1.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -343,7 +343,7 @@ namespace Liabrary
 			// txtComplitionDate1
 			// 
 			this.txtComplitionDate1.BackColor = System.Drawing.Color.White;
-			this.txtComplitionDate1.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtComplitionDate1.DataType = Liabrary.enumDataType.Date;
 			this.txtComplitionDate1.DisplayFormat = "dd/MM/yyyy";
 			this.txtComplitionDate1.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtComplitionDate1.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -368,7 +368,7 @@ namespace Liabrary
 			// txtPlanningTime3
 			// 
 			this.txtPlanningTime3.BackColor = System.Drawing.Color.White;
-			this.txtPlanningTime3.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtPlanningTime3.DataType = Liabrary.enumDataType.Time;
 			this.txtPlanningTime3.DisplayFormat = "hh:mm tt";
 			this.txtPlanningTime3.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtPlanningTime3.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -383,7 +383,7 @@ namespace Liabrary
 			// txtPlanningDate3
 			// 
 			this.txtPlanningDate3.BackColor = System.Drawing.Color.White;
-			this.txtPlanningDate3.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtPlanningDate3.DataType = Liabrary.enumDataType.Date;
 			this.txtPlanningDate3.DisplayFormat = "dd/MM/yyyy";
 			this.txtPlanningDate3.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtPlanningDate3.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -397,7 +397,7 @@ namespace Liabrary
 			// txtPlanningTime2
 			// 
 			this.txtPlanningTime2.BackColor = System.Drawing.Color.White;
-			this.txtPlanningTime2.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtPlanningTime2.DataType = Liabrary.enumDataType.Time;
 			this.txtPlanningTime2.DisplayFormat = "hh:mm tt";
 			this.txtPlanningTime2.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtPlanningTime2.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -412,7 +412,7 @@ namespace Liabrary
 			// txtPlanningDate2
 			// 
 			this.txtPlanningDate2.BackColor = System.Drawing.Color.White;
-			this.txtPlanningDate2.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtPlanningDate2.DataType = Liabrary.enumDataType.Date;
 			this.txtPlanningDate2.DisplayFormat = "dd/MM/yyyy";
 			this.txtPlanningDate2.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtPlanningDate2.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -438,7 +438,7 @@ namespace Liabrary
 			// txtPlanningTime1
 			// 
 			this.txtPlanningTime1.BackColor = System.Drawing.Color.White;
-			this.txtPlanningTime1.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtPlanningTime1.DataType = Liabrary.enumDataType.Time;
 			this.txtPlanningTime1.DisplayFormat = "hh:mm tt";
 			this.txtPlanningTime1.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtPlanningTime1.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -463,7 +463,7 @@ namespace Liabrary
 			// txtPlanningDate1
 			// 
 			this.txtPlanningDate1.BackColor = System.Drawing.Color.White;
-			this.txtPlanningDate1.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtPlanningDate1.DataType = Liabrary.enumDataType.Date;
 			this.txtPlanningDate1.DisplayFormat = "dd/MM/yyyy";
 			this.txtPlanningDate1.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtPlanningDate1.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -513,7 +513,7 @@ namespace Liabrary
 			this.cboPlanning1.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboPlanning1.BackColor = System.Drawing.Color.Turquoise;
 			this.cboPlanning1.ColsToDisp = 1;
-			this.cboPlanning1.Database = enumDatabase.Current;
+			this.cboPlanning1.Database = enumDatabase.CurrentDb;
 			this.cboPlanning1.DisplayMember = "BookName";
 			this.cboPlanning1.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboPlanning1.EntityName = "AccMst";
@@ -565,7 +565,7 @@ namespace Liabrary
 			this.cboPlanning2.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboPlanning2.BackColor = System.Drawing.Color.Turquoise;
 			this.cboPlanning2.ColsToDisp = 1;
-			this.cboPlanning2.Database = enumDatabase.Current;
+			this.cboPlanning2.Database = enumDatabase.CurrentDb;
 			this.cboPlanning2.DisplayMember = "BookName";
 			this.cboPlanning2.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboPlanning2.EntityName = "AccMst";
@@ -617,7 +617,7 @@ namespace Liabrary
 			this.cboPlanning3.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboPlanning3.BackColor = System.Drawing.Color.Turquoise;
 			this.cboPlanning3.ColsToDisp = 1;
-			this.cboPlanning3.Database = enumDatabase.Current;
+			this.cboPlanning3.Database = enumDatabase.CurrentDb;
 			this.cboPlanning3.DisplayMember = "BookName";
 			this.cboPlanning3.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboPlanning3.EntityName = "AccMst";
@@ -669,7 +669,7 @@ namespace Liabrary
 			this.cboPlanning4.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboPlanning4.BackColor = System.Drawing.Color.Turquoise;
 			this.cboPlanning4.ColsToDisp = 1;
-			this.cboPlanning4.Database = enumDatabase.Current;
+			this.cboPlanning4.Database = enumDatabase.CurrentDb;
 			this.cboPlanning4.DisplayMember = "BookName";
 			this.cboPlanning4.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboPlanning4.EntityName = "AccMst";
@@ -718,7 +718,7 @@ namespace Liabrary
 			// txtPlanningDate4
 			// 
 			this.txtPlanningDate4.BackColor = System.Drawing.Color.White;
-			this.txtPlanningDate4.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtPlanningDate4.DataType = Liabrary.enumDataType.Date;
 			this.txtPlanningDate4.DisplayFormat = "dd/MM/yyyy";
 			this.txtPlanningDate4.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtPlanningDate4.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -732,7 +732,7 @@ namespace Liabrary
 			// txtPlanningTime4
 			// 
 			this.txtPlanningTime4.BackColor = System.Drawing.Color.White;
-			this.txtPlanningTime4.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtPlanningTime4.DataType = Liabrary.enumDataType.Time;
 			this.txtPlanningTime4.DisplayFormat = "hh:mm tt";
 			this.txtPlanningTime4.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtPlanningTime4.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -760,7 +760,7 @@ namespace Liabrary
 			this.cboPlanning5.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboPlanning5.BackColor = System.Drawing.Color.Turquoise;
 			this.cboPlanning5.ColsToDisp = 1;
-			this.cboPlanning5.Database = enumDatabase.Current;
+			this.cboPlanning5.Database = enumDatabase.CurrentDb;
 			this.cboPlanning5.DisplayMember = "BookName";
 			this.cboPlanning5.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboPlanning5.EntityName = "AccMst";
@@ -809,7 +809,7 @@ namespace Liabrary
 			// txtPlanningDate5
 			// 
 			this.txtPlanningDate5.BackColor = System.Drawing.Color.White;
-			this.txtPlanningDate5.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtPlanningDate5.DataType = Liabrary.enumDataType.Date;
 			this.txtPlanningDate5.DisplayFormat = "dd/MM/yyyy";
 			this.txtPlanningDate5.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtPlanningDate5.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -823,7 +823,7 @@ namespace Liabrary
 			// txtPlanningTime5
 			// 
 			this.txtPlanningTime5.BackColor = System.Drawing.Color.White;
-			this.txtPlanningTime5.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtPlanningTime5.DataType = Liabrary.enumDataType.Time;
 			this.txtPlanningTime5.DisplayFormat = "hh:mm tt";
 			this.txtPlanningTime5.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtPlanningTime5.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -851,7 +851,7 @@ namespace Liabrary
 			this.cboPlanning6.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboPlanning6.BackColor = System.Drawing.Color.Turquoise;
 			this.cboPlanning6.ColsToDisp = 1;
-			this.cboPlanning6.Database = enumDatabase.Current;
+			this.cboPlanning6.Database = enumDatabase.CurrentDb;
 			this.cboPlanning6.DisplayMember = "BookName";
 			this.cboPlanning6.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboPlanning6.EntityName = "AccMst";
@@ -898,7 +898,7 @@ namespace Liabrary
 			// txtPlanningDate6
 			// 
 			this.txtPlanningDate6.BackColor = System.Drawing.Color.White;
-			this.txtPlanningDate6.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtPlanningDate6.DataType = Liabrary.enumDataType.Date;
 			this.txtPlanningDate6.DisplayFormat = "dd/MM/yyyy";
 			this.txtPlanningDate6.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtPlanningDate6.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -912,7 +912,7 @@ namespace Liabrary
 			// txtPlanningTime6
 			// 
 			this.txtPlanningTime6.BackColor = System.Drawing.Color.White;
-			this.txtPlanningTime6.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtPlanningTime6.DataType = Liabrary.enumDataType.Time;
 			this.txtPlanningTime6.DisplayFormat = "hh:mm tt";
 			this.txtPlanningTime6.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtPlanningTime6.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -940,7 +940,7 @@ namespace Liabrary
 			this.cboPlanning7.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboPlanning7.BackColor = System.Drawing.Color.Turquoise;
 			this.cboPlanning7.ColsToDisp = 1;
-			this.cboPlanning7.Database = enumDatabase.Current;
+			this.cboPlanning7.Database = enumDatabase.CurrentDb;
 			this.cboPlanning7.DisplayMember = "BookName";
 			this.cboPlanning7.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboPlanning7.EntityName = "AccMst";
@@ -987,7 +987,7 @@ namespace Liabrary
 			// txtPlanningDate7
 			// 
 			this.txtPlanningDate7.BackColor = System.Drawing.Color.White;
-			this.txtPlanningDate7.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtPlanningDate7.DataType = Liabrary.enumDataType.Date;
 			this.txtPlanningDate7.DisplayFormat = "dd/MM/yyyy";
 			this.txtPlanningDate7.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtPlanningDate7.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1001,7 +1001,7 @@ namespace Liabrary
 			// txtPlanningTime7
 			// 
 			this.txtPlanningTime7.BackColor = System.Drawing.Color.White;
-			this.txtPlanningTime7.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtPlanningTime7.DataType = Liabrary.enumDataType.Time;
 			this.txtPlanningTime7.DisplayFormat = "hh:mm tt";
 			this.txtPlanningTime7.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtPlanningTime7.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1029,7 +1029,7 @@ namespace Liabrary
 			this.cboPlanning8.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboPlanning8.BackColor = System.Drawing.Color.Turquoise;
 			this.cboPlanning8.ColsToDisp = 1;
-			this.cboPlanning8.Database = enumDatabase.Current;
+			this.cboPlanning8.Database = enumDatabase.CurrentDb;
 			this.cboPlanning8.DisplayMember = "BookName";
 			this.cboPlanning8.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboPlanning8.EntityName = "AccMst";
@@ -1076,7 +1076,7 @@ namespace Liabrary
 			// txtPlanningDate8
 			// 
 			this.txtPlanningDate8.BackColor = System.Drawing.Color.White;
-			this.txtPlanningDate8.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtPlanningDate8.DataType = Liabrary.enumDataType.Date;
 			this.txtPlanningDate8.DisplayFormat = "dd/MM/yyyy";
 			this.txtPlanningDate8.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtPlanningDate8.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1090,7 +1090,7 @@ namespace Liabrary
 			// txtPlanningTime8
 			// 
 			this.txtPlanningTime8.BackColor = System.Drawing.Color.White;
-			this.txtPlanningTime8.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtPlanningTime8.DataType = Liabrary.enumDataType.Time;
 			this.txtPlanningTime8.DisplayFormat = "hh:mm tt";
 			this.txtPlanningTime8.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtPlanningTime8.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1118,7 +1118,7 @@ namespace Liabrary
 			this.cboPlanning9.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboPlanning9.BackColor = System.Drawing.Color.Turquoise;
 			this.cboPlanning9.ColsToDisp = 1;
-			this.cboPlanning9.Database = enumDatabase.Current;
+			this.cboPlanning9.Database = enumDatabase.CurrentDb;
 			this.cboPlanning9.DisplayMember = "BookName";
 			this.cboPlanning9.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboPlanning9.EntityName = "AccMst";
@@ -1165,7 +1165,7 @@ namespace Liabrary
 			// txtPlanningDate9
 			// 
 			this.txtPlanningDate9.BackColor = System.Drawing.Color.White;
-			this.txtPlanningDate9.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtPlanningDate9.DataType = Liabrary.enumDataType.Date;
 			this.txtPlanningDate9.DisplayFormat = "dd/MM/yyyy";
 			this.txtPlanningDate9.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtPlanningDate9.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1179,7 +1179,7 @@ namespace Liabrary
 			// txtPlanningTime9
 			// 
 			this.txtPlanningTime9.BackColor = System.Drawing.Color.White;
-			this.txtPlanningTime9.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtPlanningTime9.DataType = Liabrary.enumDataType.Time;
 			this.txtPlanningTime9.DisplayFormat = "hh:mm tt";
 			this.txtPlanningTime9.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtPlanningTime9.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1207,7 +1207,7 @@ namespace Liabrary
 			this.cboPlanning10.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboPlanning10.BackColor = System.Drawing.Color.Turquoise;
 			this.cboPlanning10.ColsToDisp = 1;
-			this.cboPlanning10.Database = enumDatabase.Current;
+			this.cboPlanning10.Database = enumDatabase.CurrentDb;
 			this.cboPlanning10.DisplayMember = "BookName";
 			this.cboPlanning10.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboPlanning10.EntityName = "AccMst";
@@ -1254,7 +1254,7 @@ namespace Liabrary
 			// txtPlanningDate10
 			// 
 			this.txtPlanningDate10.BackColor = System.Drawing.Color.White;
-			this.txtPlanningDate10.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtPlanningDate10.DataType = Liabrary.enumDataType.Date;
 			this.txtPlanningDate10.DisplayFormat = "dd/MM/yyyy";
 			this.txtPlanningDate10.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtPlanningDate10.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1268,7 +1268,7 @@ namespace Liabrary
 			// txtPlanningTime10
 			// 
 			this.txtPlanningTime10.BackColor = System.Drawing.Color.White;
-			this.txtPlanningTime10.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtPlanningTime10.DataType = Liabrary.enumDataType.Time;
 			this.txtPlanningTime10.DisplayFormat = "hh:mm tt";
 			this.txtPlanningTime10.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtPlanningTime10.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1282,7 +1282,7 @@ namespace Liabrary
 			// txtComplitionTime2
 			// 
 			this.txtComplitionTime2.BackColor = System.Drawing.Color.White;
-			this.txtComplitionTime2.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtComplitionTime2.DataType = Liabrary.enumDataType.Time;
 			this.txtComplitionTime2.DisplayFormat = "hh:mm tt";
 			this.txtComplitionTime2.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtComplitionTime2.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1296,7 +1296,7 @@ namespace Liabrary
 			// txtComplitionDate2
 			// 
 			this.txtComplitionDate2.BackColor = System.Drawing.Color.White;
-			this.txtComplitionDate2.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtComplitionDate2.DataType = Liabrary.enumDataType.Date;
 			this.txtComplitionDate2.DisplayFormat = "dd/MM/yyyy";
 			this.txtComplitionDate2.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtComplitionDate2.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1333,7 +1333,7 @@ namespace Liabrary
 			// txtComplitionTime3
 			// 
 			this.txtComplitionTime3.BackColor = System.Drawing.Color.White;
-			this.txtComplitionTime3.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtComplitionTime3.DataType = Liabrary.enumDataType.Time;
 			this.txtComplitionTime3.DisplayFormat = "hh:mm tt";
 			this.txtComplitionTime3.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtComplitionTime3.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1347,7 +1347,7 @@ namespace Liabrary
 			// txtComplitionDate3
 			// 
 			this.txtComplitionDate3.BackColor = System.Drawing.Color.White;
-			this.txtComplitionDate3.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtComplitionDate3.DataType = Liabrary.enumDataType.Date;
 			this.txtComplitionDate3.DisplayFormat = "dd/MM/yyyy";
 			this.txtComplitionDate3.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtComplitionDate3.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1384,7 +1384,7 @@ namespace Liabrary
 			// txtComplitionTime4
 			// 
 			this.txtComplitionTime4.BackColor = System.Drawing.Color.White;
-			this.txtComplitionTime4.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtComplitionTime4.DataType = Liabrary.enumDataType.Time;
 			this.txtComplitionTime4.DisplayFormat = "hh:mm tt";
 			this.txtComplitionTime4.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtComplitionTime4.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1398,7 +1398,7 @@ namespace Liabrary
 			// txtComplitionDate4
 			// 
 			this.txtComplitionDate4.BackColor = System.Drawing.Color.White;
-			this.txtComplitionDate4.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtComplitionDate4.DataType = Liabrary.enumDataType.Date;
 			this.txtComplitionDate4.DisplayFormat = "dd/MM/yyyy";
 			this.txtComplitionDate4.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtComplitionDate4.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1435,7 +1435,7 @@ namespace Liabrary
 			// txtComplitionTime5
 			// 
 			this.txtComplitionTime5.BackColor = System.Drawing.Color.White;
-			this.txtComplitionTime5.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtComplitionTime5.DataType = Liabrary.enumDataType.Time;
 			this.txtComplitionTime5.DisplayFormat = "hh:mm tt";
 			this.txtComplitionTime5.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtComplitionTime5.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1449,7 +1449,7 @@ namespace Liabrary
 			// txtComplitionDate5
 			// 
 			this.txtComplitionDate5.BackColor = System.Drawing.Color.White;
-			this.txtComplitionDate5.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtComplitionDate5.DataType = Liabrary.enumDataType.Date;
 			this.txtComplitionDate5.DisplayFormat = "dd/MM/yyyy";
 			this.txtComplitionDate5.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtComplitionDate5.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1486,7 +1486,7 @@ namespace Liabrary
 			// txtComplitionTime6
 			// 
 			this.txtComplitionTime6.BackColor = System.Drawing.Color.White;
-			this.txtComplitionTime6.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtComplitionTime6.DataType = Liabrary.enumDataType.Time;
 			this.txtComplitionTime6.DisplayFormat = "hh:mm tt";
 			this.txtComplitionTime6.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtComplitionTime6.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1500,7 +1500,7 @@ namespace Liabrary
 			// txtComplitionDate6
 			// 
 			this.txtComplitionDate6.BackColor = System.Drawing.Color.White;
-			this.txtComplitionDate6.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtComplitionDate6.DataType = Liabrary.enumDataType.Date;
 			this.txtComplitionDate6.DisplayFormat = "dd/MM/yyyy";
 			this.txtComplitionDate6.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtComplitionDate6.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1537,7 +1537,7 @@ namespace Liabrary
 			// txtComplitionTime7
 			// 
 			this.txtComplitionTime7.BackColor = System.Drawing.Color.White;
-			this.txtComplitionTime7.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtComplitionTime7.DataType = Liabrary.enumDataType.Time;
 			this.txtComplitionTime7.DisplayFormat = "hh:mm tt";
 			this.txtComplitionTime7.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtComplitionTime7.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1551,7 +1551,7 @@ namespace Liabrary
 			// txtComplitionDate7
 			// 
 			this.txtComplitionDate7.BackColor = System.Drawing.Color.White;
-			this.txtComplitionDate7.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtComplitionDate7.DataType = Liabrary.enumDataType.Date;
 			this.txtComplitionDate7.DisplayFormat = "dd/MM/yyyy";
 			this.txtComplitionDate7.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtComplitionDate7.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1588,7 +1588,7 @@ namespace Liabrary
 			// txtComplitionTime8
 			// 
 			this.txtComplitionTime8.BackColor = System.Drawing.Color.White;
-			this.txtComplitionTime8.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtComplitionTime8.DataType = Liabrary.enumDataType.Time;
 			this.txtComplitionTime8.DisplayFormat = "hh:mm tt";
 			this.txtComplitionTime8.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtComplitionTime8.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1602,7 +1602,7 @@ namespace Liabrary
 			// txtComplitionDate8
 			// 
 			this.txtComplitionDate8.BackColor = System.Drawing.Color.White;
-			this.txtComplitionDate8.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtComplitionDate8.DataType = Liabrary.enumDataType.Date;
 			this.txtComplitionDate8.DisplayFormat = "dd/MM/yyyy";
 			this.txtComplitionDate8.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtComplitionDate8.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1639,7 +1639,7 @@ namespace Liabrary
 			// txtComplitionTime9
 			// 
 			this.txtComplitionTime9.BackColor = System.Drawing.Color.White;
-			this.txtComplitionTime9.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtComplitionTime9.DataType = Liabrary.enumDataType.Time;
 			this.txtComplitionTime9.DisplayFormat = "hh:mm tt";
 			this.txtComplitionTime9.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtComplitionTime9.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1653,7 +1653,7 @@ namespace Liabrary
 			// txtComplitionDate9
 			// 
 			this.txtComplitionDate9.BackColor = System.Drawing.Color.White;
-			this.txtComplitionDate9.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtComplitionDate9.DataType = Liabrary.enumDataType.Date;
 			this.txtComplitionDate9.DisplayFormat = "dd/MM/yyyy";
 			this.txtComplitionDate9.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtComplitionDate9.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1690,7 +1690,7 @@ namespace Liabrary
 			// txtComplitionTime10
 			// 
 			this.txtComplitionTime10.BackColor = System.Drawing.Color.White;
-			this.txtComplitionTime10.DataType = ZalverioCloodBack.enumDataType.Time;
+			this.txtComplitionTime10.DataType = Liabrary.enumDataType.Time;
 			this.txtComplitionTime10.DisplayFormat = "hh:mm tt";
 			this.txtComplitionTime10.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtComplitionTime10.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1704,7 +1704,7 @@ namespace Liabrary
 			// txtComplitionDate10
 			// 
 			this.txtComplitionDate10.BackColor = System.Drawing.Color.White;
-			this.txtComplitionDate10.DataType = ZalverioCloodBack.enumDataType.Date;
+			this.txtComplitionDate10.DataType = Liabrary.enumDataType.Date;
 			this.txtComplitionDate10.DisplayFormat = "dd/MM/yyyy";
 			this.txtComplitionDate10.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txtComplitionDate10.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;

@@ -199,7 +199,7 @@ namespace Liabrary
             this.cboTaxType.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.Turquoise;
-            this.cboTaxType.Database = Liabrary.enumDatabase.Current;
+            this.cboTaxType.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTaxType.EntityName = "";
             this.cboTaxType.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboTaxType.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -236,7 +236,7 @@ namespace Liabrary
             this.cboBookId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.Turquoise;
-            this.cboBookId.Database = Liabrary.enumDatabase.Current;
+            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBookId.EntityName = "BookMst";
             this.cboBookId.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -333,7 +333,7 @@ namespace Liabrary
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 2;
-            this.cboAccId.Database = Liabrary.enumDatabase.Current;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -366,7 +366,7 @@ namespace Liabrary
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = System.Drawing.Color.White;
             this.cboAcGrpId.ColsToDisp = 2;
-            this.cboAcGrpId.Database = Liabrary.enumDatabase.Current;
+            this.cboAcGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAcGrpId.DisplayMember = "AccName";
             this.cboAcGrpId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAcGrpId.EntityName = "AccMst";
@@ -410,7 +410,7 @@ namespace Liabrary
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 2;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
+            this.cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAgentId.DisplayMember = "AccName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";

@@ -627,7 +627,7 @@ namespace Liabrary
             this.cboBranchId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBranchId.BackColor = System.Drawing.Color.White;
             this.cboBranchId.ColsToDisp = 1;
-            this.cboBranchId.Database = Liabrary.enumDatabase.Current;
+            this.cboBranchId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBranchId.DisplayMember = "BranchName";
             this.cboBranchId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBranchId.EntityName = "BranchMst";
@@ -653,7 +653,7 @@ namespace Liabrary
             this.cboIsApprove.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboIsApprove.BackColor = System.Drawing.Color.White;
             this.cboIsApprove.ColsToDisp = 1;
-            this.cboIsApprove.Database = Liabrary.enumDatabase.Current;
+            this.cboIsApprove.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboIsApprove.DisplayMember = "Status";
             this.cboIsApprove.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboIsApprove.EntityName = "";

@@ -88,7 +88,7 @@ namespace Liabrary
             this.cboVehicleNumber.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleNumber.BackColor = System.Drawing.Color.White;
             this.cboVehicleNumber.ColsToDisp = 1;
-            this.cboVehicleNumber.Database = enumDatabase.Current;
+            this.cboVehicleNumber.Database = enumDatabase.CurrentDb;
             this.cboVehicleNumber.DisplayMember = "VehicleNumber";
             this.cboVehicleNumber.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleNumber.EntityName = "VehicleMst";
@@ -266,7 +266,7 @@ namespace Liabrary
             this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDriverId.BackColor = System.Drawing.Color.White;
             this.cboDriverId.ColsToDisp = 1;
-            this.cboDriverId.Database = enumDatabase.Current;
+            this.cboDriverId.Database = enumDatabase.CurrentDb;
             this.cboDriverId.DisplayMember = "DriverName";
             this.cboDriverId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDriverId.EntityName = "DriverMst";
@@ -298,7 +298,7 @@ namespace Liabrary
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 4;
-            this.cboAccId.Database = enumDatabase.Current;
+            this.cboAccId.Database = enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.Enabled = false;
@@ -360,7 +360,7 @@ namespace Liabrary
             this.cboVehicleType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleType.BackColor = System.Drawing.Color.White;
             this.cboVehicleType.ColsToDisp = 1;
-            this.cboVehicleType.Database = enumDatabase.Current;
+            this.cboVehicleType.Database = enumDatabase.CurrentDb;
             this.cboVehicleType.DisplayMember = "VehicleType";
             this.cboVehicleType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleType.EntityName = "";

@@ -552,7 +552,7 @@ namespace Reports
             cboAccId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboAccId.BackColor = System.Drawing.Color.White;
             cboAccId.ColsToDisp = 0;
-            cboAccId.Database = enumDatabase.CurrDb;
+            cboAccId.Database = enumDatabase.CurrentDb;
             cboAccId.EntityName = "";
             cboAccId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboAccId.FormattingEnabled = true;
@@ -571,7 +571,7 @@ namespace Reports
             cboBookId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboBookId.BackColor = System.Drawing.Color.White;
             cboBookId.ColsToDisp = 0;
-            cboBookId.Database = enumDatabase.CurrDb;
+            cboBookId.Database = enumDatabase.CurrentDb;
             cboBookId.EntityName = "";
             cboBookId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboBookId.FormattingEnabled = true;
@@ -590,7 +590,7 @@ namespace Reports
             cboAcGrpId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboAcGrpId.BackColor = System.Drawing.Color.White;
             cboAcGrpId.ColsToDisp = 0;
-            cboAcGrpId.Database = enumDatabase.CurrDb;
+            cboAcGrpId.Database = enumDatabase.CurrentDb;
             cboAcGrpId.EntityName = "";
             cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboAcGrpId.FormattingEnabled = true;
@@ -691,7 +691,7 @@ namespace Reports
             cboBranchId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboBranchId.BackColor = System.Drawing.Color.White;
             cboBranchId.ColsToDisp = 0;
-            cboBranchId.Database = enumDatabase.CurrDb;
+            cboBranchId.Database = enumDatabase.CurrentDb;
             cboBranchId.EntityName = "";
             cboBranchId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboBranchId.FormattingEnabled = true;
@@ -721,7 +721,7 @@ namespace Reports
             cboTaxType.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboTaxType.BackColor = System.Drawing.Color.White;
             cboTaxType.ColsToDisp = 0;
-            cboTaxType.Database = enumDatabase.CurrDb;
+            cboTaxType.Database = enumDatabase.CurrentDb;
             cboTaxType.EntityName = "";
             cboTaxType.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboTaxType.FormattingEnabled = true;
@@ -740,7 +740,7 @@ namespace Reports
             cboAreaId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboAreaId.BackColor = System.Drawing.Color.White;
             cboAreaId.ColsToDisp = 0;
-            cboAreaId.Database = enumDatabase.CurrDb;
+            cboAreaId.Database = enumDatabase.CurrentDb;
             cboAreaId.EntityName = "";
             cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboAreaId.FormattingEnabled = true;
@@ -759,7 +759,7 @@ namespace Reports
             cboCityId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboCityId.BackColor = System.Drawing.Color.White;
             cboCityId.ColsToDisp = 0;
-            cboCityId.Database = enumDatabase.CurrDb;
+            cboCityId.Database = enumDatabase.CurrentDb;
             cboCityId.EntityName = "";
             cboCityId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboCityId.FormattingEnabled = true;
@@ -778,7 +778,7 @@ namespace Reports
             cboMode.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboMode.BackColor = System.Drawing.Color.White;
             cboMode.ColsToDisp = 0;
-            cboMode.Database = enumDatabase.CurrDb;
+            cboMode.Database = enumDatabase.CurrentDb;
             cboMode.EntityName = "";
             cboMode.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboMode.FormattingEnabled = true;

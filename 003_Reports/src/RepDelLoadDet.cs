@@ -355,7 +355,7 @@ namespace Reports
             this.cboDriverId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboDriverId.BackColor = System.Drawing.Color.White;
             this.cboDriverId.ColsToDisp = 0;
-            this.cboDriverId.Database = enumDatabase.CurrDb;
+            this.cboDriverId.Database = enumDatabase.CurrentDb;
             this.cboDriverId.EntityName = "";
             this.cboDriverId.Font = new System.Drawing.Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cboDriverId.FormattingEnabled = true;
@@ -371,7 +371,7 @@ namespace Reports
             this.cboVehicleId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 0;
-            this.cboVehicleId.Database = enumDatabase.CurrDb;
+            this.cboVehicleId.Database = enumDatabase.CurrentDb;
             this.cboVehicleId.EntityName = "";
             this.cboVehicleId.Font = new System.Drawing.Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cboVehicleId.FormattingEnabled = true;
@@ -440,7 +440,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = enumDatabase.CurrDb;
+            this.cboAgentId.Database = enumDatabase.CurrentDb;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cboAgentId.FormattingEnabled = true;
@@ -464,7 +464,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = 0;
-            this.cboCityId.Database = enumDatabase.CurrDb;
+            this.cboCityId.Database = enumDatabase.CurrentDb;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cboCityId.FormattingEnabled = true;
@@ -488,7 +488,7 @@ namespace Reports
             this.cboAreaId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 0;
-            this.cboAreaId.Database = enumDatabase.CurrDb;
+            this.cboAreaId.Database = enumDatabase.CurrentDb;
             this.cboAreaId.EntityName = "";
             this.cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cboAreaId.FormattingEnabled = true;

@@ -313,7 +313,7 @@ namespace Reports
       this.cboPRate.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
       this.cboPRate.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboPRate.BackColor = System.Drawing.Color.White;
-      this.cboPRate.Database = Liabrary.enumDatabase.CurrDb;
+      this.cboPRate.Database = Liabrary.enumDatabase.CurrentDb;
       this.cboPRate.EntityName = "";
       this.cboPRate.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
       this.cboPRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -358,7 +358,7 @@ namespace Reports
       this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboItemGrpId.BackColor = System.Drawing.Color.White;
       this.cboItemGrpId.ColsToDisp = 0;
-      this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrDb;
+      this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrentDb;
       this.cboItemGrpId.EntityName = "";
       this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.cboItemGrpId.FormattingEnabled = true;
@@ -399,7 +399,7 @@ namespace Reports
       this.cboItemSubGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboItemSubGrpId.BackColor = System.Drawing.Color.White;
       this.cboItemSubGrpId.ColsToDisp = 0;
-      this.cboItemSubGrpId.Database = Liabrary.enumDatabase.CurrDb;
+      this.cboItemSubGrpId.Database = Liabrary.enumDatabase.CurrentDb;
       this.cboItemSubGrpId.EntityName = "";
       this.cboItemSubGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.cboItemSubGrpId.FormattingEnabled = true;
@@ -429,7 +429,7 @@ namespace Reports
       this.cboCommodityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboCommodityId.BackColor = System.Drawing.Color.White;
       this.cboCommodityId.ColsToDisp = 0;
-      this.cboCommodityId.Database = Liabrary.enumDatabase.CurrDb;
+      this.cboCommodityId.Database = Liabrary.enumDatabase.CurrentDb;
       this.cboCommodityId.EntityName = "";
       this.cboCommodityId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.cboCommodityId.FormattingEnabled = true;
@@ -459,7 +459,7 @@ namespace Reports
       this.cboScreenId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboScreenId.BackColor = System.Drawing.Color.White;
       this.cboScreenId.ColsToDisp = 0;
-      this.cboScreenId.Database = Liabrary.enumDatabase.CurrDb;
+      this.cboScreenId.Database = Liabrary.enumDatabase.CurrentDb;
       this.cboScreenId.EntityName = "";
       this.cboScreenId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.cboScreenId.FormattingEnabled = true;
@@ -561,7 +561,7 @@ namespace Reports
       this.cboCompId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboCompId.BackColor = System.Drawing.Color.White;
       this.cboCompId.ColsToDisp = 0;
-      this.cboCompId.Database = Liabrary.enumDatabase.CurrDb;
+      this.cboCompId.Database = Liabrary.enumDatabase.CurrentDb;
       this.cboCompId.EntityName = "";
       this.cboCompId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.cboCompId.FormattingEnabled = true;
@@ -599,7 +599,7 @@ namespace Reports
       this.cboBranchId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboBranchId.BackColor = System.Drawing.Color.White;
       this.cboBranchId.ColsToDisp = 0;
-      this.cboBranchId.Database = Liabrary.enumDatabase.CurrDb;
+      this.cboBranchId.Database = Liabrary.enumDatabase.CurrentDb;
       this.cboBranchId.EntityName = "";
       this.cboBranchId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.cboBranchId.FormattingEnabled = true;

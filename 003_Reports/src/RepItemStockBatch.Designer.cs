@@ -304,7 +304,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -345,7 +345,7 @@ namespace Reports
             this.cboItemSubGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemSubGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemSubGrpId.ColsToDisp = 0;
-            this.cboItemSubGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemSubGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemSubGrpId.EntityName = "";
             this.cboItemSubGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemSubGrpId.FormattingEnabled = true;
@@ -375,7 +375,7 @@ namespace Reports
             this.cboLotId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLotId.BackColor = System.Drawing.Color.White;
             this.cboLotId.ColsToDisp = 0;
-            this.cboLotId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboLotId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboLotId.EntityName = "";
             this.cboLotId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboLotId.FormattingEnabled = true;
@@ -415,7 +415,7 @@ namespace Reports
             this.txtMonth.BackColor = System.Drawing.Color.White;
             this.txtMonth.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMonth.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMonth.DataType = Liabrary.enumDataType.String;
+            this.txtMonth.DataType = Liabrary.enumDataType.Normal;
             this.txtMonth.DisplayFormat = "";
             this.txtMonth.Font = new System.Drawing.Font("Consolas", 11F, System.Drawing.FontStyle.Bold);
             this.txtMonth.Location = new System.Drawing.Point(408, 68);
@@ -456,7 +456,7 @@ namespace Reports
             this.cboPRate.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboPRate.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboPRate.BackColor = System.Drawing.Color.White;
-            this.cboPRate.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboPRate.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboPRate.EntityName = "";
             this.cboPRate.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboPRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -291,7 +291,7 @@ namespace Reports
             this.cboPRate.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboPRate.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboPRate.BackColor = System.Drawing.Color.White;
-            this.cboPRate.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboPRate.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboPRate.EntityName = "";
             this.cboPRate.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboPRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -332,7 +332,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -371,7 +371,7 @@ namespace Reports
             this.cboItemSubGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemSubGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemSubGrpId.ColsToDisp = 0;
-            this.cboItemSubGrpId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboItemSubGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemSubGrpId.EntityName = "";
             this.cboItemSubGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemSubGrpId.FormattingEnabled = true;
@@ -401,7 +401,7 @@ namespace Reports
             this.cboCommodityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCommodityId.BackColor = System.Drawing.Color.White;
             this.cboCommodityId.ColsToDisp = 0;
-            this.cboCommodityId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboCommodityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCommodityId.EntityName = "";
             this.cboCommodityId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCommodityId.FormattingEnabled = true;
@@ -431,7 +431,7 @@ namespace Reports
             this.cboScreenId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboScreenId.BackColor = System.Drawing.Color.White;
             this.cboScreenId.ColsToDisp = 0;
-            this.cboScreenId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboScreenId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboScreenId.EntityName = "";
             this.cboScreenId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboScreenId.FormattingEnabled = true;
@@ -520,7 +520,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;

@@ -240,7 +240,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = 0;
-            this.cboCityId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboCityId.FormattingEnabled = true;
@@ -259,7 +259,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboItemId.FormattingEnabled = true;
@@ -278,7 +278,7 @@ namespace Reports
             this.cboDAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDAccId.BackColor = System.Drawing.Color.White;
             this.cboDAccId.ColsToDisp = 0;
-            this.cboDAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboDAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboDAccId.EntityName = "";
             this.cboDAccId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboDAccId.FormattingEnabled = true;
@@ -297,7 +297,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAccId.FormattingEnabled = true;
@@ -316,7 +316,7 @@ namespace Reports
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 0;
-            this.cboHasteId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboHasteId.EntityName = "";
             this.cboHasteId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboHasteId.FormattingEnabled = true;
@@ -387,7 +387,7 @@ namespace Reports
             // txtFDate
             // 
             this.txtFDate.BackColor = System.Drawing.Color.White;
-            this.txtFDate.DataType = Liabrary.enumDataType.DateType;
+            this.txtFDate.DataType = Liabrary.enumDataType.Date;
             this.txtFDate.DisplayFormat = "";
             this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -412,7 +412,7 @@ namespace Reports
             // 
             this.txtTDate.BackColor = System.Drawing.Color.White;
             this.txtTDate.CurrentDateTime = true;
-            this.txtTDate.DataType = Liabrary.enumDataType.DateType;
+            this.txtTDate.DataType = Liabrary.enumDataType.Date;
             this.txtTDate.DisplayFormat = "";
             this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -440,7 +440,7 @@ namespace Reports
             this.cboDCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDCityId.BackColor = System.Drawing.Color.White;
             this.cboDCityId.ColsToDisp = 0;
-            this.cboDCityId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboDCityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboDCityId.EntityName = "";
             this.cboDCityId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboDCityId.FormattingEnabled = true;
@@ -473,7 +473,7 @@ namespace Reports
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 0;
-            this.cboTransportId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTransportId.EntityName = "";
             this.cboTransportId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboTransportId.FormattingEnabled = true;
@@ -503,7 +503,7 @@ namespace Reports
             this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 0;
-            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboVehicleId.EntityName = "";
             this.cboVehicleId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboVehicleId.FormattingEnabled = true;

@@ -377,7 +377,7 @@ namespace Reports
             cboAccId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboAccId.BackColor = Color.White;
             cboAccId.ColsToDisp = 0;
-            cboAccId.Database = enumDatabase.CurrDb;
+            cboAccId.Database = enumDatabase.CurrentDb;
             cboAccId.EntityName = "";
             cboAccId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             cboAccId.FormattingEnabled = true;
@@ -396,7 +396,7 @@ namespace Reports
             cboItemGrpId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboItemGrpId.BackColor = Color.White;
             cboItemGrpId.ColsToDisp = 0;
-            cboItemGrpId.Database = enumDatabase.CurrDb;
+            cboItemGrpId.Database = enumDatabase.CurrentDb;
             cboItemGrpId.EntityName = "";
             cboItemGrpId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             cboItemGrpId.FormattingEnabled = true;
@@ -426,7 +426,7 @@ namespace Reports
             cboItemId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboItemId.BackColor = Color.White;
             cboItemId.ColsToDisp = 0;
-            cboItemId.Database = enumDatabase.CurrDb;
+            cboItemId.Database = enumDatabase.CurrentDb;
             cboItemId.EntityName = "";
             cboItemId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             cboItemId.FormattingEnabled = true;
@@ -456,7 +456,7 @@ namespace Reports
             cboBranchId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboBranchId.BackColor = Color.White;
             cboBranchId.ColsToDisp = 0;
-            cboBranchId.Database = enumDatabase.CurrDb;
+            cboBranchId.Database = enumDatabase.CurrentDb;
             cboBranchId.EntityName = "";
             cboBranchId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             cboBranchId.FormattingEnabled = true;

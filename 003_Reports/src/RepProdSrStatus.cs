@@ -1083,7 +1083,7 @@ namespace Reports
             this.txtProdSrNo.BackColor = System.Drawing.Color.White;
             this.txtProdSrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtProdSrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtProdSrNo.DataType = Liabrary.enumDataType.Text;
+            this.txtProdSrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtProdSrNo.DisplayFormat = "";
             this.txtProdSrNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtProdSrNo.Location = new System.Drawing.Point(112, 40);
@@ -1159,7 +1159,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = Liabrary.enumDatabase.Curr;
+            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -1213,7 +1213,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = Liabrary.enumDatabase.Curr;
+            this.cboItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -1266,7 +1266,7 @@ namespace Reports
             this.cboCompId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCompId.BackColor = System.Drawing.Color.White;
             this.cboCompId.ColsToDisp = 0;
-            this.cboCompId.Database = Liabrary.enumDatabase.Curr;
+            this.cboCompId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCompId.EntityName = "";
             this.cboCompId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCompId.FormattingEnabled = true;

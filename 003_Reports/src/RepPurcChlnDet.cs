@@ -480,7 +480,7 @@ namespace Reports
 			cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			cboItemId.BackColor = System.Drawing.Color.White;
 			cboItemId.ColsToDisp = 0;
-			cboItemId.Database = Liabrary.enumDatabase.Current;
+			cboItemId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboItemId.EntityName = "";
 			cboItemId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			cboItemId.FormattingEnabled = true;
@@ -496,7 +496,7 @@ namespace Reports
 			cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			cboItemGrpId.BackColor = System.Drawing.Color.White;
 			cboItemGrpId.ColsToDisp = 0;
-			cboItemGrpId.Database = Liabrary.enumDatabase.Current;
+			cboItemGrpId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboItemGrpId.EntityName = "";
 			cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			cboItemGrpId.FormattingEnabled = true;
@@ -528,7 +528,7 @@ namespace Reports
 			cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			cboAgentId.BackColor = System.Drawing.Color.White;
 			cboAgentId.ColsToDisp = 0;
-			cboAgentId.Database = Liabrary.enumDatabase.Current;
+			cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboAgentId.EntityName = "";
 			cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			cboAgentId.FormattingEnabled = true;
@@ -544,7 +544,7 @@ namespace Reports
 			cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			cboAreaId.BackColor = System.Drawing.Color.White;
 			cboAreaId.ColsToDisp = 0;
-			cboAreaId.Database = Liabrary.enumDatabase.Current;
+			cboAreaId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboAreaId.EntityName = "";
 			cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			cboAreaId.FormattingEnabled = true;
@@ -560,7 +560,7 @@ namespace Reports
 			cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			cboAcGrpId.BackColor = System.Drawing.Color.White;
 			cboAcGrpId.ColsToDisp = 0;
-			cboAcGrpId.Database = Liabrary.enumDatabase.Current;
+			cboAcGrpId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboAcGrpId.EntityName = "";
 			cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			cboAcGrpId.FormattingEnabled = true;
@@ -576,7 +576,7 @@ namespace Reports
 			cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			cboAccId.BackColor = System.Drawing.Color.White;
 			cboAccId.ColsToDisp = 0;
-			cboAccId.Database = Liabrary.enumDatabase.Current;
+			cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboAccId.EntityName = "";
 			cboAccId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			cboAccId.FormattingEnabled = true;
@@ -592,7 +592,7 @@ namespace Reports
 			cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			cboBookId.BackColor = System.Drawing.Color.White;
 			cboBookId.ColsToDisp = 0;
-			cboBookId.Database = Liabrary.enumDatabase.Current;
+			cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboBookId.EntityName = "";
 			cboBookId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			cboBookId.FormattingEnabled = true;
@@ -685,7 +685,7 @@ namespace Reports
 			cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			cboCityId.BackColor = System.Drawing.Color.White;
 			cboCityId.ColsToDisp = 0;
-			cboCityId.Database = Liabrary.enumDatabase.Current;
+			cboCityId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboCityId.EntityName = "";
 			cboCityId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			cboCityId.FormattingEnabled = true;
@@ -709,7 +709,7 @@ namespace Reports
 			cboBranchId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			cboBranchId.BackColor = System.Drawing.Color.White;
 			cboBranchId.ColsToDisp = 0;
-			cboBranchId.Database = Liabrary.enumDatabase.Current;
+			cboBranchId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboBranchId.EntityName = "";
 			cboBranchId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			cboBranchId.FormattingEnabled = true;

@@ -183,7 +183,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;

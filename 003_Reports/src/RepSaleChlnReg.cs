@@ -553,7 +553,7 @@ namespace Reports
             cboCategoryId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboCategoryId.BackColor = System.Drawing.Color.White;
             cboCategoryId.ColsToDisp = 0;
-            cboCategoryId.Database = enumDatabase.CurrDb;
+            cboCategoryId.Database = enumDatabase.CurrentDb;
             cboCategoryId.EntityName = "";
             cboCategoryId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboCategoryId.FormattingEnabled = true;
@@ -572,7 +572,7 @@ namespace Reports
             cboAreaId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboAreaId.BackColor = System.Drawing.Color.White;
             cboAreaId.ColsToDisp = 0;
-            cboAreaId.Database = enumDatabase.CurrDb;
+            cboAreaId.Database = enumDatabase.CurrentDb;
             cboAreaId.EntityName = "";
             cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboAreaId.FormattingEnabled = true;
@@ -591,7 +591,7 @@ namespace Reports
             cboCityId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboCityId.BackColor = System.Drawing.Color.White;
             cboCityId.ColsToDisp = 0;
-            cboCityId.Database = enumDatabase.CurrDb;
+            cboCityId.Database = enumDatabase.CurrentDb;
             cboCityId.EntityName = "";
             cboCityId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboCityId.FormattingEnabled = true;
@@ -610,7 +610,7 @@ namespace Reports
             cboAgentId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboAgentId.BackColor = System.Drawing.Color.White;
             cboAgentId.ColsToDisp = 0;
-            cboAgentId.Database = enumDatabase.CurrDb;
+            cboAgentId.Database = enumDatabase.CurrentDb;
             cboAgentId.EntityName = "";
             cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboAgentId.FormattingEnabled = true;
@@ -629,7 +629,7 @@ namespace Reports
             cboAccId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboAccId.BackColor = System.Drawing.Color.White;
             cboAccId.ColsToDisp = 0;
-            cboAccId.Database = enumDatabase.CurrDb;
+            cboAccId.Database = enumDatabase.CurrentDb;
             cboAccId.EntityName = "";
             cboAccId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboAccId.FormattingEnabled = true;
@@ -648,7 +648,7 @@ namespace Reports
             cboBookId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboBookId.BackColor = System.Drawing.Color.White;
             cboBookId.ColsToDisp = 0;
-            cboBookId.Database = enumDatabase.CurrDb;
+            cboBookId.Database = enumDatabase.CurrentDb;
             cboBookId.EntityName = "";
             cboBookId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboBookId.FormattingEnabled = true;
@@ -667,7 +667,7 @@ namespace Reports
             cboAcGrpId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboAcGrpId.BackColor = System.Drawing.Color.White;
             cboAcGrpId.ColsToDisp = 0;
-            cboAcGrpId.Database = enumDatabase.CurrDb;
+            cboAcGrpId.Database = enumDatabase.CurrentDb;
             cboAcGrpId.EntityName = "";
             cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboAcGrpId.FormattingEnabled = true;
@@ -812,7 +812,7 @@ namespace Reports
             cboBranchId.AutoCompleteSource = AutoCompleteSource.ListItems;
             cboBranchId.BackColor = System.Drawing.Color.White;
             cboBranchId.ColsToDisp = 0;
-            cboBranchId.Database = enumDatabase.CurrDb;
+            cboBranchId.Database = enumDatabase.CurrentDb;
             cboBranchId.EntityName = "";
             cboBranchId.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboBranchId.FormattingEnabled = true;

@@ -476,7 +476,7 @@ namespace Reports
             // 
             this.txtTDate.BackColor = System.Drawing.Color.White;
             this.txtTDate.CurrentDateTime = true;
-            this.txtTDate.DataType = Liabrary.enumDataType.DateTime;
+            this.txtTDate.DataType = Liabrary.enumDataType.Date;
             this.txtTDate.DisplayFormat = "";
             this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -514,7 +514,7 @@ namespace Reports
             // txtFDate
             // 
             this.txtFDate.BackColor = System.Drawing.Color.White;
-            this.txtFDate.DataType = Liabrary.enumDataType.DateTime;
+            this.txtFDate.DataType = Liabrary.enumDataType.Date;
             this.txtFDate.DisplayFormat = "";
             this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -543,7 +543,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = Liabrary.enumDatabase.Current;
+            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboItemGrpId.FormattingEnabled = true;
@@ -576,7 +576,7 @@ namespace Reports
             this.txtDelLoadSrNo.BackColor = System.Drawing.Color.White;
             this.txtDelLoadSrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDelLoadSrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtDelLoadSrNo.DataType = Liabrary.enumDataType.Number;
+            this.txtDelLoadSrNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtDelLoadSrNo.DisplayFormat = "N0";
             this.txtDelLoadSrNo.Font = new System.Drawing.Font("Consolas", 11F, System.Drawing.FontStyle.Bold);
             this.txtDelLoadSrNo.Location = new System.Drawing.Point(1002, 86);
@@ -595,7 +595,7 @@ namespace Reports
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 0;
-            this.cboAreaId.Database = Liabrary.enumDatabase.Current;
+            this.cboAreaId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAreaId.EntityName = "";
             this.cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAreaId.FormattingEnabled = true;
@@ -616,7 +616,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = 0;
-            this.cboCityId.Database = Liabrary.enumDatabase.Current;
+            this.cboCityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboCityId.FormattingEnabled = true;
@@ -637,7 +637,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
+            this.cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAgentId.FormattingEnabled = true;
@@ -695,7 +695,7 @@ namespace Reports
             this.cboMode.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
-            this.cboMode.Database = Liabrary.enumDatabase.Current;
+            this.cboMode.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboMode.EntityName = "";
             this.cboMode.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboMode.Font = new System.Drawing.Font("Verdana", 9.75F);
@@ -729,7 +729,7 @@ namespace Reports
             this.txtTBill.BackColor = System.Drawing.Color.White;
             this.txtTBill.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTBill.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTBill.DataType = Liabrary.enumDataType.Number;
+            this.txtTBill.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTBill.DisplayFormat = "N0";
             this.txtTBill.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtTBill.Location = new System.Drawing.Point(532, 86);
@@ -745,7 +745,7 @@ namespace Reports
             this.txtFBill.BackColor = System.Drawing.Color.White;
             this.txtFBill.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFBill.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtFBill.DataType = Liabrary.enumDataType.Number;
+            this.txtFBill.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtFBill.DisplayFormat = "N0";
             this.txtFBill.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtFBill.Location = new System.Drawing.Point(404, 86);
@@ -785,7 +785,7 @@ namespace Reports
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType.String;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtInvChr.Location = new System.Drawing.Point(608, 86);
@@ -802,7 +802,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.Current;
+            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboBookId.FormattingEnabled = true;

@@ -617,7 +617,7 @@ namespace Reports
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 0;
-            this.cboAreaId.Database = Liabrary.enumDatabase.Current;
+            this.cboAreaId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAreaId.EntityName = "";
             this.cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAreaId.FormattingEnabled = true;
@@ -636,7 +636,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = 0;
-            this.cboCityId.Database = Liabrary.enumDatabase.Current;
+            this.cboCityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCityId.FormattingEnabled = true;
@@ -655,7 +655,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
+            this.cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAgentId.FormattingEnabled = true;
@@ -674,7 +674,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.Current;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
@@ -693,7 +693,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.Current;
+            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBookId.FormattingEnabled = true;
@@ -712,7 +712,7 @@ namespace Reports
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = System.Drawing.Color.White;
             this.cboAcGrpId.ColsToDisp = 0;
-            this.cboAcGrpId.Database = Liabrary.enumDatabase.Current;
+            this.cboAcGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAcGrpId.EntityName = "";
             this.cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAcGrpId.FormattingEnabled = true;
@@ -846,7 +846,7 @@ namespace Reports
             this.cboEntryFor.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboEntryFor.BackColor = System.Drawing.Color.White;
             this.cboEntryFor.ColsToDisp = 0;
-            this.cboEntryFor.Database = Liabrary.enumDatabase.Current;
+            this.cboEntryFor.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboEntryFor.EntityName = "";
             this.cboEntryFor.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboEntryFor.FormattingEnabled = true;
@@ -880,7 +880,7 @@ namespace Reports
             this.cboBranchId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBranchId.BackColor = System.Drawing.Color.White;
             this.cboBranchId.ColsToDisp = 0;
-            this.cboBranchId.Database = Liabrary.enumDatabase.Current;
+            this.cboBranchId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBranchId.EntityName = "";
             this.cboBranchId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBranchId.FormattingEnabled = true;

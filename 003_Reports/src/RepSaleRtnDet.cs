@@ -668,7 +668,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -687,7 +687,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -706,7 +706,7 @@ namespace Reports
             this.cboCategoryId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCategoryId.BackColor = System.Drawing.Color.White;
             this.cboCategoryId.ColsToDisp = 0;
-            this.cboCategoryId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCategoryId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCategoryId.EntityName = "";
             this.cboCategoryId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCategoryId.FormattingEnabled = true;
@@ -725,7 +725,7 @@ namespace Reports
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 0;
-            this.cboAreaId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAreaId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAreaId.EntityName = "";
             this.cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAreaId.FormattingEnabled = true;
@@ -744,7 +744,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = 0;
-            this.cboCityId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCityId.FormattingEnabled = true;
@@ -763,7 +763,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAgentId.FormattingEnabled = true;
@@ -782,7 +782,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
@@ -801,7 +801,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBookId.FormattingEnabled = true;
@@ -820,7 +820,7 @@ namespace Reports
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = System.Drawing.Color.White;
             this.cboAcGrpId.ColsToDisp = 0;
-            this.cboAcGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAcGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAcGrpId.EntityName = "";
             this.cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAcGrpId.FormattingEnabled = true;
@@ -839,7 +839,7 @@ namespace Reports
             this.cboType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboType.BackColor = System.Drawing.Color.White;
             this.cboType.ColsToDisp = 1;
-            this.cboType.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboType.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboType.DisplayMember = "Type";
             this.cboType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboType.EntityName = "";
@@ -919,7 +919,7 @@ namespace Reports
             this.cboTaxType.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.White;
-            this.cboTaxType.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTaxType.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTaxType.EntityName = "";
             this.cboTaxType.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboTaxType.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -960,7 +960,7 @@ namespace Reports
             this.cboMode.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
-            this.cboMode.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboMode.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboMode.EntityName = "";
             this.cboMode.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboMode.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -980,7 +980,7 @@ namespace Reports
             this.txtTBill.BackColor = System.Drawing.Color.White;
             this.txtTBill.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTBill.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTBill.DataType = Liabrary.enumDataType.Int;
+            this.txtTBill.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTBill.DisplayFormat = "N0";
             this.txtTBill.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTBill.Location = new System.Drawing.Point(1003, 91);
@@ -996,7 +996,7 @@ namespace Reports
             this.txtFBill.BackColor = System.Drawing.Color.White;
             this.txtFBill.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFBill.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtFBill.DataType = Liabrary.enumDataType.Int;
+            this.txtFBill.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtFBill.DisplayFormat = "N0";
             this.txtFBill.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFBill.Location = new System.Drawing.Point(903, 91);
@@ -1187,7 +1187,7 @@ namespace Reports
             this.cboEntryFor.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboEntryFor.BackColor = System.Drawing.Color.White;
             this.cboEntryFor.ColsToDisp = 0;
-            this.cboEntryFor.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboEntryFor.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboEntryFor.EntityName = "";
             this.cboEntryFor.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboEntryFor.FormattingEnabled = true;
@@ -1221,7 +1221,7 @@ namespace Reports
             this.cboBranchId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBranchId.BackColor = System.Drawing.Color.White;
             this.cboBranchId.ColsToDisp = 0;
-            this.cboBranchId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBranchId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBranchId.EntityName = "";
             this.cboBranchId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBranchId.FormattingEnabled = true;
@@ -1251,7 +1251,7 @@ namespace Reports
             this.cboItemSubGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemSubGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemSubGrpId.ColsToDisp = 0;
-            this.cboItemSubGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemSubGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboItemSubGrpId.EntityName = "";
             this.cboItemSubGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemSubGrpId.FormattingEnabled = true;
@@ -1281,7 +1281,7 @@ namespace Reports
             this.cboLotId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLotId.BackColor = System.Drawing.Color.White;
             this.cboLotId.ColsToDisp = 0;
-            this.cboLotId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboLotId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboLotId.EntityName = "";
             this.cboLotId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboLotId.FormattingEnabled = true;

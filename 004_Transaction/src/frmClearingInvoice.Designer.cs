@@ -130,7 +130,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -233,7 +233,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -271,7 +271,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Text;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(482, 158);
@@ -328,7 +328,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -364,7 +364,7 @@ namespace Transaction
             this.txtContainerNo.BackColor = System.Drawing.Color.White;
             this.txtContainerNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtContainerNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtContainerNo.DataType = Liabrary.enumDataType.Text;
+            this.txtContainerNo.DataType = Liabrary.enumDataType.Normal;
             this.txtContainerNo.DisplayFormat = "";
             this.txtContainerNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtContainerNo.Location = new System.Drawing.Point(482, 107);
@@ -394,7 +394,7 @@ namespace Transaction
             this.txtContainerSealNo.BackColor = System.Drawing.Color.White;
             this.txtContainerSealNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtContainerSealNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtContainerSealNo.DataType = Liabrary.enumDataType.Text;
+            this.txtContainerSealNo.DataType = Liabrary.enumDataType.Normal;
             this.txtContainerSealNo.DisplayFormat = "";
             this.txtContainerSealNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtContainerSealNo.Location = new System.Drawing.Point(792, 107);
@@ -424,7 +424,7 @@ namespace Transaction
             this.txtDoorDelivery.BackColor = System.Drawing.Color.White;
             this.txtDoorDelivery.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDoorDelivery.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtDoorDelivery.DataType = Liabrary.enumDataType.Numeric;
+            this.txtDoorDelivery.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtDoorDelivery.DisplayFormat = "N2";
             this.txtDoorDelivery.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDoorDelivery.Location = new System.Drawing.Point(482, 132);
@@ -455,7 +455,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(138, 209);
@@ -485,7 +485,7 @@ namespace Transaction
             this.txtWt.BackColor = System.Drawing.Color.White;
             this.txtWt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtWt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtWt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtWt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtWt.DisplayFormat = "N3";
             this.txtWt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtWt.Location = new System.Drawing.Point(792, 132);
@@ -517,7 +517,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyAmt.DisplayFormat = "N3";
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyAmt.Location = new System.Drawing.Point(482, 184);
@@ -548,7 +548,7 @@ namespace Transaction
             this.TextGstin.BackColor = System.Drawing.Color.White;
             this.TextGstin.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextGstin.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextGstin.DataType = Liabrary.enumDataType.Text;
+            this.TextGstin.DataType = Liabrary.enumDataType.Normal;
             this.TextGstin.DisplayFormat = "";
             this.TextGstin.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextGstin.Location = new System.Drawing.Point(138, 107);
@@ -578,7 +578,7 @@ namespace Transaction
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType.Text;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Enabled = false;
             this.txtInvChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -627,7 +627,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtInvNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtInvNo.DisplayFormat = "N0";
             this.txtInvNo.Enabled = false;
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -662,7 +662,7 @@ namespace Transaction
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.White;
             this.cboTaxType.ColsToDisp = 1;
-            this.cboTaxType.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTaxType.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTaxType.DisplayMember = "TaxType";
             this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTaxType.Enabled = false;
@@ -698,7 +698,7 @@ namespace Transaction
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
             this.cboMode.ColsToDisp = 1;
-            this.cboMode.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboMode.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboMode.DisplayMember = "Mode";
             this.cboMode.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboMode.Enabled = false;
@@ -734,7 +734,7 @@ namespace Transaction
             this.txtTVatAmt.BackColor = System.Drawing.Color.White;
             this.txtTVatAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTVatAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTVatAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTVatAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTVatAmt.DisplayFormat = "N3";
             this.txtTVatAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTVatAmt.Location = new System.Drawing.Point(792, 184);
@@ -765,7 +765,7 @@ namespace Transaction
             this.TextState.BackColor = System.Drawing.Color.White;
             this.TextState.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextState.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextState.DataType = Liabrary.enumDataType.Text;
+            this.TextState.DataType = Liabrary.enumDataType.Normal;
             this.TextState.DisplayFormat = "";
             this.TextState.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextState.Location = new System.Drawing.Point(535, 55);
@@ -808,7 +808,7 @@ namespace Transaction
             this.txtRefName.BackColor = System.Drawing.Color.White;
             this.txtRefName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRefName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRefName.DataType = Liabrary.enumDataType.Text;
+            this.txtRefName.DataType = Liabrary.enumDataType.Normal;
             this.txtRefName.DisplayFormat = "";
             this.txtRefName.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRefName.Location = new System.Drawing.Point(138, 184);
@@ -884,7 +884,7 @@ namespace Transaction
             // 
             // ColSAC
             // 
-            this.ColSAC.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColSAC.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColSAC.DataPropertyName = "ItemId";
             this.ColSAC.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColSAC.DispMember = "SAC";
@@ -900,7 +900,7 @@ namespace Transaction
             // ColDeliveryAt
             // 
             this.ColDeliveryAt.DataPropertyName = "DeliveryAt";
-            this.ColDeliveryAt.DataType = Liabrary.enumDataType.Text;
+            this.ColDeliveryAt.DataType = Liabrary.enumDataType.Normal;
             this.ColDeliveryAt.HeaderText = "RECNo";
             this.ColDeliveryAt.MaxInputLength = 10;
             this.ColDeliveryAt.Name = "ColDeliveryAt";
@@ -911,7 +911,7 @@ namespace Transaction
             // 
             this.ColItemId.AutoComplete = false;
             this.ColItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.ColItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -928,7 +928,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.colAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N2";
             dataGridViewCellStyle13.NullValue = "0";
@@ -942,7 +942,7 @@ namespace Transaction
             // 
             // ColGstItemId
             // 
-            this.ColGstItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColGstItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColGstItemId.DataPropertyName = "ItemId";
             this.ColGstItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColGstItemId.DispMember = "GstName";
@@ -959,7 +959,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle14;
@@ -974,7 +974,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle15;
@@ -987,7 +987,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle16;
@@ -1002,7 +1002,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle17;
@@ -1015,7 +1015,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle5;
@@ -1030,7 +1030,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle6;
@@ -1043,7 +1043,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle7;
@@ -1057,7 +1057,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "gAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             dataGridViewCellStyle8.NullValue = "0";
@@ -1075,7 +1075,7 @@ namespace Transaction
             this.txtTIGstAmt.BackColor = System.Drawing.Color.White;
             this.txtTIGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTIGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTIGstAmt.DisplayFormat = "N2";
             this.txtTIGstAmt.Enabled = false;
             this.txtTIGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1106,7 +1106,7 @@ namespace Transaction
             this.txtTCGstAmt.BackColor = System.Drawing.Color.White;
             this.txtTCGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTCGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTCGstAmt.DisplayFormat = "N2";
             this.txtTCGstAmt.Enabled = false;
             this.txtTCGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1137,7 +1137,7 @@ namespace Transaction
             this.txtTSGstAmt.BackColor = System.Drawing.Color.White;
             this.txtTSGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTSGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTSGstAmt.DisplayFormat = "N2";
             this.txtTSGstAmt.Enabled = false;
             this.txtTSGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1180,7 +1180,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Enabled = false;
             this.txtNetAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1211,7 +1211,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Enabled = false;
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1229,7 +1229,7 @@ namespace Transaction
             this.txtTCessAmt.BackColor = System.Drawing.Color.White;
             this.txtTCessAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTCessAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTCessAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTCessAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTCessAmt.DisplayFormat = "N2";
             this.txtTCessAmt.Enabled = false;
             this.txtTCessAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1261,7 +1261,7 @@ namespace Transaction
             this.txtOrdNo.BackColor = System.Drawing.Color.White;
             this.txtOrdNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdNo.DataType = Liabrary.enumDataType.Text;
+            this.txtOrdNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrdNo.DisplayFormat = "";
             this.txtOrdNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdNo.Location = new System.Drawing.Point(138, 158);
@@ -1291,7 +1291,7 @@ namespace Transaction
             this.txtBillNoStr.BackColor = System.Drawing.Color.White;
             this.txtBillNoStr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtBillNoStr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtBillNoStr.DataType = Liabrary.enumDataType.Text;
+            this.txtBillNoStr.DataType = Liabrary.enumDataType.Normal;
             this.txtBillNoStr.DisplayFormat = "";
             this.txtBillNoStr.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtBillNoStr.Location = new System.Drawing.Point(84, 504);
@@ -1312,7 +1312,7 @@ namespace Transaction
             this.cboSaleChlnId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboSaleChlnId.BackColor = System.Drawing.Color.White;
             this.cboSaleChlnId.ColsToDisp = 1;
-            this.cboSaleChlnId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboSaleChlnId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboSaleChlnId.DisplayMember = "JobNo";
             this.cboSaleChlnId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboSaleChlnId.EntityName = "SaleChlnMst";
@@ -1354,7 +1354,7 @@ namespace Transaction
             this.cboDAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDAccId.BackColor = System.Drawing.Color.White;
             this.cboDAccId.ColsToDisp = 1;
-            this.cboDAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboDAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboDAccId.DisplayMember = "AccName";
             this.cboDAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDAccId.Enabled = false;
@@ -1416,7 +1416,7 @@ namespace Transaction
             this.TextBillToState.BackColor = System.Drawing.Color.White;
             this.TextBillToState.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextBillToState.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextBillToState.DataType = Liabrary.enumDataType.Text;
+            this.TextBillToState.DataType = Liabrary.enumDataType.Normal;
             this.TextBillToState.DisplayFormat = "";
             this.TextBillToState.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextBillToState.Location = new System.Drawing.Point(753, 209);
@@ -1446,7 +1446,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Text;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextAddress.Location = new System.Drawing.Point(535, 81);
@@ -1476,7 +1476,7 @@ namespace Transaction
             this.txtRndOff.BackColor = System.Drawing.Color.White;
             this.txtRndOff.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRndOff.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRndOff.DataType = Liabrary.enumDataType.Numeric;
+            this.txtRndOff.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtRndOff.DisplayFormat = "N2";
             this.txtRndOff.Enabled = false;
             this.txtRndOff.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1517,7 +1517,7 @@ namespace Transaction
             this.TextERIRNo.BackColor = System.Drawing.Color.White;
             this.TextERIRNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextERIRNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextERIRNo.DataType = Liabrary.enumDataType.Text;
+            this.TextERIRNo.DataType = Liabrary.enumDataType.Normal;
             this.TextERIRNo.DisplayFormat = "";
             this.TextERIRNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextERIRNo.Location = new System.Drawing.Point(470, 480);

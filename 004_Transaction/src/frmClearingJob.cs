@@ -1126,7 +1126,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -1186,7 +1186,7 @@ namespace Transaction
             // txtChlDt
             // 
             this.txtChlDt.BackColor = System.Drawing.Color.White;
-            this.txtChlDt.DataType = Liabrary.enumDataType.Datetime;
+            this.txtChlDt.DataType = Liabrary.enumDataType.Date;
             this.txtChlDt.DisplayFormat = "dd/MM/yyyy";
             this.txtChlDt.Font = new System.Drawing.Font("Consolas", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1204,7 +1204,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtInvNo.DataType = Liabrary.enumDataType.Normal;
             this.txtInvNo.DisplayFormat = "";
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvNo.Location = new System.Drawing.Point(148, 45);
@@ -1243,7 +1243,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Varchar;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1262,7 +1262,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1281,7 +1281,7 @@ namespace Transaction
             // txtLrDt
             // 
             this.txtLrDt.BackColor = System.Drawing.Color.White;
-            this.txtLrDt.DataType = Liabrary.enumDataType.Datetime;
+            this.txtLrDt.DataType = Liabrary.enumDataType.Date;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1296,7 +1296,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(148, 168);
@@ -1334,7 +1334,7 @@ namespace Transaction
             this.cboPrefixId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboPrefixId.BackColor = System.Drawing.Color.White;
             this.cboPrefixId.ColsToDisp = 1;
-            this.cboPrefixId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboPrefixId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboPrefixId.DisplayMember = "PrefixName";
             this.cboPrefixId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboPrefixId.EntityName = "PrefixMst";
@@ -1379,7 +1379,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -1411,7 +1411,7 @@ namespace Transaction
             this.txtContainerNo.BackColor = System.Drawing.Color.White;
             this.txtContainerNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtContainerNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtContainerNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtContainerNo.DataType = Liabrary.enumDataType.Normal;
             this.txtContainerNo.DisplayFormat = "";
             this.txtContainerNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtContainerNo.Location = new System.Drawing.Point(148, 289);
@@ -1437,7 +1437,7 @@ namespace Transaction
             this.txtContainerSealNo.BackColor = System.Drawing.Color.White;
             this.txtContainerSealNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtContainerSealNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtContainerSealNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtContainerSealNo.DataType = Liabrary.enumDataType.Normal;
             this.txtContainerSealNo.DisplayFormat = "";
             this.txtContainerSealNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtContainerSealNo.Location = new System.Drawing.Point(505, 289);
@@ -1463,7 +1463,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(148, 199);
@@ -1498,7 +1498,7 @@ namespace Transaction
             // txteBillDt
             // 
             this.txteBillDt.BackColor = System.Drawing.Color.White;
-            this.txteBillDt.DataType = Liabrary.enumDataType.Datetime;
+            this.txteBillDt.DataType = Liabrary.enumDataType.Date;
             this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
             this.txteBillDt.Enabled = false;
             this.txteBillDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1514,7 +1514,7 @@ namespace Transaction
             this.txtDoorDelivery.BackColor = System.Drawing.Color.White;
             this.txtDoorDelivery.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDoorDelivery.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtDoorDelivery.DataType = Liabrary.enumDataType.Numeric;
+            this.txtDoorDelivery.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtDoorDelivery.DisplayFormat = "N2";
             this.txtDoorDelivery.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDoorDelivery.Location = new System.Drawing.Point(148, 137);
@@ -1541,7 +1541,7 @@ namespace Transaction
             this.txtDContactNo.BackColor = System.Drawing.Color.White;
             this.txtDContactNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDContactNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtDContactNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtDContactNo.DataType = Liabrary.enumDataType.Normal;
             this.txtDContactNo.DisplayFormat = "";
             this.txtDContactNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDContactNo.Location = new System.Drawing.Point(148, 258);
@@ -1567,7 +1567,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(148, 320);
@@ -1593,7 +1593,7 @@ namespace Transaction
             this.txtQty.BackColor = System.Drawing.Color.White;
             this.txtQty.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtQty.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtQty.DataType = Liabrary.enumDataType.Numeric;
+            this.txtQty.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtQty.DisplayFormat = "N3";
             this.txtQty.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtQty.Location = new System.Drawing.Point(148, 380);
@@ -1621,7 +1621,7 @@ namespace Transaction
             this.cboUnitId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboUnitId.BackColor = System.Drawing.Color.White;
             this.cboUnitId.ColsToDisp = 1;
-            this.cboUnitId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboUnitId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboUnitId.DisplayMember = "UnitName";
             this.cboUnitId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboUnitId.EntityName = "UnitMst";
@@ -1654,7 +1654,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtNetAmt.DisplayFormat = "N3";
             this.txtNetAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNetAmt.Location = new System.Drawing.Point(763, 414);
@@ -1683,7 +1683,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = System.Drawing.Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -1717,7 +1717,7 @@ namespace Transaction
             this.txtGrSrNo.BackColor = System.Drawing.Color.White;
             this.txtGrSrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtGrSrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtGrSrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtGrSrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtGrSrNo.DisplayFormat = "";
             this.txtGrSrNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtGrSrNo.Location = new System.Drawing.Point(148, 227);
@@ -1752,7 +1752,7 @@ namespace Transaction
             // txtGrDt
             // 
             this.txtGrDt.BackColor = System.Drawing.Color.White;
-            this.txtGrDt.DataType = Liabrary.enumDataType.Datetime;
+            this.txtGrDt.DataType = Liabrary.enumDataType.Date;
             this.txtGrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtGrDt.Enabled = false;
             this.txtGrDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1768,7 +1768,7 @@ namespace Transaction
             this.txtGrNo.BackColor = System.Drawing.Color.White;
             this.txtGrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtGrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtGrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtGrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtGrNo.DisplayFormat = "";
             this.txtGrNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtGrNo.Location = new System.Drawing.Point(435, 227);
@@ -1795,7 +1795,7 @@ namespace Transaction
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
             this.cboMode.ColsToDisp = 1;
-            this.cboMode.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboMode.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboMode.DisplayMember = "Mode";
             this.cboMode.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboMode.Enabled = false;
@@ -1827,7 +1827,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyAmt.DisplayFormat = "N3";
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyAmt.Location = new System.Drawing.Point(148, 414);
@@ -1854,7 +1854,7 @@ namespace Transaction
             this.txtOrderNo.BackColor = System.Drawing.Color.White;
             this.txtOrderNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrderNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrderNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtOrderNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrderNo.DisplayFormat = "";
             this.txtOrderNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrderNo.Location = new System.Drawing.Point(148, 350);
@@ -1871,7 +1871,7 @@ namespace Transaction
             this.TextGstin.BackColor = System.Drawing.Color.White;
             this.TextGstin.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextGstin.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextGstin.DataType = Liabrary.enumDataType.Varchar;
+            this.TextGstin.DataType = Liabrary.enumDataType.Normal;
             this.TextGstin.DisplayFormat = "";
             this.TextGstin.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextGstin.Location = new System.Drawing.Point(691, 105);
@@ -1910,7 +1910,7 @@ namespace Transaction
             this.txtERIRNo.BackColor = System.Drawing.Color.White;
             this.txtERIRNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtERIRNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtERIRNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtERIRNo.DataType = Liabrary.enumDataType.Normal;
             this.txtERIRNo.DisplayFormat = "";
             this.txtERIRNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtERIRNo.Location = new System.Drawing.Point(725, 289);
@@ -1936,7 +1936,7 @@ namespace Transaction
             this.txtOwnerRisk.BackColor = System.Drawing.Color.White;
             this.txtOwnerRisk.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOwnerRisk.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOwnerRisk.DataType = Liabrary.enumDataType.Varchar;
+            this.txtOwnerRisk.DataType = Liabrary.enumDataType.Normal;
             this.txtOwnerRisk.DisplayFormat = "";
             this.txtOwnerRisk.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOwnerRisk.Location = new System.Drawing.Point(725, 320);

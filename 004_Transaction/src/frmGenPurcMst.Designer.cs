@@ -131,7 +131,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.String;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(183, 37);
@@ -147,7 +147,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialNo.Location = new System.Drawing.Point(117, 37);
@@ -202,7 +202,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(117, 178);
@@ -291,7 +291,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType.String;
+            this.txtInvNo.DataType = Liabrary.enumDataType.Normal;
             this.txtInvNo.DisplayFormat = "";
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvNo.Location = new System.Drawing.Point(117, 63);
@@ -345,7 +345,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTGAmt.Location = new System.Drawing.Point(656, 150);
@@ -373,7 +373,7 @@ namespace Transaction
             this.txtLessPer.BackColor = System.Drawing.Color.White;
             this.txtLessPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessPer.DataType = Liabrary.enumDataType.Numeric;
+            this.txtLessPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtLessPer.DisplayFormat = "N2";
             this.txtLessPer.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessPer.Location = new System.Drawing.Point(607, 178);
@@ -401,7 +401,7 @@ namespace Transaction
             this.txtLessAmt.BackColor = System.Drawing.Color.White;
             this.txtLessAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtLessAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtLessAmt.DisplayFormat = "N2";
             this.txtLessAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessAmt.Location = new System.Drawing.Point(657, 177);
@@ -418,7 +418,7 @@ namespace Transaction
             this.txtAddAmt.BackColor = System.Drawing.Color.White;
             this.txtAddAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtAddAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtAddAmt.DisplayFormat = "N2";
             this.txtAddAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddAmt.Location = new System.Drawing.Point(657, 204);
@@ -436,7 +436,7 @@ namespace Transaction
             this.txtAddPer.BackColor = System.Drawing.Color.White;
             this.txtAddPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddPer.DataType = Liabrary.enumDataType.Numeric;
+            this.txtAddPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtAddPer.DisplayFormat = "N2";
             this.txtAddPer.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddPer.Location = new System.Drawing.Point(607, 205);
@@ -464,7 +464,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.String;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -537,7 +537,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.String;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(550, 89);
@@ -553,7 +553,7 @@ namespace Transaction
             this.txtPaybleAmt.BackColor = System.Drawing.Color.White;
             this.txtPaybleAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPaybleAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPaybleAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtPaybleAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtPaybleAmt.DisplayFormat = "N2";
             this.txtPaybleAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPaybleAmt.Location = new System.Drawing.Point(646, 378);
@@ -583,7 +583,7 @@ namespace Transaction
             this.txtTDSAmt.BackColor = System.Drawing.Color.White;
             this.txtTDSAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDSAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDSAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTDSAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTDSAmt.DisplayFormat = "N2";
             this.txtTDSAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDSAmt.Location = new System.Drawing.Point(646, 352);
@@ -602,7 +602,7 @@ namespace Transaction
             this.txtTDSPer.BackColor = System.Drawing.Color.White;
             this.txtTDSPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDSPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDSPer.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTDSPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTDSPer.DisplayFormat = "N2";
             this.txtTDSPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDSPer.Location = new System.Drawing.Point(594, 352);
@@ -665,7 +665,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNetAmt.Location = new System.Drawing.Point(409, 379);
@@ -705,7 +705,7 @@ namespace Transaction
             this.txtTdsOnNetAmt.BackColor = System.Drawing.Color.White;
             this.txtTdsOnNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTdsOnNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.String;
+            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Normal;
             this.txtTdsOnNetAmt.DisplayFormat = "";
             this.txtTdsOnNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTdsOnNetAmt.Location = new System.Drawing.Point(445, 353);
@@ -745,7 +745,7 @@ namespace Transaction
             this.txtIsRcm.BackColor = System.Drawing.Color.White;
             this.txtIsRcm.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtIsRcm.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIsRcm.DataType = Liabrary.enumDataType.String;
+            this.txtIsRcm.DataType = Liabrary.enumDataType.Normal;
             this.txtIsRcm.DisplayFormat = "";
             this.txtIsRcm.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtIsRcm.Location = new System.Drawing.Point(117, 318);
@@ -762,7 +762,7 @@ namespace Transaction
             this.txtRndOff.BackColor = System.Drawing.Color.White;
             this.txtRndOff.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRndOff.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRndOff.DataType = Liabrary.enumDataType.Numeric;
+            this.txtRndOff.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtRndOff.DisplayFormat = "N2";
             this.txtRndOff.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRndOff.Location = new System.Drawing.Point(235, 373);

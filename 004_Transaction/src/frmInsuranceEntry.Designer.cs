@@ -95,7 +95,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.TextType;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(802, 562);
@@ -185,7 +185,7 @@ namespace Transaction
             // colSrNo
             // 
             this.colSrNo.DataPropertyName = "SrNo";
-            this.colSrNo.DataType = Liabrary.enumDataType.NumericType;
+            this.colSrNo.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.Format = "N0";
             dataGridViewCellStyle5.NullValue = "0";
@@ -202,7 +202,7 @@ namespace Transaction
             // ColInNo
             // 
             this.ColInNo.DataPropertyName = "InvNo";
-            this.ColInNo.DataType = Liabrary.enumDataType.TextType;
+            this.ColInNo.DataType = Liabrary.enumDataType.Normal;
             this.ColInNo.HeaderText = "InNo";
             this.ColInNo.MinimumWidth = 6;
             this.ColInNo.Name = "ColInNo";
@@ -214,7 +214,7 @@ namespace Transaction
             // ColInvChr
             // 
             this.ColInvChr.DataPropertyName = "InvChr";
-            this.ColInvChr.DataType = Liabrary.enumDataType.TextType;
+            this.ColInvChr.DataType = Liabrary.enumDataType.Normal;
             this.ColInvChr.HeaderText = "InvChr";
             this.ColInvChr.MaxInputLength = 5;
             this.ColInvChr.MinimumWidth = 6;
@@ -227,7 +227,7 @@ namespace Transaction
             // ColInvDt
             // 
             this.ColInvDt.DataPropertyName = "InvDt";
-            this.ColInvDt.DataType = Liabrary.enumDataType.TextType;
+            this.ColInvDt.DataType = Liabrary.enumDataType.Normal;
             this.ColInvDt.HeaderText = "InvDt";
             this.ColInvDt.MaxInputLength = 5;
             this.ColInvDt.MinimumWidth = 6;
@@ -240,7 +240,7 @@ namespace Transaction
             // ColBookName
             // 
             this.ColBookName.DataPropertyName = "BookName";
-            this.ColBookName.DataType = Liabrary.enumDataType.TextType;
+            this.ColBookName.DataType = Liabrary.enumDataType.Normal;
             this.ColBookName.HeaderText = "BookName";
             this.ColBookName.MinimumWidth = 6;
             this.ColBookName.Name = "ColBookName";
@@ -251,7 +251,7 @@ namespace Transaction
             // ColAccName
             // 
             this.ColAccName.DataPropertyName = "AccName";
-            this.ColAccName.DataType = Liabrary.enumDataType.TextType;
+            this.ColAccName.DataType = Liabrary.enumDataType.Normal;
             this.ColAccName.HeaderText = "Account";
             this.ColAccName.MinimumWidth = 6;
             this.ColAccName.Name = "ColAccName";
@@ -263,7 +263,7 @@ namespace Transaction
             // ColTransportName
             // 
             this.ColTransportName.DataPropertyName = "TransportName";
-            this.ColTransportName.DataType = Liabrary.enumDataType.TextType;
+            this.ColTransportName.DataType = Liabrary.enumDataType.Normal;
             this.ColTransportName.HeaderText = "TransportName";
             this.ColTransportName.MinimumWidth = 6;
             this.ColTransportName.Name = "ColTransportName";
@@ -275,7 +275,7 @@ namespace Transaction
             // ColTGAmt
             // 
             this.ColTGAmt.DataPropertyName = "TGAmt";
-            this.ColTGAmt.DataType = Liabrary.enumDataType.NumericType;
+            this.ColTGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle6.Format = "N0";
             dataGridViewCellStyle6.NullValue = "0";
@@ -291,7 +291,7 @@ namespace Transaction
             // ColAmt
             // 
             this.ColAmt.DataPropertyName = "Amt";
-            this.ColAmt.DataType = Liabrary.enumDataType.NumericType;
+            this.ColAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N2";
             this.ColAmt.DefaultCellStyle = dataGridViewCellStyle7;
@@ -307,7 +307,7 @@ namespace Transaction
             // ColFinalAmt
             // 
             this.ColFinalAmt.DataPropertyName = "FinalAmt";
-            this.ColFinalAmt.DataType = Liabrary.enumDataType.NumericType;
+            this.ColFinalAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N0";
             dataGridViewCellStyle8.NullValue = "0";
@@ -323,7 +323,7 @@ namespace Transaction
             // ColTPcase
             // 
             this.ColTPcase.DataPropertyName = "TPcase";
-            this.ColTPcase.DataType = Liabrary.enumDataType.NumericType;
+            this.ColTPcase.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle9.Format = "N0";
             dataGridViewCellStyle9.NullValue = "0";
@@ -339,7 +339,7 @@ namespace Transaction
             // ColTPbox
             // 
             this.ColTPbox.DataPropertyName = "TPbox";
-            this.ColTPbox.DataType = Liabrary.enumDataType.NumericType;
+            this.ColTPbox.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle10.Format = "N0";
             dataGridViewCellStyle10.NullValue = "0";
@@ -355,7 +355,7 @@ namespace Transaction
             // ColTPcs
             // 
             this.ColTPcs.DataPropertyName = "TPcs";
-            this.ColTPcs.DataType = Liabrary.enumDataType.NumericType;
+            this.ColTPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle11.Format = "N0";
             dataGridViewCellStyle11.NullValue = "0";
@@ -371,7 +371,7 @@ namespace Transaction
             // ColChlInvNo
             // 
             this.ColChlInvNo.DataPropertyName = "ChlInvNo";
-            this.ColChlInvNo.DataType = Liabrary.enumDataType.TextType;
+            this.ColChlInvNo.DataType = Liabrary.enumDataType.Normal;
             this.ColChlInvNo.HeaderText = "InvNoChr";
             this.ColChlInvNo.MaxInputLength = 20;
             this.ColChlInvNo.MinimumWidth = 6;
@@ -384,7 +384,7 @@ namespace Transaction
             // ColDedBillAmt
             // 
             this.ColDedBillAmt.DataPropertyName = "DedBillAmt";
-            this.ColDedBillAmt.DataType = Liabrary.enumDataType.NumericType;
+            this.ColDedBillAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N0";
             dataGridViewCellStyle12.NullValue = "0";
@@ -399,7 +399,7 @@ namespace Transaction
             // ColDriverName
             // 
             this.ColDriverName.DataPropertyName = "DriverName";
-            this.ColDriverName.DataType = Liabrary.enumDataType.TextType;
+            this.ColDriverName.DataType = Liabrary.enumDataType.Normal;
             this.ColDriverName.HeaderText = "DriverName";
             this.ColDriverName.MinimumWidth = 6;
             this.ColDriverName.Name = "ColDriverName";
@@ -411,7 +411,7 @@ namespace Transaction
             // ColVehicleNumber
             // 
             this.ColVehicleNumber.DataPropertyName = "VehicleNumber";
-            this.ColVehicleNumber.DataType = Liabrary.enumDataType.TextType;
+            this.ColVehicleNumber.DataType = Liabrary.enumDataType.Normal;
             this.ColVehicleNumber.HeaderText = "VehicleNumber";
             this.ColVehicleNumber.MinimumWidth = 6;
             this.ColVehicleNumber.Name = "ColVehicleNumber";
@@ -423,7 +423,7 @@ namespace Transaction
             // ColStateName
             // 
             this.ColStateName.DataPropertyName = "StateName";
-            this.ColStateName.DataType = Liabrary.enumDataType.TextType;
+            this.ColStateName.DataType = Liabrary.enumDataType.Normal;
             this.ColStateName.HeaderText = "StateName";
             this.ColStateName.MinimumWidth = 6;
             this.ColStateName.Name = "ColStateName";
@@ -434,7 +434,7 @@ namespace Transaction
             // ColCityName
             // 
             this.ColCityName.DataPropertyName = "CityName";
-            this.ColCityName.DataType = Liabrary.enumDataType.TextType;
+            this.ColCityName.DataType = Liabrary.enumDataType.Normal;
             this.ColCityName.HeaderText = "CityName";
             this.ColCityName.MinimumWidth = 6;
             this.ColCityName.Name = "ColCityName";
@@ -445,7 +445,7 @@ namespace Transaction
             // ColLrNo
             // 
             this.ColLrNo.DataPropertyName = "LrNo";
-            this.ColLrNo.DataType = Liabrary.enumDataType.TextType;
+            this.ColLrNo.DataType = Liabrary.enumDataType.Normal;
             this.ColLrNo.HeaderText = "LrNo";
             this.ColLrNo.MinimumWidth = 6;
             this.ColLrNo.Name = "ColLrNo";
@@ -457,7 +457,7 @@ namespace Transaction
             // ColLrDt
             // 
             this.ColLrDt.DataPropertyName = "LrDt";
-            this.ColLrDt.DataType = Liabrary.enumDataType.TextType;
+            this.ColLrDt.DataType = Liabrary.enumDataType.Normal;
             this.ColLrDt.HeaderText = "LrDt";
             this.ColLrDt.MaxInputLength = 5;
             this.ColLrDt.MinimumWidth = 6;
@@ -469,7 +469,7 @@ namespace Transaction
             // ColSaleId
             // 
             this.ColSaleId.DataPropertyName = "SaleId";
-            this.ColSaleId.DataType = Liabrary.enumDataType.NumericType;
+            this.ColSaleId.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColSaleId.HeaderText = "SaleId";
             this.ColSaleId.MinimumWidth = 6;
             this.ColSaleId.Name = "ColSaleId";
@@ -497,7 +497,7 @@ namespace Transaction
             this.txtChlDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtChlDt.BackColor = System.Drawing.Color.White;
             this.txtChlDt.CurrentDateTime = true;
-            this.txtChlDt.DataType = Liabrary.enumDataType.DateType;
+            this.txtChlDt.DataType = Liabrary.enumDataType.Date;
             this.txtChlDt.DisplayFormat = "dd/MM/yyyy";
             this.txtChlDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -516,7 +516,7 @@ namespace Transaction
             this.txtChlNo.BackColor = System.Drawing.Color.White;
             this.txtChlNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlNo.DataType = Liabrary.enumDataType.NumericType;
+            this.txtChlNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtChlNo.DisplayFormat = "N0";
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlNo.Location = new System.Drawing.Point(1111, 4);
@@ -549,7 +549,7 @@ namespace Transaction
             this.cboInsCompId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboInsCompId.BackColor = System.Drawing.Color.White;
             this.cboInsCompId.ColsToDisp = 1;
-            this.cboInsCompId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboInsCompId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboInsCompId.DisplayMember = "InsCompName";
             this.cboInsCompId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboInsCompId.EntityName = "InsCompMst";
@@ -577,7 +577,7 @@ namespace Transaction
             this.cboFromChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromChl.BackColor = System.Drawing.Color.White;
             this.cboFromChl.ColsToDisp = 1;
-            this.cboFromChl.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboFromChl.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboFromChl.DisplayMember = "FromChl";
             this.cboFromChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromChl.EntityName = "";
@@ -613,7 +613,7 @@ namespace Transaction
             this.cboMonthname.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMonthname.BackColor = System.Drawing.Color.White;
             this.cboMonthname.ColsToDisp = 1;
-            this.cboMonthname.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboMonthname.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboMonthname.DisplayMember = "FromChl";
             this.cboMonthname.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboMonthname.EntityName = "";
@@ -657,7 +657,7 @@ namespace Transaction
             this.txtPolicyNo.BackColor = System.Drawing.Color.White;
             this.txtPolicyNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPolicyNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPolicyNo.DataType = Liabrary.enumDataType.AlphaNumericType;
+            this.txtPolicyNo.DataType = Liabrary.enumDataType.AlphabetNumeric;
             this.txtPolicyNo.DisplayFormat = "";
             this.txtPolicyNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPolicyNo.Location = new System.Drawing.Point(455, 38);
@@ -699,7 +699,7 @@ namespace Transaction
             // 
             this.txtEndDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtEndDate.BackColor = System.Drawing.Color.White;
-            this.txtEndDate.DataType = Liabrary.enumDataType.DateType;
+            this.txtEndDate.DataType = Liabrary.enumDataType.Date;
             this.txtEndDate.DisplayFormat = "dd/MM/yyyy";
             this.txtEndDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtEndDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -726,7 +726,7 @@ namespace Transaction
             // txtStartDate
             // 
             this.txtStartDate.BackColor = System.Drawing.Color.White;
-            this.txtStartDate.DataType = Liabrary.enumDataType.DateType;
+            this.txtStartDate.DataType = Liabrary.enumDataType.Date;
             this.txtStartDate.DisplayFormat = "dd/MM/yyyy";
             this.txtStartDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtStartDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -755,7 +755,7 @@ namespace Transaction
             this.txtAmount.BackColor = System.Drawing.Color.White;
             this.txtAmount.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAmount.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAmount.DataType = Liabrary.enumDataType.NumericType;
+            this.txtAmount.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtAmount.DisplayFormat = "N2";
             this.txtAmount.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAmount.Location = new System.Drawing.Point(134, 70);
@@ -827,7 +827,7 @@ namespace Transaction
             this.txtBalAmt.BackColor = System.Drawing.Color.White;
             this.txtBalAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtBalAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtBalAmt.DataType = Liabrary.enumDataType.NumericType;
+            this.txtBalAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtBalAmt.DisplayFormat = "N2";
             this.txtBalAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtBalAmt.Location = new System.Drawing.Point(1047, 529);
@@ -859,7 +859,7 @@ namespace Transaction
             this.txtLessAmt.BackColor = System.Drawing.Color.White;
             this.txtLessAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessAmt.DataType = Liabrary.enumDataType.NumericType;
+            this.txtLessAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtLessAmt.DisplayFormat = "N2";
             this.txtLessAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessAmt.Location = new System.Drawing.Point(1124, 493);
@@ -877,7 +877,7 @@ namespace Transaction
             this.txtLessPer.BackColor = System.Drawing.Color.White;
             this.txtLessPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessPer.DataType = Liabrary.enumDataType.NumericType;
+            this.txtLessPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtLessPer.DisplayFormat = "N3";
             this.txtLessPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessPer.Location = new System.Drawing.Point(1046, 493);
@@ -895,7 +895,7 @@ namespace Transaction
             this.txtPolicyName.BackColor = System.Drawing.Color.White;
             this.txtPolicyName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPolicyName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPolicyName.DataType = Liabrary.enumDataType.AlphaNumericType;
+            this.txtPolicyName.DataType = Liabrary.enumDataType.AlphabetNumeric;
             this.txtPolicyName.DisplayFormat = "";
             this.txtPolicyName.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPolicyName.Location = new System.Drawing.Point(134, 38);
@@ -926,7 +926,7 @@ namespace Transaction
             this.txtGrossAmt.BackColor = System.Drawing.Color.White;
             this.txtGrossAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtGrossAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtGrossAmt.DataType = Liabrary.enumDataType.NumericType;
+            this.txtGrossAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtGrossAmt.DisplayFormat = "N2";
             this.txtGrossAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtGrossAmt.Location = new System.Drawing.Point(1124, 452);
@@ -957,7 +957,7 @@ namespace Transaction
             this.txtInsBalAmt.BackColor = System.Drawing.Color.White;
             this.txtInsBalAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInsBalAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInsBalAmt.DataType = Liabrary.enumDataType.NumericType;
+            this.txtInsBalAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtInsBalAmt.DisplayFormat = "N2";
             this.txtInsBalAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInsBalAmt.Location = new System.Drawing.Point(455, 71);

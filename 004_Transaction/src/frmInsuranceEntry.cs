@@ -107,7 +107,7 @@ namespace Transaction
                     {
                         String Exp = "#" + column.ColumnName + "#";
                         col = Columns;
-                        Excel.addData(col, 1, Exp, null, enumAlign.btext6, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                        Excel.addData(col, 1, Exp, null, enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                         Columns = Columns + 1;
                     }
 

@@ -88,7 +88,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(104, 396);
@@ -186,7 +186,7 @@ namespace Transaction
             // colSrNo
             // 
             this.colSrNo.DataPropertyName = "SrNo";
-            this.colSrNo.DataType = Liabrary.enumDataType.Numeric;
+            this.colSrNo.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.Format = "N0";
             dataGridViewCellStyle5.NullValue = "0";
@@ -201,7 +201,7 @@ namespace Transaction
             // 
             // ColChlChr
             // 
-            this.ColChlChr.DataType = Liabrary.enumDataType.String;
+            this.ColChlChr.DataType = Liabrary.enumDataType.Normal;
             this.ColChlChr.HeaderText = "LR Chr";
             this.ColChlChr.MaxInputLength = 5;
             this.ColChlChr.Name = "ColChlChr";
@@ -211,7 +211,7 @@ namespace Transaction
             // 
             // ColChlNo
             // 
-            this.ColChlNo.DataType = Liabrary.enumDataType.Numeric;
+            this.ColChlNo.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N0";
             this.ColChlNo.DefaultCellStyle = dataGridViewCellStyle6;
@@ -223,7 +223,7 @@ namespace Transaction
             // 
             // ColFromAcc
             // 
-            this.ColFromAcc.DataType = Liabrary.enumDataType.String;
+            this.ColFromAcc.DataType = Liabrary.enumDataType.Normal;
             this.ColFromAcc.HeaderText = "Consignor";
             this.ColFromAcc.Name = "ColFromAcc";
             this.ColFromAcc.ReadOnly = true;
@@ -233,7 +233,7 @@ namespace Transaction
             // 
             // ColCityName
             // 
-            this.ColCityName.DataType = Liabrary.enumDataType.String;
+            this.ColCityName.DataType = Liabrary.enumDataType.Normal;
             this.ColCityName.HeaderText = "Origin";
             this.ColCityName.Name = "ColCityName";
             this.ColCityName.ReadOnly = true;
@@ -243,7 +243,7 @@ namespace Transaction
             // 
             // ColToAcc
             // 
-            this.ColToAcc.DataType = Liabrary.enumDataType.String;
+            this.ColToAcc.DataType = Liabrary.enumDataType.Normal;
             this.ColToAcc.HeaderText = "Consignee";
             this.ColToAcc.Name = "ColToAcc";
             this.ColToAcc.ReadOnly = true;
@@ -253,7 +253,7 @@ namespace Transaction
             // 
             // ColTCityName
             // 
-            this.ColTCityName.DataType = Liabrary.enumDataType.String;
+            this.ColTCityName.DataType = Liabrary.enumDataType.Normal;
             this.ColTCityName.HeaderText = "Destination";
             this.ColTCityName.Name = "ColTCityName";
             this.ColTCityName.ReadOnly = true;
@@ -263,7 +263,7 @@ namespace Transaction
             // 
             // ColLrNo
             // 
-            this.ColLrNo.DataType = Liabrary.enumDataType.String;
+            this.ColLrNo.DataType = Liabrary.enumDataType.Normal;
             this.ColLrNo.HeaderText = "BagSrNo";
             this.ColLrNo.Name = "ColLrNo";
             this.ColLrNo.ReadOnly = true;
@@ -273,7 +273,7 @@ namespace Transaction
             // 
             // ColItemId
             // 
-            this.ColItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -291,7 +291,7 @@ namespace Transaction
             // 
             // ColUnitId
             // 
-            this.ColUnitId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColUnitId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColUnitId.DataPropertyName = "UnitId";
             this.ColUnitId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColUnitId.DispMember = "UnitName";
@@ -310,7 +310,7 @@ namespace Transaction
             // 
             // ColPcs
             // 
-            this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N0";
             this.ColPcs.DefaultCellStyle = dataGridViewCellStyle7;
@@ -323,7 +323,7 @@ namespace Transaction
             // 
             // ColTAmt
             // 
-            this.ColTAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColTAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             this.ColTAmt.DefaultCellStyle = dataGridViewCellStyle8;
@@ -336,7 +336,7 @@ namespace Transaction
             // 
             // ColWt
             // 
-            this.ColWt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColWt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N3";
             this.ColWt.DefaultCellStyle = dataGridViewCellStyle9;
@@ -349,7 +349,7 @@ namespace Transaction
             // 
             // ColQty
             // 
-            this.ColQty.DataType = Liabrary.enumDataType.String;
+            this.ColQty.DataType = Liabrary.enumDataType.Normal;
             this.ColQty.HeaderText = "ChargedWt";
             this.ColQty.Name = "ColQty";
             this.ColQty.SumThisColumn = false;
@@ -357,7 +357,7 @@ namespace Transaction
             // 
             // ColDeliveryAt
             // 
-            this.ColDeliveryAt.DataType = Liabrary.enumDataType.String;
+            this.ColDeliveryAt.DataType = Liabrary.enumDataType.Normal;
             this.ColDeliveryAt.HeaderText = "DeliveryAt";
             this.ColDeliveryAt.Name = "ColDeliveryAt";
             this.ColDeliveryAt.ReadOnly = true;
@@ -367,7 +367,7 @@ namespace Transaction
             // 
             // ColDHasteName
             // 
-            this.ColDHasteName.DataType = Liabrary.enumDataType.String;
+            this.ColDHasteName.DataType = Liabrary.enumDataType.Normal;
             this.ColDHasteName.HeaderText = "Destination";
             this.ColDHasteName.Name = "ColDHasteName";
             this.ColDHasteName.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -376,7 +376,7 @@ namespace Transaction
             // 
             // ColOHasteName
             // 
-            this.ColOHasteName.DataType = Liabrary.enumDataType.String;
+            this.ColOHasteName.DataType = Liabrary.enumDataType.Normal;
             this.ColOHasteName.HeaderText = "Origin";
             this.ColOHasteName.Name = "ColOHasteName";
             this.ColOHasteName.SumThisColumn = false;
@@ -384,7 +384,7 @@ namespace Transaction
             // 
             // ColCurrencyAmt
             // 
-            this.ColCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCurrencyAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N2";
             this.ColCurrencyAmt.DefaultCellStyle = dataGridViewCellStyle10;
@@ -395,7 +395,7 @@ namespace Transaction
             // 
             // ColNetAmt
             // 
-            this.ColNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "N2";
             this.ColNetAmt.DefaultCellStyle = dataGridViewCellStyle11;
@@ -407,7 +407,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.String;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 199;
             this.ColRemarks.MinimumWidth = 100;
@@ -420,7 +420,7 @@ namespace Transaction
             // ColSaleChlnId
             // 
             this.ColSaleChlnId.DataPropertyName = "SaleChlnId";
-            this.ColSaleChlnId.DataType = Liabrary.enumDataType.String;
+            this.ColSaleChlnId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleChlnId.HeaderText = "SaleChlnId";
             this.ColSaleChlnId.Name = "ColSaleChlnId";
             this.ColSaleChlnId.ReadOnly = true;
@@ -463,7 +463,7 @@ namespace Transaction
             this.txtChlNo.BackColor = System.Drawing.Color.White;
             this.txtChlNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtChlNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtChlNo.DisplayFormat = "N0";
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlNo.Location = new System.Drawing.Point(885, 3);
@@ -494,7 +494,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -517,7 +517,7 @@ namespace Transaction
             this.cboTHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTHasteId.BackColor = System.Drawing.Color.White;
             this.cboTHasteId.ColsToDisp = 1;
-            this.cboTHasteId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTHasteId.DisplayMember = "HasteName";
             this.cboTHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTHasteId.EntityName = "HasteMst";
@@ -562,7 +562,7 @@ namespace Transaction
             this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDriverId.BackColor = System.Drawing.Color.White;
             this.cboDriverId.ColsToDisp = 1;
-            this.cboDriverId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboDriverId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboDriverId.DisplayMember = "DriverName";
             this.cboDriverId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDriverId.EntityName = "DriverMst";
@@ -585,7 +585,7 @@ namespace Transaction
             this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 1;
-            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboVehicleId.DisplayMember = "VehicleNumber";
             this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleId.EntityName = "VehicleMst";
@@ -619,7 +619,7 @@ namespace Transaction
             this.TextOwner.BackColor = System.Drawing.Color.White;
             this.TextOwner.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextOwner.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextOwner.DataType = Liabrary.enumDataType.String;
+            this.TextOwner.DataType = Liabrary.enumDataType.Normal;
             this.TextOwner.DisplayFormat = "";
             this.TextOwner.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextOwner.Location = new System.Drawing.Point(275, 58);
@@ -633,7 +633,7 @@ namespace Transaction
             this.TextLicNo.BackColor = System.Drawing.Color.White;
             this.TextLicNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextLicNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextLicNo.DataType = Liabrary.enumDataType.String;
+            this.TextLicNo.DataType = Liabrary.enumDataType.Normal;
             this.TextLicNo.DisplayFormat = "";
             this.TextLicNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextLicNo.Location = new System.Drawing.Point(275, 87);
@@ -648,7 +648,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.Enabled = false;

@@ -81,7 +81,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(104, 395);
@@ -175,7 +175,7 @@ namespace Transaction
             // colSrNo
             // 
             this.colSrNo.DataPropertyName = "SrNo";
-            this.colSrNo.DataType = Liabrary.enumDataType.Numeric;
+            this.colSrNo.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.Format = "N0";
             dataGridViewCellStyle5.NullValue = "0";
@@ -190,7 +190,7 @@ namespace Transaction
             // 
             // ColChlChr
             // 
-            this.ColChlChr.DataType = Liabrary.enumDataType.String;
+            this.ColChlChr.DataType = Liabrary.enumDataType.Normal;
             this.ColChlChr.HeaderText = "LR Chr";
             this.ColChlChr.Name = "ColChlChr";
             this.ColChlChr.SumThisColumn = false;
@@ -199,7 +199,7 @@ namespace Transaction
             // 
             // ColChlNo
             // 
-            this.ColChlNo.DataType = Liabrary.enumDataType.Numeric;
+            this.ColChlNo.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N0";
             this.ColChlNo.DefaultCellStyle = dataGridViewCellStyle6;
@@ -211,7 +211,7 @@ namespace Transaction
             // 
             // ColFromAcc
             // 
-            this.ColFromAcc.DataType = Liabrary.enumDataType.String;
+            this.ColFromAcc.DataType = Liabrary.enumDataType.Normal;
             this.ColFromAcc.HeaderText = "Consignor";
             this.ColFromAcc.Name = "ColFromAcc";
             this.ColFromAcc.ReadOnly = true;
@@ -221,7 +221,7 @@ namespace Transaction
             // 
             // ColCityName
             // 
-            this.ColCityName.DataType = Liabrary.enumDataType.String;
+            this.ColCityName.DataType = Liabrary.enumDataType.Normal;
             this.ColCityName.HeaderText = "Consignor City";
             this.ColCityName.Name = "ColCityName";
             this.ColCityName.ReadOnly = true;
@@ -231,7 +231,7 @@ namespace Transaction
             // 
             // ColToAcc
             // 
-            this.ColToAcc.DataType = Liabrary.enumDataType.String;
+            this.ColToAcc.DataType = Liabrary.enumDataType.Normal;
             this.ColToAcc.HeaderText = "Consignee";
             this.ColToAcc.Name = "ColToAcc";
             this.ColToAcc.ReadOnly = true;
@@ -241,7 +241,7 @@ namespace Transaction
             // 
             // ColTCityName
             // 
-            this.ColTCityName.DataType = Liabrary.enumDataType.String;
+            this.ColTCityName.DataType = Liabrary.enumDataType.Normal;
             this.ColTCityName.HeaderText = "Consignee City";
             this.ColTCityName.Name = "ColTCityName";
             this.ColTCityName.ReadOnly = true;
@@ -251,7 +251,7 @@ namespace Transaction
             // 
             // ColLrNo
             // 
-            this.ColLrNo.DataType = Liabrary.enumDataType.String;
+            this.ColLrNo.DataType = Liabrary.enumDataType.Normal;
             this.ColLrNo.HeaderText = "BagSrNo";
             this.ColLrNo.Name = "ColLrNo";
             this.ColLrNo.ReadOnly = true;
@@ -261,7 +261,7 @@ namespace Transaction
             // 
             // ColItemId
             // 
-            this.ColItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -279,7 +279,7 @@ namespace Transaction
             // 
             // ColUnitId
             // 
-            this.ColUnitId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColUnitId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColUnitId.DataPropertyName = "UnitId";
             this.ColUnitId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColUnitId.DispMember = "UnitName";
@@ -298,7 +298,7 @@ namespace Transaction
             // 
             // ColPcs
             // 
-            this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N0";
             this.ColPcs.DefaultCellStyle = dataGridViewCellStyle7;
@@ -311,7 +311,7 @@ namespace Transaction
             // 
             // ColTAmt
             // 
-            this.ColTAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColTAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             this.ColTAmt.DefaultCellStyle = dataGridViewCellStyle8;
@@ -324,7 +324,7 @@ namespace Transaction
             // 
             // ColWt
             // 
-            this.ColWt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColWt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N3";
             this.ColWt.DefaultCellStyle = dataGridViewCellStyle9;
@@ -337,7 +337,7 @@ namespace Transaction
             // 
             // ColDeliveryAt
             // 
-            this.ColDeliveryAt.DataType = Liabrary.enumDataType.String;
+            this.ColDeliveryAt.DataType = Liabrary.enumDataType.Normal;
             this.ColDeliveryAt.HeaderText = "DeliveryAt";
             this.ColDeliveryAt.Name = "ColDeliveryAt";
             this.ColDeliveryAt.ReadOnly = true;
@@ -349,7 +349,7 @@ namespace Transaction
             // 
             this.ColRemarks.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.String;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 50;
             this.ColRemarks.Name = "ColRemarks";
@@ -361,7 +361,7 @@ namespace Transaction
             // ColSaleChlnId
             // 
             this.ColSaleChlnId.DataPropertyName = "SaleChlnId";
-            this.ColSaleChlnId.DataType = Liabrary.enumDataType.String;
+            this.ColSaleChlnId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleChlnId.HeaderText = "SaleChlnId";
             this.ColSaleChlnId.Name = "ColSaleChlnId";
             this.ColSaleChlnId.ReadOnly = true;
@@ -404,7 +404,7 @@ namespace Transaction
             this.txtChlNo.BackColor = System.Drawing.Color.White;
             this.txtChlNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtChlNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtChlNo.DisplayFormat = "N0";
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlNo.Location = new System.Drawing.Point(684, 5);
@@ -435,7 +435,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -457,7 +457,7 @@ namespace Transaction
             this.cboTHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTHasteId.BackColor = System.Drawing.Color.White;
             this.cboTHasteId.ColsToDisp = 1;
-            this.cboTHasteId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTHasteId.DisplayMember = "HasteName";
             this.cboTHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTHasteId.EntityName = "HasteMst";
@@ -501,7 +501,7 @@ namespace Transaction
             this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDriverId.BackColor = System.Drawing.Color.White;
             this.cboDriverId.ColsToDisp = 1;
-            this.cboDriverId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboDriverId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboDriverId.DisplayMember = "DriverName";
             this.cboDriverId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDriverId.EntityName = "DriverMst";
@@ -524,7 +524,7 @@ namespace Transaction
             this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 1;
-            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboVehicleId.DisplayMember = "VehicleNumber";
             this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleId.EntityName = "VehicleMst";
@@ -558,7 +558,7 @@ namespace Transaction
             this.TextOwner.BackColor = System.Drawing.Color.White;
             this.TextOwner.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextOwner.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextOwner.DataType = Liabrary.enumDataType.String;
+            this.TextOwner.DataType = Liabrary.enumDataType.Normal;
             this.TextOwner.DisplayFormat = "";
             this.TextOwner.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextOwner.Location = new System.Drawing.Point(275, 59);
@@ -572,7 +572,7 @@ namespace Transaction
             this.TextLicNo.BackColor = System.Drawing.Color.White;
             this.TextLicNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextLicNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextLicNo.DataType = Liabrary.enumDataType.String;
+            this.TextLicNo.DataType = Liabrary.enumDataType.Normal;
             this.TextLicNo.DisplayFormat = "";
             this.TextLicNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextLicNo.Location = new System.Drawing.Point(275, 87);

@@ -145,7 +145,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.NONE;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -184,7 +184,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.NONE;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(192, 456);
@@ -299,7 +299,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Integer;
+            this.ColSrNo.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle13;
             this.ColSrNo.HeaderText = "SNo";
@@ -312,7 +312,7 @@ namespace Transaction
             // 
             // ColOrdChl
             // 
-            this.ColOrdChl.DataType = Liabrary.enumDataType.NONE;
+            this.ColOrdChl.DataType = Liabrary.enumDataType.Normal;
             this.ColOrdChl.HeaderText = "LrNo";
             this.ColOrdChl.Name = "ColOrdChl";
             this.ColOrdChl.ReadOnly = true;
@@ -322,7 +322,7 @@ namespace Transaction
             // 
             // ColItemId
             // 
-            this.ColItemId.Database = Liabrary.enumDatabase.NONE;
+            this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -337,7 +337,7 @@ namespace Transaction
             // 
             // ColAccId
             // 
-            this.ColAccId.Database = Liabrary.enumDatabase.NONE;
+            this.ColAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColAccId.DataPropertyName = "AccId";
             this.ColAccId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColAccId.DispMember = "AccName";
@@ -352,7 +352,7 @@ namespace Transaction
             // 
             // ColDAccId
             // 
-            this.ColDAccId.Database = Liabrary.enumDatabase.NONE;
+            this.ColDAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColDAccId.DataPropertyName = "DAccId";
             this.ColDAccId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColDAccId.DispMember = "AccName";
@@ -367,7 +367,7 @@ namespace Transaction
             // 
             // ColOHasteId
             // 
-            this.ColOHasteId.Database = Liabrary.enumDatabase.NONE;
+            this.ColOHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColOHasteId.DataPropertyName = "OHasteId";
             this.ColOHasteId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColOHasteId.DispMember = "HasteName";
@@ -382,7 +382,7 @@ namespace Transaction
             // 
             // ColDHasteId
             // 
-            this.ColDHasteId.Database = Liabrary.enumDatabase.NONE;
+            this.ColDHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColDHasteId.DataPropertyName = "DHasteId";
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "DHasteId";
@@ -400,7 +400,7 @@ namespace Transaction
             // 
             // ColCityId
             // 
-            this.ColCityId.Database = Liabrary.enumDatabase.NONE;
+            this.ColCityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColCityId.DataPropertyName = "CityId";
             this.ColCityId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColCityId.DispMember = "CityName";
@@ -415,7 +415,7 @@ namespace Transaction
             // 
             // ColDCityId
             // 
-            this.ColDCityId.Database = Liabrary.enumDatabase.NONE;
+            this.ColDCityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColDCityId.DataPropertyName = "DCityId";
             this.ColDCityId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColDCityId.DispMember = "CityName";
@@ -430,7 +430,7 @@ namespace Transaction
             // 
             // ColVehicleId
             // 
-            this.ColVehicleId.Database = Liabrary.enumDatabase.NONE;
+            this.ColVehicleId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColVehicleId.DataPropertyName = "VehicleId";
             this.ColVehicleId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColVehicleId.DispMember = "VehicleNo";
@@ -445,7 +445,7 @@ namespace Transaction
             // 
             // ColHasteId
             // 
-            this.ColHasteId.Database = Liabrary.enumDatabase.NONE;
+            this.ColHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColHasteId.DataPropertyName = "HasteId";
             this.ColHasteId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColHasteId.DispMember = "HasteName";
@@ -462,7 +462,7 @@ namespace Transaction
             // 
             this.ColPcs.AllowNegative = true;
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType.Integer;
+            this.ColPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N3";
             dataGridViewCellStyle16.NullValue = "0";
@@ -477,7 +477,7 @@ namespace Transaction
             // ColWt
             // 
             this.ColWt.DataPropertyName = "Wt";
-            this.ColWt.DataType = Liabrary.enumDataType.Integer;
+            this.ColWt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N3";
             this.ColWt.DefaultCellStyle = dataGridViewCellStyle17;
@@ -491,7 +491,7 @@ namespace Transaction
             // ColQty
             // 
             this.ColQty.DataPropertyName = "Qty";
-            this.ColQty.DataType = Liabrary.enumDataType.Integer;
+            this.ColQty.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N3";
             this.ColQty.DefaultCellStyle = dataGridViewCellStyle18;
@@ -505,7 +505,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Integer;
+            this.ColRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             dataGridViewCellStyle19.NullValue = "0";
@@ -518,7 +518,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.NONE;
+            this.ColRateApp.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColRateApp.DataPropertyName = "RateApp";
             dataGridViewCellStyle20.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.ColRateApp.DefaultCellStyle = dataGridViewCellStyle20;
@@ -542,7 +542,7 @@ namespace Transaction
             // 
             // ColLocalOgs
             // 
-            this.ColLocalOgs.Database = Liabrary.enumDatabase.NONE;
+            this.ColLocalOgs.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColLocalOgs.DataPropertyName = "LocalOgs";
             this.ColLocalOgs.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColLocalOgs.DispMember = "";
@@ -561,7 +561,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType.Integer;
+            this.colAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N2";
             dataGridViewCellStyle21.NullValue = "0";
@@ -577,7 +577,7 @@ namespace Transaction
             // ColHireRate
             // 
             this.ColHireRate.DataPropertyName = "HireRate";
-            this.ColHireRate.DataType = Liabrary.enumDataType.NONE;
+            this.ColHireRate.DataType = Liabrary.enumDataType.Normal;
             this.ColHireRate.HeaderText = "HireRate";
             this.ColHireRate.MaxInputLength = 9;
             this.ColHireRate.Name = "ColHireRate";
@@ -588,7 +588,7 @@ namespace Transaction
             // ColAdvanceAmt
             // 
             this.ColAdvanceAmt.DataPropertyName = "AdvanceAmt";
-            this.ColAdvanceAmt.DataType = Liabrary.enumDataType.NONE;
+            this.ColAdvanceAmt.DataType = Liabrary.enumDataType.Normal;
             this.ColAdvanceAmt.HeaderText = "AdvanceAmt";
             this.ColAdvanceAmt.MaxInputLength = 9;
             this.ColAdvanceAmt.Name = "ColAdvanceAmt";
@@ -599,7 +599,7 @@ namespace Transaction
             // ColHireAmt
             // 
             this.ColHireAmt.DataPropertyName = "HireAmt";
-            this.ColHireAmt.DataType = Liabrary.enumDataType.NONE;
+            this.ColHireAmt.DataType = Liabrary.enumDataType.Normal;
             this.ColHireAmt.HeaderText = "HireAmt";
             this.ColHireAmt.MaxInputLength = 9;
             this.ColHireAmt.Name = "ColHireAmt";
@@ -610,7 +610,7 @@ namespace Transaction
             // ColLoadUnLoadAmt
             // 
             this.ColLoadUnLoadAmt.DataPropertyName = "LoadUnLoadAmt";
-            this.ColLoadUnLoadAmt.DataType = Liabrary.enumDataType.NONE;
+            this.ColLoadUnLoadAmt.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             this.ColLoadUnLoadAmt.DefaultCellStyle = dataGridViewCellStyle22;
@@ -624,7 +624,7 @@ namespace Transaction
             // ColTollChargeAmt
             // 
             this.ColTollChargeAmt.DataPropertyName = "TollChargeAmt";
-            this.ColTollChargeAmt.DataType = Liabrary.enumDataType.NONE;
+            this.ColTollChargeAmt.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle23.Format = "N2";
             this.ColTollChargeAmt.DefaultCellStyle = dataGridViewCellStyle23;
@@ -638,7 +638,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.Integer;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N2";
             dataGridViewCellStyle24.NullValue = "0";
@@ -653,7 +653,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.Integer;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N2";
             dataGridViewCellStyle25.NullValue = "0";
@@ -668,7 +668,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.Integer;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle26.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle26;
@@ -682,7 +682,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Integer;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle27.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle27;
@@ -696,7 +696,7 @@ namespace Transaction
             // ColVatPer
             // 
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = Liabrary.enumDataType.Integer;
+            this.ColVatPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle28.Format = "N2";
             dataGridViewCellStyle28.NullValue = "0";
@@ -711,7 +711,7 @@ namespace Transaction
             // ColVatAmt
             // 
             this.ColVatAmt.DataPropertyName = "VatAmt";
-            this.ColVatAmt.DataType = Liabrary.enumDataType.Integer;
+            this.ColVatAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle29.Format = "N2";
             dataGridViewCellStyle29.NullValue = "0";
@@ -726,7 +726,7 @@ namespace Transaction
             // ColCessPer
             // 
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = Liabrary.enumDataType.Integer;
+            this.ColCessPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle30.Format = "N2";
             dataGridViewCellStyle30.NullValue = "0";
@@ -741,7 +741,7 @@ namespace Transaction
             // ColCessAmt
             // 
             this.ColCessAmt.DataPropertyName = "CessAmt";
-            this.ColCessAmt.DataType = Liabrary.enumDataType.Integer;
+            this.ColCessAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle31.Format = "N2";
             dataGridViewCellStyle31.NullValue = "0";
@@ -756,7 +756,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "gAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.Integer;
+            this.ColGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle32.Format = "N2";
             dataGridViewCellStyle32.NullValue = "0";
@@ -772,7 +772,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.NONE;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 50;
             this.ColRemarks.Name = "ColRemarks";
@@ -814,7 +814,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.Integer;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialNo.Location = new System.Drawing.Point(624, 35);
@@ -858,7 +858,7 @@ namespace Transaction
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
             this.cboMode.ColsToDisp = 1;
-            this.cboMode.Database = Liabrary.enumDatabase.NONE;
+            this.cboMode.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboMode.DisplayMember = "Mode";
             this.cboMode.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboMode.EntityName = "";
@@ -880,7 +880,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.NONE;
+            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -907,7 +907,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.Integer;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTGAmt.Location = new System.Drawing.Point(515, 323);
@@ -937,7 +937,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Integer;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNetAmt.Location = new System.Drawing.Point(616, 432);
@@ -966,7 +966,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.NONE;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1037,7 +1037,7 @@ namespace Transaction
             this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStatus.BackColor = System.Drawing.Color.White;
             this.cboStatus.ColsToDisp = 1;
-            this.cboStatus.Database = Liabrary.enumDatabase.NONE;
+            this.cboStatus.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboStatus.DisplayMember = "Status";
             this.cboStatus.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStatus.EntityName = "";
@@ -1059,7 +1059,7 @@ namespace Transaction
             this.txtTDiscAmt.BackColor = System.Drawing.Color.White;
             this.txtTDiscAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDiscAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDiscAmt.DataType = Liabrary.enumDataType.Integer;
+            this.txtTDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTDiscAmt.DisplayFormat = "N2";
             this.txtTDiscAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDiscAmt.Location = new System.Drawing.Point(515, 295);
@@ -1100,7 +1100,7 @@ namespace Transaction
             this.txtDueDays.BackColor = System.Drawing.Color.White;
             this.txtDueDays.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDueDays.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtDueDays.DataType = Liabrary.enumDataType.Integer;
+            this.txtDueDays.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtDueDays.DisplayFormat = "N0";
             this.txtDueDays.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDueDays.Location = new System.Drawing.Point(85, 292);
@@ -1119,7 +1119,7 @@ namespace Transaction
             this.txtTDisc1Amt.BackColor = System.Drawing.Color.White;
             this.txtTDisc1Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDisc1Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDisc1Amt.DataType = Liabrary.enumDataType.Integer;
+            this.txtTDisc1Amt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTDisc1Amt.DisplayFormat = "N2";
             this.txtTDisc1Amt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDisc1Amt.Location = new System.Drawing.Point(332, 323);
@@ -1149,7 +1149,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.NONE;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -1184,7 +1184,7 @@ namespace Transaction
             this.txtTAmt.BackColor = System.Drawing.Color.White;
             this.txtTAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTAmt.DataType = Liabrary.enumDataType.Integer;
+            this.txtTAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTAmt.DisplayFormat = "N2";
             this.txtTAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTAmt.Location = new System.Drawing.Point(332, 294);
@@ -1223,7 +1223,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.NONE;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(340, 35);
@@ -1240,7 +1240,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.NONE;
+            this.cboHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -1274,7 +1274,7 @@ namespace Transaction
             this.txtTAdvanceAmt.BackColor = System.Drawing.Color.White;
             this.txtTAdvanceAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTAdvanceAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTAdvanceAmt.DataType = Liabrary.enumDataType.Integer;
+            this.txtTAdvanceAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTAdvanceAmt.DisplayFormat = "N2";
             this.txtTAdvanceAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTAdvanceAmt.Location = new System.Drawing.Point(791, 432);
@@ -1303,7 +1303,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.NONE;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(574, 35);
@@ -1319,7 +1319,7 @@ namespace Transaction
             this.txtPaybleAmt.BackColor = System.Drawing.Color.White;
             this.txtPaybleAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPaybleAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPaybleAmt.DataType = Liabrary.enumDataType.Integer;
+            this.txtPaybleAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtPaybleAmt.DisplayFormat = "N2";
             this.txtPaybleAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPaybleAmt.Location = new System.Drawing.Point(791, 459);

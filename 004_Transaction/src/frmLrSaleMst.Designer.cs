@@ -147,7 +147,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -186,7 +186,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(192, 456);
@@ -335,7 +335,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtInvNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtInvNo.DisplayFormat = "N0";
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvNo.Location = new System.Drawing.Point(678, 35);
@@ -379,7 +379,7 @@ namespace Transaction
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
             this.cboMode.ColsToDisp = 1;
-            this.cboMode.Database = Liabrary.enumDatabase.Currdb;
+            this.cboMode.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboMode.DisplayMember = "Mode";
             this.cboMode.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboMode.EntityName = "";
@@ -401,7 +401,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -429,7 +429,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTGAmt.Location = new System.Drawing.Point(515, 330);
@@ -459,7 +459,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNetAmt.Location = new System.Drawing.Point(815, 454);
@@ -488,7 +488,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Text;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -559,7 +559,7 @@ namespace Transaction
             this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStatus.BackColor = System.Drawing.Color.White;
             this.cboStatus.ColsToDisp = 1;
-            this.cboStatus.Database = Liabrary.enumDatabase.Currdb;
+            this.cboStatus.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboStatus.DisplayMember = "Status";
             this.cboStatus.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStatus.EntityName = "";
@@ -581,7 +581,7 @@ namespace Transaction
             this.txtTDiscAmt.BackColor = System.Drawing.Color.White;
             this.txtTDiscAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDiscAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDiscAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTDiscAmt.DisplayFormat = "N2";
             this.txtTDiscAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDiscAmt.Location = new System.Drawing.Point(515, 302);
@@ -622,7 +622,7 @@ namespace Transaction
             this.txtDueDays.BackColor = System.Drawing.Color.White;
             this.txtDueDays.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDueDays.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtDueDays.DataType = Liabrary.enumDataType.Numeric;
+            this.txtDueDays.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtDueDays.DisplayFormat = "N0";
             this.txtDueDays.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDueDays.Location = new System.Drawing.Point(85, 299);
@@ -641,7 +641,7 @@ namespace Transaction
             this.txtTDisc1Amt.BackColor = System.Drawing.Color.White;
             this.txtTDisc1Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDisc1Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTDisc1Amt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTDisc1Amt.DisplayFormat = "N2";
             this.txtTDisc1Amt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDisc1Amt.Location = new System.Drawing.Point(332, 330);
@@ -671,7 +671,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Currdb;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -706,7 +706,7 @@ namespace Transaction
             this.txtTAmt.BackColor = System.Drawing.Color.White;
             this.txtTAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTAmt.DisplayFormat = "N2";
             this.txtTAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTAmt.Location = new System.Drawing.Point(332, 301);
@@ -761,7 +761,7 @@ namespace Transaction
             this.txtOrdNo.BackColor = System.Drawing.Color.White;
             this.txtOrdNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdNo.DataType = Liabrary.enumDataType.Text;
+            this.txtOrdNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrdNo.DisplayFormat = "";
             this.txtOrdNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdNo.Location = new System.Drawing.Point(654, 63);
@@ -789,7 +789,7 @@ namespace Transaction
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType.Text;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvChr.Location = new System.Drawing.Point(652, 35);
@@ -816,7 +816,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.Text;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(340, 35);
@@ -833,7 +833,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -864,7 +864,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSrNo.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
             this.ColSrNo.HeaderText = "SNo";
@@ -878,7 +878,7 @@ namespace Transaction
             // ColOrdChl
             // 
             this.ColOrdChl.DataPropertyName = "LrNo";
-            this.ColOrdChl.DataType = Liabrary.enumDataType.Text;
+            this.ColOrdChl.DataType = Liabrary.enumDataType.Normal;
             this.ColOrdChl.HeaderText = "LrNo";
             this.ColOrdChl.Name = "ColOrdChl";
             this.ColOrdChl.ReadOnly = true;
@@ -895,7 +895,7 @@ namespace Transaction
             // 
             // ColItemId
             // 
-            this.ColItemId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -910,7 +910,7 @@ namespace Transaction
             // 
             // ColAccId
             // 
-            this.ColAccId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColAccId.DataPropertyName = "AccId";
             this.ColAccId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColAccId.DispMember = "AccName";
@@ -925,7 +925,7 @@ namespace Transaction
             // 
             // ColDAccId
             // 
-            this.ColDAccId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColDAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColDAccId.DataPropertyName = "DAccId";
             this.ColDAccId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColDAccId.DispMember = "AccName";
@@ -940,7 +940,7 @@ namespace Transaction
             // 
             // ColOHasteId
             // 
-            this.ColOHasteId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColOHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColOHasteId.DataPropertyName = "OHasteId";
             this.ColOHasteId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColOHasteId.DispMember = "Origin";
@@ -955,7 +955,7 @@ namespace Transaction
             // 
             // ColDHasteId
             // 
-            this.ColDHasteId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColDHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColDHasteId.DataPropertyName = "DHasteId";
             this.ColDHasteId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColDHasteId.DispMember = "Destination";
@@ -970,7 +970,7 @@ namespace Transaction
             // 
             // ColCityId
             // 
-            this.ColCityId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColCityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColCityId.DataPropertyName = "CityId";
             this.ColCityId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColCityId.DispMember = "CityName";
@@ -985,7 +985,7 @@ namespace Transaction
             // 
             // ColDCityId
             // 
-            this.ColDCityId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColDCityId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColDCityId.DataPropertyName = "DCityId";
             this.ColDCityId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColDCityId.DispMember = "CityName";
@@ -1000,7 +1000,7 @@ namespace Transaction
             // 
             // ColVehicleId
             // 
-            this.ColVehicleId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColVehicleId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColVehicleId.DataPropertyName = "VehicleId";
             this.ColVehicleId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColVehicleId.DispMember = "VehicleNo";
@@ -1015,7 +1015,7 @@ namespace Transaction
             // 
             // ColHasteId
             // 
-            this.ColHasteId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColHasteId.DataPropertyName = "HasteId";
             this.ColHasteId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColHasteId.DispMember = "HasteName";
@@ -1032,7 +1032,7 @@ namespace Transaction
             // 
             this.ColPcs.AllowNegative = true;
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N3";
             dataGridViewCellStyle6.NullValue = "0";
@@ -1047,7 +1047,7 @@ namespace Transaction
             // ColWt
             // 
             this.ColWt.DataPropertyName = "Wt";
-            this.ColWt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColWt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N3";
             this.ColWt.DefaultCellStyle = dataGridViewCellStyle7;
@@ -1061,7 +1061,7 @@ namespace Transaction
             // ColQty
             // 
             this.ColQty.DataPropertyName = "Qty";
-            this.ColQty.DataType = Liabrary.enumDataType.Numeric;
+            this.ColQty.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N3";
             this.ColQty.DefaultCellStyle = dataGridViewCellStyle8;
@@ -1075,7 +1075,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N2";
             dataGridViewCellStyle9.NullValue = "0";
@@ -1088,7 +1088,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.Currdb;
+            this.ColRateApp.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColRateApp.DataPropertyName = "RateApp";
             dataGridViewCellStyle10.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.ColRateApp.DefaultCellStyle = dataGridViewCellStyle10;
@@ -1112,7 +1112,7 @@ namespace Transaction
             // 
             // ColLocalOgs
             // 
-            this.ColLocalOgs.Database = Liabrary.enumDatabase.Currdb;
+            this.ColLocalOgs.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColLocalOgs.DataPropertyName = "LocalOgs";
             this.ColLocalOgs.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLocalOgs.DispMember = "";
@@ -1131,7 +1131,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.colAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "N2";
             dataGridViewCellStyle11.NullValue = "0";
@@ -1147,7 +1147,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N2";
             dataGridViewCellStyle12.NullValue = "0";
@@ -1162,7 +1162,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N2";
             dataGridViewCellStyle13.NullValue = "0";
@@ -1177,7 +1177,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle14;
@@ -1191,7 +1191,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle15;
@@ -1205,7 +1205,7 @@ namespace Transaction
             // ColVatPer
             // 
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColVatPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N2";
             dataGridViewCellStyle16.NullValue = "0";
@@ -1220,7 +1220,7 @@ namespace Transaction
             // ColVatAmt
             // 
             this.ColVatAmt.DataPropertyName = "VatAmt";
-            this.ColVatAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColVatAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N2";
             dataGridViewCellStyle17.NullValue = "0";
@@ -1235,7 +1235,7 @@ namespace Transaction
             // ColCessPer
             // 
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCessPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             dataGridViewCellStyle18.NullValue = "0";
@@ -1250,7 +1250,7 @@ namespace Transaction
             // ColCessAmt
             // 
             this.ColCessAmt.DataPropertyName = "CessAmt";
-            this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCessAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             dataGridViewCellStyle19.NullValue = "0";
@@ -1265,7 +1265,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle20;
@@ -1279,7 +1279,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle21;
@@ -1293,7 +1293,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle22;
@@ -1307,7 +1307,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle23.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle23;
@@ -1321,7 +1321,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle24;
@@ -1335,7 +1335,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle25;
@@ -1349,7 +1349,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "gAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle26.Format = "N2";
             dataGridViewCellStyle26.NullValue = "0";
@@ -1365,7 +1365,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Text;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 50;
             this.ColRemarks.Name = "ColRemarks";

@@ -185,7 +185,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -234,7 +234,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(439, 415);
@@ -367,7 +367,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Text;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle11;
             this.ColSrNo.HeaderText = "SNo";
@@ -380,7 +380,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColItemCode.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -397,7 +397,7 @@ namespace Transaction
             // ColItemId
             // 
             this.ColItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.ColItemId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -413,7 +413,7 @@ namespace Transaction
             // 
             // ColScreenId
             // 
-            this.ColScreenId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColScreenId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColScreenId.DataPropertyName = "ScreenId";
             this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColScreenId.DispMember = "ScreenName";
@@ -428,7 +428,7 @@ namespace Transaction
             // 
             // ColItemSubGrpId
             // 
-            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemSubGrpId.DataPropertyName = "ItemSubGrpId";
             this.ColItemSubGrpId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemSubGrpId.DispMember = "ManuFName";
@@ -443,7 +443,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColLotId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "Batch";
@@ -459,7 +459,7 @@ namespace Transaction
             // ColExpDt
             // 
             this.ColExpDt.DataPropertyName = "ExpDt";
-            this.ColExpDt.DataType = Liabrary.enumDataType.Text;
+            this.ColExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColExpDt.HeaderText = "Exp.Dt";
             this.ColExpDt.MaxInputLength = 5;
             this.ColExpDt.Name = "ColExpDt";
@@ -470,7 +470,7 @@ namespace Transaction
             // colPCase
             // 
             this.colPCase.DataPropertyName = "PCase";
-            this.colPCase.DataType = Liabrary.enumDataType.Numeric;
+            this.colPCase.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N0";
             dataGridViewCellStyle12.NullValue = "0";
@@ -485,7 +485,7 @@ namespace Transaction
             // ColBox
             // 
             this.ColBox.DataPropertyName = "Box";
-            this.ColBox.DataType = Liabrary.enumDataType.Numeric;
+            this.ColBox.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle13.Format = "N0";
             dataGridViewCellStyle13.NullValue = "0";
@@ -499,7 +499,7 @@ namespace Transaction
             // ColPcs
             // 
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N3";
             dataGridViewCellStyle14.NullValue = "0";
@@ -514,7 +514,7 @@ namespace Transaction
             // ColNetPcs
             // 
             this.ColNetPcs.DataPropertyName = "NetPcs";
-            this.ColNetPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N2";
             this.ColNetPcs.DefaultCellStyle = dataGridViewCellStyle15;
@@ -527,7 +527,7 @@ namespace Transaction
             // ColFCase
             // 
             this.ColFCase.DataPropertyName = "FCase";
-            this.ColFCase.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFCase.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N0";
             dataGridViewCellStyle16.NullValue = "0";
@@ -542,7 +542,7 @@ namespace Transaction
             // ColFBox
             // 
             this.ColFBox.DataPropertyName = "FBox";
-            this.ColFBox.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFBox.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N0";
             dataGridViewCellStyle17.NullValue = "0";
@@ -557,7 +557,7 @@ namespace Transaction
             // ColFPcs
             // 
             this.ColFPcs.DataPropertyName = "FPcs";
-            this.ColFPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N3";
             dataGridViewCellStyle18.NullValue = "0";
@@ -571,7 +571,7 @@ namespace Transaction
             // ColFNetPcs
             // 
             this.ColFNetPcs.DataPropertyName = "FNetPcs";
-            this.ColFNetPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             this.ColFNetPcs.DefaultCellStyle = dataGridViewCellStyle19;
@@ -584,7 +584,7 @@ namespace Transaction
             // ColMstRate
             // 
             this.ColMstRate.DataPropertyName = "MstRate";
-            this.ColMstRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColMstRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N2";
             this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle20;
@@ -597,7 +597,7 @@ namespace Transaction
             // ColPackPer
             // 
             this.ColPackPer.DataPropertyName = "PackPer";
-            this.ColPackPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPackPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N3";
             this.ColPackPer.DefaultCellStyle = dataGridViewCellStyle21;
@@ -610,7 +610,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             dataGridViewCellStyle22.NullValue = "0";
@@ -624,7 +624,7 @@ namespace Transaction
             // ColSaleRate
             // 
             this.ColSaleRate.DataPropertyName = "SaleRate";
-            this.ColSaleRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSaleRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle23.Format = "N2";
             this.ColSaleRate.DefaultCellStyle = dataGridViewCellStyle23;
@@ -638,7 +638,7 @@ namespace Transaction
             // ColMrp
             // 
             this.ColMrp.DataPropertyName = "Mrp";
-            this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
+            this.ColMrp.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N2";
             this.ColMrp.DefaultCellStyle = dataGridViewCellStyle24;
@@ -651,7 +651,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColRateApp.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "RateApp";
@@ -670,7 +670,7 @@ namespace Transaction
             // ColType
             // 
             this.ColType.DataPropertyName = "Type";
-            this.ColType.DataType = Liabrary.enumDataType.Text;
+            this.ColType.DataType = Liabrary.enumDataType.Normal;
             this.ColType.HeaderText = "Type";
             this.ColType.MaxInputLength = 1;
             this.ColType.Name = "ColType";
@@ -681,7 +681,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.colAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N2";
             dataGridViewCellStyle25.NullValue = "0";
@@ -696,7 +696,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle26.Format = "N2";
             dataGridViewCellStyle26.NullValue = "0";
@@ -711,7 +711,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle27.Format = "N2";
             dataGridViewCellStyle27.NullValue = "0";
@@ -726,7 +726,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle28.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle28;
@@ -740,7 +740,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle29.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle29;
@@ -754,7 +754,7 @@ namespace Transaction
             // ColDisc2Per
             // 
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle30.Format = "N2";
             this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle30;
@@ -766,7 +766,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle31.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle31;
@@ -778,7 +778,7 @@ namespace Transaction
             // ColVatPer
             // 
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColVatPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle32.Format = "N2";
             dataGridViewCellStyle32.NullValue = "0";
@@ -793,7 +793,7 @@ namespace Transaction
             // ColVatAmt
             // 
             this.ColVatAmt.DataPropertyName = "VatAmt";
-            this.ColVatAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColVatAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle33.Format = "N2";
             dataGridViewCellStyle33.NullValue = "0";
@@ -808,7 +808,7 @@ namespace Transaction
             // ColCessPer
             // 
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCessPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle34.Format = "N2";
             dataGridViewCellStyle34.NullValue = "0";
@@ -823,7 +823,7 @@ namespace Transaction
             // ColCessAmt
             // 
             this.ColCessAmt.DataPropertyName = "CessAmt";
-            this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCessAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle35.Format = "N2";
             dataGridViewCellStyle35.NullValue = "0";
@@ -838,7 +838,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "gAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle36.Format = "N2";
             dataGridViewCellStyle36.NullValue = "0";
@@ -854,7 +854,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle37.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle37.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle37;
@@ -868,7 +868,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle38.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle38.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle38;
@@ -882,7 +882,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle39.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle39.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle39;
@@ -896,7 +896,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle40.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle40.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle40;
@@ -910,7 +910,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle41.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle41.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle41;
@@ -924,7 +924,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle42.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle42.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle42;
@@ -938,7 +938,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Text;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.Name = "ColRemarks";
             this.ColRemarks.SumThisColumn = false;
@@ -947,7 +947,7 @@ namespace Transaction
             // ColVatGAmt
             // 
             this.ColVatGAmt.DataPropertyName = "VatGAmt";
-            this.ColVatGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColVatGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle4.Format = "N2";
             this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle4;
@@ -962,7 +962,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle5;
@@ -976,7 +976,7 @@ namespace Transaction
             // ColFSGstPer
             // 
             this.ColFSGstPer.DataPropertyName = "FSGstPer";
-            this.ColFSGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFSGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFSGstPer.HeaderText = "FSGstPer";
             this.ColFSGstPer.Name = "ColFSGstPer";
             this.ColFSGstPer.ReadOnly = true;
@@ -987,7 +987,7 @@ namespace Transaction
             // ColFSGstAmt
             // 
             this.ColFSGstAmt.DataPropertyName = "FSGstAmt";
-            this.ColFSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFSGstAmt.HeaderText = "FSGstAmt";
             this.ColFSGstAmt.Name = "ColFSGstAmt";
             this.ColFSGstAmt.ReadOnly = true;
@@ -998,7 +998,7 @@ namespace Transaction
             // ColFCGstPer
             // 
             this.ColFCGstPer.DataPropertyName = "FCGstPer";
-            this.ColFCGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFCGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFCGstPer.HeaderText = "FCGstPer";
             this.ColFCGstPer.Name = "ColFCGstPer";
             this.ColFCGstPer.ReadOnly = true;
@@ -1009,7 +1009,7 @@ namespace Transaction
             // ColFCGstAmt
             // 
             this.ColFCGstAmt.DataPropertyName = "FCGstAmt";
-            this.ColFCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFCGstAmt.HeaderText = "FCGstAmt";
             this.ColFCGstAmt.Name = "ColFCGstAmt";
             this.ColFCGstAmt.ReadOnly = true;
@@ -1020,7 +1020,7 @@ namespace Transaction
             // ColFIGstPer
             // 
             this.ColFIGstPer.DataPropertyName = "FIGstPer";
-            this.ColFIGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFIGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFIGstPer.HeaderText = "FIGstPer";
             this.ColFIGstPer.Name = "ColFIGstPer";
             this.ColFIGstPer.ReadOnly = true;
@@ -1031,7 +1031,7 @@ namespace Transaction
             // ColFIGstAmt
             // 
             this.ColFIGstAmt.DataPropertyName = "FIGstAmt";
-            this.ColFIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFIGstAmt.HeaderText = "FIGstAmt";
             this.ColFIGstAmt.Name = "ColFIGstAmt";
             this.ColFIGstAmt.ReadOnly = true;
@@ -1042,7 +1042,7 @@ namespace Transaction
             // ColFGstGAmt
             // 
             this.ColFGstGAmt.DataPropertyName = "FGstGAmt";
-            this.ColFGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFGstGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFGstGAmt.HeaderText = "FGstGAmt";
             this.ColFGstGAmt.Name = "ColFGstGAmt";
             this.ColFGstGAmt.ReadOnly = true;
@@ -1053,7 +1053,7 @@ namespace Transaction
             // ColRatePerUnit
             // 
             this.ColRatePerUnit.DataPropertyName = "RatePerUnit";
-            this.ColRatePerUnit.DataType = Liabrary.enumDataType.Numeric;
+            this.ColRatePerUnit.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N2";
             this.ColRatePerUnit.DefaultCellStyle = dataGridViewCellStyle6;
@@ -1068,7 +1068,7 @@ namespace Transaction
             // ColSchemeItemDetId
             // 
             this.ColSchemeItemDetId.DataPropertyName = "SchemeItemDetId";
-            this.ColSchemeItemDetId.DataType = Liabrary.enumDataType.Text;
+            this.ColSchemeItemDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSchemeItemDetId.HeaderText = "SchemeItemDetId";
             this.ColSchemeItemDetId.Name = "ColSchemeItemDetId";
             this.ColSchemeItemDetId.ReadOnly = true;
@@ -1079,7 +1079,7 @@ namespace Transaction
             // ColItemGrpId
             // 
             this.ColItemGrpId.DataPropertyName = "ItemGrpId";
-            this.ColItemGrpId.DataType = Liabrary.enumDataType.Text;
+            this.ColItemGrpId.DataType = Liabrary.enumDataType.Normal;
             this.ColItemGrpId.HeaderText = "ItemGrpId";
             this.ColItemGrpId.Name = "ColItemGrpId";
             this.ColItemGrpId.ReadOnly = true;
@@ -1093,7 +1093,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -1156,7 +1156,7 @@ namespace Transaction
             this.txtChlNo.BackColor = System.Drawing.Color.White;
             this.txtChlNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlNo.DataType = Liabrary.enumDataType.Text;
+            this.txtChlNo.DataType = Liabrary.enumDataType.Normal;
             this.txtChlNo.DisplayFormat = "";
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlNo.Location = new System.Drawing.Point(660, 30);
@@ -1186,7 +1186,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -1237,7 +1237,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Text;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1279,7 +1279,7 @@ namespace Transaction
             this.zalverioTextBox1.BackColor = System.Drawing.Color.White;
             this.zalverioTextBox1.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.zalverioTextBox1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.zalverioTextBox1.DataType = Liabrary.enumDataType.Text;
+            this.zalverioTextBox1.DataType = Liabrary.enumDataType.Normal;
             this.zalverioTextBox1.DisplayFormat = "";
             this.zalverioTextBox1.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.zalverioTextBox1.Location = new System.Drawing.Point(92, 362);
@@ -1307,7 +1307,7 @@ namespace Transaction
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 1;
-            this.cboAreaId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboAreaId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAreaId.DisplayMember = "AreaName";
             this.cboAreaId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAreaId.EntityName = "AreaMst";
@@ -1342,7 +1342,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -1404,7 +1404,7 @@ namespace Transaction
             this.txtSerialNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtSerialNo.DisplayFormat = "";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialNo.Location = new System.Drawing.Point(660, 3);
@@ -1435,7 +1435,7 @@ namespace Transaction
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.White;
             this.cboTaxType.ColsToDisp = 1;
-            this.cboTaxType.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboTaxType.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTaxType.DisplayMember = "TaxType";
             this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTaxType.EntityName = "";
@@ -1470,7 +1470,7 @@ namespace Transaction
             this.cboRdUrd.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRdUrd.BackColor = System.Drawing.Color.White;
             this.cboRdUrd.ColsToDisp = 1;
-            this.cboRdUrd.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboRdUrd.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboRdUrd.DisplayMember = "RdUrd";
             this.cboRdUrd.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboRdUrd.EntityName = "";
@@ -1492,7 +1492,7 @@ namespace Transaction
             this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = System.Drawing.Color.White;
             this.cboLocalOgs.ColsToDisp = 1;
-            this.cboLocalOgs.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboLocalOgs.DisplayMember = "LocalOgs";
             this.cboLocalOgs.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboLocalOgs.EntityName = "";
@@ -1515,7 +1515,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboTransportId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1537,7 +1537,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Text;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(92, 336);
@@ -1592,7 +1592,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.Text;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(730, 3);
@@ -1608,7 +1608,7 @@ namespace Transaction
             this.txtChlChr.BackColor = System.Drawing.Color.White;
             this.txtChlChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlChr.DataType = Liabrary.enumDataType.Text;
+            this.txtChlChr.DataType = Liabrary.enumDataType.Normal;
             this.txtChlChr.DisplayFormat = "";
             this.txtChlChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlChr.Location = new System.Drawing.Point(730, 30);
@@ -1625,7 +1625,7 @@ namespace Transaction
             this.txtCurrencyRate.BackColor = System.Drawing.Color.White;
             this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyRate.DisplayFormat = "N2";
             this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyRate.Location = new System.Drawing.Point(479, 57);
@@ -1654,7 +1654,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = System.Drawing.Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -1688,7 +1688,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyAmt.Location = new System.Drawing.Point(439, 311);
@@ -1730,7 +1730,7 @@ namespace Transaction
             this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDriverId.BackColor = System.Drawing.Color.White;
             this.cboDriverId.ColsToDisp = 1;
-            this.cboDriverId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboDriverId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboDriverId.DisplayMember = "DriverName";
             this.cboDriverId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDriverId.EntityName = "DriverMst";
@@ -1752,7 +1752,7 @@ namespace Transaction
             this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 1;
-            this.cboVehicleId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboVehicleId.DisplayMember = "VehicleNumber";
             this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleId.EntityName = "VehicleMst";
@@ -1787,7 +1787,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.Text;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(92, 416);
@@ -1854,7 +1854,7 @@ namespace Transaction
             this.textFreePcs.BackColor = System.Drawing.Color.White;
             this.textFreePcs.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.textFreePcs.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.textFreePcs.DataType = Liabrary.enumDataType.Text;
+            this.textFreePcs.DataType = Liabrary.enumDataType.Normal;
             this.textFreePcs.DisplayFormat = "";
             this.textFreePcs.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.textFreePcs.Location = new System.Drawing.Point(867, 58);

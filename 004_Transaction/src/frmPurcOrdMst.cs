@@ -355,7 +355,7 @@ namespace Transaction
 
 					foreach (DataColumn col in lTbl.Columns) {
 						string lField = "#" + col.ColumnName + "#";
-						oExcel.addData(lRow, 1, lField, null, enumAlign.Default, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+						oExcel.addData(lRow, 1, lField, null, enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
 						lRow++;
 					}
 

@@ -259,7 +259,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.Master;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -312,7 +312,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialNo.Location = new System.Drawing.Point(1089, 5);
@@ -347,7 +347,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(624, 575);
@@ -485,7 +485,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSrNo.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle33;
             this.ColSrNo.HeaderText = "SNo";
@@ -499,7 +499,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.Master;
+            this.ColItemCode.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -517,7 +517,7 @@ namespace Transaction
             // ColItemId
             // 
             this.ColItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.ColItemId.Database = Liabrary.enumDatabase.Master;
+            this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -534,7 +534,7 @@ namespace Transaction
             // 
             // ColItemSubGrpId
             // 
-            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.Master;
+            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemSubGrpId.DataPropertyName = "ItemSubGrpId";
             this.ColItemSubGrpId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemSubGrpId.DispMember = "ManuFName";
@@ -551,7 +551,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.Master;
+            this.ColLotId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "Batch";
@@ -569,7 +569,7 @@ namespace Transaction
             // ColExpDt
             // 
             this.ColExpDt.DataPropertyName = "ExpDt";
-            this.ColExpDt.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColExpDt.HeaderText = "Exp.Dt";
             this.ColExpDt.MaxInputLength = 5;
             this.ColExpDt.MinimumWidth = 6;
@@ -581,7 +581,7 @@ namespace Transaction
             // colPCase
             // 
             this.colPCase.DataPropertyName = "PCase";
-            this.colPCase.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.colPCase.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle34.Format = "N0";
             dataGridViewCellStyle34.NullValue = "0";
@@ -597,7 +597,7 @@ namespace Transaction
             // ColBox
             // 
             this.ColBox.DataPropertyName = "Box";
-            this.ColBox.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColBox.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle35.Format = "N0";
             dataGridViewCellStyle35.NullValue = "0";
@@ -612,7 +612,7 @@ namespace Transaction
             // ColPcs
             // 
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColPcs.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle36.Format = "N3";
             dataGridViewCellStyle36.NullValue = "0";
@@ -628,7 +628,7 @@ namespace Transaction
             // ColNetPcs
             // 
             this.ColNetPcs.DataPropertyName = "NetPcs";
-            this.ColNetPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle37.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle37.Format = "N2";
             this.ColNetPcs.DefaultCellStyle = dataGridViewCellStyle37;
@@ -643,7 +643,7 @@ namespace Transaction
             // ColFCase
             // 
             this.ColFCase.DataPropertyName = "FCase";
-            this.ColFCase.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColFCase.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle38.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle38.Format = "N0";
             dataGridViewCellStyle38.NullValue = "0";
@@ -659,7 +659,7 @@ namespace Transaction
             // ColFBox
             // 
             this.ColFBox.DataPropertyName = "FBox";
-            this.ColFBox.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColFBox.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle39.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle39.Format = "N0";
             dataGridViewCellStyle39.NullValue = "0";
@@ -675,7 +675,7 @@ namespace Transaction
             // ColFPcs
             // 
             this.ColFPcs.DataPropertyName = "FPcs";
-            this.ColFPcs.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColFPcs.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle40.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle40.Format = "N3";
             dataGridViewCellStyle40.NullValue = "0";
@@ -690,7 +690,7 @@ namespace Transaction
             // ColFNetPcs
             // 
             this.ColFNetPcs.DataPropertyName = "FNetPcs";
-            this.ColFNetPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle41.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle41.Format = "N2";
             this.ColFNetPcs.DefaultCellStyle = dataGridViewCellStyle41;
@@ -705,7 +705,7 @@ namespace Transaction
             // ColMstRate
             // 
             this.ColMstRate.DataPropertyName = "MstRate";
-            this.ColMstRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColMstRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle42.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle42.Format = "N3";
             this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle42;
@@ -720,7 +720,7 @@ namespace Transaction
             // ColPackPer
             // 
             this.ColPackPer.DataPropertyName = "PackPer";
-            this.ColPackPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPackPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle43.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle43.Format = "N3";
             this.ColPackPer.DefaultCellStyle = dataGridViewCellStyle43;
@@ -734,7 +734,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColRate.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle44.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle44.Format = "N2";
             dataGridViewCellStyle44.NullValue = "0";
@@ -749,7 +749,7 @@ namespace Transaction
             // ColPRate
             // 
             this.ColPRate.DataPropertyName = "PRate";
-            this.ColPRate.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColPRate.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle45.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle45.Format = "N2";
             dataGridViewCellStyle45.NullValue = "0";
@@ -764,7 +764,7 @@ namespace Transaction
             // ColMrp
             // 
             this.ColMrp.DataPropertyName = "Mrp";
-            this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
+            this.ColMrp.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle46.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle46.Format = "N2";
             this.ColMrp.DefaultCellStyle = dataGridViewCellStyle46;
@@ -778,7 +778,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.Master;
+            this.ColRateApp.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -802,7 +802,7 @@ namespace Transaction
             // ColType
             // 
             this.ColType.DataPropertyName = "Type";
-            this.ColType.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColType.DataType = Liabrary.enumDataType.Normal;
             this.ColType.HeaderText = "Type";
             this.ColType.MaxInputLength = 1;
             this.ColType.MinimumWidth = 6;
@@ -814,7 +814,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.colAmt.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle47.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle47.Format = "N2";
             dataGridViewCellStyle47.NullValue = "0";
@@ -830,7 +830,7 @@ namespace Transaction
             // ColAddPer
             // 
             this.ColAddPer.DataPropertyName = "AddPer";
-            this.ColAddPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColAddPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle48.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle48.Format = "N2";
             this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle48;
@@ -844,7 +844,7 @@ namespace Transaction
             // ColAddAmt
             // 
             this.ColAddAmt.DataPropertyName = "AddAmt";
-            this.ColAddAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColAddAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle49.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle49.Format = "N2";
             this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle49;
@@ -859,7 +859,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle50.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle50.Format = "N2";
             dataGridViewCellStyle50.NullValue = "0";
@@ -875,7 +875,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle51.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle51.Format = "N2";
             dataGridViewCellStyle51.NullValue = "0";
@@ -891,7 +891,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle52.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle52.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle52;
@@ -906,7 +906,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle53.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle53.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle53;
@@ -921,7 +921,7 @@ namespace Transaction
             // ColDisc2Per
             // 
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle54.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle54.Format = "N2";
             this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle54;
@@ -935,7 +935,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle55.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle55.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle55;
@@ -949,7 +949,7 @@ namespace Transaction
             // ColVatPer
             // 
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = Liabrary.enumDataType.TextAlphaNumeric;
+            this.ColVatPer.DataType = Liabrary.enumDataType.Normal;
             InitializeComponentPart2();
             InitializeComponentPart3();
             InitializeComponentPart4();

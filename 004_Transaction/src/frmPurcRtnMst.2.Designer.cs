@@ -35,7 +35,7 @@ namespace Transaction
 			txtDocNo.BackColor = Color.White;
 			txtDocNo.Charactercasing = CharacterCasing.Upper;
 			txtDocNo.CharacterCasing = CharacterCasing.Upper;
-			txtDocNo.DataType = Liabrary.enumDataType.Varchar;
+			txtDocNo.DataType = Liabrary.enumDataType.Normal;
 			txtDocNo.DisplayFormat = "";
 			txtDocNo.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			txtDocNo.Location = new Point(861, 106);
@@ -59,7 +59,7 @@ namespace Transaction
 			txteBillNo.BackColor = Color.White;
 			txteBillNo.Charactercasing = CharacterCasing.Upper;
 			txteBillNo.CharacterCasing = CharacterCasing.Upper;
-			txteBillNo.DataType = Liabrary.enumDataType.Varchar;
+			txteBillNo.DataType = Liabrary.enumDataType.Normal;
 			txteBillNo.DisplayFormat = "";
 			txteBillNo.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			txteBillNo.Location = new Point(861, 75);
@@ -107,7 +107,7 @@ namespace Transaction
 			cboEntryFor.AutoCompleteSource = AutoCompleteSource.ListItems;
 			cboEntryFor.BackColor = Color.White;
 			cboEntryFor.ColsToDisp = 1;
-			cboEntryFor.Database = Liabrary.enumDatabase.Current;
+			cboEntryFor.Database = Liabrary.enumDatabase.CurrentDb;
 			cboEntryFor.DisplayMember = "EntryFor";
 			cboEntryFor.EntityName = "";
 			cboEntryFor.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -157,7 +157,7 @@ namespace Transaction
 			TextGstAmt.BackColor = Color.White;
 			TextGstAmt.Charactercasing = CharacterCasing.Upper;
 			TextGstAmt.CharacterCasing = CharacterCasing.Upper;
-			TextGstAmt.DataType = Liabrary.enumDataType.Number;
+			TextGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
 			TextGstAmt.DisplayFormat = "N0";
 			TextGstAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			TextGstAmt.Location = new Point(463, 612);
@@ -183,7 +183,7 @@ namespace Transaction
 			txtPaybleAmt.BackColor = Color.White;
 			txtPaybleAmt.Charactercasing = CharacterCasing.Upper;
 			txtPaybleAmt.CharacterCasing = CharacterCasing.Upper;
-			txtPaybleAmt.DataType = Liabrary.enumDataType.Number;
+			txtPaybleAmt.DataType = Liabrary.enumDataType.NumericOnly;
 			txtPaybleAmt.DisplayFormat = "N2";
 			txtPaybleAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			txtPaybleAmt.Location = new Point(1081, 649);
@@ -219,7 +219,7 @@ namespace Transaction
 			txtTdsOnNetAmt.BackColor = Color.White;
 			txtTdsOnNetAmt.Charactercasing = CharacterCasing.Upper;
 			txtTdsOnNetAmt.CharacterCasing = CharacterCasing.Upper;
-			txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Varchar;
+			txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Normal;
 			txtTdsOnNetAmt.DisplayFormat = "";
 			txtTdsOnNetAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			txtTdsOnNetAmt.Location = new Point(559, 651);
@@ -243,7 +243,7 @@ namespace Transaction
 			txtTDSAmt.BackColor = Color.White;
 			txtTDSAmt.Charactercasing = CharacterCasing.Upper;
 			txtTDSAmt.CharacterCasing = CharacterCasing.Upper;
-			txtTDSAmt.DataType = Liabrary.enumDataType.Number;
+			txtTDSAmt.DataType = Liabrary.enumDataType.NumericOnly;
 			txtTDSAmt.DisplayFormat = "N2";
 			txtTDSAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			txtTDSAmt.Location = new Point(838, 650);
@@ -259,7 +259,7 @@ namespace Transaction
 			txtTDSPer.BackColor = Color.White;
 			txtTDSPer.Charactercasing = CharacterCasing.Upper;
 			txtTDSPer.CharacterCasing = CharacterCasing.Upper;
-			txtTDSPer.DataType = Liabrary.enumDataType.Number;
+			txtTDSPer.DataType = Liabrary.enumDataType.NumericOnly;
 			txtTDSPer.DisplayFormat = "N2";
 			txtTDSPer.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			txtTDSPer.Location = new Point(759, 650);
@@ -295,7 +295,7 @@ namespace Transaction
 			txtFinalAmt.BackColor = Color.White;
 			txtFinalAmt.Charactercasing = CharacterCasing.Upper;
 			txtFinalAmt.CharacterCasing = CharacterCasing.Upper;
-			txtFinalAmt.DataType = Liabrary.enumDataType.Number;
+			txtFinalAmt.DataType = Liabrary.enumDataType.NumericOnly;
 			txtFinalAmt.DisplayFormat = "N2";
 			txtFinalAmt.Enabled = false;
 			txtFinalAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -311,7 +311,7 @@ namespace Transaction
 			txtTCSAmt.BackColor = Color.White;
 			txtTCSAmt.Charactercasing = CharacterCasing.Upper;
 			txtTCSAmt.CharacterCasing = CharacterCasing.Upper;
-			txtTCSAmt.DataType = Liabrary.enumDataType.Number;
+			txtTCSAmt.DataType = Liabrary.enumDataType.NumericOnly;
 			txtTCSAmt.DisplayFormat = "N2";
 			txtTCSAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			txtTCSAmt.Location = new Point(836, 612);
@@ -327,7 +327,7 @@ namespace Transaction
 			txtTCSPer.BackColor = Color.White;
 			txtTCSPer.Charactercasing = CharacterCasing.Upper;
 			txtTCSPer.CharacterCasing = CharacterCasing.Upper;
-			txtTCSPer.DataType = Liabrary.enumDataType.Number;
+			txtTCSPer.DataType = Liabrary.enumDataType.NumericOnly;
 			txtTCSPer.DisplayFormat = "N3";
 			txtTCSPer.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			txtTCSPer.Location = new Point(759, 612);
@@ -352,7 +352,7 @@ namespace Transaction
 			txtIsRcm.BackColor = Color.White;
 			txtIsRcm.Charactercasing = CharacterCasing.Upper;
 			txtIsRcm.CharacterCasing = CharacterCasing.Upper;
-			txtIsRcm.DataType = Liabrary.enumDataType.Varchar;
+			txtIsRcm.DataType = Liabrary.enumDataType.Normal;
 			txtIsRcm.DisplayFormat = "";
 			txtIsRcm.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			txtIsRcm.Location = new Point(666, 615);
@@ -375,7 +375,7 @@ namespace Transaction
 			zalverioTextBox1.BackColor = Color.White;
 			zalverioTextBox1.Charactercasing = CharacterCasing.Upper;
 			zalverioTextBox1.CharacterCasing = CharacterCasing.Upper;
-			zalverioTextBox1.DataType = Liabrary.enumDataType.Varchar;
+			zalverioTextBox1.DataType = Liabrary.enumDataType.Normal;
 			zalverioTextBox1.DisplayFormat = "";
 			zalverioTextBox1.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			zalverioTextBox1.Location = new Point(98, 653);
@@ -426,7 +426,7 @@ namespace Transaction
 			cboDAccId.AutoCompleteSource = AutoCompleteSource.ListItems;
 			cboDAccId.BackColor = Color.White;
 			cboDAccId.ColsToDisp = 1;
-			cboDAccId.Database = Liabrary.enumDatabase.Current;
+			cboDAccId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboDAccId.DisplayMember = "DelName";
 			cboDAccId.DrawMode = DrawMode.OwnerDrawVariable;
 			cboDAccId.Enabled = false;
@@ -479,7 +479,7 @@ namespace Transaction
 			cboVehicleId.AutoCompleteSource = AutoCompleteSource.ListItems;
 			cboVehicleId.BackColor = Color.White;
 			cboVehicleId.ColsToDisp = 1;
-			cboVehicleId.Database = Liabrary.enumDatabase.Current;
+			cboVehicleId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboVehicleId.DisplayMember = "VehicleNumber";
 			cboVehicleId.DrawMode = DrawMode.OwnerDrawVariable;
 			cboVehicleId.Enabled = false;
@@ -509,7 +509,7 @@ namespace Transaction
 			cboFAccId.AutoCompleteSource = AutoCompleteSource.ListItems;
 			cboFAccId.BackColor = Color.White;
 			cboFAccId.ColsToDisp = 1;
-			cboFAccId.Database = Liabrary.enumDatabase.Current;
+			cboFAccId.Database = Liabrary.enumDatabase.CurrentDb;
 			cboFAccId.DisplayMember = "DelName";
 			cboFAccId.DrawMode = DrawMode.OwnerDrawVariable;
 			cboFAccId.EntityName = "AccMst";

@@ -30,7 +30,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.TextType;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.Normal;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                         ((byte)(0)));
@@ -70,7 +70,7 @@ namespace Transaction
             this.txtCess12Amt.BackColor = System.Drawing.Color.White;
             this.txtCess12Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCess12Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCess12Amt.DataType = Liabrary.enumDataType.TextType;
+            this.txtCess12Amt.DataType = Liabrary.enumDataType.Normal;
             this.txtCess12Amt.DisplayFormat = "N2";
             this.txtCess12Amt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                              ((byte)(0)));
@@ -85,7 +85,7 @@ namespace Transaction
             this.txtCess4Amt.BackColor = System.Drawing.Color.White;
             this.txtCess4Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCess4Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCess4Amt.DataType = Liabrary.enumDataType.TextType;
+            this.txtCess4Amt.DataType = Liabrary.enumDataType.Normal;
             this.txtCess4Amt.DisplayFormat = "N2";
             this.txtCess4Amt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
@@ -100,7 +100,7 @@ namespace Transaction
             this.txtCess0Amt.BackColor = System.Drawing.Color.White;
             this.txtCess0Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCess0Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCess0Amt.DataType = Liabrary.enumDataType.TextType;
+            this.txtCess0Amt.DataType = Liabrary.enumDataType.Normal;
             this.txtCess0Amt.DisplayFormat = "N2";
             this.txtCess0Amt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                              ((byte)(0)));
@@ -115,7 +115,7 @@ namespace Transaction
             this.txtVat12Amt.BackColor = System.Drawing.Color.White;
             this.txtVat12Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtVat12Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtVat12Amt.DataType = Liabrary.enumDataType.TextType;
+            this.txtVat12Amt.DataType = Liabrary.enumDataType.Normal;
             this.txtVat12Amt.DisplayFormat = "N2";
             this.txtVat12Amt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
@@ -130,7 +130,7 @@ namespace Transaction
             this.txtVat4Amt.BackColor = System.Drawing.Color.White;
             this.txtVat4Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtVat4Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtVat4Amt.DataType = Liabrary.enumDataType.TextType;
+            this.txtVat4Amt.DataType = Liabrary.enumDataType.Normal;
             this.txtVat4Amt.DisplayFormat = "N2";
             this.txtVat4Amt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                            ((byte)(0)));
@@ -145,7 +145,7 @@ namespace Transaction
             this.txtVat0Amt.BackColor = System.Drawing.Color.White;
             this.txtVat0Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtVat0Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtVat0Amt.DataType = Liabrary.enumDataType.TextType;
+            this.txtVat0Amt.DataType = Liabrary.enumDataType.Normal;
             this.txtVat0Amt.DisplayFormat = "N2";
             this.txtVat0Amt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
@@ -160,7 +160,7 @@ namespace Transaction
             this.txtgAmt12.BackColor = System.Drawing.Color.White;
             this.txtgAmt12.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtgAmt12.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtgAmt12.DataType = Liabrary.enumDataType.TextType;
+            this.txtgAmt12.DataType = Liabrary.enumDataType.Normal;
             this.txtgAmt12.DisplayFormat = "N2";
             this.txtgAmt12.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                           ((byte)(0)));
@@ -175,7 +175,7 @@ namespace Transaction
             this.txtgAmt4.BackColor = System.Drawing.Color.White;
             this.txtgAmt4.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtgAmt4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtgAmt4.DataType = Liabrary.enumDataType.TextType;
+            this.txtgAmt4.DataType = Liabrary.enumDataType.Normal;
             this.txtgAmt4.DisplayFormat = "N2";
             this.txtgAmt4.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                          ((byte)(0)));
@@ -190,7 +190,7 @@ namespace Transaction
             this.txtgAmt0.BackColor = System.Drawing.Color.White;
             this.txtgAmt0.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtgAmt0.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtgAmt0.DataType = Liabrary.enumDataType.TextType;
+            this.txtgAmt0.DataType = Liabrary.enumDataType.Normal;
             this.txtgAmt0.DisplayFormat = "N2";
             this.txtgAmt0.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                          ((byte)(0)));
@@ -349,7 +349,7 @@ namespace Transaction
             this.grdAdjBill.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdAdjBill_KeyDown);
             this.grdAdjBill.Leave += new System.EventHandler(this.grdAdjBill_Leave);
             this.grdAdjBill.Validating += new System.ComponentModel.CancelEventHandler(this.grdAdjBill_Validating);
-            this.ColInvNo.DataType = Liabrary.enumDataType.TextType;
+            this.ColInvNo.DataType = Liabrary.enumDataType.Normal;
             this.ColInvNo.HeaderText = "InvNo";
             this.ColInvNo.MinimumWidth = 6;
             this.ColInvNo.Name = "ColInvNo";
@@ -357,7 +357,7 @@ namespace Transaction
             this.ColInvNo.SumThisColumn = false;
             this.ColInvNo.TabStop = true;
             this.ColInvNo.Width = 70;
-            this.ColNetAmt.DataType = Liabrary.enumDataType.CurrencyType;
+            this.ColNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N2";
             this.ColNetAmt.DefaultCellStyle = dataGridViewCellStyle17;
@@ -368,7 +368,7 @@ namespace Transaction
             this.ColNetAmt.SumThisColumn = false;
             this.ColNetAmt.TabStop = true;
             this.ColNetAmt.Width = 70;
-            this.ColRecAmt.DataType = Liabrary.enumDataType.CurrencyType;
+            this.ColRecAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             this.ColRecAmt.DefaultCellStyle = dataGridViewCellStyle18;
@@ -380,7 +380,7 @@ namespace Transaction
             this.ColRecAmt.TabStop = true;
             this.ColRecAmt.Width = 70;
             this.ColAdjAmt.DataPropertyName = "AdjAmt";
-            this.ColAdjAmt.DataType = Liabrary.enumDataType.CurrencyType;
+            this.ColAdjAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             this.ColAdjAmt.DefaultCellStyle = dataGridViewCellStyle19;
@@ -391,7 +391,7 @@ namespace Transaction
             this.ColAdjAmt.SumThisColumn = false;
             this.ColAdjAmt.TabStop = true;
             this.ColAdjAmt.Width = 70;
-            this.ColBalAmt.DataType = Liabrary.enumDataType.CurrencyType;
+            this.ColBalAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N2";
             this.ColBalAmt.DefaultCellStyle = dataGridViewCellStyle20;
@@ -402,7 +402,7 @@ namespace Transaction
             this.ColBalAmt.SumThisColumn = false;
             this.ColBalAmt.TabStop = true;
             this.ColBalAmt.Width = 70;
-            this.ColStatus.DataType = Liabrary.enumDataType.TextType;
+            this.ColStatus.DataType = Liabrary.enumDataType.Normal;
             this.ColStatus.HeaderText = "Status";
             this.ColStatus.MaxInputLength = 1;
             this.ColStatus.MinimumWidth = 6;
@@ -417,7 +417,7 @@ namespace Transaction
             this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = System.Drawing.Color.White;
             this.cboLocalOgs.ColsToDisp = 1;
-            this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboLocalOgs.DisplayMember = "LocalOgs";
             this.cboLocalOgs.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboLocalOgs.EntityName = "";
@@ -437,7 +437,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -469,7 +469,7 @@ namespace Transaction
             this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
                                                                         | System.Windows.Forms.AnchorStyles.Right)));
             this.txtLrDt.BackColor = System.Drawing.Color.White;
-            this.txtLrDt.DataType = Liabrary.enumDataType.DateType;
+            this.txtLrDt.DataType = Liabrary.enumDataType.Date;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                         ((byte)(0)));
@@ -485,7 +485,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.TextType;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                         ((byte)(0)));
@@ -525,7 +525,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.TextType;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                            ((byte)(0)));
@@ -541,7 +541,7 @@ namespace Transaction
             this.txtCurrencyRate.BackColor = System.Drawing.Color.White;
             this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyRate.DataType = Liabrary.enumDataType.CurrencyType;
+            this.txtCurrencyRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyRate.DisplayFormat = "N2";
             this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                                 ((byte)(0)));
@@ -572,7 +572,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = System.Drawing.Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -606,7 +606,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.CurrencyType;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                                ((byte)(0)));
@@ -636,7 +636,7 @@ namespace Transaction
             this.TextDiffAmt.BackColor = System.Drawing.Color.White;
             this.TextDiffAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextDiffAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextDiffAmt.DataType = Liabrary.enumDataType.CurrencyType;
+            this.TextDiffAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.TextDiffAmt.DisplayFormat = "N2";
             this.TextDiffAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
@@ -666,7 +666,7 @@ namespace Transaction
             this.txtTDisc2Amt.BackColor = System.Drawing.Color.White;
             this.txtTDisc2Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDisc2Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDisc2Amt.DataType = Liabrary.enumDataType.TextType;
+            this.txtTDisc2Amt.DataType = Liabrary.enumDataType.Normal;
             this.txtTDisc2Amt.DisplayFormat = "N2";
             this.txtTDisc2Amt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                              ((byte)(0)));
@@ -696,7 +696,7 @@ namespace Transaction
             this.cboReason.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboReason.BackColor = System.Drawing.Color.White;
             this.cboReason.ColsToDisp = 1;
-            this.cboReason.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboReason.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboReason.DisplayMember = "Reason";
             this.cboReason.EntityName = "";
             this.cboReason.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,

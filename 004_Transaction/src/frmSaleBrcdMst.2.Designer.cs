@@ -185,7 +185,7 @@ namespace Transaction
                     this.txtRemarks.BackColor = System.Drawing.Color.White;
                     this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+                    this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
                     this.txtRemarks.DisplayFormat = "";
                     this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     this.txtRemarks.Location = new System.Drawing.Point(365, 495);
@@ -309,7 +309,7 @@ namespace Transaction
                     // ColSrNo
                     // 
                     this.ColSrNo.DataPropertyName = "SrNo";
-                    this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColSrNo.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
                     this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
                     this.ColSrNo.HeaderText = "SNo";
@@ -323,7 +323,7 @@ namespace Transaction
                     // ColPurcSubDetId
                     // 
                     this.ColPurcSubDetId.DataPropertyName = "PurcSubDetId";
-                    this.ColPurcSubDetId.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColPurcSubDetId.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle6.Format = "N0";
                     this.ColPurcSubDetId.DefaultCellStyle = dataGridViewCellStyle6;
@@ -336,7 +336,7 @@ namespace Transaction
                     // ColItemId
                     // 
                     this.ColItemId.AutoComplete = false;
-                    this.ColItemId.Database = Liabrary.enumDatabase.Master;
+                    this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
                     this.ColItemId.DataPropertyName = "ItemId";
                     this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
                     this.ColItemId.DispMember = "ItemName";
@@ -353,7 +353,7 @@ namespace Transaction
                     // 
                     // ColScreenId
                     // 
-                    this.ColScreenId.Database = Liabrary.enumDatabase.Master;
+                    this.ColScreenId.Database = Liabrary.enumDatabase.CurrentDb;
                     this.ColScreenId.DataPropertyName = "ScreenId";
                     this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
                     this.ColScreenId.DispMember = "ScreenName";
@@ -368,7 +368,7 @@ namespace Transaction
                     // 
                     // ColItemSubGrpId
                     // 
-                    this.ColItemSubGrpId.Database = Liabrary.enumDatabase.Master;
+                    this.ColItemSubGrpId.Database = Liabrary.enumDatabase.CurrentDb;
                     this.ColItemSubGrpId.DataPropertyName = "ItemSubGrpId";
                     this.ColItemSubGrpId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
                     this.ColItemSubGrpId.DispMember = "ManuFName";
@@ -383,7 +383,7 @@ namespace Transaction
                     // 
                     // ColLotId
                     // 
-                    this.ColLotId.Database = Liabrary.enumDatabase.Master;
+                    this.ColLotId.Database = Liabrary.enumDatabase.CurrentDb;
                     this.ColLotId.DataPropertyName = "LotId";
                     this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
                     this.ColLotId.DispMember = "Batch";
@@ -400,7 +400,7 @@ namespace Transaction
                     // ColExpDt
                     // 
                     this.ColExpDt.DataPropertyName = "ExpDt";
-                    this.ColExpDt.DataType = Liabrary.enumDataType.Text;
+                    this.ColExpDt.DataType = Liabrary.enumDataType.Normal;
                     this.ColExpDt.HeaderText = "Exp.Dt";
                     this.ColExpDt.MaxInputLength = 5;
                     this.ColExpDt.Name = "ColExpDt";
@@ -413,7 +413,7 @@ namespace Transaction
                     // 
                     this.colPCase.AllowNegative = true;
                     this.colPCase.DataPropertyName = "PCase";
-                    this.colPCase.DataType = Liabrary.enumDataType.Numeric;
+                    this.colPCase.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle7.Format = "N0";
                     dataGridViewCellStyle7.NullValue = "0";
@@ -430,7 +430,7 @@ namespace Transaction
                     // 
                     this.ColBox.AllowNegative = true;
                     this.ColBox.DataPropertyName = "Box";
-                    this.ColBox.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColBox.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
                     dataGridViewCellStyle8.Format = "N0";
                     dataGridViewCellStyle8.NullValue = "0";
@@ -446,7 +446,7 @@ namespace Transaction
                     // 
                     this.ColPcs.AllowNegative = true;
                     this.ColPcs.DataPropertyName = "Pcs";
-                    this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColPcs.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle9.Format = "N0";
                     dataGridViewCellStyle9.NullValue = "0";
@@ -461,7 +461,7 @@ namespace Transaction
                     // ColNetPcs
                     // 
                     this.ColNetPcs.DataPropertyName = "NetPcs";
-                    this.ColNetPcs.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle10.Format = "N2";
                     this.ColNetPcs.DefaultCellStyle = dataGridViewCellStyle10;
@@ -477,7 +477,7 @@ namespace Transaction
                     // 
                     this.ColFCase.AllowNegative = true;
                     this.ColFCase.DataPropertyName = "FCase";
-                    this.ColFCase.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFCase.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle11.Format = "N0";
                     dataGridViewCellStyle11.NullValue = "0";
@@ -494,7 +494,7 @@ namespace Transaction
                     // 
                     this.ColFBox.AllowNegative = true;
                     this.ColFBox.DataPropertyName = "FBox";
-                    this.ColFBox.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFBox.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle12.Format = "N0";
                     dataGridViewCellStyle12.NullValue = "0";
@@ -511,7 +511,7 @@ namespace Transaction
                     // 
                     this.ColFPcs.AllowNegative = true;
                     this.ColFPcs.DataPropertyName = "FPcs";
-                    this.ColFPcs.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFPcs.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle13.Format = "N3";
                     dataGridViewCellStyle13.NullValue = "0";
@@ -526,7 +526,7 @@ namespace Transaction
                     // ColFNetPcs
                     // 
                     this.ColFNetPcs.DataPropertyName = "FNetPcs";
-                    this.ColFNetPcs.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle14.Format = "N2";
                     this.ColFNetPcs.DefaultCellStyle = dataGridViewCellStyle14;
@@ -541,7 +541,7 @@ namespace Transaction
                     // ColMstRate
                     // 
                     this.ColMstRate.DataPropertyName = "MstRate";
-                    this.ColMstRate.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColMstRate.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle15.Format = "N3";
                     this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle15;
@@ -556,7 +556,7 @@ namespace Transaction
                     // ColPackPer
                     // 
                     this.ColPackPer.DataPropertyName = "PackPer";
-                    this.ColPackPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColPackPer.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle16.Format = "N3";
                     this.ColPackPer.DefaultCellStyle = dataGridViewCellStyle16;
@@ -570,7 +570,7 @@ namespace Transaction
                     // ColRate
                     // 
                     this.ColRate.DataPropertyName = "Rate";
-                    this.ColRate.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColRate.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle17.Format = "N2";
                     dataGridViewCellStyle17.NullValue = "0";
@@ -583,7 +583,7 @@ namespace Transaction
                     // 
                     // ColRateApp
                     // 
-                    this.ColRateApp.Database = Liabrary.enumDatabase.Master;
+                    this.ColRateApp.Database = Liabrary.enumDatabase.CurrentDb;
                     this.ColRateApp.DataPropertyName = "RateApp";
                     this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
                     this.ColRateApp.DispMember = "";
@@ -606,7 +606,7 @@ namespace Transaction
                     // colAmt
                     // 
                     this.colAmt.DataPropertyName = "Amt";
-                    this.colAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.colAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle18.Format = "N2";
                     dataGridViewCellStyle18.NullValue = "0";
@@ -621,7 +621,7 @@ namespace Transaction
                     // ColDiscPer
                     // 
                     this.ColDiscPer.DataPropertyName = "DiscPer";
-                    this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColDiscPer.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle19.Format = "N2";
                     dataGridViewCellStyle19.NullValue = "0";
@@ -636,7 +636,7 @@ namespace Transaction
                     // ColDiscAmt
                     // 
                     this.ColDiscAmt.DataPropertyName = "DiscAmt";
-                    this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle20.Format = "N2";
                     dataGridViewCellStyle20.NullValue = "0";
@@ -651,7 +651,7 @@ namespace Transaction
                     // ColDisc1Per
                     // 
                     this.ColDisc1Per.DataPropertyName = "Disc1Per";
-                    this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColDisc1Per.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle21.Format = "N2";
                     this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle21;
@@ -666,7 +666,7 @@ namespace Transaction
                     // ColDisc1Amt
                     // 
                     this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-                    this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColDisc1Amt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle22.Format = "N2";
                     this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle22;
@@ -681,7 +681,7 @@ namespace Transaction
                     // ColDisc2Per
                     // 
                     this.ColDisc2Per.DataPropertyName = "Disc2Per";
-                    this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColDisc2Per.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle23.Format = "N2";
                     this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle23;
@@ -695,7 +695,7 @@ namespace Transaction
                     // ColDisc2Amt
                     // 
                     this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-                    this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColDisc2Amt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle24.Format = "N2";
                     this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle24;
@@ -709,7 +709,7 @@ namespace Transaction
                     // ColVatPer
                     // 
                     this.ColVatPer.DataPropertyName = "VatPer";
-                    this.ColVatPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColVatPer.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle25.Format = "N2";
                     dataGridViewCellStyle25.NullValue = "0";
@@ -725,7 +725,7 @@ namespace Transaction
                     // ColVatAmt
                     // 
                     this.ColVatAmt.DataPropertyName = "VatAmt";
-                    this.ColVatAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColVatAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle26.Format = "N2";
                     dataGridViewCellStyle26.NullValue = "0";
@@ -741,7 +741,7 @@ namespace Transaction
                     // ColCessPer
                     // 
                     this.ColCessPer.DataPropertyName = "CessPer";
-                    this.ColCessPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColCessPer.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle27.Format = "N2";
                     dataGridViewCellStyle27.NullValue = "0";
@@ -757,7 +757,7 @@ namespace Transaction
                     // ColCessAmt
                     // 
                     this.ColCessAmt.DataPropertyName = "CessAmt";
-                    this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColCessAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle28.Format = "N2";
                     dataGridViewCellStyle28.NullValue = "0";
@@ -773,7 +773,7 @@ namespace Transaction
                     // ColSGstPer
                     // 
                     this.ColSGstPer.DataPropertyName = "SGstPer";
-                    this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColSGstPer.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle29.Format = "N2";
                     this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle29;
@@ -787,7 +787,7 @@ namespace Transaction
                     // ColSGstAmt
                     // 
                     this.ColSGstAmt.DataPropertyName = "SGstAmt";
-                    this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle30.Format = "N2";
                     this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle30;
@@ -801,7 +801,7 @@ namespace Transaction
                     // ColCGstPer
                     // 
                     this.ColCGstPer.DataPropertyName = "CGstPer";
-                    this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColCGstPer.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle31.Format = "N2";
                     this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle31;
@@ -815,7 +815,7 @@ namespace Transaction
                     // ColCGstAmt
                     // 
                     this.ColCGstAmt.DataPropertyName = "CGstAmt";
-                    this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle32.Format = "N2";
                     this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle32;
@@ -829,7 +829,7 @@ namespace Transaction
                     // ColIGstPer
                     // 
                     this.ColIGstPer.DataPropertyName = "IGstPer";
-                    this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColIGstPer.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle33.Format = "N2";
                     this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle33;
@@ -843,7 +843,7 @@ namespace Transaction
                     // ColIGstAmt
                     // 
                     this.ColIGstAmt.DataPropertyName = "IGstAmt";
-                    this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle34.Format = "N2";
                     this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle34;
@@ -857,7 +857,7 @@ namespace Transaction
                     // ColGstGAmt
                     // 
                     this.ColGstGAmt.DataPropertyName = "GstGAmt";
-                    this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColGstGAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle35.Format = "N2";
                     this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle35;
@@ -871,7 +871,7 @@ namespace Transaction
                     // ColFSGstPer
                     // 
                     this.ColFSGstPer.DataPropertyName = "FSGstPer";
-                    this.ColFSGstPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFSGstPer.DataType = Liabrary.enumDataType.NumericOnly;
                     this.ColFSGstPer.HeaderText = "FSGstPer";
                     this.ColFSGstPer.Name = "ColFSGstPer";
                     this.ColFSGstPer.ReadOnly = true;
@@ -882,7 +882,7 @@ namespace Transaction
                     // ColFSGstAmt
                     // 
                     this.ColFSGstAmt.DataPropertyName = "FSGstAmt";
-                    this.ColFSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     this.ColFSGstAmt.HeaderText = "FSGstAmt";
                     this.ColFSGstAmt.Name = "ColFSGstAmt";
                     this.ColFSGstAmt.ReadOnly = true;
@@ -893,7 +893,7 @@ namespace Transaction
                     // ColFCGstPer
                     // 
                     this.ColFCGstPer.DataPropertyName = "FCGstPer";
-                    this.ColFCGstPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFCGstPer.DataType = Liabrary.enumDataType.NumericOnly;
                     this.ColFCGstPer.HeaderText = "FCGstPer";
                     this.ColFCGstPer.Name = "ColFCGstPer";
                     this.ColFCGstPer.ReadOnly = true;
@@ -904,7 +904,7 @@ namespace Transaction
                     // ColFCGstAmt
                     // 
                     this.ColFCGstAmt.DataPropertyName = "FCGstAmt";
-                    this.ColFCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     this.ColFCGstAmt.HeaderText = "FCGstAmt";
                     this.ColFCGstAmt.Name = "ColFCGstAmt";
                     this.ColFCGstAmt.ReadOnly = true;
@@ -915,7 +915,7 @@ namespace Transaction
                     // ColFIGstPer
                     // 
                     this.ColFIGstPer.DataPropertyName = "FIGstPer";
-                    this.ColFIGstPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFIGstPer.DataType = Liabrary.enumDataType.NumericOnly;
                     this.ColFIGstPer.HeaderText = "FIGstPer";
                     this.ColFIGstPer.Name = "ColFIGstPer";
                     this.ColFIGstPer.ReadOnly = true;
@@ -926,7 +926,7 @@ namespace Transaction
                     // ColFIGstAmt
                     // 
                     this.ColFIGstAmt.DataPropertyName = "FIGstAmt";
-                    this.ColFIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     this.ColFIGstAmt.HeaderText = "FIGstAmt";
                     this.ColFIGstAmt.Name = "ColFIGstAmt";
                     this.ColFIGstAmt.ReadOnly = true;
@@ -937,7 +937,7 @@ namespace Transaction
                     // ColFGstGAmt
                     // 
                     this.ColFGstGAmt.DataPropertyName = "FGstGAmt";
-                    this.ColFGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColFGstGAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     this.ColFGstGAmt.HeaderText = "FGstGAmt";
                     this.ColFGstGAmt.Name = "ColFGstGAmt";
                     this.ColFGstGAmt.ReadOnly = true;
@@ -948,7 +948,7 @@ namespace Transaction
                     // ColGAmt
                     // 
                     this.ColGAmt.DataPropertyName = "gAmt";
-                    this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColGAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle36.Format = "N2";
                     dataGridViewCellStyle36.NullValue = "0";
@@ -963,7 +963,7 @@ namespace Transaction
                     // ColRemarks
                     // 
                     this.ColRemarks.DataPropertyName = "Remarks";
-                    this.ColRemarks.DataType = Liabrary.enumDataType.Text;
+                    this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
                     this.ColRemarks.HeaderText = "Remarks";
                     this.ColRemarks.MaxInputLength = 200;
                     this.ColRemarks.Name = "ColRemarks";
@@ -975,7 +975,7 @@ namespace Transaction
                     // ColVatGAmt
                     // 
                     this.ColVatGAmt.DataPropertyName = "VatGAmt";
-                    this.ColVatGAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColVatGAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle37.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle37.Format = "N2";
                     this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle37;
@@ -990,7 +990,7 @@ namespace Transaction
                     // ColRatePerUnit
                     // 
                     this.ColRatePerUnit.DataPropertyName = "RatePerUnit";
-                    this.ColRatePerUnit.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColRatePerUnit.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle38.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle38.Format = "N2";
                     this.ColRatePerUnit.DefaultCellStyle = dataGridViewCellStyle38;
@@ -1005,7 +1005,7 @@ namespace Transaction
                     // ColSchemeItemDetId
                     // 
                     this.ColSchemeItemDetId.DataPropertyName = "SchemeItemDetId";
-                    this.ColSchemeItemDetId.DataType = Liabrary.enumDataType.Text;
+                    this.ColSchemeItemDetId.DataType = Liabrary.enumDataType.Normal;
                     this.ColSchemeItemDetId.HeaderText = "SchemeItemDetId";
                     this.ColSchemeItemDetId.Name = "ColSchemeItemDetId";
                     this.ColSchemeItemDetId.ReadOnly = true;
@@ -1017,7 +1017,7 @@ namespace Transaction
                     // ColItemGrpId
                     // 
                     this.ColItemGrpId.DataPropertyName = "ItemGrpId";
-                    this.ColItemGrpId.DataType = Liabrary.enumDataType.Text;
+                    this.ColItemGrpId.DataType = Liabrary.enumDataType.Normal;
                     this.ColItemGrpId.HeaderText = "ItemGrpId";
                     this.ColItemGrpId.Name = "ColItemGrpId";
                     this.ColItemGrpId.ReadOnly = true;
@@ -1029,7 +1029,7 @@ namespace Transaction
                     // ColMrp
                     // 
                     this.ColMrp.DataPropertyName = "Mrp";
-                    this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColMrp.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle39.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle39.Format = "N2";
                     this.ColMrp.DefaultCellStyle = dataGridViewCellStyle39;
@@ -1044,7 +1044,7 @@ namespace Transaction
                     // ColAddPer
                     // 
                     this.ColAddPer.DataPropertyName = "AddPer";
-                    this.ColAddPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColAddPer.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle40.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle40.Format = "N2";
                     this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle40;
@@ -1059,7 +1059,7 @@ namespace Transaction
                     // ColAddAmt
                     // 
                     this.ColAddAmt.DataPropertyName = "AddAmt";
-                    this.ColAddAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.ColAddAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     dataGridViewCellStyle41.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle41.Format = "N2";
                     this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle41;
@@ -1074,7 +1074,7 @@ namespace Transaction
                     // ColPTR
                     // 
                     this.ColPTR.DataPropertyName = "PTR";
-                    this.ColPTR.DataType = Liabrary.enumDataType.Text;
+                    this.ColPTR.DataType = Liabrary.enumDataType.Normal;
                     dataGridViewCellStyle42.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle42.Format = "N3";
                     this.ColPTR.DefaultCellStyle = dataGridViewCellStyle42;
@@ -1089,7 +1089,7 @@ namespace Transaction
                     // ColPTS
                     // 
                     this.ColPTS.DataPropertyName = "PTS";
-                    this.ColPTS.DataType = Liabrary.enumDataType.Text;
+                    this.ColPTS.DataType = Liabrary.enumDataType.Normal;
                     dataGridViewCellStyle43.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
                     dataGridViewCellStyle43.Format = "N3";
                     this.ColPTS.DefaultCellStyle = dataGridViewCellStyle43;
@@ -1138,7 +1138,7 @@ namespace Transaction
                     this.txtInvNo.BackColor = System.Drawing.Color.White;
                     this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtInvNo.DataType = Liabrary.enumDataType.Numeric;
+                    this.txtInvNo.DataType = Liabrary.enumDataType.NumericOnly;
                     this.txtInvNo.DisplayFormat = "N0";
                     this.txtInvNo.Enabled = false;
                     this.txtInvNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1182,7 +1182,7 @@ namespace Transaction
                     this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                     this.cboMode.BackColor = System.Drawing.Color.White;
                     this.cboMode.ColsToDisp = 1;
-                    this.cboMode.Database = Liabrary.enumDatabase.Master;
+                    this.cboMode.Database = Liabrary.enumDatabase.CurrentDb;
                     this.cboMode.DisplayMember = "Mode";
                     this.cboMode.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                     this.cboMode.Enabled = false;
@@ -1208,7 +1208,7 @@ namespace Transaction
                     this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                     this.cboBookId.BackColor = System.Drawing.Color.White;
                     this.cboBookId.ColsToDisp = 1;
-                    this.cboBookId.Database = Liabrary.enumDatabase.Master;
+                    this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
                     this.cboBookId.DisplayMember = "BookName";
                     this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                     this.cboBookId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.Simple;
@@ -1240,7 +1240,7 @@ namespace Transaction
                     this.txtTGAmt.BackColor = System.Drawing.Color.White;
                     this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.txtTGAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     this.txtTGAmt.DisplayFormat = "N2";
                     this.txtTGAmt.Enabled = false;
                     this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1258,7 +1258,7 @@ namespace Transaction
                     this.txtNetAmt.BackColor = System.Drawing.Color.White;
                     this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     this.txtNetAmt.DisplayFormat = "N2";
                     this.txtNetAmt.Enabled = false;
                     this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1314,7 +1314,7 @@ namespace Transaction
                     this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                     this.cboStatus.BackColor = System.Drawing.Color.White;
                     this.cboStatus.ColsToDisp = 1;
-                    this.cboStatus.Database = Liabrary.enumDatabase.Master;
+                    this.cboStatus.Database = Liabrary.enumDatabase.CurrentDb;
                     this.cboStatus.DisplayMember = "Status";
                     this.cboStatus.Enabled = false;
                     this.cboStatus.EntityName = "";
@@ -1347,7 +1347,7 @@ namespace Transaction
                     this.txtInvChr.BackColor = System.Drawing.Color.White;
                     this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtInvChr.DataType = Liabrary.enumDataType.Text;
+                    this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
                     this.txtInvChr.DisplayFormat = "";
                     this.txtInvChr.Enabled = false;
                     this.txtInvChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1365,7 +1365,7 @@ namespace Transaction
                     this.TextPurcSubDetId.BackColor = System.Drawing.Color.White;
                     this.TextPurcSubDetId.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.TextPurcSubDetId.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.TextPurcSubDetId.DataType = Liabrary.enumDataType.Text;
+                    this.TextPurcSubDetId.DataType = Liabrary.enumDataType.Normal;
                     this.TextPurcSubDetId.DisplayFormat = "";
                     this.TextPurcSubDetId.Enabled = false;
                     this.TextPurcSubDetId.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1425,7 +1425,7 @@ namespace Transaction
                     this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                     this.cboTaxType.BackColor = System.Drawing.Color.White;
                     this.cboTaxType.ColsToDisp = 1;
-                    this.cboTaxType.Database = Liabrary.enumDatabase.Master;
+                    this.cboTaxType.Database = Liabrary.enumDatabase.CurrentDb;
                     this.cboTaxType.DisplayMember = "TaxType";
                     this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                     this.cboTaxType.Enabled = false;
@@ -1477,7 +1477,7 @@ namespace Transaction
                     this.TextAmt.BackColor = System.Drawing.Color.White;
                     this.TextAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.TextAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.TextAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.TextAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     this.TextAmt.DisplayFormat = "N0";
                     this.TextAmt.Enabled = false;
                     this.TextAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1508,7 +1508,7 @@ namespace Transaction
                     this.TextDiscPer.BackColor = System.Drawing.Color.White;
                     this.TextDiscPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.TextDiscPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.TextDiscPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.TextDiscPer.DataType = Liabrary.enumDataType.NumericOnly;
                     this.TextDiscPer.DisplayFormat = "N0";
                     this.TextDiscPer.Enabled = false;
                     this.TextDiscPer.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1539,7 +1539,7 @@ namespace Transaction
                     this.TextDiscAmt.BackColor = System.Drawing.Color.White;
                     this.TextDiscAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.TextDiscAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.TextDiscAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.TextDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     this.TextDiscAmt.DisplayFormat = "N0";
                     this.TextDiscAmt.Enabled = false;
                     this.TextDiscAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1570,7 +1570,7 @@ namespace Transaction
                     this.TextGstAmt.BackColor = System.Drawing.Color.White;
                     this.TextGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.TextGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.TextGstAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.TextGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     this.TextGstAmt.DisplayFormat = "N2";
                     this.TextGstAmt.Enabled = false;
                     this.TextGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1601,7 +1601,7 @@ namespace Transaction
                     this.TextGstPer.BackColor = System.Drawing.Color.White;
                     this.TextGstPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.TextGstPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.TextGstPer.DataType = Liabrary.enumDataType.Numeric;
+                    this.TextGstPer.DataType = Liabrary.enumDataType.NumericOnly;
                     this.TextGstPer.DisplayFormat = "N2";
                     this.TextGstPer.Enabled = false;
                     this.TextGstPer.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1632,7 +1632,7 @@ namespace Transaction
                     this.TextGAmt.BackColor = System.Drawing.Color.White;
                     this.TextGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.TextGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.TextGAmt.DataType = Liabrary.enumDataType.Numeric;
+                    this.TextGAmt.DataType = Liabrary.enumDataType.NumericOnly;
                     this.TextGAmt.DisplayFormat = "N2";
                     this.TextGAmt.Enabled = false;
                     this.TextGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1664,7 +1664,7 @@ namespace Transaction
                     this.ComboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                     this.ComboItemId.BackColor = System.Drawing.Color.White;
                     this.ComboItemId.ColsToDisp = 4;
-                    this.ComboItemId.Database = Liabrary.enumDatabase.Master;
+                    this.ComboItemId.Database = Liabrary.enumDatabase.CurrentDb;
                     this.ComboItemId.DisplayMember = "ItemName";
                     this.ComboItemId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                     this.ComboItemId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.Simple;
@@ -1769,7 +1769,7 @@ namespace Transaction
                     this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                     this.cboAgentId.BackColor = System.Drawing.Color.White;
                     this.cboAgentId.ColsToDisp = 1;
-                    this.cboAgentId.Database = Liabrary.enumDatabase.Master;
+                    this.cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
                     this.cboAgentId.DisplayMember = "AgentName";
                     this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                     this.cboAgentId.Enabled = false;
@@ -1798,7 +1798,7 @@ namespace Transaction
                     this.txtRefName.BackColor = System.Drawing.Color.White;
                     this.txtRefName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtRefName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtRefName.DataType = Liabrary.enumDataType.Text;
+                    this.txtRefName.DataType = Liabrary.enumDataType.Normal;
                     this.txtRefName.DisplayFormat = "";
                     this.txtRefName.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     this.txtRefName.Location = new System.Drawing.Point(553, 68);
@@ -1817,7 +1817,7 @@ namespace Transaction
                     this.txtMobNo.BackColor = System.Drawing.Color.White;
                     this.txtMobNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtMobNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtMobNo.DataType = Liabrary.enumDataType.Text;
+                    this.txtMobNo.DataType = Liabrary.enumDataType.Normal;
                     this.txtMobNo.DisplayFormat = "";
                     this.txtMobNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     this.txtMobNo.Location = new System.Drawing.Point(424, 68);
@@ -1848,7 +1848,7 @@ namespace Transaction
                     this.TextBalCredit.BackColor = System.Drawing.Color.White;
                     this.TextBalCredit.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.TextBalCredit.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.TextBalCredit.DataType = Liabrary.enumDataType.Text;
+                    this.TextBalCredit.DataType = Liabrary.enumDataType.Normal;
                     this.TextBalCredit.DisplayFormat = "";
                     this.TextBalCredit.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     this.TextBalCredit.Location = new System.Drawing.Point(284, 68);
@@ -1865,7 +1865,7 @@ namespace Transaction
                     this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                     this.cboAccId.BackColor = System.Drawing.Color.White;
                     this.cboAccId.ColsToDisp = 1;
-                    this.cboAccId.Database = Liabrary.enumDatabase.Master;
+                    this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
                     this.cboAccId.DisplayMember = "BankName";
                     this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                     this.cboAccId.Enabled = false;
@@ -1931,7 +1931,7 @@ namespace Transaction
                     this.txtContainerNo.BackColor = System.Drawing.Color.White;
                     this.txtContainerNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtContainerNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtContainerNo.DataType = Liabrary.enumDataType.Text;
+                    this.txtContainerNo.DataType = Liabrary.enumDataType.Normal;
                     this.txtContainerNo.DisplayFormat = "";
                     this.txtContainerNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     this.txtContainerNo.Location = new System.Drawing.Point(88, 489);
@@ -1961,7 +1961,7 @@ namespace Transaction
                     this.txtContainerSealNo.BackColor = System.Drawing.Color.White;
                     this.txtContainerSealNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtContainerSealNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtContainerSealNo.DataType = Liabrary.enumDataType.Text;
+                    this.txtContainerSealNo.DataType = Liabrary.enumDataType.Normal;
                     this.txtContainerSealNo.DisplayFormat = "";
                     this.txtContainerSealNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     this.txtContainerSealNo.Location = new System.Drawing.Point(88, 461);
@@ -1977,7 +1977,7 @@ namespace Transaction
                     this.txtDueDays.BackColor = System.Drawing.Color.White;
                     this.txtDueDays.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtDueDays.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtDueDays.DataType = Liabrary.enumDataType.Numeric;
+                    this.txtDueDays.DataType = Liabrary.enumDataType.NumericOnly;
                     this.txtDueDays.DisplayFormat = "N0";
                     this.txtDueDays.Enabled = false;
                     this.txtDueDays.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2037,7 +2037,7 @@ namespace Transaction
                     this.txtLrNo.BackColor = System.Drawing.Color.White;
                     this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                     this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                    this.txtLrNo.DataType = Liabrary.enumDataType.Text;
+                    this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
                     this.txtLrNo.DisplayFormat = "";
                     this.txtLrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     this.txtLrNo.Location = new System.Drawing.Point(88, 432);

@@ -261,7 +261,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 4;
-            this.cboAccId.Database = Liabrary.enumDatabase.Main;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.Enabled = false;
@@ -321,7 +321,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Enabled = false;
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -471,7 +471,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColSrNo.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle8;
             this.ColSrNo.HeaderText = "SNo";
@@ -485,7 +485,7 @@ namespace Transaction
             // 
             // ColOrdChl
             // 
-            this.ColOrdChl.DataType = Liabrary.enumDataType.Text;
+            this.ColOrdChl.DataType = Liabrary.enumDataType.Normal;
             this.ColOrdChl.HeaderText = "OrdChl";
             this.ColOrdChl.MinimumWidth = 6;
             this.ColOrdChl.Name = "ColOrdChl";
@@ -496,7 +496,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.Main;
+            this.ColItemCode.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -515,7 +515,7 @@ namespace Transaction
             // ColItemId
             // 
             this.ColItemId.AutoComplete = false;
-            this.ColItemId.Database = Liabrary.enumDatabase.Main;
+            this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -532,7 +532,7 @@ namespace Transaction
             // 
             // ColScreenId
             // 
-            this.ColScreenId.Database = Liabrary.enumDatabase.Main;
+            this.ColScreenId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColScreenId.DataPropertyName = "ScreenId";
             this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColScreenId.DispMember = "ScreenName";
@@ -549,7 +549,7 @@ namespace Transaction
             // 
             // ColItemSubGrpId
             // 
-            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.Main;
+            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemSubGrpId.DataPropertyName = "ItemSubGrpId";
             this.ColItemSubGrpId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemSubGrpId.DispMember = "ManuFName";
@@ -566,7 +566,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.Main;
+            this.ColLotId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "Batch";
@@ -584,7 +584,7 @@ namespace Transaction
             // ColExpDt
             // 
             this.ColExpDt.DataPropertyName = "ExpDt";
-            this.ColExpDt.DataType = Liabrary.enumDataType.Text;
+            this.ColExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColExpDt.HeaderText = "Exp.Dt";
             this.ColExpDt.MaxInputLength = 5;
             this.ColExpDt.MinimumWidth = 6;
@@ -597,7 +597,7 @@ namespace Transaction
             // 
             this.colPCase.AllowNegative = true;
             this.colPCase.DataPropertyName = "PCase";
-            this.colPCase.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.colPCase.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N0";
             dataGridViewCellStyle9.NullValue = "0";
@@ -614,7 +614,7 @@ namespace Transaction
             // 
             this.ColBox.AllowNegative = true;
             this.ColBox.DataPropertyName = "Box";
-            this.ColBox.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColBox.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle10.Format = "N0";
             dataGridViewCellStyle10.NullValue = "0";
@@ -630,7 +630,7 @@ namespace Transaction
             // 
             this.ColPcs.AllowNegative = true;
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N3";
             dataGridViewCellStyle13.NullValue = "0";
@@ -646,7 +646,7 @@ namespace Transaction
             // ColNetPcs
             // 
             this.ColNetPcs.DataPropertyName = "NetPcs";
-            this.ColNetPcs.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N2";
             this.ColNetPcs.DefaultCellStyle = dataGridViewCellStyle14;
@@ -662,7 +662,7 @@ namespace Transaction
             // 
             this.ColFCase.AllowNegative = true;
             this.ColFCase.DataPropertyName = "FCase";
-            this.ColFCase.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColFCase.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N0";
             dataGridViewCellStyle15.NullValue = "0";
@@ -679,7 +679,7 @@ namespace Transaction
             // 
             this.ColFBox.AllowNegative = true;
             this.ColFBox.DataPropertyName = "FBox";
-            this.ColFBox.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColFBox.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N0";
             dataGridViewCellStyle16.NullValue = "0";
@@ -696,7 +696,7 @@ namespace Transaction
             // 
             this.ColFPcs.AllowNegative = true;
             this.ColFPcs.DataPropertyName = "FPcs";
-            this.ColFPcs.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColFPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N3";
             dataGridViewCellStyle17.NullValue = "0";
@@ -711,7 +711,7 @@ namespace Transaction
             // ColFNetPcs
             // 
             this.ColFNetPcs.DataPropertyName = "FNetPcs";
-            this.ColFNetPcs.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColFNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             this.ColFNetPcs.DefaultCellStyle = dataGridViewCellStyle18;
@@ -726,7 +726,7 @@ namespace Transaction
             // ColMstRate
             // 
             this.ColMstRate.DataPropertyName = "MstRate";
-            this.ColMstRate.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColMstRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N3";
             this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle19;
@@ -741,7 +741,7 @@ namespace Transaction
             // ColPRate
             // 
             this.ColPRate.DataPropertyName = "PRate";
-            this.ColPRate.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColPRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N3";
             this.ColPRate.DefaultCellStyle = dataGridViewCellStyle20;
@@ -756,7 +756,7 @@ namespace Transaction
             // ColPackPer
             // 
             this.ColPackPer.DataPropertyName = "PackPer";
-            this.ColPackPer.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColPackPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N3";
             this.ColPackPer.DefaultCellStyle = dataGridViewCellStyle21;
@@ -770,7 +770,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             dataGridViewCellStyle22.NullValue = "0";
@@ -784,7 +784,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.Main;
+            this.ColRateApp.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -807,7 +807,7 @@ namespace Transaction
             // ColType
             // 
             this.ColType.DataPropertyName = "Type";
-            this.ColType.DataType = Liabrary.enumDataType.Text;
+            this.ColType.DataType = Liabrary.enumDataType.Normal;
             this.ColType.HeaderText = "Type";
             this.ColType.MaxInputLength = 1;
             this.ColType.MinimumWidth = 6;
@@ -819,7 +819,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.colAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle23.Format = "N2";
             dataGridViewCellStyle23.NullValue = "0";
@@ -835,7 +835,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N2";
             dataGridViewCellStyle24.NullValue = "0";
@@ -851,7 +851,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N2";
             dataGridViewCellStyle25.NullValue = "0";
@@ -867,7 +867,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle26.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle26;
@@ -882,7 +882,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle27.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle27;
@@ -897,7 +897,7 @@ namespace Transaction
             // ColDisc2Per
             // 
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle28.Format = "N2";
             this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle28;
@@ -911,7 +911,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle29.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle29;
@@ -925,7 +925,7 @@ namespace Transaction
             // ColVatPer
             // 
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColVatPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle30.Format = "N2";
             dataGridViewCellStyle30.NullValue = "0";
@@ -941,7 +941,7 @@ namespace Transaction
             // ColVatAmt
             // 
             this.ColVatAmt.DataPropertyName = "VatAmt";
-            this.ColVatAmt.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColVatAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle31.Format = "N2";
             dataGridViewCellStyle31.NullValue = "0";
@@ -957,7 +957,7 @@ namespace Transaction
             // ColCessPer
             // 
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = Liabrary.enumDataType.EmptyDateTime;
+            this.ColCessPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle32.Format = "N2";
             dataGridViewCellStyle32.NullValue = "0";

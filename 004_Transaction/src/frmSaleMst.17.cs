@@ -27,7 +27,7 @@ namespace Transaction
             this.txtTVatAmt.BackColor = System.Drawing.Color.White;
             this.txtTVatAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTVatAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTVatAmt.DataType = Liabrary.enumDataType.Int_Type;
+            this.txtTVatAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTVatAmt.DisplayFormat = "N2";
             this.txtTVatAmt.Enabled = false;
             this.txtTVatAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -63,7 +63,7 @@ namespace Transaction
             this.txtDueDays.BackColor = System.Drawing.Color.White;
             this.txtDueDays.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDueDays.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtDueDays.DataType = Liabrary.enumDataType.Int_Type;
+            this.txtDueDays.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtDueDays.DisplayFormat = "N0";
             this.txtDueDays.Enabled = false;
             this.txtDueDays.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -81,7 +81,7 @@ namespace Transaction
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 1;
-            this.cboAreaId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAreaId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAreaId.DisplayMember = "AreaName";
             this.cboAreaId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAreaId.Enabled = false;
@@ -113,7 +113,7 @@ namespace Transaction
             this.txtTDisc1Amt.BackColor = System.Drawing.Color.White;
             this.txtTDisc1Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDisc1Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDisc1Amt.DataType = Liabrary.enumDataType.Int_Type;
+            this.txtTDisc1Amt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTDisc1Amt.DisplayFormat = "N2";
             this.txtTDisc1Amt.Enabled = false;
             this.txtTDisc1Amt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -139,7 +139,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.Enabled = false;
@@ -172,7 +172,7 @@ namespace Transaction
             this.txtTCessAmt.BackColor = System.Drawing.Color.White;
             this.txtTCessAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTCessAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTCessAmt.DataType = Liabrary.enumDataType.Int_Type;
+            this.txtTCessAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTCessAmt.DisplayFormat = "N2";
             this.txtTCessAmt.Enabled = false;
             this.txtTCessAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -188,7 +188,7 @@ namespace Transaction
             this.txtTAmt.BackColor = System.Drawing.Color.White;
             this.txtTAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTAmt.DataType = Liabrary.enumDataType.Int_Type;
+            this.txtTAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTAmt.DisplayFormat = "N2";
             this.txtTAmt.Enabled = false;
             this.txtTAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -220,7 +220,7 @@ namespace Transaction
             this.zalverioLabel15.TabIndex = 71;
             this.zalverioLabel15.Text = "&Date :";
             this.txtChlDt.BackColor = System.Drawing.Color.White;
-            this.txtChlDt.DataType = Liabrary.enumDataType.Date_Time;
+            this.txtChlDt.DataType = Liabrary.enumDataType.Date;
             this.txtChlDt.DisplayFormat = "dd/MM/yyyy";
             this.txtChlDt.Enabled = false;
             this.txtChlDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -234,7 +234,7 @@ namespace Transaction
             this.txtChlNo.BackColor = System.Drawing.Color.White;
             this.txtChlNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlNo.DataType = Liabrary.enumDataType.TextBox;
+            this.txtChlNo.DataType = Liabrary.enumDataType.Normal;
             this.txtChlNo.DisplayFormat = "";
             this.txtChlNo.Enabled = false;
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -265,7 +265,7 @@ namespace Transaction
             this.zalverioLabel26.Text = "&Date :";
             this.txtOrdDt.BackColor = System.Drawing.Color.White;
             this.txtOrdDt.CurrentDateTime = true;
-            this.txtOrdDt.DataType = Liabrary.enumDataType.Date_Time;
+            this.txtOrdDt.DataType = Liabrary.enumDataType.Date;
             this.txtOrdDt.DisplayFormat = "";
             this.txtOrdDt.Enabled = false;
             this.txtOrdDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -279,7 +279,7 @@ namespace Transaction
             this.txtOrdNo.BackColor = System.Drawing.Color.White;
             this.txtOrdNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdNo.DataType = Liabrary.enumDataType.TextBox;
+            this.txtOrdNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrdNo.DisplayFormat = "";
             this.txtOrdNo.Enabled = false;
             this.txtOrdNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -303,7 +303,7 @@ namespace Transaction
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType.TextBox;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Enabled = false;
             this.txtInvChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -320,7 +320,7 @@ namespace Transaction
             this.cboRdUrd.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRdUrd.BackColor = System.Drawing.Color.White;
             this.cboRdUrd.ColsToDisp = 1;
-            this.cboRdUrd.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboRdUrd.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboRdUrd.DisplayMember = "RdUrd";
             this.cboRdUrd.Enabled = false;
             this.cboRdUrd.EntityName = "";
@@ -349,7 +349,7 @@ namespace Transaction
             this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = System.Drawing.Color.White;
             this.cboLocalOgs.ColsToDisp = 1;
-            this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboLocalOgs.DisplayMember = "LocalOgs";
             this.cboLocalOgs.Enabled = false;
             this.cboLocalOgs.EntityName = "";
@@ -371,7 +371,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.Enabled = false;
@@ -392,7 +392,7 @@ namespace Transaction
             this.cboDAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDAccId.BackColor = System.Drawing.Color.White;
             this.cboDAccId.ColsToDisp = 1;
-            this.cboDAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboDAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboDAccId.DisplayMember = "DelName";
             this.cboDAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDAccId.Enabled = false;
@@ -440,7 +440,7 @@ namespace Transaction
             this.cboCreditAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCreditAccId.BackColor = System.Drawing.Color.White;
             this.cboCreditAccId.ColsToDisp = 1;
-            this.cboCreditAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCreditAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCreditAccId.DisplayMember = "CreditName";
             this.cboCreditAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCreditAccId.Enabled = false;
@@ -485,7 +485,7 @@ namespace Transaction
             this.zalverioLabel38.Text = "&LrDate :";
             this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtLrDt.BackColor = System.Drawing.Color.White;
-            this.txtLrDt.DataType = Liabrary.enumDataType.Date_Time;
+            this.txtLrDt.DataType = Liabrary.enumDataType.Date;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Enabled = false;
             this.txtLrDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -500,7 +500,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.TextBox;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Enabled = false;
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -533,7 +533,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.TextBox;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Enabled = false;
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -547,7 +547,7 @@ namespace Transaction
             this.txtCurrencyRate.BackColor = System.Drawing.Color.White;
             this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Int_Type;
+            this.txtCurrencyRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyRate.DisplayFormat = "N2";
             this.txtCurrencyRate.Enabled = false;
             this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -573,7 +573,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = System.Drawing.Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.Enabled = false;
@@ -603,7 +603,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Int_Type;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.Enabled = false;
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -638,7 +638,7 @@ namespace Transaction
             this.zalverioLabel41.Text = "S.Date :";
             this.txtSDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtSDate.BackColor = System.Drawing.Color.White;
-            this.txtSDate.DataType = Liabrary.enumDataType.Date_Time;
+            this.txtSDate.DataType = Liabrary.enumDataType.Date;
             this.txtSDate.DisplayFormat = "dd/MM/yyyy";
             this.txtSDate.Enabled = false;
             this.txtSDate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -27,7 +27,7 @@ namespace Transaction
             // 
             this.txtEDate.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtEDate.BackColor = System.Drawing.Color.White;
-            this.txtEDate.DataType = Liabrary.enumDataType.DATE;
+            this.txtEDate.DataType = Liabrary.enumDataType.Date;
             this.txtEDate.DisplayFormat = "dd/MM/yyyy";
             this.txtEDate.Enabled = false;
             this.txtEDate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -45,7 +45,7 @@ namespace Transaction
             this.txtTDisc2Amt.BackColor = System.Drawing.Color.White;
             this.txtTDisc2Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDisc2Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDisc2Amt.DataType = Liabrary.enumDataType.NUM;
+            this.txtTDisc2Amt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTDisc2Amt.DisplayFormat = "N2";
             this.txtTDisc2Amt.Enabled = false;
             this.txtTDisc2Amt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -77,7 +77,7 @@ namespace Transaction
             this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 1;
-            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboVehicleId.DisplayMember = "VehicleNumber";
             this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleId.Enabled = false;
@@ -127,7 +127,7 @@ namespace Transaction
             this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDriverId.BackColor = System.Drawing.Color.White;
             this.cboDriverId.ColsToDisp = 1;
-            this.cboDriverId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboDriverId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboDriverId.DisplayMember = "DriverName";
             this.cboDriverId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDriverId.Enabled = false;
@@ -187,7 +187,7 @@ namespace Transaction
             // txtInvTime
             // 
             this.txtInvTime.BackColor = System.Drawing.Color.White;
-            this.txtInvTime.DataType = Liabrary.enumDataType.TIME;
+            this.txtInvTime.DataType = Liabrary.enumDataType.Time;
             this.txtInvTime.DisplayFormat = "hh:mm tt";
             this.txtInvTime.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvTime.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -219,7 +219,7 @@ namespace Transaction
             this.txtContainerSealNo.BackColor = System.Drawing.Color.White;
             this.txtContainerSealNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtContainerSealNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtContainerSealNo.DataType = Liabrary.enumDataType.TEXT;
+            this.txtContainerSealNo.DataType = Liabrary.enumDataType.Normal;
             this.txtContainerSealNo.DisplayFormat = "";
             this.txtContainerSealNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtContainerSealNo.Location = new System.Drawing.Point(505, 526);
@@ -236,7 +236,7 @@ namespace Transaction
             this.txtContainerNo.BackColor = System.Drawing.Color.White;
             this.txtContainerNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtContainerNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtContainerNo.DataType = Liabrary.enumDataType.TEXT;
+            this.txtContainerNo.DataType = Liabrary.enumDataType.Normal;
             this.txtContainerNo.DisplayFormat = "";
             this.txtContainerNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtContainerNo.Location = new System.Drawing.Point(114, 526);
@@ -266,7 +266,7 @@ namespace Transaction
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.White;
             this.cboTaxType.ColsToDisp = 1;
-            this.cboTaxType.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTaxType.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTaxType.DisplayMember = "TaxType";
             this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTaxType.Enabled = false;
@@ -294,7 +294,7 @@ namespace Transaction
             // 
             this.txteBillDt.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txteBillDt.BackColor = System.Drawing.Color.White;
-            this.txteBillDt.DataType = Liabrary.enumDataType.DATE;
+            this.txteBillDt.DataType = Liabrary.enumDataType.Date;
             this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
             this.txteBillDt.Enabled = false;
             this.txteBillDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -325,7 +325,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.TEXT;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(113, 652);
@@ -355,7 +355,7 @@ namespace Transaction
             this.txtTIGstAmt.BackColor = System.Drawing.Color.White;
             this.txtTIGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTIGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTIGstAmt.DataType = Liabrary.enumDataType.NUM;
+            this.txtTIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTIGstAmt.DisplayFormat = "N2";
             this.txtTIGstAmt.Enabled = false;
             this.txtTIGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -388,7 +388,7 @@ namespace Transaction
             this.txtTCGstAmt.BackColor = System.Drawing.Color.White;
             this.txtTCGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTCGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTCGstAmt.DataType = Liabrary.enumDataType.NUM;
+            this.txtTCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTCGstAmt.DisplayFormat = "N2";
             this.txtTCGstAmt.Enabled = false;
             this.txtTCGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -421,7 +421,7 @@ namespace Transaction
             this.txtTSGstAmt.BackColor = System.Drawing.Color.White;
             this.txtTSGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTSGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTSGstAmt.DataType = Liabrary.enumDataType.NUM;
+            this.txtTSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTSGstAmt.DisplayFormat = "N2";
             this.txtTSGstAmt.Enabled = false;
             this.txtTSGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -453,7 +453,7 @@ namespace Transaction
             this.textFreePcs.BackColor = System.Drawing.Color.White;
             this.textFreePcs.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.textFreePcs.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.textFreePcs.DataType = Liabrary.enumDataType.TEXT;
+            this.textFreePcs.DataType = Liabrary.enumDataType.Normal;
             this.textFreePcs.DisplayFormat = "";
             this.textFreePcs.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.textFreePcs.Location = new System.Drawing.Point(905, 65);
@@ -481,7 +481,7 @@ namespace Transaction
             this.txtGrSrNo.BackColor = System.Drawing.Color.White;
             this.txtGrSrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtGrSrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtGrSrNo.DataType = Liabrary.enumDataType.TEXT;
+            this.txtGrSrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtGrSrNo.DisplayFormat = "";
             this.txtGrSrNo.Enabled = false;
             this.txtGrSrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -514,7 +514,7 @@ namespace Transaction
             this.txtMobNo.BackColor = System.Drawing.Color.White;
             this.txtMobNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMobNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMobNo.DataType = Liabrary.enumDataType.TEXT;
+            this.txtMobNo.DataType = Liabrary.enumDataType.Normal;
             this.txtMobNo.DisplayFormat = "";
             this.txtMobNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMobNo.Location = new System.Drawing.Point(114, 557);
@@ -534,7 +534,7 @@ namespace Transaction
             this.txtRefName.BackColor = System.Drawing.Color.White;
             this.txtRefName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRefName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRefName.DataType = Liabrary.enumDataType.TEXT;
+            this.txtRefName.DataType = Liabrary.enumDataType.Normal;
             this.txtRefName.DisplayFormat = "";
             this.txtRefName.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRefName.Location = new System.Drawing.Point(224, 557);
@@ -564,7 +564,7 @@ namespace Transaction
             this.txtTCSAmt.BackColor = System.Drawing.Color.White;
             this.txtTCSAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTCSAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTCSAmt.DataType = Liabrary.enumDataType.NUM;
+            this.txtTCSAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTCSAmt.DisplayFormat = "N2";
             this.txtTCSAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTCSAmt.Location = new System.Drawing.Point(1088, 579);
@@ -585,7 +585,7 @@ namespace Transaction
             this.txtTCSPer.BackColor = System.Drawing.Color.White;
             this.txtTCSPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTCSPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTCSPer.DataType = Liabrary.enumDataType.NUM;
+            this.txtTCSPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTCSPer.DisplayFormat = "N3";
             this.txtTCSPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTCSPer.Location = new System.Drawing.Point(1010, 579);
@@ -618,7 +618,7 @@ namespace Transaction
             this.txtFinalAmt.BackColor = System.Drawing.Color.White;
             this.txtFinalAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFinalAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtFinalAmt.DataType = Liabrary.enumDataType.NUM;
+            this.txtFinalAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtFinalAmt.DisplayFormat = "N2";
             this.txtFinalAmt.Enabled = false;
             this.txtFinalAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -653,7 +653,7 @@ namespace Transaction
             this.txtIsRcm.BackColor = System.Drawing.Color.White;
             this.txtIsRcm.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtIsRcm.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIsRcm.DataType = Liabrary.enumDataType.TEXT;
+            this.txtIsRcm.DataType = Liabrary.enumDataType.Normal;
             this.txtIsRcm.DisplayFormat = "";
             this.txtIsRcm.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtIsRcm.Location = new System.Drawing.Point(569, 641);
@@ -684,7 +684,7 @@ namespace Transaction
             this.cboFAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFAccId.BackColor = System.Drawing.Color.White;
             this.cboFAccId.ColsToDisp = 1;
-            this.cboFAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboFAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboFAccId.DisplayMember = "DelName";
             this.cboFAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFAccId.EntityName = "AccMst";

@@ -32,7 +32,7 @@ namespace Transaction
             this.ColCessPer.TabStop = true;
             this.ColCessPer.Width = 94;
             this.ColCessAmt.DataPropertyName = "CessAmt";
-            this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCessAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle161.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle161.Format = "N2";
             dataGridViewCellStyle161.NullValue = "0";
@@ -45,7 +45,7 @@ namespace Transaction
             this.ColCessAmt.TabStop = true;
             this.ColCessAmt.Width = 108;
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle162.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle162.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle162;
@@ -57,7 +57,7 @@ namespace Transaction
             this.ColSGstPer.TabStop = true;
             this.ColSGstPer.Width = 70;
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle163.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle163.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle163;
@@ -69,7 +69,7 @@ namespace Transaction
             this.ColSGstAmt.TabStop = true;
             this.ColSGstAmt.Width = 80;
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle164.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle164.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle164;
@@ -81,7 +81,7 @@ namespace Transaction
             this.ColCGstPer.TabStop = true;
             this.ColCGstPer.Width = 70;
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle165.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle165.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle165;
@@ -93,7 +93,7 @@ namespace Transaction
             this.ColCGstAmt.TabStop = true;
             this.ColCGstAmt.Width = 80;
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle166.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle166.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle166;
@@ -105,7 +105,7 @@ namespace Transaction
             this.ColIGstPer.TabStop = true;
             this.ColIGstPer.Width = 70;
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle167.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle167.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle167;
@@ -117,7 +117,7 @@ namespace Transaction
             this.ColIGstAmt.TabStop = true;
             this.ColIGstAmt.Width = 80;
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle168.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle168.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle168;
@@ -128,7 +128,7 @@ namespace Transaction
             this.ColGstGAmt.TabStop = true;
             this.ColGstGAmt.Width = 80;
             this.ColFSGstPer.DataPropertyName = "FSGstPer";
-            this.ColFSGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFSGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFSGstPer.HeaderText = "FSGstPer";
             this.ColFSGstPer.MinimumWidth = 6;
             this.ColFSGstPer.Name = "ColFSGstPer";
@@ -138,7 +138,7 @@ namespace Transaction
             this.ColFSGstPer.Visible = false;
             this.ColFSGstPer.Width = 125;
             this.ColFSGstAmt.DataPropertyName = "FSGstAmt";
-            this.ColFSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFSGstAmt.HeaderText = "FSGstAmt";
             this.ColFSGstAmt.MinimumWidth = 6;
             this.ColFSGstAmt.Name = "ColFSGstAmt";
@@ -148,7 +148,7 @@ namespace Transaction
             this.ColFSGstAmt.Visible = false;
             this.ColFSGstAmt.Width = 125;
             this.ColFCGstPer.DataPropertyName = "FCGstPer";
-            this.ColFCGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFCGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFCGstPer.HeaderText = "FCGstPer";
             this.ColFCGstPer.MinimumWidth = 6;
             this.ColFCGstPer.Name = "ColFCGstPer";
@@ -158,7 +158,7 @@ namespace Transaction
             this.ColFCGstPer.Visible = false;
             this.ColFCGstPer.Width = 125;
             this.ColFCGstAmt.DataPropertyName = "FCGstAmt";
-            this.ColFCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFCGstAmt.HeaderText = "FCGstAmt";
             this.ColFCGstAmt.MinimumWidth = 6;
             this.ColFCGstAmt.Name = "ColFCGstAmt";
@@ -168,7 +168,7 @@ namespace Transaction
             this.ColFCGstAmt.Visible = false;
             this.ColFCGstAmt.Width = 125;
             this.ColFIGstPer.DataPropertyName = "FIGstPer";
-            this.ColFIGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFIGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFIGstPer.HeaderText = "FIGstPer";
             this.ColFIGstPer.MinimumWidth = 6;
             this.ColFIGstPer.Name = "ColFIGstPer";
@@ -178,7 +178,7 @@ namespace Transaction
             this.ColFIGstPer.Visible = false;
             this.ColFIGstPer.Width = 125;
             this.ColFIGstAmt.DataPropertyName = "FIGstAmt";
-            this.ColFIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFIGstAmt.HeaderText = "FIGstAmt";
             this.ColFIGstAmt.MinimumWidth = 6;
             this.ColFIGstAmt.Name = "ColFIGstAmt";
@@ -188,7 +188,7 @@ namespace Transaction
             this.ColFIGstAmt.Visible = false;
             this.ColFIGstAmt.Width = 125;
             this.ColFGstGAmt.DataPropertyName = "FGstGAmt";
-            this.ColFGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFGstGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFGstGAmt.HeaderText = "FGstGAmt";
             this.ColFGstGAmt.MinimumWidth = 6;
             this.ColFGstGAmt.Name = "ColFGstGAmt";
@@ -198,7 +198,7 @@ namespace Transaction
             this.ColFGstGAmt.Visible = false;
             this.ColFGstGAmt.Width = 125;
             this.ColGAmt.DataPropertyName = "gAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle169.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle169.Format = "N2";
             dataGridViewCellStyle169.NullValue = "0";
@@ -212,7 +212,7 @@ namespace Transaction
             this.ColGAmt.TabStop = true;
             this.ColGAmt.Width = 125;
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.TextBox;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 200;
             this.ColRemarks.MinimumWidth = 6;
@@ -221,7 +221,7 @@ namespace Transaction
             this.ColRemarks.TabStop = true;
             this.ColRemarks.Width = 97;
             this.ColVatGAmt.DataPropertyName = "VatGAmt";
-            this.ColVatGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColVatGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle171.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle171.Format = "N2";
             this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle171;
@@ -234,7 +234,7 @@ namespace Transaction
             this.ColVatGAmt.Visible = false;
             this.ColVatGAmt.Width = 99;
             this.ColRatePerUnit.DataPropertyName = "RatePerUnit";
-            this.ColRatePerUnit.DataType = Liabrary.enumDataType.Numeric;
+            this.ColRatePerUnit.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle172.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle172.Format = "N2";
             this.ColRatePerUnit.DefaultCellStyle = dataGridViewCellStyle172;
@@ -247,7 +247,7 @@ namespace Transaction
             this.ColRatePerUnit.Visible = false;
             this.ColRatePerUnit.Width = 118;
             this.ColSchemeItemDetId.DataPropertyName = "SchemeItemDetId";
-            this.ColSchemeItemDetId.DataType = Liabrary.enumDataType.TextBox;
+            this.ColSchemeItemDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSchemeItemDetId.HeaderText = "SchemeItemDetId";
             this.ColSchemeItemDetId.MinimumWidth = 6;
             this.ColSchemeItemDetId.Name = "ColSchemeItemDetId";
@@ -257,7 +257,7 @@ namespace Transaction
             this.ColSchemeItemDetId.Visible = false;
             this.ColSchemeItemDetId.Width = 162;
             this.ColItemGrpId.DataPropertyName = "ItemGrpId";
-            this.ColItemGrpId.DataType = Liabrary.enumDataType.TextBox;
+            this.ColItemGrpId.DataType = Liabrary.enumDataType.Normal;
             this.ColItemGrpId.HeaderText = "ItemGrpId";
             this.ColItemGrpId.MinimumWidth = 6;
             this.ColItemGrpId.Name = "ColItemGrpId";
@@ -267,7 +267,7 @@ namespace Transaction
             this.ColItemGrpId.Visible = false;
             this.ColItemGrpId.Width = 108;
             this.ColMrp.DataPropertyName = "Mrp";
-            this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
+            this.ColMrp.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle173.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle173.Format = "N2";
             this.ColMrp.DefaultCellStyle = dataGridViewCellStyle173;
@@ -280,7 +280,7 @@ namespace Transaction
             this.ColMrp.TabStop = true;
             this.ColMrp.Width = 125;
             this.ColAddPer.DataPropertyName = "AddPer";
-            this.ColAddPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColAddPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle174.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle174.Format = "N2";
             this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle174;
@@ -292,7 +292,7 @@ namespace Transaction
             this.ColAddPer.TabStop = true;
             this.ColAddPer.Width = 60;
             this.ColAddAmt.DataPropertyName = "AddAmt";
-            this.ColAddAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColAddAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle175.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle175.Format = "N2";
             this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle175;
@@ -304,7 +304,7 @@ namespace Transaction
             this.ColAddAmt.TabStop = true;
             this.ColAddAmt.Width = 60;
             this.ColPTR.DataPropertyName = "PTR";
-            this.ColPTR.DataType = Liabrary.enumDataType.TextBox;
+            this.ColPTR.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle176.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle176.Format = "N3";
             this.ColPTR.DefaultCellStyle = dataGridViewCellStyle176;
@@ -317,7 +317,7 @@ namespace Transaction
             this.ColPTR.TabStop = true;
             this.ColPTR.Width = 125;
             this.ColPTS.DataPropertyName = "PTS";
-            this.ColPTS.DataType = Liabrary.enumDataType.TextBox;
+            this.ColPTS.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle177.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle177.Format = "N3";
             this.ColPTS.DefaultCellStyle = dataGridViewCellStyle177;
@@ -346,7 +346,7 @@ namespace Transaction
             this.ColTDate.TabStop = true;
             this.ColTDate.Width = 125;
             this.ColDays.DataPropertyName = "Days";
-            this.ColDays.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDays.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle178.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle178.Format = "N0";
             dataGridViewCellStyle178.NullValue = "0";
@@ -362,7 +362,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Currenct;
+            this.cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.Enabled = false;
@@ -419,7 +419,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtInvNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtInvNo.DisplayFormat = "N0";
             this.txtInvNo.Enabled = false;
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -454,7 +454,7 @@ namespace Transaction
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
             this.cboMode.ColsToDisp = 1;
-            this.cboMode.Database = Liabrary.enumDatabase.Currenct;
+            this.cboMode.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboMode.DisplayMember = "Mode";
             this.cboMode.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboMode.Enabled = false;
@@ -475,7 +475,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.Currenct;
+            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.Enabled = false;
@@ -505,7 +505,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Enabled = false;
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -531,7 +531,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Enabled = false;
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -577,7 +577,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.TextBox;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -656,7 +656,7 @@ namespace Transaction
             this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStatus.BackColor = System.Drawing.Color.White;
             this.cboStatus.ColsToDisp = 1;
-            this.cboStatus.Database = Liabrary.enumDatabase.Currenct;
+            this.cboStatus.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboStatus.DisplayMember = "Status";
             this.cboStatus.Enabled = false;
             this.cboStatus.EntityName = "";
@@ -675,7 +675,7 @@ namespace Transaction
             this.txtFormNo.BackColor = System.Drawing.Color.White;
             this.txtFormNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFormNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtFormNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtFormNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtFormNo.DisplayFormat = "N0";
             this.txtFormNo.Enabled = false;
             this.txtFormNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -691,7 +691,7 @@ namespace Transaction
             this.txtTDiscAmt.BackColor = System.Drawing.Color.White;
             this.txtTDiscAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDiscAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDiscAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTDiscAmt.DisplayFormat = "N2";
             this.txtTDiscAmt.Enabled = false;
             this.txtTDiscAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

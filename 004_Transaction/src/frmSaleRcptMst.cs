@@ -1492,7 +1492,7 @@ namespace Transaction
                 {
                     oCellStyle.Font = new Font(cFontName, nFontSize, FontStyle.Bold);
                 }
-                else if (dtHeaders.Item5 == enumFontStyle.Italic)
+                else if (dtHeaders.Item5 == enumFontStyle.Italics)
                 {
                     oCellStyle.Font = new Font(cFontName, nFontSize, FontStyle.Italic);
                 }
@@ -1707,7 +1707,7 @@ namespace Transaction
                 {
                     oCellStyle.Font = new Font(cFontName, nFontSize, FontStyle.Bold);
                 }
-                else if (Row.Item5 == enumFontStyle.Italic)
+                else if (Row.Item5 == enumFontStyle.Italics)
                 {
                     oCellStyle.Font = new Font(cFontName, nFontSize, FontStyle.Italic);
                 }
@@ -1972,7 +1972,7 @@ namespace Transaction
             this.txtRemarks.BackColor = Color.White;
             this.txtRemarks.Charactercasing = CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = CharacterCasing.Upper;
-            this.txtRemarks.DataType = enumDataType.String;
+            this.txtRemarks.DataType = enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new Font("Consolas", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new Point(75, 518);
@@ -2066,7 +2066,7 @@ namespace Transaction
             this.grdPurc.UserDeletingRow += new DataGridViewRowCancelEventHandler(this.grdPurc_UserDeletingRow);
             this.grdPurc.Paint += new PaintEventHandler(this.grdPurc_Paint);
             this.grdPurc.KeyPress += new KeyPressEventHandler(this.grdPurc_KeyPress);
-            this.ColBillNo.DataType = enumDataType.Numeric;
+            this.ColBillNo.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.Format = "N0";
             this.ColBillNo.DefaultCellStyle = dataGridViewCellStyle5;
@@ -2076,7 +2076,7 @@ namespace Transaction
             this.ColBillNo.SumThisColumn = false;
             this.ColBillNo.TabStop = true;
             this.ColBillNo.Width = 110;
-            this.ColInvChr.DataType = enumDataType.String;
+            this.ColInvChr.DataType = enumDataType.Normal;
             this.ColInvChr.HeaderText = "Chr";
             this.ColInvChr.MaxInputLength = 3;
             this.ColInvChr.Name = "ColInvChr";
@@ -2092,7 +2092,7 @@ namespace Transaction
             this.ColBillDate.SumThisColumn = false;
             this.ColBillDate.TabStop = false;
             this.ColBillDate.Width = 70;
-            this.ColAccId.Database = enumDatabase.CurrDb;
+            this.ColAccId.Database = enumDatabase.CurrentDb;
             this.ColAccId.DataPropertyName = "AccId";
             this.ColAccId.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColAccId.DispMember = "AccName";
@@ -2108,7 +2108,7 @@ namespace Transaction
             this.ColAccId.TabStop = false;
             this.ColAccId.ValMember = "AccId";
             this.ColAccId.Width = 150;
-            this.ColBillAmt.DataType = enumDataType.Numeric;
+            this.ColBillAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle7.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N2";
             this.ColBillAmt.DefaultCellStyle = dataGridViewCellStyle7;
@@ -2118,7 +2118,7 @@ namespace Transaction
             this.ColBillAmt.SumThisColumn = false;
             this.ColBillAmt.TabStop = false;
             this.ColBillAmt.Width = 90;
-            this.ColRtnAmt.DataType = enumDataType.Numeric;
+            this.ColRtnAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle8.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             this.ColRtnAmt.DefaultCellStyle = dataGridViewCellStyle8;
@@ -2128,7 +2128,7 @@ namespace Transaction
             this.ColRtnAmt.SumThisColumn = false;
             this.ColRtnAmt.TabStop = false;
             this.ColRtnAmt.Width = 80;
-            this.ColRecAmt.DataType = enumDataType.Numeric;
+            this.ColRecAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle9.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N2";
             this.ColRecAmt.DefaultCellStyle = dataGridViewCellStyle9;
@@ -2138,7 +2138,7 @@ namespace Transaction
             this.ColRecAmt.SumThisColumn = false;
             this.ColRecAmt.TabStop = false;
             this.ColRecAmt.Width = 80;
-            this.ColNetOsAmt.DataType = enumDataType.Numeric;
+            this.ColNetOsAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle10.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N2";
             this.ColNetOsAmt.DefaultCellStyle = dataGridViewCellStyle10;
@@ -2148,7 +2148,7 @@ namespace Transaction
             this.ColNetOsAmt.SumThisColumn = false;
             this.ColNetOsAmt.TabStop = false;
             this.ColNetOsAmt.Width = 90;
-            this.ColDiffAmt.DataType = enumDataType.Numeric;
+            this.ColDiffAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle11.Alignment = DataGridViewContentAlignment.BottomCenter;
             dataGridViewCellStyle11.Format = "N2";
             this.ColDiffAmt.DefaultCellStyle = dataGridViewCellStyle11;
@@ -2159,7 +2159,7 @@ namespace Transaction
             this.ColDiffAmt.TabStop = false;
             this.ColDiffAmt.Width = 60;
             this.ColAdjAmt.DataPropertyName = "AdjAmt";
-            this.ColAdjAmt.DataType = enumDataType.Numeric;
+            this.ColAdjAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle12.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N2";
             this.ColAdjAmt.DefaultCellStyle = dataGridViewCellStyle12;
@@ -2169,7 +2169,7 @@ namespace Transaction
             this.ColAdjAmt.TabStop = true;
             this.ColAdjAmt.Width = 90;
             this.ColFld1Perc.DataPropertyName = "Fld1Perc";
-            this.ColFld1Perc.DataType = enumDataType.Numeric;
+            this.ColFld1Perc.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle13.Alignment = DataGridViewContentAlignment.BottomCenter;
             dataGridViewCellStyle13.Format = "N2";
             this.ColFld1Perc.DefaultCellStyle = dataGridViewCellStyle13;
@@ -2179,7 +2179,7 @@ namespace Transaction
             this.ColFld1Perc.TabStop = true;
             this.ColFld1Perc.Width = 60;
             this.ColFld1Amount.DataPropertyName = "Fld1Amount";
-            this.ColFld1Amount.DataType = enumDataType.Numeric;
+            this.ColFld1Amount.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle14.Alignment = DataGridViewContentAlignment.BottomCenter;
             dataGridViewCellStyle14.Format = "N2";
             this.ColFld1Amount.DefaultCellStyle = dataGridViewCellStyle14;
@@ -2189,7 +2189,7 @@ namespace Transaction
             this.ColFld1Amount.TabStop = true;
             this.ColFld1Amount.Width = 70;
             this.ColFld2Perc.DataPropertyName = "Fld2Perc";
-            this.ColFld2Perc.DataType = enumDataType.Numeric;
+            this.ColFld2Perc.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle15.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N2";
             this.ColFld2Perc.DefaultCellStyle = dataGridViewCellStyle15;
@@ -2199,7 +2199,7 @@ namespace Transaction
             this.ColFld2Perc.TabStop = true;
             this.ColFld2Perc.Width = 60;
             this.ColFld2Amount.DataPropertyName = "Fld2Amount";
-            this.ColFld2Amount.DataType = enumDataType.Numeric;
+            this.ColFld2Amount.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle16.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N2";
             this.ColFld2Amount.DefaultCellStyle = dataGridViewCellStyle16;
@@ -2209,7 +2209,7 @@ namespace Transaction
             this.ColFld2Amount.TabStop = true;
             this.ColFld2Amount.Width = 70;
             this.ColFld3Perc.DataPropertyName = "Fld3Perc";
-            this.ColFld3Perc.DataType = enumDataType.Numeric;
+            this.ColFld3Perc.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle17.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N2";
             this.ColFld3Perc.DefaultCellStyle = dataGridViewCellStyle17;
@@ -2219,7 +2219,7 @@ namespace Transaction
             this.ColFld3Perc.TabStop = true;
             this.ColFld3Perc.Width = 60;
             this.ColFld3Amount.DataPropertyName = "Fld3Amount";
-            this.ColFld3Amount.DataType = enumDataType.Numeric;
+            this.ColFld3Amount.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle18.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             this.ColFld3Amount.DefaultCellStyle = dataGridViewCellStyle18;
@@ -2229,7 +2229,7 @@ namespace Transaction
             this.ColFld3Amount.TabStop = true;
             this.ColFld3Amount.Width = 70;
             this.ColFld4Perc.DataPropertyName = "Fld4Perc";
-            this.ColFld4Perc.DataType = enumDataType.Numeric;
+            this.ColFld4Perc.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle19.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             this.ColFld4Perc.DefaultCellStyle = dataGridViewCellStyle19;
@@ -2239,7 +2239,7 @@ namespace Transaction
             this.ColFld4Perc.TabStop = true;
             this.ColFld4Perc.Width = 60;
             this.ColFld4Amount.DataPropertyName = "Fld4Amount";
-            this.ColFld4Amount.DataType = enumDataType.Numeric;
+            this.ColFld4Amount.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle20.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N2";
             this.ColFld4Amount.DefaultCellStyle = dataGridViewCellStyle20;
@@ -2249,7 +2249,7 @@ namespace Transaction
             this.ColFld4Amount.TabStop = true;
             this.ColFld4Amount.Width = 70;
             this.ColFld5Perc.DataPropertyName = "Fld5Perc";
-            this.ColFld5Perc.DataType = enumDataType.Numeric;
+            this.ColFld5Perc.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle21.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N2";
             this.ColFld5Perc.DefaultCellStyle = dataGridViewCellStyle21;
@@ -2259,7 +2259,7 @@ namespace Transaction
             this.ColFld5Perc.TabStop = true;
             this.ColFld5Perc.Width = 60;
             this.ColFld5Amount.DataPropertyName = "Fld5Amount";
-            this.ColFld5Amount.DataType = enumDataType.Numeric;
+            this.ColFld5Amount.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle22.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             this.ColFld5Amount.DefaultCellStyle = dataGridViewCellStyle22;
@@ -2268,7 +2268,7 @@ namespace Transaction
             this.ColFld5Amount.SumThisColumn = false;
             this.ColFld5Amount.TabStop = true;
             this.ColFld5Amount.Width = 70;
-            this.ColBookId.Database = enumDatabase.CurrDb;
+            this.ColBookId.Database = enumDatabase.CurrentDb;
             this.ColBookId.DataPropertyName = "BookId";
             this.ColBookId.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColBookId.DispMember = "BookName";
@@ -2281,7 +2281,7 @@ namespace Transaction
             this.ColBookId.TabStop = true;
             this.ColBookId.ValMember = "BookId";
             this.ColChqNo.DataPropertyName = "ChqNo";
-            this.ColChqNo.DataType = enumDataType.Numeric;
+            this.ColChqNo.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle23.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle23.Format = "N0";
             this.ColChqNo.DefaultCellStyle = dataGridViewCellStyle23;
@@ -2290,7 +2290,7 @@ namespace Transaction
             this.ColChqNo.SumThisColumn = false;
             this.ColChqNo.TabStop = true;
             this.ColChqNo.Width = 80;
-            this.ColChqBankId.Database = enumDatabase.CurrDb;
+            this.ColChqBankId.Database = enumDatabase.CurrentDb;
             this.ColChqBankId.DataPropertyName = "ChqBankId";
             this.ColChqBankId.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColChqBankId.DispMember = "ChqBankName";
@@ -2303,7 +2303,7 @@ namespace Transaction
             this.ColChqBankId.TabStop = true;
             this.ColChqBankId.ValMember = "ChqBankId";
             this.ColSlipNo.DataPropertyName = "SlipNo";
-            this.ColSlipNo.DataType = enumDataType.Numeric;
+            this.ColSlipNo.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle24.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N0";
             this.ColSlipNo.DefaultCellStyle = dataGridViewCellStyle24;
@@ -2314,7 +2314,7 @@ namespace Transaction
             this.ColSlipNo.Width = 70;
             this.ColRemarks.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = enumDataType.String;
+            this.ColRemarks.DataType = enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 50;
             this.ColRemarks.MinimumWidth = 100;
@@ -2323,13 +2323,13 @@ namespace Transaction
             this.ColRemarks.SumThisColumn = false;
             this.ColRemarks.TabStop = true;
             this.ColSaleId.DataPropertyName = "SaleId";
-            this.ColSaleId.DataType = enumDataType.Numeric;
+            this.ColSaleId.DataType = enumDataType.NumericOnly;
             this.ColSaleId.HeaderText = "SaleId";
             this.ColSaleId.Name = "ColSaleId";
             this.ColSaleId.SumThisColumn = false;
             this.ColSaleId.TabStop = true;
             this.ColAcEfctTotAdd.DataPropertyName = "AcEfctTotAdd";
-            this.ColAcEfctTotAdd.DataType = enumDataType.String;
+            this.ColAcEfctTotAdd.DataType = enumDataType.Normal;
             this.ColAcEfctTotAdd.HeaderText = "AcEffectTotAdd";
             this.ColAcEfctTotAdd.Name = "ColAcEfctTotAdd";
             this.ColAcEfctTotAdd.ReadOnly = true;
@@ -2364,7 +2364,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = Color.White;
             this.txtSerialNo.Charactercasing = CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = CharacterCasing.Upper;
-            this.txtSerialNo.DataType = enumDataType.Numeric;
+            this.txtSerialNo.DataType = enumDataType.NumericOnly;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new Font("Consolas", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialNo.Location = new Point(88, 3);
@@ -2389,7 +2389,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = enumDatabase.CurrDb;
+            this.cboAgentId.Database = enumDatabase.CurrentDb;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -2414,7 +2414,7 @@ namespace Transaction
             this.TextCashAmt.BackColor = Color.White;
             this.TextCashAmt.Charactercasing = CharacterCasing.Upper;
             this.TextCashAmt.CharacterCasing = CharacterCasing.Upper;
-            this.TextCashAmt.DataType = enumDataType.Numeric;
+            this.TextCashAmt.DataType = enumDataType.NumericOnly;
             this.TextCashAmt.DisplayFormat = "N2";
             this.TextCashAmt.Font = new Font("Consolas", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.TextCashAmt.Location = new Point(487, 520);
@@ -2437,7 +2437,7 @@ namespace Transaction
             this.TextChqAmt.BackColor = Color.White;
             this.TextChqAmt.Charactercasing = CharacterCasing.Upper;
             this.TextChqAmt.CharacterCasing = CharacterCasing.Upper;
-            this.TextChqAmt.DataType = enumDataType.Numeric;
+            this.TextChqAmt.DataType = enumDataType.NumericOnly;
             this.TextChqAmt.DisplayFormat = "N2";
             this.TextChqAmt.Font = new Font("Consolas", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.TextChqAmt.Location = new Point(671, 520);

@@ -424,7 +424,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = enumDatabase.Current;
+            this.cboAccId.Database = enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -466,7 +466,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = Color.White;
             this.txtSerialNo.Charactercasing = CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = CharacterCasing.Upper;
-            this.txtSerialNo.DataType = enumDataType.TEXT;
+            this.txtSerialNo.DataType = enumDataType.Normal;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtSerialNo.Location = new Point(847, 3);
@@ -495,7 +495,7 @@ namespace Transaction
             this.txtRemarks.BackColor = Color.White;
             this.txtRemarks.Charactercasing = CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = CharacterCasing.Upper;
-            this.txtRemarks.DataType = enumDataType.TEXT;
+            this.txtRemarks.DataType = enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtRemarks.Location = new Point(519, 432);
@@ -628,7 +628,7 @@ namespace Transaction
 
             // ColSrNo
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = enumDataType.INTEGER;
+            this.ColSrNo.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
             this.ColSrNo.HeaderText = "SNo";
@@ -640,7 +640,7 @@ namespace Transaction
             this.ColSrNo.Width = 35;
 
             // ColItemCode
-            this.ColItemCode.Database = enumDatabase.Current;
+            this.ColItemCode.Database = enumDatabase.CurrentDb;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -655,7 +655,7 @@ namespace Transaction
             this.ColItemCode.Width = 80;
 
             // ColItemId
-            this.ColItemId.Database = enumDatabase.Current;
+            this.ColItemId.Database = enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -671,7 +671,7 @@ namespace Transaction
             this.ColItemId.Width = 250;
 
             // ColItemSubGrpId
-            this.ColItemSubGrpId.Database = enumDatabase.Current;
+            this.ColItemSubGrpId.Database = enumDatabase.CurrentDb;
             this.ColItemSubGrpId.DataPropertyName = "ItemSubGrpId";
             this.ColItemSubGrpId.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemSubGrpId.DispMember = "ManufName";
@@ -685,7 +685,7 @@ namespace Transaction
             this.ColItemSubGrpId.ValMember = "ItemSubGrpId";
 
             // ColLotId
-            this.ColLotId.Database = enumDatabase.Current;
+            this.ColLotId.Database = enumDatabase.CurrentDb;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "Batch";
@@ -700,7 +700,7 @@ namespace Transaction
 
             // ColExpDt
             this.ColExpDt.DataPropertyName = "ExpDt";
-            this.ColExpDt.DataType = enumDataType.TEXT;
+            this.ColExpDt.DataType = enumDataType.Normal;
             this.ColExpDt.HeaderText = "Exp.Dt";
             this.ColExpDt.MaxInputLength = 5;
             this.ColExpDt.Name = "ColExpDt";
@@ -710,7 +710,7 @@ namespace Transaction
 
             // colPCase
             this.colPCase.DataPropertyName = "PCase";
-            this.colPCase.DataType = enumDataType.TEXT;
+            this.colPCase.DataType = enumDataType.Normal;
             dataGridViewCellStyle6.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N0";
             dataGridViewCellStyle6.NullValue = "0";
@@ -724,7 +724,7 @@ namespace Transaction
 
             // ColBox
             this.ColBox.DataPropertyName = "Box";
-            this.ColBox.DataType = enumDataType.TEXT;
+            this.ColBox.DataType = enumDataType.Normal;
             dataGridViewCellStyle7.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle7.Format = "N0";
             dataGridViewCellStyle7.NullValue = "0";
@@ -737,7 +737,7 @@ namespace Transaction
 
             // ColPcs
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = enumDataType.TEXT;
+            this.ColPcs.DataType = enumDataType.Normal;
             dataGridViewCellStyle8.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N3";
             dataGridViewCellStyle8.NullValue = "0";
@@ -751,7 +751,7 @@ namespace Transaction
 
             // ColNetPcs
             this.ColNetPcs.DataPropertyName = "NetPcs";
-            this.ColNetPcs.DataType = enumDataType.INTEGER;
+            this.ColNetPcs.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle9.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N2";
             this.ColNetPcs.DefaultCellStyle = dataGridViewCellStyle9;
@@ -764,7 +764,7 @@ namespace Transaction
 
             // ColFCase
             this.ColFCase.DataPropertyName = "FCase";
-            this.ColFCase.DataType = enumDataType.TEXT;
+            this.ColFCase.DataType = enumDataType.Normal;
             dataGridViewCellStyle10.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N0";
             dataGridViewCellStyle10.NullValue = "0";
@@ -778,7 +778,7 @@ namespace Transaction
 
             // ColFBox
             this.ColFBox.DataPropertyName = "FBox";
-            this.ColFBox.DataType = enumDataType.TEXT;
+            this.ColFBox.DataType = enumDataType.Normal;
             dataGridViewCellStyle11.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "N0";
             dataGridViewCellStyle11.NullValue = "0";
@@ -792,7 +792,7 @@ namespace Transaction
 
             // ColFPcs
             this.ColFPcs.DataPropertyName = "FPcs";
-            this.ColFPcs.DataType = enumDataType.TEXT;
+            this.ColFPcs.DataType = enumDataType.Normal;
             dataGridViewCellStyle12.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N3";
             dataGridViewCellStyle12.NullValue = "0";
@@ -805,7 +805,7 @@ namespace Transaction
 
             // ColFNetPcs
             this.ColFNetPcs.DataPropertyName = "FNetPcs";
-            this.ColFNetPcs.DataType = enumDataType.INTEGER;
+            this.ColFNetPcs.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle13.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N2";
             this.ColFNetPcs.DefaultCellStyle = dataGridViewCellStyle13;
@@ -818,7 +818,7 @@ namespace Transaction
 
             // ColMstRate
             this.ColMstRate.DataPropertyName = "MstRate";
-            this.ColMstRate.DataType = enumDataType.INTEGER;
+            this.ColMstRate.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle14.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N2";
             this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle14;
@@ -830,7 +830,7 @@ namespace Transaction
 
             // ColPackPer
             this.ColPackPer.DataPropertyName = "PackPer";
-            this.ColPackPer.DataType = enumDataType.INTEGER;
+            this.ColPackPer.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle15.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N3";
             this.ColPackPer.DefaultCellStyle = dataGridViewCellStyle15;
@@ -842,7 +842,7 @@ namespace Transaction
 
             // ColRate
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = enumDataType.TEXT;
+            this.ColRate.DataType = enumDataType.Normal;
             dataGridViewCellStyle16.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N2";
             dataGridViewCellStyle16.NullValue = "0";
@@ -855,7 +855,7 @@ namespace Transaction
 
             // ColMrp
             this.ColMrp.DataPropertyName = "Mrp";
-            this.ColMrp.DataType = enumDataType.INTEGER;
+            this.ColMrp.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle17.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N2";
             this.ColMrp.DefaultCellStyle = dataGridViewCellStyle17;
@@ -866,7 +866,7 @@ namespace Transaction
             this.ColMrp.TabStop = true;
 
             // ColRateApp
-            this.ColRateApp.Database = enumDatabase.Current;
+            this.ColRateApp.Database = enumDatabase.CurrentDb;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -890,7 +890,7 @@ namespace Transaction
 
             // ColType
             this.ColType.DataPropertyName = "Type";
-            this.ColType.DataType = enumDataType.TEXT;
+            this.ColType.DataType = enumDataType.Normal;
             this.ColType.HeaderText = "Type";
             this.ColType.MaxInputLength = 1;
             this.ColType.Name = "ColType";
@@ -900,7 +900,7 @@ namespace Transaction
 
             // colAmt
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = enumDataType.TEXT;
+            this.colAmt.DataType = enumDataType.Normal;
             dataGridViewCellStyle18.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             dataGridViewCellStyle18.NullValue = "0";
@@ -914,7 +914,7 @@ namespace Transaction
 
             // ColDiscPer
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = enumDataType.TEXT;
+            this.ColDiscPer.DataType = enumDataType.Normal;
             dataGridViewCellStyle19.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             dataGridViewCellStyle19.NullValue = "0";
@@ -928,7 +928,7 @@ namespace Transaction
 
             // ColDiscAmt
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = enumDataType.TEXT;
+            this.ColDiscAmt.DataType = enumDataType.Normal;
             dataGridViewCellStyle20.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N2";
             dataGridViewCellStyle20.NullValue = "0";
@@ -942,7 +942,7 @@ namespace Transaction
 
             // ColDisc1Per
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = enumDataType.TEXT;
+            this.ColDisc1Per.DataType = enumDataType.Normal;
             dataGridViewCellStyle21.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle21;
@@ -955,7 +955,7 @@ namespace Transaction
 
             // ColDisc1Amt
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = enumDataType.TEXT;
+            this.ColDisc1Amt.DataType = enumDataType.Normal;
             dataGridViewCellStyle22.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle22;
@@ -968,7 +968,7 @@ namespace Transaction
 
             // ColDisc2Per
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = enumDataType.TEXT;
+            this.ColDisc2Per.DataType = enumDataType.Normal;
             dataGridViewCellStyle23.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle23.Format = "N2";
             dataGridViewCellStyle23.NullValue = null;
@@ -980,7 +980,7 @@ namespace Transaction
 
             // ColDisc2Amt
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = enumDataType.TEXT;
+            this.ColDisc2Amt.DataType = enumDataType.Normal;
             dataGridViewCellStyle24.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle24;
@@ -991,7 +991,7 @@ namespace Transaction
 
             // ColVatPer
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = enumDataType.TEXT;
+            this.ColVatPer.DataType = enumDataType.Normal;
             dataGridViewCellStyle25.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N2";
             dataGridViewCellStyle25.NullValue = "0";
@@ -1005,7 +1005,7 @@ namespace Transaction
 
             // ColVatAmt
             this.ColVatAmt.DataPropertyName = "VatAmt";
-            this.ColVatAmt.DataType = enumDataType.TEXT;
+            this.ColVatAmt.DataType = enumDataType.Normal;
             dataGridViewCellStyle26.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle26.Format = "N2";
             dataGridViewCellStyle26.NullValue = "0";
@@ -1019,7 +1019,7 @@ namespace Transaction
 
             // ColCessPer
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = enumDataType.TEXT;
+            this.ColCessPer.DataType = enumDataType.Normal;
             dataGridViewCellStyle27.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle27.Format = "N2";
             dataGridViewCellStyle27.NullValue = "0";
@@ -1033,7 +1033,7 @@ namespace Transaction
 
             // ColCessAmt
             this.ColCessAmt.DataPropertyName = "CessAmt";
-            this.ColCessAmt.DataType = enumDataType.TEXT;
+            this.ColCessAmt.DataType = enumDataType.Normal;
             dataGridViewCellStyle28.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle28.Format = "N2";
             dataGridViewCellStyle28.NullValue = "0";
@@ -1047,7 +1047,7 @@ namespace Transaction
 
             // ColSGstPer
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = enumDataType.INTEGER;
+            this.ColSGstPer.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle29.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle29.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle29;
@@ -1060,7 +1060,7 @@ namespace Transaction
 
             // ColSGstAmt
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = enumDataType.INTEGER;
+            this.ColSGstAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle30.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle30.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle30;
@@ -1073,7 +1073,7 @@ namespace Transaction
 
             // ColCGstPer
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = enumDataType.INTEGER;
+            this.ColCGstPer.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle31.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle31.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle31;
@@ -1086,7 +1086,7 @@ namespace Transaction
 
             // ColCGstAmt
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = enumDataType.INTEGER;
+            this.ColCGstAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle32.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle32.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle32;
@@ -1099,7 +1099,7 @@ namespace Transaction
 
             // ColIGstPer
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = enumDataType.INTEGER;
+            this.ColIGstPer.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle33.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle33.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle33;
@@ -1112,7 +1112,7 @@ namespace Transaction
 
             // ColIGstAmt
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = enumDataType.INTEGER;
+            this.ColIGstAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle34.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle34.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle34;
@@ -1125,7 +1125,7 @@ namespace Transaction
 
             // ColGAmt
             this.ColGAmt.DataPropertyName = "gAmt";
-            this.ColGAmt.DataType = enumDataType.TEXT;
+            this.ColGAmt.DataType = enumDataType.Normal;
             dataGridViewCellStyle35.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle35.Format = "N2";
             dataGridViewCellStyle35.NullValue = "0";
@@ -1140,7 +1140,7 @@ namespace Transaction
 
             // ColAddPer
             this.ColAddPer.DataPropertyName = "AddPer";
-            this.ColAddPer.DataType = enumDataType.INTEGER;
+            this.ColAddPer.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle36.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle36.Format = "N2";
             this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle36;
@@ -1153,7 +1153,7 @@ namespace Transaction
 
             // ColAddAmt
             this.ColAddAmt.DataPropertyName = "AddAmt";
-            this.ColAddAmt.DataType = enumDataType.INTEGER;
+            this.ColAddAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle37.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle37.Format = "N2";
             this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle37;
@@ -1166,7 +1166,7 @@ namespace Transaction
 
             // ColRemarks
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = enumDataType.TEXT;
+            this.ColRemarks.DataType = enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 300;
             this.ColRemarks.Name = "ColRemarks";
@@ -1175,7 +1175,7 @@ namespace Transaction
 
             // ColGstGAmt
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = enumDataType.INTEGER;
+            this.ColGstGAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle38.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle38.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle38;
@@ -1188,7 +1188,7 @@ namespace Transaction
 
             // ColFSGstPer
             this.ColFSGstPer.DataPropertyName = "FSGstPer";
-            this.ColFSGstPer.DataType = enumDataType.INTEGER;
+            this.ColFSGstPer.DataType = enumDataType.NumericOnly;
             this.ColFSGstPer.HeaderText = "FSGstPer";
             this.ColFSGstPer.Name = "ColFSGstPer";
             this.ColFSGstPer.ReadOnly = true;
@@ -1198,7 +1198,7 @@ namespace Transaction
 
             // ColFSGstAmt
             this.ColFSGstAmt.DataPropertyName = "FSGstAmt";
-            this.ColFSGstAmt.DataType = enumDataType.INTEGER;
+            this.ColFSGstAmt.DataType = enumDataType.NumericOnly;
             this.ColFSGstAmt.HeaderText = "FSGstAmt";
             this.ColFSGstAmt.Name = "ColFSGstAmt";
             this.ColFSGstAmt.ReadOnly = true;
@@ -1208,7 +1208,7 @@ namespace Transaction
 
             // ColFCGstPer
             this.ColFCGstPer.DataPropertyName = "FCGstPer";
-            this.ColFCGstPer.DataType = enumDataType.INTEGER;
+            this.ColFCGstPer.DataType = enumDataType.NumericOnly;
             this.ColFCGstPer.HeaderText = "FCGstPer";
             this.ColFCGstPer.Name = "ColFCGstPer";
             this.ColFCGstPer.ReadOnly = true;
@@ -1218,7 +1218,7 @@ namespace Transaction
 
             // ColFCGstAmt
             this.ColFCGstAmt.DataPropertyName = "FCGstAmt";
-            this.ColFCGstAmt.DataType = enumDataType.INTEGER;
+            this.ColFCGstAmt.DataType = enumDataType.NumericOnly;
             this.ColFCGstAmt.HeaderText = "FCGstAmt";
             this.ColFCGstAmt.Name = "ColFCGstAmt";
             this.ColFCGstAmt.ReadOnly = true;
@@ -1228,7 +1228,7 @@ namespace Transaction
 
             // ColFIGstPer
             this.ColFIGstPer.DataPropertyName = "FIGstPer";
-            this.ColFIGstPer.DataType = enumDataType.INTEGER;
+            this.ColFIGstPer.DataType = enumDataType.NumericOnly;
             this.ColFIGstPer.HeaderText = "FIGstPer";
             this.ColFIGstPer.Name = "ColFIGstPer";
             this.ColFIGstPer.ReadOnly = true;
@@ -1238,7 +1238,7 @@ namespace Transaction
 
             // ColFIGstAmt
             this.ColFIGstAmt.DataPropertyName = "FIGstAmt";
-            this.ColFIGstAmt.DataType = enumDataType.INTEGER;
+            this.ColFIGstAmt.DataType = enumDataType.NumericOnly;
             this.ColFIGstAmt.HeaderText = "FIGstAmt";
             this.ColFIGstAmt.Name = "ColFIGstAmt";
             this.ColFIGstAmt.ReadOnly = true;
@@ -1248,7 +1248,7 @@ namespace Transaction
 
             // ColFGstGAmt
             this.ColFGstGAmt.DataPropertyName = "FGstGAmt";
-            this.ColFGstGAmt.DataType = enumDataType.INTEGER;
+            this.ColFGstGAmt.DataType = enumDataType.NumericOnly;
             this.ColFGstGAmt.HeaderText = "FGstGAmt";
             this.ColFGstGAmt.Name = "ColFGstGAmt";
             this.ColFGstGAmt.ReadOnly = true;
@@ -1258,7 +1258,7 @@ namespace Transaction
 
             // ColVatGAmt
             this.ColVatGAmt.DataPropertyName = "VatGAmt";
-            this.ColVatGAmt.DataType = enumDataType.INTEGER;
+            this.ColVatGAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle39.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle39.Format = "N2";
             this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle39;
@@ -1272,7 +1272,7 @@ namespace Transaction
 
             // ColRatePerUnit
             this.ColRatePerUnit.DataPropertyName = "RatePerUnit";
-            this.ColRatePerUnit.DataType = enumDataType.INTEGER;
+            this.ColRatePerUnit.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle40.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle40.Format = "N2";
             this.ColRatePerUnit.DefaultCellStyle = dataGridViewCellStyle40;
@@ -1284,7 +1284,7 @@ namespace Transaction
 
             // ColPSaleRate
             this.ColPSaleRate.DataPropertyName = "PSaleRate";
-            this.ColPSaleRate.DataType = enumDataType.INTEGER;
+            this.ColPSaleRate.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle41.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle41.Format = "N2";
             this.ColPSaleRate.DefaultCellStyle = dataGridViewCellStyle41;
@@ -1297,7 +1297,7 @@ namespace Transaction
 
             // ColPMrp
             this.ColPMrp.DataPropertyName = "PMrp";
-            this.ColPMrp.DataType = enumDataType.INTEGER;
+            this.ColPMrp.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle42.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle42.Format = "N2";
             this.ColPMrp.DefaultCellStyle = dataGridViewCellStyle42;
@@ -1310,7 +1310,7 @@ namespace Transaction
 
             // ColPRate
             this.ColPRate.DataPropertyName = "PRate";
-            this.ColPRate.DataType = enumDataType.TEXT;
+            this.ColPRate.DataType = enumDataType.Normal;
             dataGridViewCellStyle43.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle43.Format = "N2";
             dataGridViewCellStyle43.NullValue = "0";
@@ -1327,7 +1327,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = enumDatabase.Current;
+            this.cboAgentId.Database = enumDatabase.CurrentDb;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -1369,7 +1369,7 @@ namespace Transaction
             this.txtSerialDt.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.txtSerialDt.BackColor = Color.White;
             this.txtSerialDt.CurrentDateTime = true;
-            this.txtSerialDt.DataType = enumDataType.DATETIME;
+            this.txtSerialDt.DataType = enumDataType.Date;
             this.txtSerialDt.DisplayFormat = "dd/MM/yyyy";
             this.txtSerialDt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtSerialDt.FYValidating = true;
@@ -1399,7 +1399,7 @@ namespace Transaction
             this.cboMode.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboMode.BackColor = Color.White;
             this.cboMode.ColsToDisp = 1;
-            this.cboMode.Database = enumDatabase.Current;
+            this.cboMode.Database = enumDatabase.CurrentDb;
             this.cboMode.DisplayMember = "Mode";
             this.cboMode.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboMode.EntityName = "";
@@ -1422,7 +1422,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = enumDatabase.Current;
+            this.cboBookId.Database = enumDatabase.CurrentDb;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -1450,7 +1450,7 @@ namespace Transaction
             this.txtTAmt.BackColor = Color.White;
             this.txtTAmt.Charactercasing = CharacterCasing.Upper;
             this.txtTAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtTAmt.DataType = enumDataType.TEXT;
+            this.txtTAmt.DataType = enumDataType.Normal;
             this.txtTAmt.DisplayFormat = "N2";
             this.txtTAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTAmt.Location = new Point(709, 265);
@@ -1477,7 +1477,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = Color.White;
             this.txtNetAmt.Charactercasing = CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtNetAmt.DataType = enumDataType.TEXT;
+            this.txtNetAmt.DataType = enumDataType.Normal;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtNetAmt.Location = new Point(863, 431);
@@ -1525,7 +1525,7 @@ namespace Transaction
             this.TextAddress.BackColor = Color.White;
             this.TextAddress.Charactercasing = CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = CharacterCasing.Upper;
-            this.TextAddress.DataType = enumDataType.TEXT;
+            this.TextAddress.DataType = enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -1544,7 +1544,7 @@ namespace Transaction
             this.cboTaxType.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = Color.White;
             this.cboTaxType.ColsToDisp = 1;
-            this.cboTaxType.Database = enumDatabase.Current;
+            this.cboTaxType.Database = enumDatabase.CurrentDb;
             this.cboTaxType.DisplayMember = "TaxType";
             this.cboTaxType.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboTaxType.EntityName = "";
@@ -1583,7 +1583,7 @@ namespace Transaction
             this.txtTDiscAmt.BackColor = Color.White;
             this.txtTDiscAmt.Charactercasing = CharacterCasing.Upper;
             this.txtTDiscAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtTDiscAmt.DataType = enumDataType.TEXT;
+            this.txtTDiscAmt.DataType = enumDataType.Normal;
             this.txtTDiscAmt.DisplayFormat = "N2";
             this.txtTDiscAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTDiscAmt.Location = new Point(870, 265);
@@ -1610,7 +1610,7 @@ namespace Transaction
             this.txtTVatAmt.BackColor = Color.White;
             this.txtTVatAmt.Charactercasing = CharacterCasing.Upper;
             this.txtTVatAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtTVatAmt.DataType = enumDataType.TEXT;
+            this.txtTVatAmt.DataType = enumDataType.Normal;
             this.txtTVatAmt.DisplayFormat = "N2";
             this.txtTVatAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTVatAmt.Location = new Point(61, 436);
@@ -1637,7 +1637,7 @@ namespace Transaction
             this.txtTCessAmt.BackColor = Color.White;
             this.txtTCessAmt.Charactercasing = CharacterCasing.Upper;
             this.txtTCessAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtTCessAmt.DataType = enumDataType.TEXT;
+            this.txtTCessAmt.DataType = enumDataType.Normal;
             this.txtTCessAmt.DisplayFormat = "N2";
             this.txtTCessAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTCessAmt.Location = new Point(148, 436);
@@ -1653,7 +1653,7 @@ namespace Transaction
             this.txtTDisc1Amt.BackColor = Color.White;
             this.txtTDisc1Amt.Charactercasing = CharacterCasing.Upper;
             this.txtTDisc1Amt.CharacterCasing = CharacterCasing.Upper;
-            this.txtTDisc1Amt.DataType = enumDataType.TEXT;
+            this.txtTDisc1Amt.DataType = enumDataType.Normal;
             this.txtTDisc1Amt.DisplayFormat = "N2";
             this.txtTDisc1Amt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTDisc1Amt.Location = new Point(870, 295);
@@ -1681,7 +1681,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = enumDatabase.Current;
+            this.cboFromOrdChl.Database = enumDatabase.CurrentDb;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -1718,7 +1718,7 @@ namespace Transaction
             this.cboStatus.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboStatus.BackColor = Color.White;
             this.cboStatus.ColsToDisp = 1;
-            this.cboStatus.Database = enumDatabase.Current;
+            this.cboStatus.Database = enumDatabase.CurrentDb;
             this.cboStatus.DisplayMember = "Status";
             this.cboStatus.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboStatus.EntityName = "";
@@ -1762,7 +1762,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = Color.White;
             this.txtTGAmt.Charactercasing = CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtTGAmt.DataType = enumDataType.TEXT;
+            this.txtTGAmt.DataType = enumDataType.Normal;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTGAmt.Location = new Point(334, 294);
@@ -1801,7 +1801,7 @@ namespace Transaction
             this.txtCess12Amt.BackColor = Color.White;
             this.txtCess12Amt.Charactercasing = CharacterCasing.Upper;
             this.txtCess12Amt.CharacterCasing = CharacterCasing.Upper;
-            this.txtCess12Amt.DataType = enumDataType.TEXT;
+            this.txtCess12Amt.DataType = enumDataType.Normal;
             this.txtCess12Amt.DisplayFormat = "N2";
             this.txtCess12Amt.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtCess12Amt.Location = new Point(194, 68);
@@ -1816,7 +1816,7 @@ namespace Transaction
             this.txtCess4Amt.BackColor = Color.White;
             this.txtCess4Amt.Charactercasing = CharacterCasing.Upper;
             this.txtCess4Amt.CharacterCasing = CharacterCasing.Upper;
-            this.txtCess4Amt.DataType = enumDataType.TEXT;
+            this.txtCess4Amt.DataType = enumDataType.Normal;
             this.txtCess4Amt.DisplayFormat = "N2";
             this.txtCess4Amt.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtCess4Amt.Location = new Point(194, 45);
@@ -1831,7 +1831,7 @@ namespace Transaction
             this.txtCess0Amt.BackColor = Color.White;
             this.txtCess0Amt.Charactercasing = CharacterCasing.Upper;
             this.txtCess0Amt.CharacterCasing = CharacterCasing.Upper;
-            this.txtCess0Amt.DataType = enumDataType.TEXT;
+            this.txtCess0Amt.DataType = enumDataType.Normal;
             this.txtCess0Amt.DisplayFormat = "N2";
             this.txtCess0Amt.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtCess0Amt.Location = new Point(194, 23);
@@ -1846,7 +1846,7 @@ namespace Transaction
             this.txtVat12Amt.BackColor = Color.White;
             this.txtVat12Amt.Charactercasing = CharacterCasing.Upper;
             this.txtVat12Amt.CharacterCasing = CharacterCasing.Upper;
-            this.txtVat12Amt.DataType = enumDataType.TEXT;
+            this.txtVat12Amt.DataType = enumDataType.Normal;
             this.txtVat12Amt.DisplayFormat = "N2";
             this.txtVat12Amt.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtVat12Amt.Location = new Point(124, 68);
@@ -1861,7 +1861,7 @@ namespace Transaction
             this.txtVat4Amt.BackColor = Color.White;
             this.txtVat4Amt.Charactercasing = CharacterCasing.Upper;
             this.txtVat4Amt.CharacterCasing = CharacterCasing.Upper;
-            this.txtVat4Amt.DataType = enumDataType.TEXT;
+            this.txtVat4Amt.DataType = enumDataType.Normal;
             this.txtVat4Amt.DisplayFormat = "N2";
             this.txtVat4Amt.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtVat4Amt.Location = new Point(124, 45);
@@ -1876,7 +1876,7 @@ namespace Transaction
             this.txtVat0Amt.BackColor = Color.White;
             this.txtVat0Amt.Charactercasing = CharacterCasing.Upper;
             this.txtVat0Amt.CharacterCasing = CharacterCasing.Upper;
-            this.txtVat0Amt.DataType = enumDataType.TEXT;
+            this.txtVat0Amt.DataType = enumDataType.Normal;
             this.txtVat0Amt.DisplayFormat = "N2";
             this.txtVat0Amt.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtVat0Amt.Location = new Point(124, 23);
@@ -1891,7 +1891,7 @@ namespace Transaction
             this.txtgAmt12.BackColor = Color.White;
             this.txtgAmt12.Charactercasing = CharacterCasing.Upper;
             this.txtgAmt12.CharacterCasing = CharacterCasing.Upper;
-            this.txtgAmt12.DataType = enumDataType.TEXT;
+            this.txtgAmt12.DataType = enumDataType.Normal;
             this.txtgAmt12.DisplayFormat = "N2";
             this.txtgAmt12.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtgAmt12.Location = new Point(53, 67);
@@ -1906,7 +1906,7 @@ namespace Transaction
             this.txtgAmt4.BackColor = Color.White;
             this.txtgAmt4.Charactercasing = CharacterCasing.Upper;
             this.txtgAmt4.CharacterCasing = CharacterCasing.Upper;
-            this.txtgAmt4.DataType = enumDataType.TEXT;
+            this.txtgAmt4.DataType = enumDataType.Normal;
             this.txtgAmt4.DisplayFormat = "N2";
             this.txtgAmt4.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtgAmt4.Location = new Point(53, 45);
@@ -1921,7 +1921,7 @@ namespace Transaction
             this.txtgAmt0.BackColor = Color.White;
             this.txtgAmt0.Charactercasing = CharacterCasing.Upper;
             this.txtgAmt0.CharacterCasing = CharacterCasing.Upper;
-            this.txtgAmt0.DataType = enumDataType.TEXT;
+            this.txtgAmt0.DataType = enumDataType.Normal;
             this.txtgAmt0.DisplayFormat = "N2";
             this.txtgAmt0.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtgAmt0.Location = new Point(53, 23);
@@ -2082,7 +2082,7 @@ namespace Transaction
             this.grdAdjBill.Validating += new CancelEventHandler(this.grdAdjBill_Validating);
 
             // ColInvNo
-            this.ColInvNo.DataType = enumDataType.TEXT;
+            this.ColInvNo.DataType = enumDataType.Normal;
             this.ColInvNo.HeaderText = "InvNo";
             this.ColInvNo.Name = "ColInvNo";
             this.ColInvNo.ReadOnly = true;
@@ -2091,7 +2091,7 @@ namespace Transaction
             this.ColInvNo.Width = 50;
 
             // ColNetAmt
-            this.ColNetAmt.DataType = enumDataType.INTEGER;
+            this.ColNetAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle48.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle48.Format = "N2";
             this.ColNetAmt.DefaultCellStyle = dataGridViewCellStyle48;
@@ -2103,7 +2103,7 @@ namespace Transaction
             this.ColNetAmt.Width = 80;
 
             // ColRecAmt
-            this.ColRecAmt.DataType = enumDataType.INTEGER;
+            this.ColRecAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle49.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle49.Format = "N2";
             this.ColRecAmt.DefaultCellStyle = dataGridViewCellStyle49;
@@ -2116,7 +2116,7 @@ namespace Transaction
 
             // ColAdjAmt
             this.ColAdjAmt.DataPropertyName = "AdjAmt";
-            this.ColAdjAmt.DataType = enumDataType.INTEGER;
+            this.ColAdjAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle50.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle50.Format = "N2";
             this.ColAdjAmt.DefaultCellStyle = dataGridViewCellStyle50;
@@ -2128,7 +2128,7 @@ namespace Transaction
             this.ColAdjAmt.Width = 80;
 
             // ColBalAmt
-            this.ColBalAmt.DataType = enumDataType.INTEGER;
+            this.ColBalAmt.DataType = enumDataType.NumericOnly;
             dataGridViewCellStyle51.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle51.Format = "N2";
             this.ColBalAmt.DefaultCellStyle = dataGridViewCellStyle51;
@@ -2140,7 +2140,7 @@ namespace Transaction
             this.ColBalAmt.Width = 80;
 
             // ColStatus
-            this.ColStatus.DataType = enumDataType.TEXT;
+            this.ColStatus.DataType = enumDataType.Normal;
             this.ColStatus.HeaderText = "St";
             this.ColStatus.MaxInputLength = 1;
             this.ColStatus.Name = "ColStatus";
@@ -2155,7 +2155,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = enumDatabase.Current;
+            this.cboTransportId.Database = enumDatabase.CurrentDb;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -2177,7 +2177,7 @@ namespace Transaction
             this.cboLocalOgs.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = Color.White;
             this.cboLocalOgs.ColsToDisp = 1;
-            this.cboLocalOgs.Database = enumDatabase.Current;
+            this.cboLocalOgs.Database = enumDatabase.CurrentDb;
             this.cboLocalOgs.DisplayMember = "LocalOgs";
             this.cboLocalOgs.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboLocalOgs.EntityName = "";
@@ -2210,7 +2210,7 @@ namespace Transaction
             // txtLrDt
             this.txtLrDt.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtLrDt.BackColor = Color.White;
-            this.txtLrDt.DataType = enumDataType.DATETIME;
+            this.txtLrDt.DataType = enumDataType.Date;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtLrDt.InsertKeyMode = InsertKeyMode.Overwrite;
@@ -2225,7 +2225,7 @@ namespace Transaction
             this.txtLrNo.BackColor = Color.White;
             this.txtLrNo.Charactercasing = CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = CharacterCasing.Upper;
-            this.txtLrNo.DataType = enumDataType.TEXT;
+            this.txtLrNo.DataType = enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtLrNo.Location = new Point(90, 264);
@@ -2260,7 +2260,7 @@ namespace Transaction
             this.TextCurBal.BackColor = Color.White;
             this.TextCurBal.Charactercasing = CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = CharacterCasing.Upper;
-            this.TextCurBal.DataType = enumDataType.TEXT;
+            this.TextCurBal.DataType = enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.TextCurBal.Location = new Point(234, 60);
@@ -2275,7 +2275,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = enumDatabase.Current;
+            this.cboCurrencyId.Database = enumDatabase.CurrentDb;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -2305,7 +2305,7 @@ namespace Transaction
             this.txtCurrencyRate.BackColor = Color.White;
             this.txtCurrencyRate.Charactercasing = CharacterCasing.Upper;
             this.txtCurrencyRate.CharacterCasing = CharacterCasing.Upper;
-            this.txtCurrencyRate.DataType = enumDataType.INTEGER;
+            this.txtCurrencyRate.DataType = enumDataType.NumericOnly;
             this.txtCurrencyRate.DisplayFormat = "N2";
             this.txtCurrencyRate.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtCurrencyRate.Location = new Point(544, 65);
@@ -2332,7 +2332,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = Color.White;
             this.txtCurrencyAmt.Charactercasing = CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = enumDataType.INTEGER;
+            this.txtCurrencyAmt.DataType = enumDataType.NumericOnly;
             this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtCurrencyAmt.Location = new Point(563, 265);
@@ -2360,7 +2360,7 @@ namespace Transaction
             this.TextDiffAmt.BackColor = Color.White;
             this.TextDiffAmt.Charactercasing = CharacterCasing.Upper;
             this.TextDiffAmt.CharacterCasing = CharacterCasing.Upper;
-            this.TextDiffAmt.DataType = enumDataType.INTEGER;
+            this.TextDiffAmt.DataType = enumDataType.NumericOnly;
             this.TextDiffAmt.DisplayFormat = "N2";
             this.TextDiffAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.TextDiffAmt.Location = new Point(709, 294);
@@ -2388,7 +2388,7 @@ namespace Transaction
             this.txtTDisc2Amt.BackColor = Color.White;
             this.txtTDisc2Amt.Charactercasing = CharacterCasing.Upper;
             this.txtTDisc2Amt.CharacterCasing = CharacterCasing.Upper;
-            this.txtTDisc2Amt.DataType = enumDataType.TEXT;
+            this.txtTDisc2Amt.DataType = enumDataType.Normal;
             this.txtTDisc2Amt.DisplayFormat = "N2";
             this.txtTDisc2Amt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTDisc2Amt.Location = new Point(148, 486);
@@ -2416,7 +2416,7 @@ namespace Transaction
             this.cboReason.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboReason.BackColor = Color.White;
             this.cboReason.ColsToDisp = 1;
-            this.cboReason.Database = enumDatabase.Current;
+            this.cboReason.Database = enumDatabase.CurrentDb;
             this.cboReason.DisplayMember = "Reason";
             this.cboReason.EntityName = "";
             this.cboReason.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -2454,7 +2454,7 @@ namespace Transaction
             this.txtDocNo.BackColor = Color.White;
             this.txtDocNo.Charactercasing = CharacterCasing.Upper;
             this.txtDocNo.CharacterCasing = CharacterCasing.Upper;
-            this.txtDocNo.DataType = enumDataType.TEXT;
+            this.txtDocNo.DataType = enumDataType.Normal;
             this.txtDocNo.DisplayFormat = "";
             this.txtDocNo.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtDocNo.Location = new Point(670, 89);
@@ -2480,7 +2480,7 @@ namespace Transaction
             this.txteBillNo.BackColor = Color.White;
             this.txteBillNo.Charactercasing = CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = CharacterCasing.Upper;
-            this.txteBillNo.DataType = enumDataType.TEXT;
+            this.txteBillNo.DataType = enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txteBillNo.Location = new Point(670, 59);
@@ -2515,7 +2515,7 @@ namespace Transaction
             // txteBillDt
             this.txteBillDt.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.txteBillDt.BackColor = Color.White;
-            this.txteBillDt.DataType = enumDataType.DATETIME;
+            this.txteBillDt.DataType = enumDataType.Date;
             this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
             this.txteBillDt.Enabled = false;
             this.txteBillDt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -2531,7 +2531,7 @@ namespace Transaction
             this.cboEntryFor.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboEntryFor.BackColor = Color.White;
             this.cboEntryFor.ColsToDisp = 1;
-            this.cboEntryFor.Database = enumDatabase.Current;
+            this.cboEntryFor.Database = enumDatabase.CurrentDb;
             this.cboEntryFor.DisplayMember = "EntryFor";
             this.cboEntryFor.EntityName = "";
             this.cboEntryFor.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -2569,7 +2569,7 @@ namespace Transaction
 
             // txtDocDt
             this.txtDocDt.BackColor = Color.White;
-            this.txtDocDt.DataType = enumDataType.DATETIME;
+            this.txtDocDt.DataType = enumDataType.Date;
             this.txtDocDt.DisplayFormat = "dd/MM/yyyy";
             this.txtDocDt.Enabled = false;
             this.txtDocDt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -2585,7 +2585,7 @@ namespace Transaction
             this.TextGstAmt.BackColor = Color.White;
             this.TextGstAmt.Charactercasing = CharacterCasing.Upper;
             this.TextGstAmt.CharacterCasing = CharacterCasing.Upper;
-            this.TextGstAmt.DataType = enumDataType.INTEGER;
+            this.TextGstAmt.DataType = enumDataType.NumericOnly;
             this.TextGstAmt.DisplayFormat = "N0";
             this.TextGstAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.TextGstAmt.Location = new Point(467, 293);
@@ -2624,7 +2624,7 @@ namespace Transaction
             this.txtTdsOnNetAmt.BackColor = Color.White;
             this.txtTdsOnNetAmt.Charactercasing = CharacterCasing.Upper;
             this.txtTdsOnNetAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtTdsOnNetAmt.DataType = enumDataType.TEXT;
+            this.txtTdsOnNetAmt.DataType = enumDataType.Normal;
             this.txtTdsOnNetAmt.DisplayFormat = "";
             this.txtTdsOnNetAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTdsOnNetAmt.Location = new Point(419, 485);
@@ -2650,7 +2650,7 @@ namespace Transaction
             this.txtTDSAmt.BackColor = Color.White;
             this.txtTDSAmt.Charactercasing = CharacterCasing.Upper;
             this.txtTDSAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtTDSAmt.DataType = enumDataType.INTEGER;
+            this.txtTDSAmt.DataType = enumDataType.NumericOnly;
             this.txtTDSAmt.DisplayFormat = "N2";
             this.txtTDSAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTDSAmt.Location = new Point(636, 485);
@@ -2667,7 +2667,7 @@ namespace Transaction
             this.txtTDSPer.BackColor = Color.White;
             this.txtTDSPer.Charactercasing = CharacterCasing.Upper;
             this.txtTDSPer.CharacterCasing = CharacterCasing.Upper;
-            this.txtTDSPer.DataType = enumDataType.INTEGER;
+            this.txtTDSPer.DataType = enumDataType.NumericOnly;
             this.txtTDSPer.DisplayFormat = "N2";
             this.txtTDSPer.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTDSPer.Location = new Point(576, 485);
@@ -2695,7 +2695,7 @@ namespace Transaction
             this.txtPaybleAmt.BackColor = Color.White;
             this.txtPaybleAmt.Charactercasing = CharacterCasing.Upper;
             this.txtPaybleAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtPaybleAmt.DataType = enumDataType.INTEGER;
+            this.txtPaybleAmt.DataType = enumDataType.NumericOnly;
             this.txtPaybleAmt.DisplayFormat = "N2";
             this.txtPaybleAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtPaybleAmt.Location = new Point(839, 485);
@@ -2734,7 +2734,7 @@ namespace Transaction
             this.txtFinalAmt.BackColor = Color.White;
             this.txtFinalAmt.Charactercasing = CharacterCasing.Upper;
             this.txtFinalAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtFinalAmt.DataType = enumDataType.INTEGER;
+            this.txtFinalAmt.DataType = enumDataType.NumericOnly;
             this.txtFinalAmt.DisplayFormat = "N2";
             this.txtFinalAmt.Enabled = false;
             this.txtFinalAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -2751,7 +2751,7 @@ namespace Transaction
             this.txtTCSAmt.BackColor = Color.White;
             this.txtTCSAmt.Charactercasing = CharacterCasing.Upper;
             this.txtTCSAmt.CharacterCasing = CharacterCasing.Upper;
-            this.txtTCSAmt.DataType = enumDataType.INTEGER;
+            this.txtTCSAmt.DataType = enumDataType.NumericOnly;
             this.txtTCSAmt.DisplayFormat = "N2";
             this.txtTCSAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTCSAmt.Location = new Point(635, 459);
@@ -2768,7 +2768,7 @@ namespace Transaction
             this.txtTCSPer.BackColor = Color.White;
             this.txtTCSPer.Charactercasing = CharacterCasing.Upper;
             this.txtTCSPer.CharacterCasing = CharacterCasing.Upper;
-            this.txtTCSPer.DataType = enumDataType.INTEGER;
+            this.txtTCSPer.DataType = enumDataType.NumericOnly;
             this.txtTCSPer.DisplayFormat = "N3";
             this.txtTCSPer.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtTCSPer.Location = new Point(576, 459);
@@ -2795,7 +2795,7 @@ namespace Transaction
             this.txtIsRcm.BackColor = Color.White;
             this.txtIsRcm.Charactercasing = CharacterCasing.Upper;
             this.txtIsRcm.CharacterCasing = CharacterCasing.Upper;
-            this.txtIsRcm.DataType = enumDataType.TEXT;
+            this.txtIsRcm.DataType = enumDataType.Normal;
             this.txtIsRcm.DisplayFormat = "";
             this.txtIsRcm.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtIsRcm.Location = new Point(413, 460);

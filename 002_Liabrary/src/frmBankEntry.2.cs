@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading.Tasks;
-using ZalverioModuleData;
 using Xceed.Grid;
 
 namespace Liabrary

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ZalverioCloodBack;
 using Liabrary.Models.LotMst;
 using Liabrary.Models.Services;
 

@@ -1,4 +1,3 @@
-using ZalverioCore;
 
 namespace Liabrary
 {

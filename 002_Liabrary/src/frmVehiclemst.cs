@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Liabrary.Models.Services;
 using Liabrary.Models;
 using Xceed.Grid;
-using ZalverioCore;
 using Liabrary.Models.VehicleMst;
 
 namespace Liabrary

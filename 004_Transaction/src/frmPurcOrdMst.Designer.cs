@@ -137,7 +137,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -182,7 +182,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(118, 541);
@@ -300,7 +300,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -368,7 +368,7 @@ namespace Transaction
             this.txtOrdNo.BackColor = System.Drawing.Color.White;
             this.txtOrdNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtOrdNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtOrdNo.DisplayFormat = "N0";
             this.txtOrdNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdNo.Location = new System.Drawing.Point(822, 4);
@@ -401,7 +401,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -454,7 +454,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.String;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -499,7 +499,7 @@ namespace Transaction
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 1;
-            this.cboAreaId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAreaId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAreaId.DisplayMember = "AreaName";
             this.cboAreaId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAreaId.EntityName = "AreaMst";
@@ -536,7 +536,7 @@ namespace Transaction
             this.cboRdUrd.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRdUrd.BackColor = System.Drawing.Color.White;
             this.cboRdUrd.ColsToDisp = 1;
-            this.cboRdUrd.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboRdUrd.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboRdUrd.DisplayMember = "RdUrd";
             this.cboRdUrd.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboRdUrd.EntityName = "";
@@ -559,7 +559,7 @@ namespace Transaction
             this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = System.Drawing.Color.White;
             this.cboLocalOgs.ColsToDisp = 1;
-            this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboLocalOgs.DisplayMember = "LocalOgs";
             this.cboLocalOgs.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboLocalOgs.EntityName = "";
@@ -584,7 +584,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -635,7 +635,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.String;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(118, 374);
@@ -665,7 +665,7 @@ namespace Transaction
             this.txtOrdChr.BackColor = System.Drawing.Color.White;
             this.txtOrdChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdChr.DataType = Liabrary.enumDataType.String;
+            this.txtOrdChr.DataType = Liabrary.enumDataType.Normal;
             this.txtOrdChr.DisplayFormat = "";
             this.txtOrdChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdChr.Location = new System.Drawing.Point(927, 4);
@@ -682,7 +682,7 @@ namespace Transaction
             this.txtPtyRefNo.BackColor = System.Drawing.Color.White;
             this.txtPtyRefNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPtyRefNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPtyRefNo.DataType = Liabrary.enumDataType.String;
+            this.txtPtyRefNo.DataType = Liabrary.enumDataType.Normal;
             this.txtPtyRefNo.DisplayFormat = "";
             this.txtPtyRefNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPtyRefNo.Location = new System.Drawing.Point(822, 38);
@@ -724,7 +724,7 @@ namespace Transaction
             this.cboStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStationId.BackColor = System.Drawing.Color.White;
             this.cboStationId.ColsToDisp = 1;
-            this.cboStationId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboStationId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboStationId.DisplayMember = "CityName";
             this.cboStationId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStationId.EntityName = "CityMst";
@@ -747,7 +747,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -781,7 +781,7 @@ namespace Transaction
             this.txtCurrencyRate.BackColor = System.Drawing.Color.White;
             this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyRate.DisplayFormat = "N2";
             this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyRate.Location = new System.Drawing.Point(591, 37);
@@ -811,7 +811,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = System.Drawing.Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -846,7 +846,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyAmt.Location = new System.Drawing.Point(694, 374);
@@ -891,7 +891,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Enabled = false;
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -924,7 +924,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Enabled = false;
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -940,7 +940,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSrNo.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
             this.ColSrNo.HeaderText = "SNo";
@@ -954,7 +954,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemCode.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -972,7 +972,7 @@ namespace Transaction
             // ColItemId
             // 
             this.ColItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.ColItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -988,7 +988,7 @@ namespace Transaction
             // 
             // ColItemSubGrpId
             // 
-            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemSubGrpId.DataPropertyName = "ItemSubGrpId";
             this.ColItemSubGrpId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemSubGrpId.DispMember = "ManuFName";
@@ -1005,7 +1005,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColLotId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "Batch";
@@ -1023,7 +1023,7 @@ namespace Transaction
             // ColExpDt
             // 
             this.ColExpDt.DataPropertyName = "ExpDt";
-            this.ColExpDt.DataType = Liabrary.enumDataType.String;
+            this.ColExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColExpDt.HeaderText = "Exp.Dt";
             this.ColExpDt.MaxInputLength = 5;
             this.ColExpDt.MinimumWidth = 6;
@@ -1035,7 +1035,7 @@ namespace Transaction
             // colPCase
             // 
             this.colPCase.DataPropertyName = "PCase";
-            this.colPCase.DataType = Liabrary.enumDataType.Numeric;
+            this.colPCase.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N0";
             dataGridViewCellStyle6.NullValue = "0";
@@ -1051,7 +1051,7 @@ namespace Transaction
             // ColBox
             // 
             this.ColBox.DataPropertyName = "Box";
-            this.ColBox.DataType = Liabrary.enumDataType.Numeric;
+            this.ColBox.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle7.Format = "N0";
             dataGridViewCellStyle7.NullValue = "0";
@@ -1066,7 +1066,7 @@ namespace Transaction
             // ColPcs
             // 
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N3";
             dataGridViewCellStyle8.NullValue = "0";
@@ -1082,7 +1082,7 @@ namespace Transaction
             // ColNetPcs
             // 
             this.ColNetPcs.DataPropertyName = "NetPcs";
-            this.ColNetPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N2";
             this.ColNetPcs.DefaultCellStyle = dataGridViewCellStyle9;
@@ -1097,7 +1097,7 @@ namespace Transaction
             // ColFCase
             // 
             this.ColFCase.DataPropertyName = "FCase";
-            this.ColFCase.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFCase.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N0";
             dataGridViewCellStyle10.NullValue = "0";
@@ -1113,7 +1113,7 @@ namespace Transaction
             // ColFBox
             // 
             this.ColFBox.DataPropertyName = "FBox";
-            this.ColFBox.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFBox.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "N0";
             dataGridViewCellStyle11.NullValue = "0";
@@ -1129,7 +1129,7 @@ namespace Transaction
             // ColFPcs
             // 
             this.ColFPcs.DataPropertyName = "FPcs";
-            this.ColFPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N3";
             dataGridViewCellStyle12.NullValue = "0";
@@ -1144,7 +1144,7 @@ namespace Transaction
             // ColFNetPcs
             // 
             this.ColFNetPcs.DataPropertyName = "FNetPcs";
-            this.ColFNetPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N2";
             this.ColFNetPcs.DefaultCellStyle = dataGridViewCellStyle13;
@@ -1159,7 +1159,7 @@ namespace Transaction
             // ColMstRate
             // 
             this.ColMstRate.DataPropertyName = "MstRate";
-            this.ColMstRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColMstRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N3";
             this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle14;
@@ -1173,7 +1173,7 @@ namespace Transaction
             // ColPackPer
             // 
             this.ColPackPer.DataPropertyName = "PackPer";
-            this.ColPackPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPackPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N3";
             this.ColPackPer.DefaultCellStyle = dataGridViewCellStyle15;
@@ -1187,7 +1187,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N2";
             dataGridViewCellStyle16.NullValue = "0";
@@ -1202,7 +1202,7 @@ namespace Transaction
             // ColMrp
             // 
             this.ColMrp.DataPropertyName = "Mrp";
-            this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
+            this.ColMrp.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N2";
             this.ColMrp.DefaultCellStyle = dataGridViewCellStyle17;
@@ -1216,7 +1216,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColRateApp.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "RateApp";
@@ -1236,7 +1236,7 @@ namespace Transaction
             // colAmount
             // 
             this.colAmount.DataPropertyName = "Amount";
-            this.colAmount.DataType = Liabrary.enumDataType.Numeric;
+            this.colAmount.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             dataGridViewCellStyle18.NullValue = "0";
@@ -1253,7 +1253,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.String;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.Normal;
             this.ColSGstPer.HeaderText = "SGst%";
             this.ColSGstPer.MaxInputLength = 9;
             this.ColSGstPer.MinimumWidth = 6;
@@ -1265,7 +1265,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.String;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.Normal;
             this.ColSGstAmt.HeaderText = "SGstAmt";
             this.ColSGstAmt.MaxInputLength = 9;
             this.ColSGstAmt.MinimumWidth = 6;
@@ -1277,7 +1277,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.String;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.Normal;
             this.ColCGstPer.HeaderText = "CGst%";
             this.ColCGstPer.MaxInputLength = 9;
             this.ColCGstPer.MinimumWidth = 6;
@@ -1289,7 +1289,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.String;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.Normal;
             this.ColCGstAmt.HeaderText = "CGstAmt";
             this.ColCGstAmt.MaxInputLength = 9;
             this.ColCGstAmt.MinimumWidth = 6;
@@ -1301,7 +1301,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.String;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.Normal;
             this.ColIGstPer.HeaderText = "IGst%";
             this.ColIGstPer.MaxInputLength = 9;
             this.ColIGstPer.MinimumWidth = 6;
@@ -1313,7 +1313,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.String;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.Normal;
             this.ColIGstAmt.HeaderText = "IGstAmt";
             this.ColIGstAmt.MaxInputLength = 9;
             this.ColIGstAmt.MinimumWidth = 6;
@@ -1325,7 +1325,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.String;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.Normal;
             this.ColGstGAmt.HeaderText = "GstGAmt";
             this.ColGstGAmt.MaxInputLength = 9;
             this.ColGstGAmt.MinimumWidth = 6;
@@ -1337,7 +1337,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "GAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.String;
+            this.ColGAmt.DataType = Liabrary.enumDataType.Normal;
             this.ColGAmt.HeaderText = "GAmt";
             this.ColGAmt.MaxInputLength = 9;
             this.ColGAmt.MinimumWidth = 6;
@@ -1349,7 +1349,7 @@ namespace Transaction
             // ColRatePerUnit
             // 
             this.ColRatePerUnit.DataPropertyName = "RatePerUnit";
-            this.ColRatePerUnit.DataType = Liabrary.enumDataType.Numeric;
+            this.ColRatePerUnit.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColRatePerUnit.HeaderText = "RatePerUnit";
             this.ColRatePerUnit.MaxInputLength = 9;
             this.ColRatePerUnit.MinimumWidth = 6;
@@ -1372,7 +1372,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.String;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";

@@ -11,7 +11,7 @@ namespace Transaction
     /// GlobalVars.gCurDatabase. That name is spliced into every statement, both inside brackets and
     /// as a three-part name prefix.
     /// </summary>
-    public class ProjectClass : Liabrary.IProject
+    public partial class ProjectClass : Liabrary.IProject
     {
         /// <summary>
         /// Rebuilds five lookup indexes, then replaces the ledger, bill-balance, return-amount and

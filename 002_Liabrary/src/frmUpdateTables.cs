@@ -415,10 +415,12 @@ namespace Liabrary
             {"StateMst", "(StateId int primary key IDENTITY(1,1) NOT NULL,StateName nVarChar(100),StateCode nVarChar(5)," + CondGenCols + ")","B", "Y"},
             });
 
+            // Its key is BranchId, so the audit columns are written out without the BranchId of
+            // CondGenCols.
             tblNames.Add(new string[,] {
             {"BranchMst", "(BranchId int primary key IDENTITY(1,1) NOT NULL,BranchName nVarChar(100),BranchCode nVarChar(10),BlockNo nVarChar(100),Street nVarChar(100)," +
             "LandMark nVarChar(100),CityId Int,StateId Int,HasteId Int,PinCode nVarChar(10),PhoneNo nVarChar(50),MobNo nVarChar(50),eMail nVarChar(100)," +
-            "GstNo nVarChar(20),PAN nVarChar(20),Remarks nVarChar(200)," + CondGenCols + ")","B", "Y"},
+            "GstNo nVarChar(20),PAN nVarChar(20),Remarks nVarChar(200),CrtBy INT,CrtDate DATETIME,MdfBy INT,MdfDate DATETIME,IsPrint nVarchar(1))","B", "Y"},
             });
 
             tblNames.Add(new string[,] {

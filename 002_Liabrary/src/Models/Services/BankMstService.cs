@@ -103,11 +103,18 @@ namespace Liabrary.Models.Services
             db.SaveChanges();
         }
 
+        /// <summary>
+        /// Deletes the voucher together with its lines.
+        /// </summary>
         public void Delete(int id)
         {
-            Liabrary.Models.BankMst.BankMst entity = db.BankMst.Find(id);
+            Liabrary.Models.BankMst.BankMst entity = db.BankMst.Include(p => p.BankDet).Where(p => p.BankId == id).FirstOrDefault();
             if (entity != null)
             {
+                foreach (Liabrary.Models.BankMst.BankDet Bankdet in entity.BankDet.ToList())
+                {
+                    db.BankDet.Remove(Bankdet);
+                }
                 db.BankMst.Remove(entity);
                 db.SaveChanges();
             }

@@ -292,7 +292,6 @@ namespace Transaction
             this.txtInvDt.CurrentDateTime = true;
             this.txtInvDt.DataType = Liabrary.enumDataType.Date;
             this.txtInvDt.DisplayFormat = "dd/MM/yyyy";
-            this.txtInvDt.Enabled = false;
             this.txtInvDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.txtInvDt.Location = new System.Drawing.Point(1095, 37);
@@ -513,7 +512,6 @@ namespace Transaction
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtInvNo.DisplayFormat = "N0";
-            this.txtInvNo.Enabled = false;
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvNo.Location = new System.Drawing.Point(905, 35);
             this.txtInvNo.Margin = new System.Windows.Forms.Padding(4);
@@ -1063,7 +1061,7 @@ namespace Transaction
             this.cboCreditAccId.SQLQuery.Add("isnull(AM.GstNo,'') GstNo,AM.AccId as CreditAccId,isnull(AM.DueDays,0) DueDays");
             this.cboCreditAccId.SQLQuery.Add("from CurrDb.AccMst AM");
             this.cboCreditAccId.SQLQuery.Add("left join CurrDb.CityMst CM on AM.CityId = CM.CityId");
-            this.cboCreditAccId.SQLQuery.Add("where AM.AccType = 'SALES'");
+            this.cboCreditAccId.SQLQuery.Add("where AM.AccType = 'PURCHASE'");
             this.cboCreditAccId.SQLQuery.Add("And isnull(AM.AccName,'') <> ''");
             this.cboCreditAccId.SQLQuery.Add("order by AM.AccName");
             this.cboCreditAccId.TabIndex = 30;

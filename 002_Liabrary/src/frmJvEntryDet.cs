@@ -12,7 +12,6 @@ using Liabrary.Models.Services;
 using Liabrary.Models.SalePurchase;
 using Liabrary.Models.Purchase;
 using Xceed.Grid.Reporting;
-using Xceed.Grid.Printing;
 namespace Liabrary
 {
     public partial class frmJvEntryDet : frmNavigation

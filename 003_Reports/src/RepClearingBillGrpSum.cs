@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Liabrary;
 using Xceed.Grid.Reporting;
 using Xceed.Grid;
+using DataRow = System.Data.DataRow;
 
 namespace Reports
 {

@@ -5,12 +5,9 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
 using Xceed.Grid;
-using Xceed.Utils.Data;
-using Xceed.Grid.DataCards;
-using Xceed.Grid.Editors;
+using DataRow = System.Data.DataRow;
 using Xceed.Grid.Reporting;
 using Liabrary;
-using Xceed.Grid.Printing;
 
 namespace Reports
 {
@@ -221,15 +218,15 @@ namespace Reports
             this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
             this.gridControl1.Location = new System.Drawing.Point(0, 0);
             this.gridControl1.Name = "gridControl1";
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.NoWrap;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.NoWrap;
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.NoWrap;
-            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.NoWrap;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
             gradientStop3.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
             gradientStop3.Offset = 0D;
             gradientStop4.Color = System.Drawing.Color.FromArgb(((int)(((byte)(175)))), ((int)(((byte)(210)))), ((int)(((byte)(255)))));
             gradientStop4.Offset = 1D;
-            gradientMap2.GradientMode = Xceed.UI.GradientMode.Linear;
+            gradientMap2.GradientMode = Xceed.UI.GradientMode.Horizontal;
             gradientMap2.GradientStops.Add(gradientStop3);
             gradientMap2.GradientStops.Add(gradientStop4);
             this.gridControl1.RowSelectorPane.GradientMap = gradientMap2;

@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Xceed.Grid;
+using DataRow = System.Data.DataRow;
 using Xceed.Grid.Reporting;
 
-using Xceed.Editors;
 using Xceed.UI;
 using Liabrary;
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Liabrary;
 using System.Data.SqlClient;
 using Xceed.Grid;
+using DataRow = System.Data.DataRow;
 
 namespace Reports
 {

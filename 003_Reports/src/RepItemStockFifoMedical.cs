@@ -6,6 +6,7 @@ using System.Data.SqlTypes;
 using System.Linq;
 using System.Windows.Forms;
 using Xceed.Grid;
+using DataRow = System.Data.DataRow;
 using Xceed.UI;
 
 

@@ -429,10 +429,10 @@ namespace Reports
 			gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
 			gridControl1.Location = new System.Drawing.Point(0, 0);
 			gridControl1.Name = "gridControl1";
-			gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.RowHasWordWrappedCell;
-			gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.RowHasWordWrappedCell;
-			gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.RowHasWordWrappedCell;
-			gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.RowHasWordWrappedCell;
+			gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+			gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+			gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+			gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
 			gradientMap2.GradientMode = Xceed.UI.GradientMode.Horizontal;
 			gradientStop3.Color = System.Drawing.Color.FromArgb(227, 239, 255);
 			gradientStop3.Offset = 0.0;

@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Xceed.Grid;
+using DataRow = System.Data.DataRow;
 using Xceed.Grid.Reporting;
 
 namespace Reports

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using Xceed.Grid;
-using Xceed.Grid.Editors;
-using Xceed.Utils.Data;
 using Liabrary;
 using System.Collections.Generic;
 
@@ -529,7 +527,7 @@ namespace Reports
             // 
             // dataRowTemplate1
             // 
-            ((Xceed.Grid.Row)(this.dataRowTemplate1)).AutoHeightMode = Xceed.Grid.AutoHeightMode.Wrap;
+            ((Xceed.Grid.Row)(this.dataRowTemplate1)).AutoHeightMode = Xceed.Grid.AutoHeightMode.AllContent;
             ((Xceed.Grid.Row)(this.dataRowTemplate1)).Height = 22;
             ((Xceed.Grid.GridElement)(this.dataRowTemplate1)).VerticalAlignment = Xceed.Grid.VerticalAlignment.Top;
             // 
@@ -570,10 +568,10 @@ namespace Reports
             ((Xceed.Grid.GridElementStyle)(this.gridControl1.InactiveSelectionVisualStyle)).OverrideUIStyle = true;
             this.gridControl1.Location = new System.Drawing.Point(0, 0);
             this.gridControl1.Name = "gridControl1";
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Wrap;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Wrap;
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Wrap;
-            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Wrap;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
             gradientMap2.GradientMode = Xceed.UI.GradientMode.Horizontal;
             gradientStop3.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
             gradientStop3.Offset = 0D;

@@ -7,7 +7,6 @@ using Xceed.UI;
 using Xceed.Grid;
 using Liabrary;
 using Xceed.Grid.Reporting;
-using Xceed.Editors;
 using Reports;
 #endregion
 

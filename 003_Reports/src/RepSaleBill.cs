@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Xceed.Grid;
 using Xceed.UI;
-using Xceed.Grid.Editors;
-using Xceed.Editors;
 using Xceed.Grid.Reporting;
 using Liabrary;
 namespace Reports

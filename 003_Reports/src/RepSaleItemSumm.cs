@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Xceed.Grid.Editors;
 namespace Reports
 {
     public partial class RepSaleItemSumm : RepOptions

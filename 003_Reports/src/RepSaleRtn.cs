@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Liabrary;
 using Xceed.Grid;
-using Xceed.Editors;
 using Xceed.UI;
 
 namespace Reports
@@ -510,7 +509,7 @@ namespace Reports
             // 
             // dataRowTemplate1
             // 
-            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.Word;
+            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.AllContent;
             this.dataRowTemplate1.Height = 22;
             this.dataRowTemplate1.VerticalAlignment = Xceed.Grid.VerticalAlignment.Center;
             // 
@@ -554,10 +553,10 @@ namespace Reports
             this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
             this.gridControl1.Location = new System.Drawing.Point(0, 0);
             this.gridControl1.Name = "gridControl1";
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Word;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Word;
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Word;
-            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Word;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
             gradientMap2.GradientMode = Xceed.UI.GradientMode.Horizontal;
             gradientStop3.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
             gradientStop3.Offset = 0D;

@@ -347,8 +347,14 @@ namespace Xceed.Grid
 
         private int FirstVisibleViewColumn()
         {
-            DataGridViewColumn column = m_View.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            return column == null ? -1 : column.Index;
+            foreach (DataGridViewColumn column in m_View.Columns)
+            {
+                if (column.Visible)
+                {
+                    return column.Index;
+                }
+            }
+            return -1;
         }
 
         internal void BringRowIntoView(Row row)
@@ -445,8 +451,18 @@ namespace Xceed.Grid
                 viewColumn.Tag = column;
                 m_View.Columns.Add(viewColumn);
             }
-            m_View.RowCount = m_Lines.Count;
+            SetRowCount();
             m_Filling = filling;
+        }
+
+        /// <summary>The view has a row for each line; with no columns it can hold none.</summary>
+        private void SetRowCount()
+        {
+            m_View.Rows.Clear();
+            if (m_View.Columns.Count > 0 && m_Lines.Count > 0)
+            {
+                m_View.RowCount = m_Lines.Count;
+            }
         }
 
         internal static bool IsNumeric(Type type)
@@ -477,8 +493,7 @@ namespace Xceed.Grid
                 }
             }
             RebuildHeader();
-            m_View.RowCount = 0;
-            m_View.RowCount = m_Lines.Count;
+            SetRowCount();
             m_View.Invalidate();
             m_Filling = filling;
         }
@@ -706,6 +721,8 @@ namespace Xceed.Grid
             else
             {
                 Row row = line.Row;
+                e.Value = GetText(line, m_View.Columns[e.ColumnIndex].Tag as Column, e.ColumnIndex == FirstVisibleViewColumn());
+                e.FormattingApplied = true;
                 e.CellStyle.BackColor = !row.BackColor.IsEmpty ? row.BackColor : SystemColors.Control;
                 if (!row.ForeColor.IsEmpty)
                 {

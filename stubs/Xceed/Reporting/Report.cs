@@ -27,9 +27,17 @@ namespace Xceed.Grid.Reporting
             m_Grid = grid;
         }
 
-        /// <summary>Shows the report in a print preview window, from which it can be printed.</summary>
+        /// <summary>
+        /// Shows the report in a print preview window. Where no printer is installed (the print system then
+        /// refuses even a preview) the pages are drawn on A4-sized images in a plain window.
+        /// </summary>
         public void PrintPreview()
         {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                ShowImagePreview();
+                return;
+            }
             using (PrintDocument document = CreateDocument())
             using (PrintPreviewDialog dialog = new PrintPreviewDialog())
             {
@@ -42,9 +50,77 @@ namespace Xceed.Grid.Reporting
         /// <summary>Prints the report on the default printer.</summary>
         public void Print()
         {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                MessageBox.Show("No printers are installed.", "Print");
+                return;
+            }
             using (PrintDocument document = CreateDocument())
             {
                 document.Print();
+            }
+        }
+
+        /// <summary>The pages drawn on images of A4 at 100 dots an inch (the print units), margins of an inch.</summary>
+        internal List<Bitmap> RenderPages()
+        {
+            m_Columns = m_Grid.VisibleColumns;
+            float total = m_Columns.Sum(c => (float)Math.Max(c.Width, 20));
+            bool landscape = total > 827 - 200;
+            Size page = landscape ? new Size(1169, 827) : new Size(827, 1169);
+            Rectangle margins = new Rectangle(100, 100, page.Width - 200, page.Height - 200);
+            List<Bitmap> pages = new List<Bitmap>();
+            m_NextLine = 0;
+            m_PageNumber = 0;
+            bool more = true;
+            while (more)
+            {
+                Bitmap bitmap = new Bitmap(page.Width, page.Height);
+                bitmap.SetResolution(100, 100);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                    g.PageUnit = GraphicsUnit.Display;
+                    more = DrawPage(g, margins);
+                }
+                pages.Add(bitmap);
+            }
+            return pages;
+        }
+
+        private void ShowImagePreview()
+        {
+            List<Bitmap> pages = RenderPages();
+            int current = 0;
+            using (Form form = new Form())
+            {
+                form.Text = "Print preview";
+                form.WindowState = FormWindowState.Maximized;
+                Panel panel = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
+                PictureBox picture = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(10, 10) };
+                panel.Controls.Add(picture);
+                ToolStrip tools = new ToolStrip();
+                ToolStripButton previous = new ToolStripButton("<");
+                ToolStripButton next = new ToolStripButton(">");
+                ToolStripLabel label = new ToolStripLabel();
+                ToolStripButton close = new ToolStripButton("Close");
+                tools.Items.AddRange(new ToolStripItem[] { previous, label, next, new ToolStripSeparator(), close });
+                Action show = () =>
+                {
+                    picture.Image = pages[current];
+                    label.Text = "Page " + (current + 1) + " of " + pages.Count;
+                };
+                previous.Click += (s, e) => { if (current > 0) { current--; show(); } };
+                next.Click += (s, e) => { if (current < pages.Count - 1) { current++; show(); } };
+                close.Click += (s, e) => form.Close();
+                form.Controls.Add(panel);
+                form.Controls.Add(tools);
+                show();
+                form.ShowDialog();
+            }
+            foreach (Bitmap page in pages)
+            {
+                page.Dispose();
             }
         }
 
@@ -127,8 +203,12 @@ namespace Xceed.Grid.Reporting
 
         private void Document_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Graphics g = e.Graphics;
-            Rectangle bounds = e.MarginBounds;
+            e.HasMorePages = DrawPage(e.Graphics, e.MarginBounds);
+        }
+
+        /// <summary>Draws the next page; true while lines are left for another page.</summary>
+        private bool DrawPage(Graphics g, Rectangle bounds)
+        {
             Font font = m_Grid.Font;
             Font bold = new Font(font, FontStyle.Bold);
             float y = bounds.Top;
@@ -184,7 +264,7 @@ namespace Xceed.Grid.Reporting
                 g.DrawString("Page " + m_PageNumber, font, Brushes.Black, new RectangleF(bounds.Left, bounds.Bottom - footer + 4, bounds.Width, footer), format);
             }
             bold.Dispose();
-            e.HasMorePages = m_NextLine < m_Grid.Lines.Count;
+            return m_NextLine < m_Grid.Lines.Count;
         }
 
         private float MeasureLine(Graphics g, string[] texts, Font font, bool expand)
@@ -214,9 +294,11 @@ namespace Xceed.Grid.Reporting
                     g.FillRectangle(brush, x, y, total, height);
                 }
             }
+            float left = x;
             for (int i = 0; i < texts.Length; i++)
             {
-                RectangleF cell = new RectangleF(x, y, m_Widths[i], height);
+                RectangleF cell = new RectangleF(left, y, m_Widths[i], height);
+                left += m_Widths[i];
                 using (StringFormat format = new StringFormat())
                 {
                     format.Trimming = StringTrimming.Character;

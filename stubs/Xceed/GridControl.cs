@@ -23,6 +23,26 @@ namespace Xceed.Grid
             public int Level;
         }
 
+        /// <summary>The view; Enter (which the view takes for moving down) is first offered to KeyDown.</summary>
+        private class GridView : DataGridView
+        {
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                if ((keyData & Keys.KeyCode) == Keys.Enter && !IsCurrentCellInEditMode)
+                {
+                    KeyEventArgs e = new KeyEventArgs(keyData);
+                    DataGridViewCell before = CurrentCell;
+                    OnKeyDown(e);
+                    // A handler that handled the key or placed the current cell itself keeps it there.
+                    if (e.Handled || CurrentCell != before)
+                    {
+                        return true;
+                    }
+                }
+                return base.ProcessDialogKey(keyData);
+            }
+        }
+
         private readonly DataGridView m_View;
         private readonly Panel m_HeaderPanel;
         private readonly ColumnCollection m_Columns = new ColumnCollection();
@@ -37,7 +57,7 @@ namespace Xceed.Grid
 
         public GridControl()
         {
-            m_View = new DataGridView();
+            m_View = new GridView();
             m_View.Dock = DockStyle.Fill;
             m_View.VirtualMode = true;
             m_View.AllowUserToAddRows = false;

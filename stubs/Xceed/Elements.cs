@@ -407,9 +407,6 @@ namespace Xceed.Grid
         /// <summary>Format of the result ("0.00"); the column's FormatSpecifier when empty.</summary>
         public string FormatSpecifier { get; set; } = string.Empty;
 
-        /// <summary>The field computed; the cell's own column when empty.</summary>
-        public string StatFieldName { get; set; } = string.Empty;
-
         /// <summary>The result over all the grid's data rows.</summary>
         public override object Value
         {
@@ -430,7 +427,7 @@ namespace Xceed.Grid
             {
                 return base.Value;
             }
-            string field = string.IsNullOrEmpty(StatFieldName) ? FieldName : StatFieldName;
+            string field = FieldName;
             List<object> values = new List<object>();
             foreach (DataRow row in rows)
             {
@@ -762,11 +759,6 @@ namespace Xceed.Grid
             m_Changed();
         }
 
-        public bool Contains(Row row)
-        {
-            return m_List.Contains(row);
-        }
-
         public IEnumerator<Row> GetEnumerator()
         {
             return m_List.GetEnumerator();
@@ -794,9 +786,6 @@ namespace Xceed.Grid
         }
 
         public string GroupBy { get; set; } = string.Empty;
-
-        /// <summary>Whether the group's heading (field title and value) shows above its rows.</summary>
-        public bool ShowHeading { get; set; } = true;
 
         public RowCollection HeaderRows { get; private set; }
         public RowCollection FooterRows { get; private set; }
@@ -844,12 +833,6 @@ namespace Xceed.Grid
         {
             group.Grid = m_Grid;
             m_List.Add(group);
-            m_Grid.RowsChanged();
-        }
-
-        public void Remove(Group group)
-        {
-            m_List.Remove(group);
             m_Grid.RowsChanged();
         }
 

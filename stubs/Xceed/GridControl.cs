@@ -528,10 +528,6 @@ namespace Xceed.Grid
                     m_Lines.Add(new DisplayLine { Row = row, Level = level });
                     ordered.Add(row);
                 }
-                if (group != null)
-                {
-                    AddGroupLines(new List<DataRow>(), level + 1, new List<DataRow>());
-                }
                 return;
             }
             Column column = m_Columns[group.GroupBy];
@@ -553,13 +549,10 @@ namespace Xceed.Grid
             foreach (object key in keys)
             {
                 List<DataRow> groupRows = byKey[Convert.ToString(key)];
-                if (group.ShowHeading)
-                {
-                    GroupManagerRow heading = new GroupManagerRow();
-                    heading.ParentGrid = this;
-                    heading.Text = column.Title + ": " + column.FormatValue(key) + " (" + groupRows.Count + ")";
-                    m_Lines.Add(new DisplayLine { Row = heading, Scope = groupRows, Level = level, Text = heading.Text });
-                }
+                GroupManagerRow heading = new GroupManagerRow();
+                heading.ParentGrid = this;
+                heading.Text = column.Title + ": " + column.FormatValue(key) + " (" + groupRows.Count + ")";
+                m_Lines.Add(new DisplayLine { Row = heading, Scope = groupRows, Level = level, Text = heading.Text });
                 foreach (Row row in group.HeaderRows)
                 {
                     if (row.Visible)

@@ -497,7 +497,6 @@ namespace Xceed.Grid
             Index = index;
             m_VisibleIndex = index;
             m_Title = fieldName;
-            base.ReadOnly = true;
         }
 
         public string FieldName { get; private set; }
@@ -552,10 +551,13 @@ namespace Xceed.Grid
             set { m_FormatSpecifier = value ?? string.Empty; Changed(); }
         }
 
+        private bool? m_ReadOnly;
+
+        /// <summary>Read-only as the grid is, unless set on the column itself.</summary>
         public override bool ReadOnly
         {
-            get { return base.ReadOnly; }
-            set { base.ReadOnly = value; Changed(); }
+            get { return m_ReadOnly ?? (ParentGrid != null && ParentGrid.ReadOnly); }
+            set { m_ReadOnly = value; Changed(); }
         }
 
         /// <summary>Sorts the grid's data rows on this column.</summary>

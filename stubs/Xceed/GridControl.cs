@@ -283,6 +283,19 @@ namespace Xceed.Grid
             set { m_View.GridColor = value; }
         }
 
+        private bool m_ReadOnly;
+
+        /// <summary>Whether the cells can be edited; a column's own ReadOnly setting wins over it.</summary>
+        public bool ReadOnly
+        {
+            get { return m_ReadOnly; }
+            set
+            {
+                m_ReadOnly = value;
+                ColumnsChanged();
+            }
+        }
+
         public bool ShowFocusRectangle { get; set; }
         public bool ClipCurrentCellSelection { get; set; }
 

@@ -53,6 +53,10 @@ namespace Xceed.Grid
         private string m_DataMember = string.Empty;
         private DataView m_BoundView;
         private bool m_Filling;
+        private bool m_RowsDirty;
+        private bool m_ColumnsDirty;
+        private bool m_LinesDirty;
+        private bool m_FlushPosted;
         private int m_InitCount;
 
         public GridControl()
@@ -143,10 +147,61 @@ namespace Xceed.Grid
                 }
             }
             m_DataRowTemplate.SyncTemplateCells(this);
-            FillDataRows();
             SyncRowCells();
-            RebuildColumns();
-            RebuildLines();
+            m_RowsDirty = true;
+            m_ColumnsDirty = true;
+            m_LinesDirty = true;
+            Flush();
+        }
+
+        /// <summary>
+        /// Brings the view up to date with what changed since the last time: the rows of the bound view, the
+        /// columns, the lines. Changes only mark what they touch, so setting many column properties in a row
+        /// rebuilds the view once; every member that reads the view's state flushes first.
+        /// </summary>
+        private void Flush()
+        {
+            if (m_InitCount > 0)
+            {
+                return;
+            }
+            if (m_RowsDirty)
+            {
+                m_RowsDirty = false;
+                FillDataRows();
+                m_LinesDirty = true;
+            }
+            if (m_ColumnsDirty)
+            {
+                m_ColumnsDirty = false;
+                RebuildColumns();
+                m_LinesDirty = true;
+            }
+            if (m_LinesDirty)
+            {
+                m_LinesDirty = false;
+                RebuildLines();
+            }
+        }
+
+        private void PostFlush()
+        {
+            if (m_FlushPosted || !IsHandleCreated)
+            {
+                return;
+            }
+            m_FlushPosted = true;
+            BeginInvoke((Action)(() =>
+            {
+                m_FlushPosted = false;
+                Flush();
+            }));
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Flush();
         }
 
         private static DataView ResolveView(object dataSource, string dataMember)
@@ -185,8 +240,8 @@ namespace Xceed.Grid
                 m_View.Invalidate();
                 return;
             }
-            FillDataRows();
-            RebuildLines();
+            m_RowsDirty = true;
+            PostFlush();
         }
 
         private void FillDataRows()
@@ -241,7 +296,14 @@ namespace Xceed.Grid
         public ColumnCollection Columns { get { return m_Columns; } }
 
         /// <summary>The bound rows in the order they show (grouped, then sorted).</summary>
-        public DataRowCollection DataRows { get { return m_DataRows; } }
+        public DataRowCollection DataRows
+        {
+            get
+            {
+                Flush();
+                return m_DataRows;
+            }
+        }
 
         /// <summary>The pattern of every data row: its height and the handlers on its cells.</summary>
         public DataRow DataRowTemplate
@@ -304,11 +366,13 @@ namespace Xceed.Grid
         {
             get
             {
+                Flush();
                 DisplayLine line = CurrentLine;
                 return line == null ? null : line.Row;
             }
             set
             {
+                Flush();
                 int index = LineIndexOf(value);
                 if (index < 0)
                 {
@@ -327,6 +391,7 @@ namespace Xceed.Grid
         {
             get
             {
+                Flush();
                 DisplayLine line = CurrentLine;
                 CellRow row = line == null ? null : line.Row as CellRow;
                 if (row == null)
@@ -342,6 +407,7 @@ namespace Xceed.Grid
                 {
                     return;
                 }
+                Flush();
                 int index = LineIndexOf(value.ParentRow);
                 if (index < 0 || !m_View.Columns.Contains(value.FieldName) || !m_View.Columns[value.FieldName].Visible)
                 {
@@ -365,6 +431,7 @@ namespace Xceed.Grid
 
         internal bool IsCurrentCell(Cell cell)
         {
+            Flush();
             if (m_View.CurrentCell == null || m_View.CurrentCell.RowIndex < 0 || m_View.CurrentCell.RowIndex >= m_Lines.Count)
             {
                 return false;
@@ -392,6 +459,7 @@ namespace Xceed.Grid
 
         internal void BringRowIntoView(Row row)
         {
+            Flush();
             int index = LineIndexOf(row);
             if (index < 0)
             {
@@ -425,8 +493,8 @@ namespace Xceed.Grid
             }
             if (m_InitCount == 0)
             {
-                RebuildColumns();
-                RebuildLines();
+                m_ColumnsDirty = true;
+                Flush();
             }
         }
         #endregion
@@ -435,26 +503,24 @@ namespace Xceed.Grid
         /// <summary>Called when a column's title, width, position, format or read-only state changes.</summary>
         internal void ColumnsChanged()
         {
-            if (m_InitCount > 0 || m_Filling)
+            if (m_Filling)
             {
                 return;
             }
-            RebuildColumns();
+            m_ColumnsDirty = true;
+            PostFlush();
         }
 
         /// <summary>Called when the fixed rows or the group templates change.</summary>
         internal void RowsChanged()
         {
-            if (m_InitCount > 0)
-            {
-                return;
-            }
             foreach (Row row in AllFixedAndGroupRows())
             {
                 row.ParentGrid = this;
             }
             SyncRowCells();
-            RebuildLines();
+            m_LinesDirty = true;
+            PostFlush();
         }
 
         private void RebuildColumns()
@@ -616,7 +682,14 @@ namespace Xceed.Grid
         #endregion
 
         #region Text of the lines (shared with the report)
-        internal List<DisplayLine> Lines { get { return m_Lines; } }
+        internal List<DisplayLine> Lines
+        {
+            get
+            {
+                Flush();
+                return m_Lines;
+            }
+        }
 
         internal List<Column> VisibleColumns
         {
@@ -852,16 +925,9 @@ namespace Xceed.Grid
                     other.SetSortDirection(SortDirection.None);
                 }
             }
-            if (column.SortDirection == SortDirection.None)
-            {
-                FillDataRows();
-            }
-            else
-            {
-                SortRows(column);
-            }
-            RebuildColumns();
-            RebuildLines();
+            m_RowsDirty = true;
+            m_ColumnsDirty = true;
+            PostFlush();
         }
 
         private void SortRows(Column column)

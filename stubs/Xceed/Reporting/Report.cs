@@ -95,6 +95,7 @@ namespace Xceed.Grid.Reporting
             using (Form form = new Form())
             {
                 form.Text = "Print preview";
+                form.Size = new Size(900, 700);
                 form.WindowState = FormWindowState.Maximized;
                 Panel panel = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
                 PictureBox picture = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(10, 10) };

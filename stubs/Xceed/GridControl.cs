@@ -20,7 +20,6 @@ namespace Xceed.Grid
             public Row Row;
             public List<DataRow> Scope;
             public string Text;
-            public int Level;
         }
 
         /// <summary>The view; Enter (which the view takes for moving down) is first offered to KeyDown.</summary>
@@ -604,7 +603,7 @@ namespace Xceed.Grid
             {
                 foreach (DataRow row in rows)
                 {
-                    m_Lines.Add(new DisplayLine { Row = row, Level = level });
+                    m_Lines.Add(new DisplayLine { Row = row });
                     ordered.Add(row);
                 }
                 return;
@@ -631,12 +630,12 @@ namespace Xceed.Grid
                 GroupManagerRow heading = new GroupManagerRow();
                 heading.ParentGrid = this;
                 heading.Text = column.Title + ": " + column.FormatValue(key) + " (" + groupRows.Count + ")";
-                m_Lines.Add(new DisplayLine { Row = heading, Scope = groupRows, Level = level, Text = heading.Text });
+                m_Lines.Add(new DisplayLine { Row = heading, Scope = groupRows, Text = heading.Text });
                 foreach (Row row in group.HeaderRows)
                 {
                     if (row.Visible)
                     {
-                        m_Lines.Add(new DisplayLine { Row = row, Scope = groupRows, Level = level });
+                        m_Lines.Add(new DisplayLine { Row = row, Scope = groupRows });
                     }
                 }
                 AddGroupLines(groupRows, level + 1, ordered);
@@ -644,7 +643,7 @@ namespace Xceed.Grid
                 {
                     if (row.Visible)
                     {
-                        m_Lines.Add(new DisplayLine { Row = row, Scope = groupRows, Level = level });
+                        m_Lines.Add(new DisplayLine { Row = row, Scope = groupRows });
                     }
                 }
             }
@@ -727,15 +726,6 @@ namespace Xceed.Grid
             return string.Empty;
         }
 
-        /// <summary>The style (back colour, fore colour, font) a line shows with, or null for the plain look.</summary>
-        internal GridElement GetLineStyle(DisplayLine line)
-        {
-            if (line.Row is DataRow)
-            {
-                return null;
-            }
-            return line.Row;
-        }
         #endregion
 
         #region DataGridView events

@@ -56,12 +56,6 @@ namespace Xceed.Grid
 
         public List<GradientStop> GradientStops { get; private set; }
         public Xceed.UI.GradientMode GradientMode { get; set; }
-
-        /// <summary>The colour of the first stop, or empty when the map has none.</summary>
-        internal Color FirstColor
-        {
-            get { return GradientStops.Count > 0 ? GradientStops[0].Color : Color.Empty; }
-        }
     }
 
     /// <summary>Look of a grid element: colours, font, alignment.</summary>

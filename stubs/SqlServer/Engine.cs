@@ -172,10 +172,10 @@ namespace SqlServerStandIn
         {
             Tok prev = r[r.Count - 1];
             string k = x.V.ToLowerInvariant();
-            if (prev.IsAny("union", "all", "except", "intersect", "on", "for", "after", "of")) return true;
             switch (k)
             {
                 case "select":
+                    if (prev.IsAny("union", "all", "except", "intersect")) return true;
                     if ((first == "insert" || first == "create" || first == "with" || first == "alter") && !seenSelect) return true;
                     return false;
                 case "set": return first == "update" && !r.Any(t => t.Is("set"));
@@ -185,7 +185,7 @@ namespace SqlServerStandIn
                 case "insert":
                 case "exec":
                 case "execute":
-                    return prev.IsAny("instead", "after", "for");
+                    return (first == "create" || first == "alter") && prev.IsAny("instead", "after", "for", "on", "of");
                 default: return false;
             }
         }

@@ -176,6 +176,7 @@ namespace SqlServerStandIn
             {
                 case "select":
                     if (prev.IsAny("union", "all", "except", "intersect")) return true;
+                    if (first == "insert" && r.Any(t => t.Is("values"))) return false;
                     if ((first == "insert" || first == "create" || first == "with" || first == "alter") && !seenSelect) return true;
                     return false;
                 case "set": return first == "update" && !r.Any(t => t.Is("set"));
@@ -288,7 +289,7 @@ namespace SqlServerStandIn
                 case "drop":
                     if (k1 == "database") { Databases.Drop(t[2].V); return; }
                     if (k1 == "index") { DropIndex(t); return; }
-                    if (k1 == "table" || k1 == "view") { Simple(t, "drop"); return; }
+                    if (k1 == "table" || k1 == "view" || k1 == "trigger") { Simple(t, "drop"); return; }
                     throw Unsupported("DROP " + k1.ToUpperInvariant());
                 case "truncate":
                     if (k1 == "table") { var d = new List<Tok> { new Tok(TK.Ident, "delete"), new Tok(TK.Ident, "from") }; d.AddRange(t.Skip(2)); Simple(d, "delete"); return; }
@@ -521,14 +522,14 @@ namespace SqlServerStandIn
 
         void Simple(List<Tok> t, string kind)
         {
-            var rw = new Rewriter(this);
+            var rw = new Rewriter(this) { CaseInsensitive = kind != "create" && kind != "alter" };
             string sql = rw.Rewrite(t);
             RunSql(sql, rw, kind, true);
         }
 
         StatementResult Query(List<Tok> t, out string sql)
         {
-            var rw = new Rewriter(this);
+            var rw = new Rewriter(this) { CaseInsensitive = true };
             sql = rw.Rewrite(t);
             return RunSql(sql, rw, "select", false);
         }

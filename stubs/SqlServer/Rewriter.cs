@@ -176,7 +176,18 @@ namespace SqlServerStandIn
         readonly Engine engine;
         public readonly HashSet<string> NeededDatabases = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
+        // Text compares without regard to case, as SQL Server's default collation does: literals and variables carry
+        // COLLATE NOCASE, which SQLite prefers over the other operand's collation (columns made here are NOCASE too).
+        public bool CaseInsensitive;
+
         public Rewriter(Engine engine) { this.engine = engine; }
+
+        List<Tok> WithNoCase(Tok x)
+        {
+            var r = new List<Tok> { x };
+            if (CaseInsensitive) { r.Add(new Tok(TK.Ident, "COLLATE")); r.Add(new Tok(TK.Ident, "NOCASE")); }
+            return r;
+        }
 
         public string Rewrite(List<Tok> input)
         {
@@ -231,7 +242,7 @@ namespace SqlServerStandIn
                 if (x.K == TK.Str)
                 {
                     string d = Values.NormalizeDateLiteral(x.V);
-                    o.Add(d != null ? new Tok(TK.Str, Tok.Lit(d), d) : x);
+                    o.AddRange(WithNoCase(d != null ? new Tok(TK.Str, Tok.Lit(d), d) : x));
                     continue;
                 }
                 if (x.K == TK.Var)
@@ -241,7 +252,7 @@ namespace SqlServerStandIn
                     if (u == "@@ROWCOUNT") { o.Add(Tok.Raw("changes()")); continue; }
                     if (u == "@@TRANCOUNT") { o.Add(Tok.Raw(engine.InTransaction ? "1" : "0")); continue; }
                     if (u == "@@VERSION") { o.Add(Tok.Raw("'Microsoft SQL Server (SQLite stand-in)'")); continue; }
-                    o.Add(x); continue;
+                    o.AddRange(WithNoCase(x)); continue;
                 }
                 if (x.K == TK.Ident && nx != null && nx.K == TK.LP)
                 {
@@ -575,6 +586,7 @@ namespace SqlServerStandIn
             p++;
             while (ident && p + 1 < it.Count && it[p].Tok != null && it[p].Tok.K == TK.Dot && it[p + 1].Tok != null) p += 2;
             if (ident && p < it.Count && it[p].Group != null && !it[p].IsCase) p++;
+            if (p + 1 < it.Count && it[p].Tok != null && it[p].Tok.Is("collate") && it[p + 1].Tok != null) p += 2;
             return p;
         }
 

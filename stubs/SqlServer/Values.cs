@@ -125,7 +125,7 @@ namespace SqlServerStandIn
         {
             lock (Lock)
             {
-                if (CanonicalName(name) != null) return;
+                if (CanonicalName(name) != null && File.Exists(FileOf(name))) return;
                 using (var c = new SqliteConnection("Data Source=" + PathOf(name))) { c.Open(); using (var cmd = c.CreateCommand()) { cmd.CommandText = "PRAGMA journal_mode=WAL"; cmd.ExecuteNonQuery(); } }
             }
         }

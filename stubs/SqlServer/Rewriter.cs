@@ -335,6 +335,9 @@ namespace SqlServerStandIn
 
         static string TypeCode(string col) => "case " + col + " when 'table' then 'U' when 'view' then 'V' when 'index' then 'IX' when 'trigger' then 'TR' else '' end";
 
+        // the objects of a database without SQLite's own tables
+        static string Master(string s) => "(select rowid as rowid, type, name, tbl_name from " + s + ".sqlite_master where name not like 'sqlite^_%' escape '^')";
+
         List<Tok> SysView(string s, string name, Tok after)
         {
             string n = name.ToLowerInvariant(), q;
@@ -344,26 +347,26 @@ namespace SqlServerStandIn
                 case "sysobjects":
                 case "sys.sysobjects":
                     q = "select m.rowid as id, m.name" + nc + " as name, " + TypeCode("m.type") + " as xtype, " + TypeCode("m.type") + " as type, 0 as uid, " +
-                        "ifnull((select t.rowid from " + s + ".sqlite_master t where t.name = m.tbl_name and t.type = 'table' and m.type <> 'table'), 0) as parent_obj from " + s + ".sqlite_master m"; break;
+                        "ifnull((select t.rowid from " + Master(s) + " t where t.name = m.tbl_name and t.type = 'table' and m.type <> 'table'), 0) as parent_obj from " + Master(s) + " m"; break;
                 case "sys.objects":
                 case "sys.all_objects":
-                    q = "select m.rowid as object_id, m.name" + nc + " as name, " + TypeCode("m.type") + " as type, case m.type when 'table' then 'USER_TABLE' when 'view' then 'VIEW' when 'trigger' then 'SQL_TRIGGER' else '' end as type_desc, 1 as schema_id from " + s + ".sqlite_master m where m.type <> 'index'"; break;
+                    q = "select m.rowid as object_id, m.name" + nc + " as name, " + TypeCode("m.type") + " as type, case m.type when 'table' then 'USER_TABLE' when 'view' then 'VIEW' when 'trigger' then 'SQL_TRIGGER' else '' end as type_desc, 1 as schema_id from " + Master(s) + " m where m.type <> 'index'"; break;
                 case "sys.tables":
-                    q = "select m.rowid as object_id, m.name" + nc + " as name, 'U' as type, 1 as schema_id from " + s + ".sqlite_master m where m.type = 'table'"; break;
+                    q = "select m.rowid as object_id, m.name" + nc + " as name, 'U' as type, 1 as schema_id from " + Master(s) + " m where m.type = 'table'"; break;
                 case "sys.views":
-                    q = "select m.rowid as object_id, m.name" + nc + " as name, 'V' as type, 1 as schema_id from " + s + ".sqlite_master m where m.type = 'view'"; break;
+                    q = "select m.rowid as object_id, m.name" + nc + " as name, 'V' as type, 1 as schema_id from " + Master(s) + " m where m.type = 'view'"; break;
                 case "sys.indexes":
                 case "sysindexes":
                 case "sys.sysindexes":
-                    q = "select m.name" + nc + " as name, t.rowid as object_id, t.rowid as id, 2 as index_id from " + s + ".sqlite_master m join " + s + ".sqlite_master t on t.name = m.tbl_name and t.type = 'table' where m.type = 'index'"; break;
+                    q = "select m.name" + nc + " as name, t.rowid as object_id, t.rowid as id, 2 as index_id from " + Master(s) + " m join " + Master(s) + " t on t.name = m.tbl_name and t.type = 'table' where m.type = 'index'"; break;
                 case "sys.columns":
                 case "syscolumns":
                 case "sys.syscolumns":
-                    q = "select p.name" + nc + " as name, t.rowid as object_id, t.rowid as id, p.cid + 1 as column_id from " + s + ".sqlite_master t, pragma_table_info(t.name, '" + s.Trim('"') + "') p where t.type in ('table','view')"; break;
+                    q = "select p.name" + nc + " as name, t.rowid as object_id, t.rowid as id, p.cid + 1 as column_id from " + Master(s) + " t, pragma_table_info(t.name, '" + s.Trim('"') + "') p where t.type in ('table','view')"; break;
                 case "information_schema.tables":
-                    q = "select '" + engine.CurrentDatabase + "' as TABLE_CATALOG, 'dbo' as TABLE_SCHEMA, m.name" + nc + " as TABLE_NAME, case m.type when 'view' then 'VIEW' else 'BASE TABLE' end as TABLE_TYPE from " + s + ".sqlite_master m where m.type in ('table','view')"; break;
+                    q = "select '" + engine.CurrentDatabase + "' as TABLE_CATALOG, 'dbo' as TABLE_SCHEMA, m.name" + nc + " as TABLE_NAME, case m.type when 'view' then 'VIEW' else 'BASE TABLE' end as TABLE_TYPE from " + Master(s) + " m where m.type in ('table','view')"; break;
                 case "information_schema.columns":
-                    q = "select 'dbo' as TABLE_SCHEMA, t.name" + nc + " as TABLE_NAME, p.name" + nc + " as COLUMN_NAME, p.cid + 1 as ORDINAL_POSITION, p.type as DATA_TYPE from " + s + ".sqlite_master t, pragma_table_info(t.name, '" + s.Trim('"') + "') p where t.type in ('table','view')"; break;
+                    q = "select 'dbo' as TABLE_SCHEMA, t.name" + nc + " as TABLE_NAME, p.name" + nc + " as COLUMN_NAME, p.cid + 1 as ORDINAL_POSITION, p.type as DATA_TYPE from " + Master(s) + " t, pragma_table_info(t.name, '" + s.Trim('"') + "') p where t.type in ('table','view')"; break;
                 case "sys.databases":
                 case "sys.sysdatabases":
                 case "sysdatabases":

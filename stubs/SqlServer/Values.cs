@@ -111,12 +111,17 @@ namespace SqlServerStandIn
             return null;
         }
 
+        static List<string> cache;
+
         public static List<string> All()
         {
+            var c = cache;
+            if (c != null) return new List<string>(c);
             var list = Directory.GetFiles(Program.DataDir, "*.sqlite").Select(f => Path.GetFileNameWithoutExtension(f)).ToList();
             list.Sort(StringComparer.OrdinalIgnoreCase);
             list.Remove("master"); list.Insert(0, "master");
-            return list;
+            cache = list;
+            return new List<string>(list);
         }
 
         public static string FileOf(string name) => PathOf(CanonicalName(name) ?? name);
@@ -125,8 +130,10 @@ namespace SqlServerStandIn
         {
             lock (Lock)
             {
+                cache = null;
                 if (CanonicalName(name) != null && File.Exists(FileOf(name))) return;
                 using (var c = new SqliteConnection("Data Source=" + PathOf(name))) { c.Open(); using (var cmd = c.CreateCommand()) { cmd.CommandText = "PRAGMA journal_mode=WAL"; cmd.ExecuteNonQuery(); } }
+                cache = null;
             }
         }
 
@@ -137,6 +144,7 @@ namespace SqlServerStandIn
             {
                 if (CanonicalName(name) != null) throw new SqlError(1801, 16, "Database '" + name + "' already exists. Choose a different database name.");
                 EnsureExists(name);
+                cache = null;
             }
         }
 
@@ -146,6 +154,7 @@ namespace SqlServerStandIn
             if (c == null || c == "master") throw new SqlError(3701, 11, "Cannot drop the database '" + name + "', because it does not exist or you do not have permission.");
             SqliteConnection.ClearAllPools();
             foreach (string suffix in new[] { "", "-wal", "-shm", "-journal" }) if (File.Exists(PathOf(c) + suffix)) File.Delete(PathOf(c) + suffix);
+            cache = null;
         }
 
         public static SqliteConnection Open(string name)

@@ -280,10 +280,10 @@ namespace SqlServerStandIn
                     if (k1 == "database") { Databases.Create(t[2].V); return; }
                     if (k1 == "table") { Simple(CreateTable(t), "create"); return; }
                     if (k1 == "index" || k1 == "unique" || k1 == "clustered" || k1 == "nonclustered") { CreateIndex(t); return; }
-                    if (k1 == "view") { Simple(t, "create"); return; }
+                    if (k1 == "view") { CreateView(t); return; }
                     throw Unsupported("CREATE " + k1.ToUpperInvariant());
                 case "alter":
-                    if (k1 == "view") { DropView(t[2]); t = new List<Tok>(t); t[0] = new Tok(TK.Ident, "create"); Simple(t, "create"); return; }
+                    if (k1 == "view") { DropView(t[2]); CreateView(t); return; }
                     if (k1 == "table") { AlterTable(t); return; }
                     throw Unsupported("ALTER " + k1.ToUpperInvariant());
                 case "drop":
@@ -340,6 +340,19 @@ namespace SqlServerStandIn
                 var last = res.Rows[res.Rows.Count - 1];
                 for (int i = 0; i < names.Count; i++) vars[names[i]] = last[i] ?? DBNull.Value;
             }
+        }
+
+        // SQLite's views read only their own database: a view whose tables all sit in one other database
+        // (Cur.dbo.T while the session is elsewhere) is made in that database.
+        void CreateView(List<Tok> t)
+        {
+            int asAt = t.FindIndex(2, x => x.Is("as"));
+            if (asAt < 0) throw new SqlError(102, 15, "Incorrect syntax near 'view'.");
+            var nameToks = t.GetRange(2, asAt - 2).Where(x => x.K != TK.Dot).ToList();
+            var rw = new Rewriter(this) { CaseInsensitive = true };
+            string body = rw.Rewrite(t.GetRange(asAt + 1, t.Count - asAt - 1));
+            string schema = rw.NeededDatabases.Count == 1 ? Tok.Quote(rw.NeededDatabases.First()) : "main";
+            RunSql("CREATE VIEW " + schema + "." + Tok.Quote(nameToks[nameToks.Count - 1].V) + " AS " + body, rw, "create", true);
         }
 
         void DropView(Tok nameTok)
@@ -590,7 +603,12 @@ namespace SqlServerStandIn
             if (msg.StartsWith("UNIQUE constraint failed") || msg.StartsWith("PRIMARY KEY")) return new SqlError(2627, 14, "Violation of UNIQUE KEY constraint. Cannot insert duplicate key. (" + msg + ")");
             if (msg.StartsWith("NOT NULL constraint failed: ")) return new SqlError(515, 16, "Cannot insert the value NULL into column '" + msg.Substring(28) + "'; column does not allow nulls. INSERT fails.");
             if (msg.StartsWith("FOREIGN KEY")) return new SqlError(547, 16, "The statement conflicted with a FOREIGN KEY constraint.");
-            if (msg.Contains("already exists")) return new SqlError(2714, 16, "There is already an object named in the database. (" + msg + ")");
+            if (msg.Contains("already exists"))
+            {
+                var mm = System.Text.RegularExpressions.Regex.Match(msg, "^(table|index|view|trigger) \"?([^\" ]+)\"? already exists");
+                return new SqlError(mm.Success && mm.Groups[1].Value == "index" ? 1913 : 2714, 16, mm.Success ? (mm.Groups[1].Value == "index" ? "The operation failed because an index or statistics with name '" + mm.Groups[2].Value + "' already exists." : "There is already an object named '" + mm.Groups[2].Value + "' in the database.") : msg);
+            }
+            if (msg.StartsWith("duplicate column name: ")) return new SqlError(2705, 16, "Column names in each table must be unique. Column name '" + msg.Substring(23) + "' is specified more than once.");
             if (msg.Contains("syntax error")) return new SqlError(102, 15, "Incorrect syntax: " + msg + " [SQLite: " + sql + "]");
             if (msg.StartsWith("no such function: ")) return new SqlError(195, 15, "'" + msg.Substring(18) + "' is not a recognized built-in function name.");
             if (msg.StartsWith("Must add values for the following parameters")) return new SqlError(137, 15, "Must declare the scalar variable. (" + msg + ")");

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace Liabrary
 {
@@ -480,6 +481,480 @@ namespace Liabrary
                             " Insert into " + GlobalVars.gCurDatabase + ".dbo." + TableName + " ([" + string.Join("],[", cols) + "]) values (" + string.Join(",", parameters.Select(p => p.ParameterName)) + ");" +
                             " SET IDENTITY_INSERT " + GlobalVars.gCurDatabase + ".dbo." + TableName + " OFF;";
             ExecuteSQL(strSql, parameters);
+        }
+    }
+
+    public partial class BaseClass
+    {
+        /// <summary>
+        /// The controls of a form, found at any depth, by the kind the caller names ("TextBox",
+        /// "Label", "ComboBox", "DataGridView", ...). A control of this library counts as the
+        /// framework control it is made from, except the kinds that are named by their own name
+        /// (ZalverioMultiCombo, ZalverioDataGridView, AddLessGridView).
+        /// </summary>
+        public static class GetAllControls
+        {
+            private static readonly string[] OwnKinds = { "ZalverioMultiCombo", "ZalverioDataGridView", "AddLessGridView" };
+
+            public static IEnumerable<Control> GetControls(Control.ControlCollection controls, string typeName)
+            {
+                foreach (Control ctrl in controls)
+                {
+                    if (string.Equals(KindOf(ctrl), typeName, StringComparison.OrdinalIgnoreCase))
+                    {
+                        yield return ctrl;
+                    }
+                    if (ctrl.Controls.Count > 0)
+                    {
+                        foreach (Control child in GetControls(ctrl.Controls, typeName))
+                        {
+                            yield return child;
+                        }
+                    }
+                }
+            }
+
+            private static string KindOf(Control ctrl)
+            {
+                Type type = ctrl.GetType();
+                if (OwnKinds.Contains(type.Name))
+                {
+                    return type.Name;
+                }
+                while (type != null && type.Namespace != "System.Windows.Forms")
+                {
+                    type = type.BaseType;
+                }
+                return type == null ? ctrl.GetType().Name : type.Name;
+            }
+        }
+
+        /// <summary>
+        /// The years, months and days (and time) between two dates, counted as on a calendar.
+        /// </summary>
+        public struct DateTimeSpan
+        {
+            public int Years;
+            public int Months;
+            public int Days;
+            public int Hours;
+            public int Minutes;
+            public int Seconds;
+            public int Milliseconds;
+
+            public static DateTimeSpan CompareDates(DateTime date1, DateTime date2)
+            {
+                if (date2 < date1)
+                {
+                    DateTime sub = date1;
+                    date1 = date2;
+                    date2 = sub;
+                }
+                DateTimeSpan span = new DateTimeSpan();
+                int nYears = date2.Year - date1.Year;
+                if (nYears > 0 && date1.AddYears(nYears) > date2)
+                {
+                    nYears--;
+                }
+                DateTime current = date1.AddYears(nYears);
+                int nMonths = 0;
+                while (current.AddMonths(nMonths + 1) <= date2)
+                {
+                    nMonths++;
+                }
+                current = current.AddMonths(nMonths);
+                TimeSpan rest = date2 - current;
+                span.Years = nYears;
+                span.Months = nMonths;
+                span.Days = rest.Days;
+                span.Hours = rest.Hours;
+                span.Minutes = rest.Minutes;
+                span.Seconds = rest.Seconds;
+                span.Milliseconds = rest.Milliseconds;
+                return span;
+            }
+        }
+
+        public static StringFormat SetFormat(enumAlign align)
+        {
+            StringFormat format = new StringFormat();
+            format.LineAlignment = StringAlignment.Center;
+            format.Alignment = align == enumAlign.Center ? StringAlignment.Center : StringAlignment.Near;
+            return format;
+        }
+
+        /// <summary>The stored layout (UserRepXml of the company) of a screen or one of its grids.</summary>
+        private static XmlNodeList GetLayoutColumns(string repName, string repStyle)
+        {
+            string strXml = "";
+            string strSql = "select isnull(UserRepXml.XmlText,'') XmlText from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(UserRepXml.RepName,'') = @RepName And isnull(UserRepXml.RepStyle,'') = @RepStyle And isnull(UserRepXml.CompId,0) = @CompId";
+            DataTable dt = FillTable(strSql, new List<SqlParameter> { new SqlParameter("@RepName", Extension.Tostring(repName)), new SqlParameter("@RepStyle", Extension.Tostring(repStyle)), new SqlParameter("@CompId", GlobalVars.gnCompId) });
+            if (dt.Rows.Count > 0)
+            {
+                strXml = Extension.Tostring(dt.Rows[0]["XmlText"]).Trim();
+            }
+            if (strXml == "")
+            {
+                return null;
+            }
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            try
+            {
+                doc.LoadXml(strXml);
+            }
+            catch (XmlException)
+            {
+                return null;
+            }
+            XmlNodeList nodes = doc.GetElementsByTagName(repStyle);
+            if (nodes.Count == 0)
+            {
+                return null;
+            }
+            return ((XmlElement)nodes[0]).GetElementsByTagName("column");
+        }
+
+        /// <summary>
+        /// Applies the layout saved for the screen by frmFormConfigure: caption, visibility, tab
+        /// order, place, display format and whether the value must be given.
+        /// </summary>
+        public static void SetFormFromXML(string FormName, Form frm)
+        {
+            if (frm == null)
+            {
+                return;
+            }
+            XmlNodeList columns = GetLayoutColumns(FormName, FormName);
+            if (columns == null)
+            {
+                return;
+            }
+            foreach (XmlElement el in columns)
+            {
+                Control[] found = frm.Controls.Find(el.GetAttribute("name"), true);
+                if (found.Length == 0)
+                {
+                    continue;
+                }
+                Control ctrl = found[0];
+                string cCaption = el.GetAttribute("Caption");
+                if ((ctrl is Label || ctrl is ButtonBase || ctrl is GroupBox) && cCaption.Trim() != "" && cCaption != ctrl.Name)
+                {
+                    ctrl.Text = cCaption;
+                }
+                ctrl.Visible = Extension.ToInt32(el.GetAttribute("Visible")) == 1;
+                ctrl.TabIndex = Extension.ToInt32(el.GetAttribute("TabIndex"));
+                ctrl.TabStop = Extension.ToInt32(el.GetAttribute("TabStop")) == 1;
+                if (el.GetAttribute("Top") != "" && el.GetAttribute("Left") != "")
+                {
+                    ctrl.Top = Extension.ToInt32(el.GetAttribute("Top"));
+                    ctrl.Left = Extension.ToInt32(el.GetAttribute("Left"));
+                }
+                if (ctrl is ZalverioTextBox)
+                {
+                    if (el.GetAttribute("Format").Trim() != "")
+                    {
+                        ((ZalverioTextBox)ctrl).DisplayFormat = el.GetAttribute("Format").Trim();
+                    }
+                    ((ZalverioTextBox)ctrl).Mendatory = Extension.ToInt32(el.GetAttribute("Mendatory")) == 1;
+                }
+                if (ctrl is ZalverioMultiCombo)
+                {
+                    ((ZalverioMultiCombo)ctrl).Mendatory = Extension.ToInt32(el.GetAttribute("Mendatory")) == 1;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Applies the layout saved for a grid of the screen (RepStyle is the grid's name): each
+        /// column's caption, visibility, width, place and format.
+        /// </summary>
+        public static void SetGridFromXML(string FormName, string GridName, DataGridView grid)
+        {
+            if (grid == null)
+            {
+                return;
+            }
+            XmlNodeList columns = GetLayoutColumns(FormName, GridName);
+            if (columns == null)
+            {
+                return;
+            }
+            foreach (XmlElement el in columns)
+            {
+                DataGridViewColumn col = grid.Columns[el.GetAttribute("name")];
+                if (col == null)
+                {
+                    continue;
+                }
+                if (el.GetAttribute("Caption").Trim() != "")
+                {
+                    col.HeaderText = el.GetAttribute("Caption");
+                }
+                if (el.GetAttribute("Visible") != "")
+                {
+                    col.Visible = Extension.ToInt32(el.GetAttribute("Visible")) == 1;
+                }
+                if (Extension.ToInt32(el.GetAttribute("Width")) > 0)
+                {
+                    col.Width = Extension.ToInt32(el.GetAttribute("Width"));
+                }
+                if (el.GetAttribute("TabIndex") != "" && Extension.ToInt32(el.GetAttribute("TabIndex")) < grid.Columns.Count)
+                {
+                    col.DisplayIndex = Math.Max(0, Extension.ToInt32(el.GetAttribute("TabIndex")));
+                }
+                if (el.GetAttribute("Format").Trim() != "")
+                {
+                    col.DefaultCellStyle.Format = el.GetAttribute("Format").Trim();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Creates the add/less grid of an entry screen (named grdAddLessGrid): one row a slot
+        /// AdLsFld1 .. AdLsFld9, with its caption, sign (+/-), percent, amount, account and formula.
+        /// The amount cell's Tag names the slot's amount field (AdLsFld1Amt ...). Rows stay hidden
+        /// until SetAddLessGridFromXML gives them a caption.
+        /// </summary>
+        public static void CreateAddLessGrid(Form frm, int nTop, int nWidth, int nHeight)
+        {
+            if (frm == null || frm.Controls["grdAddLessGrid"] != null)
+            {
+                return;
+            }
+            AddLessGridView grid = new AddLessGridView();
+            grid.Name = "grdAddLessGrid";
+            grid.AllowUserToAddRows = false;
+            grid.AllowUserToDeleteRows = false;
+            grid.RowHeadersVisible = false;
+            grid.ColumnHeadersVisible = false;
+            grid.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            grid.Width = Math.Max(200, Math.Min(nWidth, 420));
+            grid.Height = nHeight;
+            grid.Top = nTop;
+            grid.Left = Math.Max(0, frm.ClientSize.Width - grid.Width - 10);
+            grid.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColCaption", HeaderText = "Caption", ReadOnly = true, Width = 150 });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColSign", HeaderText = "+/-", ReadOnly = true, Width = 30 });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColPerc", HeaderText = "%", Width = 60, ValueType = typeof(double) });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColAmount", HeaderText = "Amount", Width = 100, ValueType = typeof(double) });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColAccId", HeaderText = "AccId", Visible = false });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColFormula", HeaderText = "Formula", Visible = false });
+            grid.Columns["ColPerc"].DefaultCellStyle.Format = "0.00";
+            grid.Columns["ColAmount"].DefaultCellStyle.Format = "0.00";
+            grid.Columns["ColPerc"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            grid.Columns["ColAmount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            for (int i = 1; i <= 9; i++)
+            {
+                int n = grid.Rows.Add();
+                grid.Rows[n].Cells["ColAmount"].Tag = "AdLsFld" + i.ToString() + "Amt";
+                grid.Rows[n].Cells["ColPerc"].Value = 0;
+                grid.Rows[n].Cells["ColAmount"].Value = 0;
+                grid.Rows[n].Visible = false;
+            }
+            frm.Controls.Add(grid);
+            grid.BringToFront();
+        }
+
+        /// <summary>
+        /// Fills the add/less rows from the set-up of the screen (AddlessMst of the current year,
+        /// Module = the screen's name: FldNCaption, FldNAdLsSign, FldNPerc, FldNAccId, FldNVisible,
+        /// FldNFormula) and then applies the grid's stored layout.
+        /// </summary>
+        public static void SetAddLessGridFromXML(string FormName, string GridName, AddLessGridView grid, object oRecord = null)
+        {
+            if (grid == null)
+            {
+                return;
+            }
+            DataTable dt = FillTable("select * from " + GlobalVars.gCurDatabase + ".dbo.AddlessMst where isnull(Module,'') = @Module", new List<SqlParameter> { new SqlParameter("@Module", Extension.Tostring(FormName)) });
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                string cTag = Extension.Tostring(row.Cells["ColAmount"].Tag).Trim();
+                string cFld = "Fld" + cTag.Replace("AdLsFld", "").Replace("Amt", "");
+                if (dt.Rows.Count == 0 || !dt.Columns.Contains(cFld + "Caption"))
+                {
+                    continue;
+                }
+                DataRow dr = dt.Rows[0];
+                string cCaption = Extension.Tostring(dr[cFld + "Caption"]).Trim();
+                bool lVisible = cCaption != "" && (!dt.Columns.Contains(cFld + "Visible") || Extension.ToBool(dr[cFld + "Visible"]));
+                row.Cells["ColCaption"].Value = cCaption;
+                row.Cells["ColSign"].Value = dt.Columns.Contains(cFld + "AdLsSign") ? Extension.Tostring(dr[cFld + "AdLsSign"]).Trim() : "+";
+                row.Cells["ColPerc"].Value = dt.Columns.Contains(cFld + "Perc") ? Extension.ToDouble(dr[cFld + "Perc"]) : 0;
+                row.Cells["ColAccId"].Value = dt.Columns.Contains(cFld + "AccId") ? Extension.ToInt32(dr[cFld + "AccId"]) : 0;
+                row.Cells["ColFormula"].Value = dt.Columns.Contains(cFld + "Formula") ? Extension.Tostring(dr[cFld + "Formula"]).Trim() : "";
+                row.Visible = lVisible;
+            }
+            SetGridFromXML(FormName, GridName, grid);
+        }
+
+        /// <summary>
+        /// Puts a one-row grid of totals (named grdFooter_ + the grid's name) on the form just
+        /// under the grid, with the grid's columns; UpdateFooterTotalNew fills it.
+        /// </summary>
+        public static void CreateFooter(Form frm, DataGridView grid)
+        {
+            if (frm == null || grid == null || frm.Controls["grdFooter_" + grid.Name] != null)
+            {
+                return;
+            }
+            DataGridView footer = new DataGridView();
+            footer.Name = "grdFooter_" + grid.Name;
+            footer.AllowUserToAddRows = false;
+            footer.AllowUserToDeleteRows = false;
+            footer.AllowUserToResizeColumns = false;
+            footer.ReadOnly = true;
+            footer.TabStop = false;
+            footer.ColumnHeadersVisible = false;
+            footer.RowHeadersVisible = grid.RowHeadersVisible;
+            footer.RowHeadersWidth = grid.RowHeadersWidth;
+            footer.ScrollBars = ScrollBars.None;
+            footer.BackgroundColor = SystemColors.Control;
+            footer.DefaultCellStyle.BackColor = SystemColors.Control;
+            footer.DefaultCellStyle.Font = new Font(grid.Font, FontStyle.Bold);
+            foreach (DataGridViewColumn col in grid.Columns)
+            {
+                DataGridViewTextBoxColumn fcol = new DataGridViewTextBoxColumn();
+                fcol.Name = col.Name;
+                fcol.Width = col.Width;
+                fcol.Visible = col.Visible;
+                fcol.DisplayIndex = 0;
+                fcol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                fcol.DefaultCellStyle.Format = col.DefaultCellStyle.Format;
+                footer.Columns.Add(fcol);
+            }
+            footer.Rows.Add();
+            footer.Height = footer.Rows[0].Height + 3;
+            Point pt = frm.PointToClient(grid.Parent.PointToScreen(grid.Location));
+            footer.Left = pt.X;
+            footer.Top = pt.Y + grid.Height;
+            footer.Width = grid.Width;
+            footer.Anchor = grid.Anchor & ~AnchorStyles.Top | (((grid.Anchor & AnchorStyles.Bottom) != 0) ? AnchorStyles.Bottom : AnchorStyles.Top);
+            frm.Controls.Add(footer);
+            footer.BringToFront();
+            SyncFooter(grid, footer);
+            grid.ColumnWidthChanged += (s, e) => SyncFooter(grid, footer);
+            grid.ColumnDisplayIndexChanged += (s, e) => SyncFooter(grid, footer);
+            grid.ColumnStateChanged += (s, e) => SyncFooter(grid, footer);
+            grid.Scroll += (s, e) =>
+            {
+                if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll)
+                {
+                    footer.HorizontalScrollingOffset = grid.HorizontalScrollingOffset;
+                }
+            };
+            grid.Resize += (s, e) =>
+            {
+                Point p = frm.PointToClient(grid.Parent.PointToScreen(grid.Location));
+                footer.Left = p.X;
+                footer.Top = p.Y + grid.Height;
+                footer.Width = grid.Width;
+            };
+            grid.VisibleChanged += (s, e) => footer.Visible = grid.Visible;
+        }
+
+        private static void SyncFooter(DataGridView grid, DataGridView footer)
+        {
+            foreach (DataGridViewColumn col in grid.Columns)
+            {
+                DataGridViewColumn fcol = footer.Columns[col.Name];
+                if (fcol == null)
+                {
+                    continue;
+                }
+                fcol.Width = col.Width;
+                fcol.Visible = col.Visible;
+                if (col.DisplayIndex < footer.Columns.Count)
+                {
+                    fcol.DisplayIndex = col.DisplayIndex;
+                }
+            }
+        }
+
+        /// <summary>Writes the sums of the named columns of the grid into its footer.</summary>
+        public static void UpdateFooterTotalNew(DataGridView grid, string[] ColumnNames)
+        {
+            if (grid == null || ColumnNames == null)
+            {
+                return;
+            }
+            Form frm = grid.FindForm();
+            DataGridView footer = frm == null ? null : frm.Controls["grdFooter_" + grid.Name] as DataGridView;
+            if (footer == null || footer.Rows.Count == 0)
+            {
+                return;
+            }
+            foreach (string cName in ColumnNames)
+            {
+                string cCol = Extension.Tostring(cName).Trim();
+                if (cCol == "" || grid.Columns[cCol] == null || footer.Columns[cCol] == null)
+                {
+                    continue;
+                }
+                double nTotal = 0;
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    if (!row.IsNewRow)
+                    {
+                        nTotal += Extension.ToDouble(row.Cells[cCol].Value);
+                    }
+                }
+                footer.Rows[0].Cells[cCol].Value = Math.Round(nTotal, 3);
+            }
+        }
+
+        /// <summary>
+        /// The choices of the "rate applies on" column: the captions of the quantity and rate
+        /// columns of the grid.
+        /// </summary>
+        public static void FillRateApp(DataGridViewComboBoxColumn ColRateApp, params DataGridViewColumn[] Columns)
+        {
+            if (ColRateApp == null)
+            {
+                return;
+            }
+            ColRateApp.DataSource = null;
+            ColRateApp.Items.Clear();
+            foreach (DataGridViewColumn col in Columns)
+            {
+                if (col != null && Extension.Tostring(col.HeaderText).Trim() != "" && !ColRateApp.Items.Contains(col.HeaderText))
+                {
+                    ColRateApp.Items.Add(col.HeaderText);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds to the "rate applies on" choices the values the saved lines of the table hold, so
+        /// that lines saved under a caption since renamed still show.
+        /// </summary>
+        public static void UpdateRateAppOnField(DataGridViewComboBoxColumn ColRateApp, DataGridView grid, string TableName, string IdFieldName)
+        {
+            if (ColRateApp == null)
+            {
+                return;
+            }
+            DataTable dt = FillTable("Select distinct isnull(RateApp,'') RateApp from " + GlobalVars.gCurDatabase + ".dbo." + TableName + " where isnull(" + IdFieldName + ",0) > 0", null);
+            foreach (DataRow dr in dt.Rows)
+            {
+                string cValue = Extension.Tostring(dr["RateApp"]).Trim();
+                if (cValue != "" && !ColRateApp.Items.Contains(cValue))
+                {
+                    ColRateApp.Items.Add(cValue);
+                }
+            }
+            if (grid != null)
+            {
+                grid.DataError += (s, e) =>
+                {
+                    if (grid.Columns[e.ColumnIndex] == ColRateApp)
+                    {
+                        e.ThrowException = false;
+                    }
+                };
+            }
         }
     }
 }

@@ -234,6 +234,11 @@ namespace Liabrary
             return BaseClass.Evaluate(expression, lShowMsg);
         }
 
+        public static void UpdateFooterTotalNew(this System.Windows.Forms.DataGridView grid, string[] columnNames)
+        {
+            BaseClass.UpdateFooterTotalNew(grid, columnNames);
+        }
+
         public static void UpdateInCurrent(this string tableName, string fieldName, int nId)
         {
             BaseClass.UpdateInCurrent(tableName, fieldName, nId);

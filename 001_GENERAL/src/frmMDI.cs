@@ -321,6 +321,7 @@ namespace GENERAL
         private ToolStripMenuItem mnuWhatsappPromotion;
         private ToolStripMenuItem mnuhelpvideo;
         private ToolStripMenuItem RepAuditTrail;
+        private ToolStripMenuItem evlemexPassToolStripMenuItem;
         #endregion
 
         private bool lIncrement = true;

@@ -122,7 +122,7 @@ namespace Liabrary
             }
         }
 
-        private static DataTable FillTable(string selectQuery, List<SqlParameter> parameters)
+        public static DataTable FillTable(string selectQuery, List<SqlParameter> parameters)
         {
             DataTable dataTable = new DataTable();
             try

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Liabrary;
+
+namespace GENERAL
+{
+    public static class Program
+    {
+        /// <summary>
+        /// The start: the server, databases, company and user from App.config, the company's and
+        /// user's rows from the common database, then the main window.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            LoadSettings();
+            Application.Run(new frmMDI());
+        }
+
+        public static void LoadSettings()
+        {
+            System.Collections.Specialized.NameValueCollection cfg = ConfigurationManager.AppSettings;
+            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder();
+            sb.DataSource = cfg["ServerName"];
+            sb.UserID = cfg["UserID"];
+            sb.Password = cfg["Password"];
+            sb.InitialCatalog = "master";
+            GlobalVars.gServerName = sb.DataSource;
+            GlobalVars.connectionString = sb.ConnectionString;
+            GlobalVars.gComDatabase = cfg["ComDatabase"];
+            GlobalVars.gCurDatabase = cfg["CurDatabase"];
+            GlobalVars.gnCompId = Extension.ToInt32(cfg["CompId"]);
+
+            DataTable dt = BaseClass.FillTable("Select * from " + GlobalVars.gComDatabase + ".dbo.CompMst Where CompId = @CompId", new List<SqlParameter> { new SqlParameter("@CompId", GlobalVars.gnCompId) });
+            if (dt.Rows.Count > 0)
+            {
+                DataRow dr = dt.Rows[0];
+                GlobalVars.gcCompName = Extension.Tostring(dr["CompName"]);
+                GlobalVars.gcCompCode = Extension.Tostring(dr["CompCode"]);
+                GlobalVars.gcCompCaption = Extension.Tostring(dr["CompCaption"]);
+                GlobalVars.gcCompAdd1 = Extension.Tostring(dr["CompAdd1"]);
+                GlobalVars.gcCompAdd2 = Extension.Tostring(dr["CompAdd2"]);
+                GlobalVars.gcCompAdd3 = Extension.Tostring(dr["CompAdd3"]);
+                GlobalVars.gcCompCity = Extension.Tostring(dr["CompCity"]);
+                GlobalVars.gcCompState = Extension.Tostring(dr["CompState"]);
+                GlobalVars.gcCompCountry = Extension.Tostring(dr["CompCountry"]);
+                GlobalVars.gcCompPinCode = Extension.Tostring(dr["CompPinCode"]);
+                GlobalVars.gcCompPhoneNo = Extension.Tostring(dr["CompPhoneNo"]);
+                GlobalVars.gcCompMobNo = Extension.Tostring(dr["CompMobNo"]);
+                GlobalVars.gcCompEmail = Extension.Tostring(dr["CompEmail"]);
+                GlobalVars.gcCompPAN = Extension.Tostring(dr["CompPAN"]);
+                GlobalVars.gcCompGstNo = Extension.Tostring(dr["CompGstNo"]);
+                GlobalVars.gcCompNewGstNo = Extension.Tostring(dr["CompNewGstNo"]);
+                GlobalVars.gcCompBankName = Extension.Tostring(dr["CompBankName"]);
+                GlobalVars.gcCompBankBranch = Extension.Tostring(dr["CompBankBranch"]);
+                GlobalVars.gcCompBankAcNo = Extension.Tostring(dr["CompBankAcNo"]);
+                GlobalVars.gcCompBankIFSC = Extension.Tostring(dr["CompBankIFSC"]);
+                GlobalVars.gcCompRemarks = Extension.Tostring(dr["CompRemarks"]);
+                GlobalVars.gCompFirmType = Extension.Tostring(dr["CompFirmType"]);
+                GlobalVars.FyStartDate = Extension.ToDateTime(dr["FromDate"]);
+                GlobalVars.FyEndDate = Extension.ToDateTime(dr["ToDate"]);
+                GlobalVars.sYear = GlobalVars.FyStartDate.Year;
+                GlobalVars.eYear = GlobalVars.FyEndDate.Year;
+                GlobalVars.FinYear = GlobalVars.sYear.ToString() + "-" + (GlobalVars.eYear % 100).ToString("00");
+                GlobalVars.gcAppTitle = GlobalVars.gcCompName;
+            }
+
+            dt = BaseClass.FillTable("Select * from " + GlobalVars.gComDatabase + ".dbo.UserMst Where UserName = @UserName", new List<SqlParameter> { new SqlParameter("@UserName", Extension.Tostring(cfg["UserName"])) });
+            if (dt.Rows.Count > 0)
+            {
+                GlobalVars.gnUserID = Extension.ToInt32(dt.Rows[0]["UserId"]);
+                GlobalVars.gCurrUserName = Extension.Tostring(dt.Rows[0]["UserName"]);
+                GlobalVars.IsAdminUser = Extension.Tostring(dt.Rows[0]["IsAdmin"]).Trim().ToUpper() == "Y";
+            }
+        }
+    }
+}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -69,9 +70,9 @@ namespace DemoCompany
                 lstFailed.Add("update tables: " + ex.Message);
             }
             tmrClose.Stop();
-            foreach (string cMessage in lstMessages)
+            foreach (IGrouping<string, string> Message in lstMessages.GroupBy(cMessage => cMessage.Split('\n')[0].Trim()))
             {
-                Console.WriteLine("  server said: " + cMessage);
+                Console.WriteLine("  shown " + Message.Count().ToString() + "x: " + Message.Key);
             }
             if (lstFailed.Count > 0)
             {
@@ -153,7 +154,7 @@ namespace DemoCompany
                     }
                     catch (Exception ex)
                     {
-                        lstFailed.Add("seed batch " + nBatch.ToString() + ": " + ex.Message + " (" + FirstStatement(cBatch) + ")");
+                        lstFailed.Add("seed batch " + nBatch.ToString() + ": " + ex.Message.Split('\n')[0].Trim() + " (" + FirstStatement(cBatch) + ")");
                     }
                 }
             }
@@ -174,7 +175,7 @@ namespace DemoCompany
 
         private static void CloseMessageBoxes(object sender, EventArgs e)
         {
-            foreach (Form frm in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+            foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (frm is frmUpdateTables)
                 {

@@ -436,7 +436,7 @@ IF NOT EXISTS (SELECT AcGrpId FROM CurrDb.AcGrpMst WHERE AcGrpId = 2) INSERT INT
 SET IDENTITY_INSERT CurrDb.AcGrpMst OFF
 GO
 -- Accounts. AccType: SALES BOOK / PURCHASE BOOK / SALE RTN BOOK / PUR RET BOOK are the books, CASH and BANK the cash and bank books,
--- SALES customers, PURCHASE suppliers, COMMON both, AGENT agents, TRANSPORT transporters, EXPENSE/INCOME ledger heads.
+-- SALES customers, PURCHASE suppliers, COMMON both, AGENT agents, TRANSPORT transporters, PROCESS job workers, EXPENSE/INCOME ledger heads.
 SET IDENTITY_INSERT MainDb.AccMst ON
 IF NOT EXISTS (SELECT AccId FROM MainDb.AccMst WHERE AccId = 1) INSERT INTO MainDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (1,'SALES A/C','SALES A/C','SAL','SALES BOOK','S',NULL,1,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,'','','','','','','','',NULL,'',NULL,NULL,NULL,NULL,'','',0,'CR',0,0,0,'Y',1)
 IF NOT EXISTS (SELECT AccId FROM MainDb.AccMst WHERE AccId = 2) INSERT INTO MainDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (2,'PURCHASE A/C','PURCHASE A/C','PUR','PURCHASE BOOK','P',NULL,2,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,'','','','','','','','',NULL,'',NULL,NULL,NULL,NULL,'','',0,'DR',0,0,0,'Y',1)
@@ -459,6 +459,7 @@ IF NOT EXISTS (SELECT AccId FROM MainDb.AccMst WHERE AccId = 18) INSERT INTO Mai
 IF NOT EXISTS (SELECT AccId FROM MainDb.AccMst WHERE AccId = 19) INSERT INTO MainDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (19,'ROUND OFF A/C','ROUND OFF A/C','RND','EXPENSE','',NULL,4,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,'','','','','','','','',NULL,'',NULL,NULL,NULL,NULL,'','',0,'DR',0,0,0,'Y',1)
 IF NOT EXISTS (SELECT AccId FROM MainDb.AccMst WHERE AccId = 20) INSERT INTO MainDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (20,'FREIGHT A/C','FREIGHT A/C','FRT','EXPENSE','',NULL,4,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,'','','','','','','','',NULL,'',NULL,NULL,NULL,NULL,'','',0,'DR',0,0,0,'Y',1)
 IF NOT EXISTS (SELECT AccId FROM MainDb.AccMst WHERE AccId = 21) INSERT INTO MainDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (21,'DISCOUNT RECEIVED A/C','DISCOUNT RECEIVED A/C','DISC','INCOME','',NULL,3,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,'','','','','','','','',NULL,'',NULL,NULL,NULL,NULL,'','',0,'CR',0,0,0,'Y',1)
+IF NOT EXISTS (SELECT AccId FROM MainDb.AccMst WHERE AccId = 23) INSERT INTO MainDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (23,'SHREE DYEING HOUSE','SHREE DYEING HOUSE','PR01','PROCESS','',1,6,NULL,2,2,1,1,2,1,NULL,'NILESH MEHTA','Plot 5, GIDC','Pandesara','394221','9825000101','dyeing@example.com','AAGFS3333E','24AAGFS3333E1Z6','2017-07-01','24AAGFS3333E1Z6','2017-07-01',NULL,NULL,NULL,'','',0,'CR',0,30,0,'Y',1)
 IF NOT EXISTS (SELECT AccId FROM MainDb.AccMst WHERE AccId = 22) INSERT INTO MainDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (22,'CAPITAL A/C','CAPITAL A/C','CAP','LIABILITIES','',NULL,11,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,'','','','','','','','',NULL,'',NULL,NULL,NULL,NULL,'','',195000,'CR',0,0,0,'Y',1)
 SET IDENTITY_INSERT MainDb.AccMst OFF
 GO
@@ -484,8 +485,33 @@ IF NOT EXISTS (SELECT AccId FROM CurrDb.AccMst WHERE AccId = 18) INSERT INTO Cur
 IF NOT EXISTS (SELECT AccId FROM CurrDb.AccMst WHERE AccId = 19) INSERT INTO CurrDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (19,'ROUND OFF A/C','ROUND OFF A/C','RND','EXPENSE','',NULL,4,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,'','','','','','','','',NULL,'',NULL,NULL,NULL,NULL,'','',0,'DR',0,0,0,'Y',1)
 IF NOT EXISTS (SELECT AccId FROM CurrDb.AccMst WHERE AccId = 20) INSERT INTO CurrDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (20,'FREIGHT A/C','FREIGHT A/C','FRT','EXPENSE','',NULL,4,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,'','','','','','','','',NULL,'',NULL,NULL,NULL,NULL,'','',0,'DR',0,0,0,'Y',1)
 IF NOT EXISTS (SELECT AccId FROM CurrDb.AccMst WHERE AccId = 21) INSERT INTO CurrDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (21,'DISCOUNT RECEIVED A/C','DISCOUNT RECEIVED A/C','DISC','INCOME','',NULL,3,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,'','','','','','','','',NULL,'',NULL,NULL,NULL,NULL,'','',0,'CR',0,0,0,'Y',1)
+IF NOT EXISTS (SELECT AccId FROM CurrDb.AccMst WHERE AccId = 23) INSERT INTO CurrDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (23,'SHREE DYEING HOUSE','SHREE DYEING HOUSE','PR01','PROCESS','',1,6,NULL,2,2,1,1,2,1,NULL,'NILESH MEHTA','Plot 5, GIDC','Pandesara','394221','9825000101','dyeing@example.com','AAGFS3333E','24AAGFS3333E1Z6','2017-07-01','24AAGFS3333E1Z6','2017-07-01',NULL,NULL,NULL,'','',0,'CR',0,30,0,'Y',1)
 IF NOT EXISTS (SELECT AccId FROM CurrDb.AccMst WHERE AccId = 22) INSERT INTO CurrDb.AccMst (AccId,AccName,FullName,AccCode,AccType,BookChr,AcGrpId,ScheduleId,AgentId,AreaId,CityId,StateId,CountryId,StationId,TransportId,CategoryId,ContactPerson,BlockNo,Street,PinCode,MobNo,eMail,PAN,GSTNo,GstDate,NewGstNo,NewGstDate,AcNo,IFSC,Branch,TaxType,RdUrd,Opening,OpCrDr,CrLimit,DueDays,CommPer,ShowAc,BranchId) VALUES (22,'CAPITAL A/C','CAPITAL A/C','CAP','LIABILITIES','',NULL,11,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,'','','','','','','','',NULL,'',NULL,NULL,NULL,NULL,'','',195000,'CR',0,0,0,'Y',1)
 SET IDENTITY_INSERT CurrDb.AccMst OFF
+GO
+-- Insurance company, lot, document prefix.
+SET IDENTITY_INSERT MainDb.InsCompMst ON
+IF NOT EXISTS (SELECT InsCompId FROM MainDb.InsCompMst WHERE InsCompId = 1) INSERT INTO MainDb.InsCompMst (InsCompId,InsCompName,PolicyName,PolicyNo,Date,EndDate,Amount,DeductionPer) VALUES (1,'NEW INDIA ASSURANCE','MARINE CARGO OPEN POLICY','MC/2025/0001','2025-04-01','2026-03-31',5000000.0,0.1)
+SET IDENTITY_INSERT MainDb.InsCompMst OFF
+GO
+SET IDENTITY_INSERT CurrDb.InsCompMst ON
+IF NOT EXISTS (SELECT InsCompId FROM CurrDb.InsCompMst WHERE InsCompId = 1) INSERT INTO CurrDb.InsCompMst (InsCompId,InsCompName,PolicyName,PolicyNo,Date,EndDate,Amount,DeductionPer) VALUES (1,'NEW INDIA ASSURANCE','MARINE CARGO OPEN POLICY','MC/2025/0001','2025-04-01','2026-03-31',5000000.0,0.1)
+SET IDENTITY_INSERT CurrDb.InsCompMst OFF
+GO
+SET IDENTITY_INSERT MainDb.LotMst ON
+IF NOT EXISTS (SELECT LotId FROM MainDb.LotMst WHERE LotId = 1) INSERT INTO MainDb.LotMst (LotId,LotNo) VALUES (1,'LOT-001')
+IF NOT EXISTS (SELECT LotId FROM MainDb.LotMst WHERE LotId = 2) INSERT INTO MainDb.LotMst (LotId,LotNo) VALUES (2,'LOT-002')
+SET IDENTITY_INSERT MainDb.LotMst OFF
+GO
+SET IDENTITY_INSERT CurrDb.LotMst ON
+IF NOT EXISTS (SELECT LotId FROM CurrDb.LotMst WHERE LotId = 1) INSERT INTO CurrDb.LotMst (LotId,LotNo) VALUES (1,'LOT-001')
+IF NOT EXISTS (SELECT LotId FROM CurrDb.LotMst WHERE LotId = 2) INSERT INTO CurrDb.LotMst (LotId,LotNo) VALUES (2,'LOT-002')
+SET IDENTITY_INSERT CurrDb.LotMst OFF
+GO
+SET IDENTITY_INSERT CurrDb.PrefixMst ON
+IF NOT EXISTS (SELECT PrefixId FROM CurrDb.PrefixMst WHERE PrefixId = 1) INSERT INTO CurrDb.PrefixMst (PrefixId,PrefixName) VALUES (1,'DT')
+IF NOT EXISTS (SELECT PrefixId FROM CurrDb.PrefixMst WHERE PrefixId = 2) INSERT INTO CurrDb.PrefixMst (PrefixId,PrefixName) VALUES (2,'EXP')
+SET IDENTITY_INSERT CurrDb.PrefixMst OFF
 GO
 -- Transport, drivers and vehicles.
 SET IDENTITY_INSERT CurrDb.TransportMst ON

@@ -70,9 +70,13 @@ namespace DemoCompany
                 lstFailed.Add("update tables: " + ex.Message);
             }
             tmrClose.Stop();
+            if (lstMessages.Count > 0)
+            {
+                Console.WriteLine("Messages the library showed on the way (frmUpdateTables counts its own failures):");
+            }
             foreach (IGrouping<string, string> Message in lstMessages.GroupBy(cMessage => cMessage.Split('\n')[0].Trim()))
             {
-                Console.WriteLine("  shown " + Message.Count().ToString() + "x: " + Message.Key);
+                Console.WriteLine("  " + Message.Count().ToString() + "x " + Message.Key);
             }
             if (lstFailed.Count > 0)
             {

@@ -366,11 +366,11 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
-            {"UserDtl", "(UserDtlId int primary key IDENTITY(1,1) NOT NULL,UserId Int,CompId Int," + CondGenCols + ")","M", "Y"},
+            {"UserDtl", "(UserDtlId int primary key IDENTITY(1,1) NOT NULL,UserId Int,CompId Int,MenuName nVarChar(100)," + CondGenCols + ")","M", "Y"},
             });
 
             tblNames.Add(new string[,] {
-            {"MenuMst", "(MenuId int primary key IDENTITY(1,1) NOT NULL,MenuName nVarChar(100),MenuText nVarChar(100),ParentMenuName nVarChar(100),FormName nVarChar(100)," + CondGenCols + ")","M", "Y"},
+            {"MenuMst", "(MenuId int primary key IDENTITY(1,1) NOT NULL,MenuName nVarChar(100),MenuText nVarChar(100),ParentName nVarChar(100),MenuOrder Int," + CondGenCols + ")","M", "Y"},
             });
 
             tblNames.Add(new string[,] {

@@ -227,7 +227,7 @@ namespace Transaction
         /// </summary>
         private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             nSearchId = -1;
             await FilterPurcMst();
             txtIsRcm.Text = "N"; ((PurcMst)bindingSource.Current).IsRcm = "N";
@@ -283,7 +283,7 @@ namespace Transaction
 
         private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             txtLessPer.Enabled = txtLessAmt.Enabled = txtAddPer.Enabled = txtAddAmt.Enabled = false;
             TextAddress.Enabled = txtNetAmt.Enabled = TextCurBal.Enabled = false;
             Controls["grdAddLessGrid"].Enabled = true;
@@ -371,13 +371,13 @@ namespace Transaction
 
         private void txtLessAmt_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (txtLessAmt.Focused) { UpdateValues(); }
         }
 
         private void txtAddAmt_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (txtAddAmt.Focused) { UpdateValues(); }
         }
 
@@ -942,7 +942,7 @@ namespace Transaction
 
         private void txtTGAmt_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (!txtTGAmt.Focused) { return; }
             UpdateValues();
         }
@@ -953,7 +953,7 @@ namespace Transaction
         /// </summary>
         private void txtSerialNo_Enter(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (txtSerialNo.Text.ToInt32() == 0)
             {
                 string qpart1 = " Where isnull(Entry,'') = " + Entry.v2c() + " And isnull(Code,'') = " + Code.v2c();
@@ -965,13 +965,13 @@ namespace Transaction
 
         private void txtLessPer_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (txtLessPer.Focused) { UpdateValues(); }
         }
 
         private void txtAddPer_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (txtAddPer.Focused) { UpdateValues(); }
         }
 
@@ -981,7 +981,7 @@ namespace Transaction
         /// </summary>
         private void txtSerialChr_Validating(object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             string strValue;
             strValue = ((ZalverioTextBox)sender).Text.Tostring().Trim();
             if (txtSerialChr.Focused && txtSerialNo.Text.ToInt32() > 0)
@@ -1024,7 +1024,7 @@ namespace Transaction
 
         private void cboAccId_Validating(object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (cboAccId.Focused)
             {
                 DataRowView rSelectedRow = (DataRowView)cboAccId.SelectedItem;
@@ -1045,7 +1045,7 @@ namespace Transaction
 
         private void TxtRndOff_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (txtRndOff.Focused)
             {
                 if (nAddEditMode == 1 || nAddEditMode == 2) { UpdateValues(); }
@@ -1058,7 +1058,7 @@ namespace Transaction
         /// </summary>
         private void txtInvDt_Validating(object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (txtInvDt.Focused)
             {
                 DateTime InvDT = ((ZalverioMaskTextBox)sender).Text.ToDateTime();
@@ -1083,7 +1083,7 @@ namespace Transaction
 
         private void cboBookId_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (cboBookId.Focused)
             {
                 if (cboBookId.Text.Tostring() == "")
@@ -1105,7 +1105,7 @@ namespace Transaction
         /// </summary>
         private void txtTDSPer_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (txtTDSPer.Focused)
             {
                 double nBillAmt = txtTGAmt.Text.ToDouble();
@@ -1118,13 +1118,13 @@ namespace Transaction
 
         private void txtTDSAmt_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (txtTDSAmt.Focused) { UpdateValues(); }
         }
 
         private void txtTDSAmt_KeyDown(object sender, KeyEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (e.KeyCode == Keys.Enter)
             {
                 // Derives the percentage back from a typed TDS amount, for example 210 on 10500
@@ -1146,7 +1146,7 @@ namespace Transaction
         /// </summary>
         private async void FrmGenPurcMst_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) { return; }
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
 
             await Task.Run(() =>
             {

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models;
+using PurcChlnMst = Transaction.Models.PurcChlnMst;
 
 namespace Transaction
 {
@@ -18,7 +19,7 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingSourceDet.Current == null || nAddEditMode == Enums.AddEditMode.BROWSE)
+            if (bindingSourceDet.Current == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }

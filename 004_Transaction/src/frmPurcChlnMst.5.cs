@@ -11,6 +11,7 @@ using System.ComponentModel;
 using Transaction.Models.PurcChlnMst;
 using Transaction.Models.Services;
 using Liabrary;
+using static Liabrary.BaseClass;
 
 
 

@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.PurcChlnMst;
+using static Liabrary.BaseClass;
 
 namespace Transaction 
 {

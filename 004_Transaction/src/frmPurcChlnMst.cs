@@ -8,6 +8,7 @@ using Transaction.Models;
 using Transaction.Models.PurcChlnMst;
 using Transaction.Models.Services;
 using System.Data.SqlClient;
+using static Liabrary.BaseClass;
 
 
 namespace Transaction

@@ -188,7 +188,7 @@ namespace Transaction
             {
                 // Blanks the company's new GST number on bills dated before it took effect. The
                 // party's NewGstNo gets the same treatment in SQL.
-                if (Extension.ToDateTime(rInv["InvDt"]) < GlobalVars.gcCompNewGstDate)
+                if (Extension.ToDateTime(rInv["InvDt"]) < GlobalVars.gcCompNewGstDate.ToDateTime())
                 {
                     rInv["NewCompGstNo"] = "";
                 }

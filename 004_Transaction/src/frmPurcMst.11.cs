@@ -460,11 +460,11 @@ namespace Transaction
         {
             // Unbound columns are filled only for saved lines, new entries, or while a cancel is
             // reverting.
-            if (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || ((PurcDet)bindingSourceDet.Current).PurcDetId.ToInt32() > 0 || nAddEditMode == EditMode.ADDNEW)
+            if (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || ((PurcDet)bindingSourceDet.Current).PurcDetId.ToInt32() > 0 || nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 // The linked challan line is loaded on demand when only its id is present. This is
                 // skipped in NOTHING mode.
-                if (((PurcDet)bindingSourceDet.Current).PurcChlnDet == null && ((PurcDet)bindingSourceDet.Current).PurcChlnDetId.ToInt32() > 0 && nAddEditMode != EditMode.NOTHING)
+                if (((PurcDet)bindingSourceDet.Current).PurcChlnDet == null && ((PurcDet)bindingSourceDet.Current).PurcChlnDetId.ToInt32() > 0 && nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
                 {
                     PurcmstService.Reference((PurcDet)bindingSourceDet.Current);
                 }
@@ -508,7 +508,7 @@ namespace Transaction
                 // The series code and reverse-charge flag come from the book only for new entries,
                 // or when the series is still blank, so codes already saved on existing records
                 // are not overwritten.
-                if (((Control)txtSerialChr).Text.Trim() == "" || nAddEditMode == EditMode.ADDNEW)
+                if (((Control)txtSerialChr).Text.Trim() == "" || nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                 {
                     DataRowView dr = (DataRowView)((ComboBox)cboBookId).SelectedItem;
                     if (dr != null)

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Linq;
 using Liabrary;
 using Transaction.Models;
+using PurcMst = Transaction.Models.PurcMst;
 
 namespace Transaction
 {

@@ -3278,7 +3278,7 @@ namespace Transaction
             this.Text = "Purchase Invoice";
             this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
             this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
-            this.Load += new System.Windows.Forms.EventHandler(this.frmPurcChlnMst_Load);
+            this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
             this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteAfter_Click);
             this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteBefore_Click);
@@ -3288,7 +3288,7 @@ namespace Transaction
             this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
             this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_Print_Click);
             this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
-            this.Shown += new System.Windows.Forms.EventHandler(this.frmPurcMst_Shown);
+            this.Shown += new System.EventHandler(this.frmPurcMst_Shown);
             this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
             this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();

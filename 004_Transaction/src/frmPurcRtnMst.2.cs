@@ -256,7 +256,7 @@ namespace Transaction
                 if (MessageBox.Show(this, "Generate new excel file ?", "Sample Softworks", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     // Only the column layout of this table is used, to write headings.
-                    var table = GetPrintTable(0, 0);
+                    var table = GetPrintTable(0, 0, "");
                     var excelFile = new ExcelReport(false);
                     var nRows = table.Rows.Count;
                     var nCols = 1;

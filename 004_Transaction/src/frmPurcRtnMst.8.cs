@@ -78,7 +78,7 @@ namespace Transaction
                     tfrmeInvoiceBillStatus.ShowDialog();
                     // The generated flag is set only while adding. The edit button is disabled
                     // whether or not the dialog actually produced anything.
-                    if (nAddEditMode == (int)AddEditMode.ADD)
+                    if (nAddEditMode == (int)BaseClass.AddEditMode.ADD_MODE)
                         IsEInvGenrated = true;
                     bindingNavigator.Items["btnEdit"].Enabled = false;
                 }
@@ -295,7 +295,7 @@ namespace Transaction
             //----------------------------- For Setting BillDt as NewGst No Not Shown for Old Invoice Date
             foreach (DataRow dr in dt.Rows)
             {
-                if (dr["SerialDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if (dr["SerialDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                 {
                     dr["NewCompGstNo"] = "";
                 }

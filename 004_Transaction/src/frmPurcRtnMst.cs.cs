@@ -6,6 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Transaction.Models;
+using PurcRtnMst = Transaction.Models.PurcRtnMst;
 namespace Transaction
 {
     public partial class frmPurcRtnMst : Liabrary.frmNavigation

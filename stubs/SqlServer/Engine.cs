@@ -352,6 +352,12 @@ namespace SqlServerStandIn
             var rw = new Rewriter(this) { CaseInsensitive = true };
             string body = rw.Rewrite(t.GetRange(asAt + 1, t.Count - asAt - 1));
             string schema = rw.NeededDatabases.Count == 1 ? Tok.Quote(rw.NeededDatabases.First()) : "main";
+            if (rw.NeededDatabases.Count == 1)
+            {
+                rw = new Rewriter(this) { CaseInsensitive = true, ViewDatabase = rw.NeededDatabases.First() };
+                body = rw.Rewrite(t.GetRange(asAt + 1, t.Count - asAt - 1));
+                rw.NeededDatabases.Add(rw.ViewDatabase);
+            }
             RunSql("CREATE VIEW " + schema + "." + Tok.Quote(nameToks[nameToks.Count - 1].V) + " AS " + body, rw, "create", true);
         }
 

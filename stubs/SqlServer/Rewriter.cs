@@ -180,6 +180,9 @@ namespace SqlServerStandIn
         // COLLATE NOCASE, which SQLite prefers over the other operand's collation (columns made here are NOCASE too).
         public bool CaseInsensitive;
 
+        // A view keeps to its own database: names of that database are written without one.
+        public string ViewDatabase;
+
         public Rewriter(Engine engine) { this.engine = engine; }
 
         List<Tok> WithNoCase(Tok x)
@@ -287,7 +290,7 @@ namespace SqlServerStandIn
 
         string Schema(string db)
         {
-            if (string.Equals(db, engine.CurrentDatabase, StringComparison.OrdinalIgnoreCase) || db.Equals("tempdb", StringComparison.OrdinalIgnoreCase)) return "main";
+            if (string.Equals(db, engine.CurrentDatabase, StringComparison.OrdinalIgnoreCase) || db.Equals("tempdb", StringComparison.OrdinalIgnoreCase) || string.Equals(db, ViewDatabase, StringComparison.OrdinalIgnoreCase)) return "main";
             string c = Databases.CanonicalName(db);
             if (c == null) throw new SqlError(208, 16, "Invalid object name '" + db + "'. (Database '" + db + "' does not exist.)");
             NeededDatabases.Add(c);
@@ -306,7 +309,7 @@ namespace SqlServerStandIn
             {
                 string schema = Schema(names[0]);
                 if (names.Count == 3) return Single(parts[2], schema, after);
-                var r = new List<Tok> { Tok.Raw(schema), new Tok(TK.Dot, ".") };
+                var r = schema == "main" ? new List<Tok>() : new List<Tok> { Tok.Raw(schema), new Tok(TK.Dot, ".") };
                 for (int k = 2; k < parts.Count; k++) { if (k > 2) r.Add(new Tok(TK.Dot, ".")); r.Add(Quoted(parts[k])); }
                 return r;
             }

@@ -957,4 +957,553 @@ namespace Liabrary
             }
         }
     }
+
+    /// <summary>Heights of the add/less grid by kind of screen.</summary>
+    public static class MstAddLess
+    {
+        public const int PURCHASE = 113;
+    }
+
+    public partial class BaseClass
+    {
+        private static readonly string[,] GstStateCodes =
+        {
+            { "01", "JAMMU AND KASHMIR" }, { "02", "HIMACHAL PRADESH" }, { "03", "PUNJAB" }, { "04", "CHANDIGARH" },
+            { "05", "UTTARAKHAND" }, { "06", "HARYANA" }, { "07", "DELHI" }, { "08", "RAJASTHAN" }, { "09", "UTTAR PRADESH" },
+            { "10", "BIHAR" }, { "11", "SIKKIM" }, { "12", "ARUNACHAL PRADESH" }, { "13", "NAGALAND" }, { "14", "MANIPUR" },
+            { "15", "MIZORAM" }, { "16", "TRIPURA" }, { "17", "MEGHALAYA" }, { "18", "ASSAM" }, { "19", "WEST BENGAL" },
+            { "20", "JHARKHAND" }, { "21", "ODISHA" }, { "22", "CHHATTISGARH" }, { "23", "MADHYA PRADESH" }, { "24", "GUJARAT" },
+            { "25", "DAMAN AND DIU" }, { "26", "DADRA AND NAGAR HAVELI AND DAMAN AND DIU" }, { "27", "MAHARASHTRA" },
+            { "29", "KARNATAKA" }, { "30", "GOA" }, { "31", "LAKSHADWEEP" }, { "32", "KERALA" }, { "33", "TAMIL NADU" },
+            { "34", "PUDUCHERRY" }, { "35", "ANDAMAN AND NICOBAR ISLANDS" }, { "36", "TELANGANA" }, { "37", "ANDHRA PRADESH" },
+            { "38", "LADAKH" }, { "97", "OTHER TERRITORY" }
+        };
+
+        /// <summary>The GST code of a state given by its name ("GUJARAT" gives "24"); "" when unknown.</summary>
+        public static string GetStateCode(string StateName)
+        {
+            string cName = Extension.Tostring(StateName).Trim().ToUpper().Replace("&", "AND");
+            while (cName.Contains("  "))
+            {
+                cName = cName.Replace("  ", " ");
+            }
+            for (int i = 0; i < GstStateCodes.GetLength(0); i++)
+            {
+                if (GstStateCodes[i, 1] == cName)
+                {
+                    return GstStateCodes[i, 0];
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// Select-list pieces with the GST of each rate of GstMst as its own columns, for the lines
+        /// of DetTable: cTaxable gets "GstGAmt{rate}" (taxable value) and cTax "GstAmt{rate}" (tax),
+        /// each with a "Sum" twin set to 0 for the caller's totals, all ending with a comma; the
+        /// list gets the column names.
+        /// </summary>
+        public static void GetGSTString(ref string cTaxable, ref string cTax, ref List<string> lstColumns, string DetTable)
+        {
+            if (lstColumns == null)
+            {
+                lstColumns = new List<string>();
+            }
+            DataTable dt = FillTable("Select distinct isnull(SGstPer,0) + isnull(CGstPer,0) GstPer from " + GlobalVars.gCurDatabase + ".dbo.GstMst where isnull(SGstPer,0) + isnull(CGstPer,0) > 0 union Select distinct isnull(IGstPer,0) GstPer from " + GlobalVars.gCurDatabase + ".dbo.GstMst where isnull(IGstPer,0) > 0", null);
+            List<double> rates = new List<double>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                double nRate = Math.Round(Extension.ToDouble(dr["GstPer"]), 2);
+                if (nRate > 0 && !rates.Contains(nRate))
+                {
+                    rates.Add(nRate);
+                }
+            }
+            rates.Sort();
+            string cPer = "(isnull(" + DetTable + ".SGstPer,0) + isnull(" + DetTable + ".CGstPer,0) + isnull(" + DetTable + ".IGstPer,0))";
+            foreach (double nRate in rates)
+            {
+                string cRate = nRate.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture);
+                string cName = cRate.Replace(".", "_");
+                cTaxable = cTaxable + " case when " + cPer + " = " + cRate + " then isnull(" + DetTable + ".GstGAmt,0) else 0 end as GstGAmt" + cName + ", 0.00 as SumGstGAmt" + cName + ",";
+                cTax = cTax + " case when " + cPer + " = " + cRate + " then isnull(" + DetTable + ".SGstAmt,0) + isnull(" + DetTable + ".CGstAmt,0) + isnull(" + DetTable + ".IGstAmt,0) else 0 end as GstAmt" + cName + ", 0.00 as SumGstAmt" + cName + ",";
+                lstColumns.Add("GstGAmt" + cName);
+                lstColumns.Add("GstAmt" + cName);
+            }
+        }
+
+        /// <summary>
+        /// The add/less slots used in the vouchers of MstTable under the condition (" where ..."):
+        /// each as { amount field (AdLsFld1Amt ...), its caption }.
+        /// </summary>
+        public static List<string[]> GetAdLsFlds(string MstTable, string Condition)
+        {
+            List<string[]> lst = new List<string[]>();
+            string strSql = "Select ";
+            for (int i = 1; i <= 9; i++)
+            {
+                strSql = strSql + (i > 1 ? "," : "") + " max(case when isnull(" + MstTable + ".AdLsFld" + i + "Amt,0) <> 0 then isnull(" + MstTable + ".AdLsFld" + i + "Caption,'') else '' end) Caption" + i;
+            }
+            strSql = strSql + " from " + GlobalVars.gCurDatabase + ".dbo." + MstTable + " " + Extension.Tostring(Condition);
+            DataTable dt = FillTable(strSql, null);
+            if (dt.Rows.Count > 0)
+            {
+                for (int i = 1; i <= 9; i++)
+                {
+                    string cCaption = Extension.Tostring(dt.Rows[0]["Caption" + i]).Trim();
+                    if (cCaption != "")
+                    {
+                        lst.Add(new string[] { "AdLsFld" + i + "Amt", cCaption });
+                    }
+                }
+            }
+            return lst;
+        }
+
+        /// <summary>
+        /// The add/less slots used in the bank lines (BankDet) under the condition: each as
+        /// { amount field (Fld1Amount ...), its caption }.
+        /// </summary>
+        public static List<string[]> GetAdLsFldsBank(string Condition)
+        {
+            List<string[]> lst = new List<string[]>();
+            string strSql = "Select ";
+            for (int i = 1; i <= 5; i++)
+            {
+                strSql = strSql + (i > 1 ? "," : "") + " max(case when isnull(BankDet.Fld" + i + "Amount,0) <> 0 then isnull(BankDet.Fld" + i + "Caption,'') else '' end) Caption" + i;
+            }
+            strSql = strSql + " from " + GlobalVars.gCurDatabase + ".dbo.BankDet " + Extension.Tostring(Condition);
+            DataTable dt = FillTable(strSql, null);
+            if (dt.Rows.Count > 0)
+            {
+                for (int i = 1; i <= 5; i++)
+                {
+                    string cCaption = Extension.Tostring(dt.Rows[0]["Caption" + i]).Trim();
+                    if (cCaption != "")
+                    {
+                        lst.Add(new string[] { "Fld" + i + "Amount", cCaption });
+                    }
+                }
+            }
+            return lst;
+        }
+
+        /// <summary>
+        /// The SMS text for a voucher just added (mode 1) or modified (mode 2), with each #Name#
+        /// replaced by the text of the screen's control of that name.
+        /// </summary>
+        public static string GetSMSMsg(int nAddEditMode, Form frm, string MsgAddNew, string MsgModify)
+        {
+            string cMsg = Extension.Tostring(nAddEditMode == 1 ? MsgAddNew : MsgModify).Trim();
+            if (cMsg == "" || frm == null)
+            {
+                return cMsg;
+            }
+            string cName = Extension.Between(cMsg, "#", "#");
+            int nGuard = 0;
+            while (cName != "" && nGuard++ < 100)
+            {
+                Control[] found = frm.Controls.Find(cName, true);
+                string cValue = found.Length > 0 ? Extension.Tostring(found[0].Text).Trim() : "";
+                cMsg = cMsg.Replace("#" + cName + "#", cValue);
+                cName = Extension.Between(cMsg, "#", "#");
+            }
+            return cMsg;
+        }
+
+        /// <summary>The bill number as it goes into a PDF's file name: entry, then character and number.</summary>
+        public static string PDF_BillNoChr(string Entry, string BillNo, string BillChr)
+        {
+            string cName = Extension.Tostring(Entry).Trim() + "_" + (Extension.Tostring(BillChr).Trim() != "" ? Extension.Tostring(BillChr).Trim() + "-" : "") + Extension.Tostring(BillNo).Trim();
+            foreach (char c in System.IO.Path.GetInvalidFileNameChars())
+            {
+                cName = cName.Replace(c, '_');
+            }
+            return cName.Replace('/', '_').Replace('\\', '_');
+        }
+
+        /// <summary>
+        /// The print formats (template files) set for the screen and menu in FormExcelMst of the
+        /// common database, for the book given or for every book.
+        /// </summary>
+        public static List<string> GetPrintFileName(object sender, string FormName, string MenuName, int nBookId = 0, int nType = 0)
+        {
+            List<string> lst = new List<string>();
+            string strSql = "Select isnull(FileName,'') FileName from " + GlobalVars.gComDatabase + ".dbo.FormExcelMst where isnull(FormName,'') = @FormName And isnull(MenuName,'') = @MenuName " +
+                            " And (isnull(BookId,0) = 0 or isnull(BookId,0) = @BookId) And isnull(CompId,0) in (0,@CompId) order by isnull(FileName,'')";
+            DataTable dt = FillTable(strSql, new List<SqlParameter> { new SqlParameter("@FormName", Extension.Tostring(FormName)), new SqlParameter("@MenuName", Extension.Tostring(MenuName)), new SqlParameter("@BookId", nBookId), new SqlParameter("@CompId", GlobalVars.gnCompId) });
+            foreach (DataRow dr in dt.Rows)
+            {
+                string cFile = Extension.Tostring(dr["FileName"]).Trim();
+                if (cFile != "" && !lst.Contains(cFile))
+                {
+                    lst.Add(cFile);
+                }
+            }
+            if (lst.Count == 0)
+            {
+                MessageBox.Show("No print format is set for this screen.", GlobalVars.gcAppTitle);
+            }
+            return lst;
+        }
+
+        /// <summary>The FormExcelMst row of a print format (DefCopy, DefPrinter, ...); null when none.</summary>
+        public static DataRow GetFormExcelRow(string FormName, string MenuName, string FileName)
+        {
+            string strSql = "Select top 1 * from " + GlobalVars.gComDatabase + ".dbo.FormExcelMst where isnull(FormName,'') = @FormName And isnull(MenuName,'') = @MenuName And isnull(FileName,'') = @FileName And isnull(CompId,0) in (0,@CompId)";
+            DataTable dt = FillTable(strSql, new List<SqlParameter> { new SqlParameter("@FormName", Extension.Tostring(FormName)), new SqlParameter("@MenuName", Extension.Tostring(MenuName)), new SqlParameter("@FileName", Extension.Tostring(FileName)), new SqlParameter("@CompId", GlobalVars.gnCompId) });
+            return dt.Rows.Count > 0 ? dt.Rows[0] : null;
+        }
+
+        private static readonly string[] Ones = { "", "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve", "Thirteen", "Fourteen", "Fifteen", "Sixteen", "Seventeen", "Eighteen", "Nineteen" };
+        private static readonly string[] Tens = { "", "", "Twenty", "Thirty", "Forty", "Fifty", "Sixty", "Seventy", "Eighty", "Ninety" };
+
+        private static string Words(long nNumber)
+        {
+            if (nNumber < 20)
+            {
+                return Ones[nNumber];
+            }
+            if (nNumber < 100)
+            {
+                return (Tens[nNumber / 10] + " " + Ones[nNumber % 10]).Trim();
+            }
+            if (nNumber < 1000)
+            {
+                return (Ones[nNumber / 100] + " Hundred " + Words(nNumber % 100)).Trim();
+            }
+            if (nNumber < 100000)
+            {
+                return (Words(nNumber / 1000) + " Thousand " + Words(nNumber % 1000)).Trim();
+            }
+            if (nNumber < 10000000)
+            {
+                return (Words(nNumber / 100000) + " Lakh " + Words(nNumber % 100000)).Trim();
+            }
+            return (Words(nNumber / 10000000) + " Crore " + Words(nNumber % 10000000)).Trim();
+        }
+
+        /// <summary>
+        /// An amount in words in the Indian way (lakh, crore) ending with " Only": with lCurrency
+        /// as "Rupees ... and ... Paise Only", else the plain number in words.
+        /// </summary>
+        public static string Inword(double nAmount, bool lCurrency = true)
+        {
+            double nAbs = Math.Round(Math.Abs(nAmount), 2);
+            long nWhole = (long)Math.Floor(nAbs);
+            int nPaise = (int)Math.Round((nAbs - nWhole) * 100);
+            string cWords = nWhole == 0 ? "Zero" : Words(nWhole);
+            if (lCurrency)
+            {
+                cWords = "Rupees " + cWords;
+                if (nPaise > 0)
+                {
+                    cWords = cWords + " and " + Words(nPaise) + " Paise";
+                }
+            }
+            return (nAmount < 0 ? "Minus " : "") + cWords + " Only";
+        }
+
+        /// <summary>
+        /// The rows of a CSV file; with lHeader the first line names the columns. A column whose
+        /// values are all numbers is read as numbers.
+        /// </summary>
+        public static DataTable GetDataTableFromCsv(string FilePath, bool lHeader)
+        {
+            DataTable dt = new DataTable();
+            if (!System.IO.File.Exists(FilePath))
+            {
+                return dt;
+            }
+            List<List<string>> lines = new List<List<string>>();
+            foreach (string cLine in System.IO.File.ReadAllLines(FilePath))
+            {
+                if (cLine.Trim() != "")
+                {
+                    lines.Add(SplitCsvLine(cLine));
+                }
+            }
+            if (lines.Count == 0)
+            {
+                return dt;
+            }
+            int nCols = lines.Max(l => l.Count);
+            List<string> names = new List<string>();
+            for (int i = 0; i < nCols; i++)
+            {
+                string cName = lHeader && i < lines[0].Count && lines[0][i].Trim() != "" ? lines[0][i].Trim() : "F" + (i + 1).ToString();
+                while (names.Contains(cName, StringComparer.OrdinalIgnoreCase))
+                {
+                    cName = cName + "_" + (i + 1).ToString();
+                }
+                names.Add(cName);
+            }
+            int nStart = lHeader ? 1 : 0;
+            for (int i = 0; i < nCols; i++)
+            {
+                bool lNumber = true;
+                bool lAny = false;
+                for (int r = nStart; r < lines.Count; r++)
+                {
+                    string cValue = i < lines[r].Count ? lines[r][i].Trim() : "";
+                    if (cValue == "")
+                    {
+                        continue;
+                    }
+                    lAny = true;
+                    double num;
+                    if (!double.TryParse(cValue, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out num))
+                    {
+                        lNumber = false;
+                        break;
+                    }
+                }
+                dt.Columns.Add(names[i], lNumber && lAny ? typeof(double) : typeof(string));
+            }
+            for (int r = nStart; r < lines.Count; r++)
+            {
+                DataRow row = dt.NewRow();
+                for (int i = 0; i < nCols; i++)
+                {
+                    string cValue = i < lines[r].Count ? lines[r][i].Trim() : "";
+                    if (dt.Columns[i].DataType == typeof(double))
+                    {
+                        row[i] = cValue == "" ? (object)DBNull.Value : double.Parse(cValue, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                    else
+                    {
+                        row[i] = cValue;
+                    }
+                }
+                dt.Rows.Add(row);
+            }
+            return dt;
+        }
+
+        private static List<string> SplitCsvLine(string cLine)
+        {
+            List<string> values = new List<string>();
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            bool lQuoted = false;
+            for (int i = 0; i < cLine.Length; i++)
+            {
+                char c = cLine[i];
+                if (lQuoted)
+                {
+                    if (c == '"' && i + 1 < cLine.Length && cLine[i + 1] == '"')
+                    {
+                        sb.Append('"');
+                        i++;
+                    }
+                    else if (c == '"')
+                    {
+                        lQuoted = false;
+                    }
+                    else
+                    {
+                        sb.Append(c);
+                    }
+                }
+                else if (c == '"')
+                {
+                    lQuoted = true;
+                }
+                else if (c == ',')
+                {
+                    values.Add(sb.ToString());
+                    sb.Clear();
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+            values.Add(sb.ToString());
+            return values;
+        }
+
+        /// <summary>Ends the Excel instances left running without a window by the printing.</summary>
+        public static void CloseExcel()
+        {
+            foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcessesByName("EXCEL"))
+            {
+                try
+                {
+                    if (process.MainWindowHandle == IntPtr.Zero)
+                    {
+                        process.Kill();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
+        /// <summary>True when the program runs from a network share (a UNC path or a network drive).</summary>
+        public static bool IsRunningFromNetwork(string cPath)
+        {
+            string str = Extension.Tostring(cPath).Trim();
+            if (str.StartsWith("\\\\") || str.StartsWith("//"))
+            {
+                return true;
+            }
+            try
+            {
+                string cRoot = System.IO.Path.GetPathRoot(str);
+                if (cRoot != null && cRoot.Length >= 2 && cRoot[1] == ':')
+                {
+                    return new System.IO.DriveInfo(cRoot).DriveType == System.IO.DriveType.Network;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Saves the company's report styles and screen layouts (UserRepXml) to an XML file the user
+        /// chooses.
+        /// </summary>
+        public static void RepExportRepSettings()
+        {
+            DataTable dt = FillTable("Select isnull(RepName,'') RepName,isnull(RepStyle,'') RepStyle,isnull(XmlText,'') XmlText from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(CompId,0) = @CompId", new List<SqlParameter> { new SqlParameter("@CompId", GlobalVars.gnCompId) });
+            dt.TableName = "UserRepXml";
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "Settings (*.xml)|*.xml";
+                dlg.FileName = "RepSettings.xml";
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                dt.WriteXml(dlg.FileName, XmlWriteMode.WriteSchema);
+            }
+            MessageBox.Show(dt.Rows.Count.ToString() + " settings exported", GlobalVars.gcAppTitle);
+        }
+
+        /// <summary>
+        /// Reads settings saved by RepExportRepSettings into the company: the report styles, and
+        /// with lWithScreens the screen layouts too. A setting of the same name and style is replaced.
+        /// </summary>
+        public static void RepImportRepSettings(bool lWithScreens)
+        {
+            string cFile;
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "Settings (*.xml)|*.xml";
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                cFile = dlg.FileName;
+            }
+            DataTable dt = new DataTable();
+            try
+            {
+                dt.ReadXml(cFile);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("This is not a settings file.\n" + ex.Message, GlobalVars.gcAppTitle);
+                return;
+            }
+            if (!dt.Columns.Contains("RepName") || !dt.Columns.Contains("RepStyle") || !dt.Columns.Contains("XmlText"))
+            {
+                MessageBox.Show("This is not a settings file.", GlobalVars.gcAppTitle);
+                return;
+            }
+            int nCount = 0;
+            foreach (DataRow dr in dt.Rows)
+            {
+                string cRepName = Extension.Tostring(dr["RepName"]).Trim();
+                string cRepStyle = Extension.Tostring(dr["RepStyle"]).Trim();
+                bool lScreen = cRepName == cRepStyle || cRepName.StartsWith("frm", StringComparison.OrdinalIgnoreCase);
+                if (cRepName == "" || (lScreen && !lWithScreens))
+                {
+                    continue;
+                }
+                string strSql = "Delete from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(RepName,'') = @RepName And isnull(RepStyle,'') = @RepStyle And isnull(CompId,0) = @CompId;" +
+                                " Insert into " + GlobalVars.gComDatabase + ".dbo.UserRepXml (RepName,RepStyle,XmlText,UserId,CompId) values (@RepName,@RepStyle,@XmlText,@UserId,@CompId)";
+                List<SqlParameter> parameters = new List<SqlParameter>
+                {
+                    new SqlParameter("@RepName", cRepName),
+                    new SqlParameter("@RepStyle", cRepStyle),
+                    new SqlParameter("@XmlText", Extension.Tostring(dr["XmlText"])),
+                    new SqlParameter("@UserId", GlobalVars.gnUserID),
+                    new SqlParameter("@CompId", GlobalVars.gnCompId)
+                };
+                if (ExecuteSQL(strSql, parameters))
+                {
+                    nCount++;
+                }
+            }
+            MessageBox.Show(nCount.ToString() + " settings imported", GlobalVars.gcAppTitle);
+        }
+
+        /// <summary>Reads a settings file with the screen layouts as well as the report styles.</summary>
+        public static void ImportSettings()
+        {
+            RepImportRepSettings(true);
+        }
+
+        /// <summary>
+        /// Opens a report or detail screen for a caller, handing it the caller's list (a
+        /// ZalverioMultiCombo whose items are the filter), as a child of the MDI window.
+        /// </summary>
+        public static void OpenForm(string FormName, object Param)
+        {
+            Form frm = CreateFormWith(FormName, Param);
+            if (frm == null)
+            {
+                return;
+            }
+            Form mdi = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsMdiContainer);
+            if (mdi != null)
+            {
+                frm.MdiParent = mdi;
+            }
+            frm.Show();
+        }
+
+        /// <summary>
+        /// Opens a master screen over the caller to add the record the caller lacks; the column
+        /// (or combo) handed in carries the caller's values in its Tag.
+        /// </summary>
+        public static void OpenForm(string FormName, Control ctrl, object Param)
+        {
+            Form frm = CreateFormWith(FormName, Param);
+            if (frm == null)
+            {
+                return;
+            }
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            frm.ShowDialog(ctrl == null ? null : ctrl.FindForm());
+        }
+
+        private static Form CreateFormWith(string FormName, object Param)
+        {
+            Type type = FindFormType(FormName);
+            if (type == null)
+            {
+                MessageBox.Show("The screen " + Extension.Tostring(FormName) + " is not found in this program.", GlobalVars.gcAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return null;
+            }
+            try
+            {
+                if (Param != null && type.GetConstructor(new Type[] { Param.GetType() }) != null)
+                {
+                    return (Form)Activator.CreateInstance(type, Param);
+                }
+                return (Form)Activator.CreateInstance(type);
+            }
+            catch (Exception ex)
+            {
+                Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                MessageBox.Show("The screen " + FormName + " could not be opened.\n" + inner.Message, GlobalVars.gcAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+        }
+    }
 }

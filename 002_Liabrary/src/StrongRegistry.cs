@@ -38,7 +38,7 @@ namespace Liabrary
 
             this.CheckRegistration = CHECKREGISTRATION;
             SqlConnectionStringBuilder sb1 = new SqlConnectionStringBuilder();
-            sb1.DataSource = "203.0.113.10";
+            sb1.DataSource = System.Configuration.ConfigurationManager.AppSettings["LicenceServerAddress"] ?? "127.0.0.1";
             sb1.UserID = "sa";
             sb1.Password = "<password>";
             sb1.InitialCatalog = "registry_db";

@@ -6,6 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using Xceed.Grid;
+using static Liabrary.BaseClass;
+using DataRow = System.Data.DataRow;
 
 namespace Liabrary
 {

@@ -497,7 +497,7 @@ namespace Liabrary
             this.cboInsCompName.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboInsCompName.BackColor = System.Drawing.Color.White;
             this.cboInsCompName.ColsToDisp = 1;
-            this.cboInsCompName.Database = ZalverioControl2.enumDatabase.CurrentDb;
+            this.cboInsCompName.Database = enumDatabase.CurrentDb;
             this.cboInsCompName.DisplayMember = "InsCompName";
             this.cboInsCompName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboInsCompName.EntityName = "InsCompMst";
@@ -517,7 +517,7 @@ namespace Liabrary
             this.txtAmount.BackColor = System.Drawing.Color.White;
             this.txtAmount.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAmount.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAmount.DataType = ZalverioControl2.enumDataType.NumericOnly;
+            this.txtAmount.DataType = enumDataType.NumericOnly;
             this.txtAmount.DisplayFormat = "N2";
             this.txtAmount.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAmount.Location = new System.Drawing.Point(170, 126);
@@ -547,7 +547,7 @@ namespace Liabrary
             // txtDate
             // 
             this.txtDate.BackColor = System.Drawing.Color.White;
-            this.txtDate.DataType = ZalverioControl2.enumDataType.Date;
+            this.txtDate.DataType = enumDataType.Date;
             this.txtDate.DisplayFormat = "dd/MM/yyyy";
             this.txtDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -574,7 +574,7 @@ namespace Liabrary
             // 
             this.txtEndDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtEndDate.BackColor = System.Drawing.Color.White;
-            this.txtEndDate.DataType = ZalverioControl2.enumDataType.Date;
+            this.txtEndDate.DataType = enumDataType.Date;
             this.txtEndDate.DisplayFormat = "dd/MM/yyyy";
             this.txtEndDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtEndDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -614,7 +614,7 @@ namespace Liabrary
             this.TextRemarks.BackColor = System.Drawing.Color.White;
             this.TextRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextRemarks.DataType = ZalverioControl2.enumDataType.Normal;
+            this.TextRemarks.DataType = enumDataType.Normal;
             this.TextRemarks.DisplayFormat = "";
             this.TextRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextRemarks.Location = new System.Drawing.Point(170, 161);
@@ -655,7 +655,7 @@ namespace Liabrary
             this.txtPolicyName.BackColor = System.Drawing.Color.White;
             this.txtPolicyName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPolicyName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPolicyName.DataType = ZalverioControl2.enumDataType.Normal;
+            this.txtPolicyName.DataType = enumDataType.Normal;
             this.txtPolicyName.DisplayFormat = "";
             this.txtPolicyName.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPolicyName.Location = new System.Drawing.Point(170, 56);
@@ -670,7 +670,7 @@ namespace Liabrary
             this.txtPolicyNo.BackColor = System.Drawing.Color.White;
             this.txtPolicyNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPolicyNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPolicyNo.DataType = ZalverioControl2.enumDataType.Normal;
+            this.txtPolicyNo.DataType = enumDataType.Normal;
             this.txtPolicyNo.DisplayFormat = "";
             this.txtPolicyNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPolicyNo.Location = new System.Drawing.Point(487, 55);
@@ -686,7 +686,7 @@ namespace Liabrary
             this.txtDeductionPer.BackColor = System.Drawing.Color.White;
             this.txtDeductionPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDeductionPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtDeductionPer.DataType = ZalverioControl2.enumDataType.NumericOnly;
+            this.txtDeductionPer.DataType = enumDataType.NumericOnly;
             this.txtDeductionPer.DisplayFormat = "N3";
             this.txtDeductionPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDeductionPer.Location = new System.Drawing.Point(487, 125);

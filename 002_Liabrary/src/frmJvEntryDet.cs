@@ -9,10 +9,7 @@ using Microsoft.EntityFrameworkCore;
 using Liabrary.Models;
 using Liabrary.Models.BankMst;
 using Liabrary.Models.Services;
-using Liabrary.Models.SalePurchase;
-using Liabrary.Models.Purchase;
 using Xceed.Grid.Reporting;
-using Xceed.Grid.Printing;
 namespace Liabrary
 {
     public partial class frmJvEntryDet : frmNavigation

@@ -1,4 +1,3 @@
-using Liabrary.Models.EntityCore;
 using Liabrary;
 using System;
 using System.Data;

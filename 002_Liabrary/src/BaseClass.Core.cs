@@ -98,7 +98,7 @@ namespace Liabrary
             ExecuteSQL(strSql, null);
         }
 
-        private static bool ExecuteSQL(string strSql, List<SqlParameter> parameters)
+        internal static bool ExecuteSQL(string strSql, List<SqlParameter> parameters)
         {
             try
             {
@@ -122,7 +122,7 @@ namespace Liabrary
             }
         }
 
-        private static DataTable FillTable(string selectQuery, List<SqlParameter> parameters)
+        internal static DataTable FillTable(string selectQuery, List<SqlParameter> parameters)
         {
             DataTable dataTable = new DataTable();
             try
@@ -1502,6 +1502,154 @@ namespace Liabrary
             {
                 Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
                 MessageBox.Show("The screen " + FormName + " could not be opened.\n" + inner.Message, GlobalVars.gcAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+        }
+    
+        /// <summary>
+        /// Creates the database of the next financial year: the company's row in CompMst for the
+        /// next year (linked both ways through PrevYrDbName / NextYrDbName), the database with the
+        /// structure of frmUpdateTables and the module, and the records of the tables marked to
+        /// be carried forward.
+        /// </summary>
+        public static void CreateNextYear()
+        {
+            DataTable dtComp = FillTable("Select * from " + GlobalVars.gComDatabase + ".dbo.CompMst where isnull(CompId,0) = @CompId", new List<SqlParameter> { new SqlParameter("@CompId", GlobalVars.gnCompId) });
+            if (dtComp.Rows.Count == 0)
+            {
+                MessageBox.Show("The company is not found in the company master.", GlobalVars.gcAppTitle);
+                return;
+            }
+            DataRow drComp = dtComp.Rows[0];
+            if (Extension.Tostring(drComp["NextYrDbName"]).Trim() != "")
+            {
+                MessageBox.Show("The next year (" + Extension.Tostring(drComp["NextYrDbName"]).Trim() + ") is created already.", GlobalVars.gcAppTitle);
+                return;
+            }
+            string cCurDb = Extension.Tostring(drComp["DbName"]).Trim() != "" ? Extension.Tostring(drComp["DbName"]).Trim() : GlobalVars.gCurDatabase;
+            DateTime dFrom = Extension.ToDateTime(drComp["FromDate"]).Year > 1900 ? Extension.ToDateTime(drComp["FromDate"]) : GlobalVars.FyStartDate;
+            DateTime dTo = Extension.ToDateTime(drComp["ToDate"]).Year > 1900 ? Extension.ToDateTime(drComp["ToDate"]) : GlobalVars.FyEndDate;
+            string cYear = dFrom.Year.ToString();
+            string cNextDb = cCurDb.EndsWith(cYear) ? cCurDb.Substring(0, cCurDb.Length - cYear.Length) + (dFrom.Year + 1).ToString() : cCurDb + "_" + (dFrom.Year + 1).ToString();
+
+            Cursor.Current = Cursors.WaitCursor;
+            if (!ExecuteSQL("CREATE DATABASE [" + cNextDb + "]", null))
+            {
+                Cursor.Current = Cursors.Default;
+                return;
+            }
+
+            // The structure: frmUpdateTables works on the current year's database.
+            string cSaveDb = GlobalVars.gCurDatabase;
+            List<string> lstErrors;
+            List<string[,]> tables = new List<string[,]>();
+            GlobalVars.gCurDatabase = cNextDb;
+            try
+            {
+                frmUpdateTables frmUpdate = new frmUpdateTables("A");
+                lstErrors = frmUpdate.UpdateDatabase();
+                tables.AddRange(frmUpdate.GetTables());
+                IProject project = GetProject();
+                if (project != null)
+                {
+                    tables.AddRange(project.GetTables());
+                }
+                frmUpdate.Dispose();
+            }
+            finally
+            {
+                GlobalVars.gCurDatabase = cSaveDb;
+            }
+
+            // The records carried forward: tables of the year's database marked "Y".
+            foreach (string[,] tbl in tables)
+            {
+                if (tbl.GetLength(1) < 4 || (tbl[0, 2] != "C" && tbl[0, 2] != "B") || tbl[0, 3] != "Y")
+                {
+                    continue;
+                }
+                string cTable = tbl[0, 0];
+                DataTable dtCols = FillTable("Select top 0 * from " + cNextDb + ".dbo." + cTable, null);
+                DataTable dtOld = FillTable("Select top 0 * from " + cCurDb + ".dbo." + cTable, null);
+                List<string> cols = dtCols.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => dtOld.Columns.Contains(c)).ToList();
+                if (cols.Count == 0)
+                {
+                    continue;
+                }
+                string cColList = "[" + string.Join("],[", cols) + "]";
+                string strSql = " Insert into " + cNextDb + ".dbo." + cTable + " (" + cColList + ") Select " + cColList + " from " + cCurDb + ".dbo." + cTable;
+                if (tbl[0, 1].IndexOf("IDENTITY", StringComparison.OrdinalIgnoreCase) >= 0)
+                {
+                    strSql = "SET IDENTITY_INSERT " + cNextDb + ".dbo." + cTable + " ON;" + strSql + "; SET IDENTITY_INSERT " + cNextDb + ".dbo." + cTable + " OFF;";
+                }
+                if (!ExecuteSQL(strSql, null))
+                {
+                    lstErrors.Add("records of " + cTable);
+                }
+            }
+
+            // The company's row for the next year.
+            List<string> compCols = new List<string>();
+            List<SqlParameter> parameters = new List<SqlParameter>();
+            foreach (DataColumn col in dtComp.Columns)
+            {
+                string cName = col.ColumnName;
+                if (cName.Equals("CompId", StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
+                object value = drComp[col];
+                if (cName.Equals("DbName", StringComparison.OrdinalIgnoreCase)) { value = cNextDb; }
+                else if (cName.Equals("FromDate", StringComparison.OrdinalIgnoreCase)) { value = dFrom.AddYears(1); }
+                else if (cName.Equals("ToDate", StringComparison.OrdinalIgnoreCase)) { value = dTo.AddYears(1); }
+                else if (cName.Equals("PrevYrCompId", StringComparison.OrdinalIgnoreCase)) { value = GlobalVars.gnCompId; }
+                else if (cName.Equals("PrevYrDbName", StringComparison.OrdinalIgnoreCase)) { value = cCurDb; }
+                else if (cName.Equals("NextYrDbName", StringComparison.OrdinalIgnoreCase)) { value = DBNull.Value; }
+                compCols.Add(cName);
+                SqlParameter parameter = new SqlParameter("@p" + parameters.Count.ToString(), value ?? DBNull.Value);
+                if (col.DataType == typeof(byte[]))
+                {
+                    parameter.SqlDbType = SqlDbType.Image;
+                }
+                parameters.Add(parameter);
+            }
+            string strComp = "Insert into " + GlobalVars.gComDatabase + ".dbo.CompMst ([" + string.Join("],[", compCols) + "]) values (" + string.Join(",", parameters.Select(p => p.ParameterName)) + ");" +
+                             " Update " + GlobalVars.gComDatabase + ".dbo.CompMst set NextYrDbName = @NextDb where isnull(CompId,0) = @CompId";
+            parameters.Add(new SqlParameter("@NextDb", cNextDb));
+            parameters.Add(new SqlParameter("@CompId", GlobalVars.gnCompId));
+            if (!ExecuteSQL(strComp, parameters))
+            {
+                lstErrors.Add("company master");
+            }
+            Cursor.Current = Cursors.Default;
+            if (lstErrors.Count == 0)
+            {
+                MessageBox.Show("Next year created : " + cNextDb + " (" + dFrom.AddYears(1).ToShortDateString() + " to " + dTo.AddYears(1).ToShortDateString() + ")", GlobalVars.gcAppTitle);
+            }
+            else
+            {
+                MessageBox.Show("Next year " + cNextDb + " created with " + lstErrors.Count.ToString() + " step(s) failed:\n" + string.Join("\n", lstErrors), GlobalVars.gcAppTitle);
+            }
+        }
+
+        /// <summary>The module's ProjectClass (Transaction), or null when the program has none.</summary>
+        private static IProject GetProject()
+        {
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type type = assembly.GetType("Transaction.ProjectClass", false);
+                if (type != null)
+                {
+                    return Activator.CreateInstance(type) as IProject;
+                }
+            }
+            try
+            {
+                Type type = Assembly.Load("Transaction").GetType("Transaction.ProjectClass", false);
+                return type == null ? null : Activator.CreateInstance(type) as IProject;
+            }
+            catch (Exception)
+            {
                 return null;
             }
         }

@@ -31,11 +31,11 @@ namespace Liabrary
             Product_Name = Extension.Tostring(Application.ProductName).Trim().ToUpper();
             // ----------------------------- Mysql Server Details -------------------------------------
             var connBuilder = new MySqlConnectionStringBuilder();
-            connBuilder.Server = "203.0.113.10";
+            connBuilder.Server = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbServer"] ?? "127.0.0.1";
             connBuilder.Port = 3306;
-            connBuilder.UserID = "<db-user>";
-            connBuilder.Password = "<db-password>";
-            connBuilder.Database = "<db-name>";
+            connBuilder.UserID = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbUser"] ?? "<db-user>";
+            connBuilder.Password = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbPassword"] ?? "<db-password>";
+            connBuilder.Database = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbName"] ?? "<db-name>";
             connBuilder.SslMode = MySqlSslMode.None;
 
             connBuilder.Pooling = false;

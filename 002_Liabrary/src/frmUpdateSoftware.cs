@@ -30,7 +30,7 @@ namespace Liabrary
             try
             {
                 using (WebClient client = new WebClient())
-                using (client.OpenRead("http://www.google.com"))
+                using (client.OpenRead(System.Configuration.ConfigurationManager.AppSettings["InternetCheckUrl"] ?? "http://127.0.0.1/"))
                 {
                     return true;
                 }
@@ -88,7 +88,7 @@ namespace Liabrary
                         SessionOptions sessionOptions = new SessionOptions
                         {
                             Protocol = Protocol.Ftp,
-                            HostName = "updates.example",
+                            HostName = System.Configuration.ConfigurationManager.AppSettings["SoftwareUpdateFtpHost"] ?? "127.0.0.1",
                             UserName = "<ftp-user>",
                             Password = "<ftp-password>",
                         };

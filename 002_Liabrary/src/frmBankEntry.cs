@@ -383,8 +383,7 @@ namespace Liabrary
                 int nBookId = ((BankMst)this.bindingSource.Current).BookId.ToInt32();
                 String PrefixPdfName = "";
 
-                var frmPrintOption = new frmPrintOption(sender: sender, nFromInvNo: nFinvNo, nToInvNo: nFinvNo, InvChr: cInvChr, ExportData: "", nMaxCopies: nCopy, nBookId: nBookId,
-                    PdfPrefixNm: PrefixPdfName);
+                var frmPrintOption = new frmPrintOption(sender: sender, nFINVNO: nFinvNo, nTINVNO: nFinvNo, cINVCHR: cInvChr, nCOPY: nCopy, nBOOKID: nBookId);
 
                 frmPrintOption.ShowDialog();
                 // An empty Tag or "Cancel" from the option dialog ends CallPrint, so any template

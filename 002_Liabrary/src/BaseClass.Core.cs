@@ -1530,7 +1530,20 @@ namespace Liabrary
             DateTime dFrom = Extension.ToDateTime(drComp["FromDate"]).Year > 1900 ? Extension.ToDateTime(drComp["FromDate"]) : GlobalVars.FyStartDate;
             DateTime dTo = Extension.ToDateTime(drComp["ToDate"]).Year > 1900 ? Extension.ToDateTime(drComp["ToDate"]) : GlobalVars.FyEndDate;
             string cYear = dFrom.Year.ToString();
-            string cNextDb = cCurDb.EndsWith(cYear) ? cCurDb.Substring(0, cCurDb.Length - cYear.Length) + (dFrom.Year + 1).ToString() : cCurDb + "_" + (dFrom.Year + 1).ToString();
+            string cYears = (dFrom.Year % 100).ToString("00") + (dTo.Year % 100).ToString("00");
+            string cNextDb;
+            if (cCurDb.EndsWith(cYear))
+            {
+                cNextDb = cCurDb.Substring(0, cCurDb.Length - cYear.Length) + (dFrom.Year + 1).ToString();
+            }
+            else if (cCurDb.EndsWith(cYears))
+            {
+                cNextDb = cCurDb.Substring(0, cCurDb.Length - cYears.Length) + ((dFrom.Year + 1) % 100).ToString("00") + ((dTo.Year + 1) % 100).ToString("00");
+            }
+            else
+            {
+                cNextDb = cCurDb + "_" + (dFrom.Year + 1).ToString();
+            }
 
             Cursor.Current = Cursors.WaitCursor;
             if (!ExecuteSQL("CREATE DATABASE [" + cNextDb + "]", null))

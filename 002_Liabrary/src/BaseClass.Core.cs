@@ -251,8 +251,8 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Shows the user only the menu items given to him in UserDtl (common database); an admin
-        /// user sees them all. A menu whose items are all hidden is hidden too.
+        /// Shows the user only the menu items given to him for this company in UserDtl (the user
+        /// rights of the common database: UserId, CompId, MenuName); an admin user sees them all. A menu whose items are all hidden is hidden too.
         /// </summary>
         public static void FillMenu(MenuStrip menuStrip)
         {
@@ -260,8 +260,8 @@ namespace Liabrary
             {
                 return;
             }
-            string strSql = "Select isnull(MenuName,'') MenuName from " + GlobalVars.gComDatabase + ".dbo.UserDtl where isnull(UserId,0) = @UserId";
-            DataTable dt = FillTable(strSql, new List<SqlParameter> { new SqlParameter("@UserId", GlobalVars.gnUserID) });
+            string strSql = "Select isnull(MenuName,'') MenuName from " + GlobalVars.gComDatabase + ".dbo.UserDtl where isnull(UserId,0) = @UserId And isnull(CompId,0) in (0,@CompId)";
+            DataTable dt = FillTable(strSql, new List<SqlParameter> { new SqlParameter("@UserId", GlobalVars.gnUserID), new SqlParameter("@CompId", GlobalVars.gnCompId) });
             HashSet<string> allowed = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             foreach (DataRow dr in dt.Rows)
             {
@@ -311,30 +311,27 @@ namespace Liabrary
                 {
                     return;
                 }
-                int nOrder = 0;
                 foreach (ToolStripItem item in menuStrip.Items)
                 {
                     if (item is ToolStripMenuItem)
                     {
-                        UpdateMenuItem((ToolStripMenuItem)item, "", ref nOrder);
+                        UpdateMenuItem((ToolStripMenuItem)item, "");
                     }
                 }
             }
 
-            private static void UpdateMenuItem(ToolStripMenuItem item, string parentName, ref int nOrder)
+            private static void UpdateMenuItem(ToolStripMenuItem item, string parentName)
             {
                 if (Extension.Tostring(item.Name).Trim() != "")
                 {
-                    nOrder++;
                     string strSql = "if exists (Select MenuName from " + GlobalVars.gComDatabase + ".dbo.MenuMst where MenuName = @MenuName) " +
-                                    " Update " + GlobalVars.gComDatabase + ".dbo.MenuMst set MenuText = @MenuText, ParentName = @ParentName, MenuOrder = @MenuOrder where MenuName = @MenuName " +
-                                    " else Insert into " + GlobalVars.gComDatabase + ".dbo.MenuMst (MenuName,MenuText,ParentName,MenuOrder) values (@MenuName,@MenuText,@ParentName,@MenuOrder)";
+                                    " Update " + GlobalVars.gComDatabase + ".dbo.MenuMst set MenuText = @MenuText, ParentMenuName = @ParentName where MenuName = @MenuName " +
+                                    " else Insert into " + GlobalVars.gComDatabase + ".dbo.MenuMst (MenuName,MenuText,ParentMenuName) values (@MenuName,@MenuText,@ParentName)";
                     List<SqlParameter> parameters = new List<SqlParameter>
                     {
                         new SqlParameter("@MenuName", item.Name.Trim()),
                         new SqlParameter("@MenuText", Extension.Tostring(item.Text).Replace("&", "").Trim()),
-                        new SqlParameter("@ParentName", parentName),
-                        new SqlParameter("@MenuOrder", nOrder)
+                        new SqlParameter("@ParentName", parentName)
                     };
                     if (!ExecuteSQL(strSql, parameters))
                     {
@@ -345,7 +342,7 @@ namespace Liabrary
                 {
                     if (child is ToolStripMenuItem)
                     {
-                        UpdateMenuItem((ToolStripMenuItem)child, Extension.Tostring(item.Name).Trim(), ref nOrder);
+                        UpdateMenuItem((ToolStripMenuItem)child, Extension.Tostring(item.Name).Trim());
                     }
                 }
             }
@@ -1123,18 +1120,17 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// The print formats (template files) set for the screen and menu in FormExcelMst of the
-        /// common database, for the book given or for every book.
+        /// The print formats (template files) set for the screen and menu in FormExcel of the
+        /// common database.
         /// </summary>
         public static List<string> GetPrintFileName(object sender, string FormName, string MenuName, int nBookId = 0, int nType = 0)
         {
             List<string> lst = new List<string>();
-            string strSql = "Select isnull(FileName,'') FileName from " + GlobalVars.gComDatabase + ".dbo.FormExcelMst where isnull(FormName,'') = @FormName And isnull(MenuName,'') = @MenuName " +
-                            " And (isnull(BookId,0) = 0 or isnull(BookId,0) = @BookId) And isnull(CompId,0) in (0,@CompId) order by isnull(FileName,'')";
-            DataTable dt = FillTable(strSql, new List<SqlParameter> { new SqlParameter("@FormName", Extension.Tostring(FormName)), new SqlParameter("@MenuName", Extension.Tostring(MenuName)), new SqlParameter("@BookId", nBookId), new SqlParameter("@CompId", GlobalVars.gnCompId) });
+            string strSql = "Select isnull(cFileName,'') cFileName from " + GlobalVars.gComDatabase + ".dbo.FormExcel where isnull(cFormName,'') = @FormName And isnull(MenuName,'') = @MenuName order by isnull(FormExcelId,0)";
+            DataTable dt = FillTable(strSql, new List<SqlParameter> { new SqlParameter("@FormName", Extension.Tostring(FormName)), new SqlParameter("@MenuName", Extension.Tostring(MenuName)) });
             foreach (DataRow dr in dt.Rows)
             {
-                string cFile = Extension.Tostring(dr["FileName"]).Trim();
+                string cFile = Extension.Tostring(dr["cFileName"]).Trim();
                 if (cFile != "" && !lst.Contains(cFile))
                 {
                     lst.Add(cFile);
@@ -1147,11 +1143,11 @@ namespace Liabrary
             return lst;
         }
 
-        /// <summary>The FormExcelMst row of a print format (DefCopy, DefPrinter, ...); null when none.</summary>
+        /// <summary>The FormExcel row of a print format (DefCopy, DefPrinter, ...); null when none.</summary>
         public static DataRow GetFormExcelRow(string FormName, string MenuName, string FileName)
         {
-            string strSql = "Select top 1 * from " + GlobalVars.gComDatabase + ".dbo.FormExcelMst where isnull(FormName,'') = @FormName And isnull(MenuName,'') = @MenuName And isnull(FileName,'') = @FileName And isnull(CompId,0) in (0,@CompId)";
-            DataTable dt = FillTable(strSql, new List<SqlParameter> { new SqlParameter("@FormName", Extension.Tostring(FormName)), new SqlParameter("@MenuName", Extension.Tostring(MenuName)), new SqlParameter("@FileName", Extension.Tostring(FileName)), new SqlParameter("@CompId", GlobalVars.gnCompId) });
+            string strSql = "Select top 1 * from " + GlobalVars.gComDatabase + ".dbo.FormExcel where isnull(cFormName,'') = @FormName And isnull(MenuName,'') = @MenuName And isnull(cFileName,'') = @FileName";
+            DataTable dt = FillTable(strSql, new List<SqlParameter> { new SqlParameter("@FormName", Extension.Tostring(FormName)), new SqlParameter("@MenuName", Extension.Tostring(MenuName)), new SqlParameter("@FileName", Extension.Tostring(FileName)) });
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
 

@@ -9,6 +9,7 @@ using Xceed.Grid;
 using Xceed.Grid.Reporting;
 using System.Web;
 using System.Net.Mime;
+using WAProAPI;
 using Liabrary;
 using Liabrary.Models;
 using Liabrary.Models.BankMst;

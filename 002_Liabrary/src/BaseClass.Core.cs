@@ -1641,6 +1641,84 @@ namespace Liabrary
             }
         }
 
+        /// <summary>
+        /// True when a voucher (its id in MstTable, e.g. SaleMst) has records of other vouchers
+        /// resting on it: lines of other tables that point at it or at its own lines (a return on a
+        /// sale line, an invoice on a challan line ...), as the table links of frmUpdateTables and
+        /// the module say, or payments adjusted against its bill in AdjBillMst.
+        /// </summary>
+        public static bool FindRelatedData(int nId, string MstTable, string Entry, string Code)
+        {
+            if (nId <= 0)
+            {
+                return false;
+            }
+            List<string[,]> tables = new List<string[,]>();
+            using (frmUpdateTables frmUpdate = new frmUpdateTables(""))
+            {
+                tables.AddRange(frmUpdate.GetTables());
+            }
+            IProject project = GetProject();
+            if (project != null)
+            {
+                tables.AddRange(project.GetTables());
+            }
+            // Links: the table, the table it points at, the delete action, the column pointing.
+            List<string[]> links = new List<string[]>();
+            string cMst = "";
+            foreach (string[,] tbl in tables)
+            {
+                if (string.Equals(tbl[0, 0], Extension.Tostring(MstTable).Trim(), StringComparison.OrdinalIgnoreCase))
+                {
+                    cMst = tbl[0, 0];
+                }
+                for (int i = 1; i < tbl.GetLength(0); i++)
+                {
+                    links.Add(new string[] { tbl[0, 0], tbl[i, 0], tbl[i, 2], tbl[i, 3] });
+                }
+            }
+            if (cMst == "")
+            {
+                cMst = Extension.Tostring(MstTable).Trim();
+            }
+            // The voucher's own tables (lines and their sub-lines, deleted with it) and the query of
+            // their ids belonging to this voucher.
+            Dictionary<string, string> family = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            family[cMst] = nId.ToString();
+            bool lAdded = true;
+            while (lAdded)
+            {
+                lAdded = false;
+                foreach (string[] link in links)
+                {
+                    if (link[2] == "Cascade" && family.ContainsKey(link[1]) && !family.ContainsKey(link[0]))
+                    {
+                        family[link[0]] = "Select " + link[0] + "Id from " + GlobalVars.gCurDatabase + ".dbo." + link[0] + " where " + link[3] + " in (" + family[link[1]] + ")";
+                        lAdded = true;
+                    }
+                }
+            }
+            List<string> checks = new List<string>();
+            foreach (string[] link in links)
+            {
+                if (family.ContainsKey(link[1]) && !family.ContainsKey(link[0]))
+                {
+                    checks.Add("Select count(*) from " + GlobalVars.gCurDatabase + ".dbo." + link[0] + " where " + link[3] + " in (" + family[link[1]] + ")");
+                }
+            }
+            foreach (string strSql in checks)
+            {
+                DataTable dt = FillTable(strSql, null);
+                if (dt.Rows.Count > 0 && Extension.ToInt32(dt.Rows[0][0]) > 0)
+                {
+                    return true;
+                }
+            }
+            string strAdj = "Select count(*) from " + GlobalVars.gCurDatabase + ".dbo.BankDet where isnull(AdjBillId,0) in (Select AdjBillId from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst where isnull(RecordId,0) = @Id And isnull(Entry,'') = @Entry And isnull(Code,'') = @Code)";
+            DataTable dtAdj = FillTable(strAdj, new List<SqlParameter> { new SqlParameter("@Id", nId), new SqlParameter("@Entry", Extension.Tostring(Entry)), new SqlParameter("@Code", Extension.Tostring(Code)) });
+            return dtAdj.Rows.Count > 0 && Extension.ToInt32(dtAdj.Rows[0][0]) > 0;
+        }
+
         /// <summary>The module's ProjectClass (Transaction), or null when the program has none.</summary>
         private static IProject GetProject()
         {

@@ -489,7 +489,7 @@ namespace Liabrary
             this.txtGstDate.Mask = "00/00/0000";
             this.txtGstDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.txtGstDate.TabIndex = 20;
-            this.txtGstDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "GstDate", true, System.Windows.Forms.DataSourceUpdateMode.Never, null, "dd/MM/yyyy"));
+            this.txtGstDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "GstDate", true, System.Windows.Forms.DataSourceUpdateMode.Never, "", "dd/MM/yyyy"));
             // 
             // txtAcNo
             // 

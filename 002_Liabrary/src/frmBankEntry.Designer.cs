@@ -234,7 +234,7 @@ namespace Liabrary
             this.txtDate.Mask = "00/00/0000";
             this.txtDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.txtDate.TabIndex = 2;
-            this.txtDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Date", true, System.Windows.Forms.DataSourceUpdateMode.Never, null, "dd/MM/yyyy"));
+            this.txtDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Date", true, System.Windows.Forms.DataSourceUpdateMode.Never, "", "dd/MM/yyyy"));
             this.txtDate.Validated += new System.EventHandler(this.txtDate_Validated);
             this.txtDate.TextChanged += new System.EventHandler(this.txtDate_TextChanged);
             // 
@@ -415,7 +415,7 @@ namespace Liabrary
             this.txtChqDate.Mask = "00/00/0000";
             this.txtChqDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.txtChqDate.TabIndex = 17;
-            this.txtChqDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ChqDate", true, System.Windows.Forms.DataSourceUpdateMode.Never, null, "dd/MM/yyyy"));
+            this.txtChqDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ChqDate", true, System.Windows.Forms.DataSourceUpdateMode.Never, "", "dd/MM/yyyy"));
             // 
             // txtChqName
             // 

@@ -61,6 +61,11 @@ namespace Liabrary
             return 0;
         }
 
+        public static double Round(this double value, int decimals)
+        {
+            return Math.Round(value, decimals);
+        }
+
         public static decimal ToDecimal(this object value)
         {
             if (value is decimal)

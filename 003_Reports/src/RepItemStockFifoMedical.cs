@@ -16,6 +16,7 @@ namespace Reports
     {
         string ItemGrpIds = "", ItemSubGrpIds = "", LotIds = "", ItemIds = "";
         DateTime FDate, TDate;
+        string DefaultFilter = "";
         public RepItemStockFifoMedical()
         {
             InitializeComponent();
@@ -167,7 +168,7 @@ namespace Reports
                 Whrstr = Whrstr + " And ( isnull(ItmStk.ExpDt,'') <> '' And ( isnull(case when len(ltrim(ItmStk.ExpDt)) > 4 then substring(ltrim(ItmStk.ExpDt),0,3) else 0 end,0) <=  " + MM.ToString() + " And isnull(case when len(ltrim(ItmStk.ExpDt)) > 4 then substring(ltrim(ItmStk.ExpDt),4,2) else 0 end,0) <= " + YY.ToString() + " ))";
             }
 
-            string SqlCommandText = "Select  " +
+            string SqlCommandText1 = "Select  " +
                 "isnull(ItemMst.ItemCode,'') ItemCode,isnull(ItemMst.ItemName,'') ItemName, isnull(ItemMst.PackPer,0) Packing,isnull(ItemGrpMst.ItemGrpName,'') ItemGroup, isnull(ItemSubGrpMst.ItemSubGrpName,'') ManufName,isnull(ItmStk.LotNo,'') BatchNo,isnull(ItmStk.ExpDt,'') ExpDt, isnull(ItmStk.PRate,0) PRate,isnull(ItmStk.PMrp,0) PMrp, isnull(ItmStk.PSaleRate,0) PSaleRate, 0.00 PGRate, " +
                 "( isnull(case when '" + OnlyRejectionYN + "' = 'Y' then 0 else ItemMst.OpCase end,0) + isnull(ItmStk.PrevPCase,0) + isnull(ItmStk.PrevPFCase,0) + isnull(ItmStk.PrevSrtnCase,0) + isnull(ItmStk.PrevSrtnFCase,0)  - (  isnull(ItmStk.PrevSCase,0) + isnull(ItmStk.PrevSFCase,0) + isnull(ItmStk.PrevPrtnCase,0) + isnull(ItmStk.PrevPrtnFCase,0)  ) ) as OpCase, isnull(ItmStk.PCase,0) PCase,isnull(ItmStk.PFCase,0) PFCase, isnull(ItmStk.SrtnCase,0) SrtnCase, isnull(ItmStk.SrtnFCase,0) SrtnFCase,isnull(ItmStk.SCase,0) SCase,isnull(ItmStk.SFCase,0) SFCase, isnull(ItmStk.PrtnCase,0) PrtnCase,isnull(ItmStk.PrtnFCase,0) PrtnFCase,   ( ( isnull(case when '" + OnlyRejectionYN + "' = 'Y' then 0 else ItemMst.OpCase end,0) + isnull(ItmStk.PrevPCase,0) + isnull(ItmStk.PrevPFCase,0) + isnull(ItmStk.PrevSrtnCase,0) + isnull(ItmStk.PrevSrtnFCase,0)  - (  isnull(ItmStk.PrevSCase,0) + isnull(ItmStk.PrevSFCase,0) + isnull(ItmStk.PrevPrtnCase,0) + isnull(ItmStk.PrevPrtnFCase,0)  ) ) " +
                 " + isnull(ItmStk.PCase,0) + isnull(ItmStk.PFCase,0) + isnull(ItmStk.SrtnCase,0) + isnull(ItmStk.SrtnFCase,0) - ( isnull(ItmStk.SCase,0) + isnull(ItmStk.SFCase,0) + isnull(ItmStk.PrtnCase,0) + isnull(ItmStk.PrtnFCase,0) ) ) as BalCase ," +
@@ -207,7 +208,7 @@ namespace Reports
                 "            ItmStk on ItmStk.ItemId = ItemMst.ItemId" + Whrstr + " order by isnull(ItemMst.ItemCode,''),isnull(ItemMst.ItemName,''),isnull(ItmStk.PRate,0) desc";
 
             DataTable tbl = new DataTable();
-            BaseClass.FillTable( tbl, SqlCommandText );
+            BaseClass.FillTable( tbl, SqlCommandText1 );
             tbl.DefaultView.RowFilter = "PRate > 0";
             DataView dvPRate = tbl.DefaultView;
             tbl.DefaultView.RowFilter = "PSaleRate > 0";

@@ -1,3 +1,4 @@
+using Liabrary;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -187,6 +187,7 @@ namespace SqlServerStandIn
         {
             if (v is long || v is double) return Values.ToDateTime(v);
             string s = Values.ToText(v);
+            if (s.Trim() == "") return new DateTime(1900, 1, 1);   // '' converts to 1900-01-01, as on SQL Server
             if (Values.TryParseDate(s, style, out DateTime d)) return d;
             throw new SqlError(241, 16, "Conversion failed when converting date and/or time from character string.");
         }

@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// A company of its own on the SQL Server stand-in (RepTestCom, RepTest2526): tables from
+    /// frmUpdateTables, a few masters, one sale bill of two lines and one purchase bill of one line.
+    /// </summary>
+    public class ReportFixture
+    {
+        public const string ComDb = "RepTestCom", CurDb = "RepTest2526";
+        public static List<string> Messages = new List<string>();
+
+        public ReportFixture()
+        {
+            string port = Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14330";
+            GlobalVars.gServerName = "127.0.0.1," + port;
+            GlobalVars.connectionString = "Data Source=" + GlobalVars.gServerName + ";Initial Catalog=master;User ID=sa;Password=demo;";
+            GlobalVars.gComDatabase = ComDb; GlobalVars.gCurDatabase = CurDb; GlobalVars.gnCompId = 1;
+            GlobalVars.gcCompName = "REPORT TEST CO"; GlobalVars.gcAppTitle = "Reports";
+            GlobalVars.FyStartDate = new DateTime(2025, 4, 1); GlobalVars.FyEndDate = new DateTime(2026, 3, 31);
+            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += (s, e) => CloseMessageBoxes();
+            tmr.Start();
+            if (BaseClass.FillTable("select name from sys.databases where name = @Db", new List<SqlParameter> { new SqlParameter("@Db", CurDb) }).Rows.Count > 0)
+            {
+                return;
+            }
+            BaseClass.ExecuteSQL("CREATE DATABASE [" + ComDb + "]");
+            BaseClass.ExecuteSQL("CREATE DATABASE [" + CurDb + "]");
+            using (frmUpdateTables frm = new frmUpdateTables("A")) { frm.UpdateDatabase(); }
+            string c = ComDb + ".dbo.", y = CurDb + ".dbo.";
+            BaseClass.ExecuteSQL("insert into " + c + "CompMst (CompName,DbName,FromDate,ToDate) values ('REPORT TEST CO','" + CurDb + "','2025-04-01','2026-03-31')");
+            BaseClass.ExecuteSQL("insert into " + y + "AccMst (AccName) values ('SALES A/C'); insert into " + y + "AccMst (AccName) values ('PURCHASE A/C');" +
+                                 " insert into " + y + "AccMst (AccName) values ('SHREE GANESH TRADERS'); insert into " + y + "AccMst (AccName) values ('MAHALAXMI MILLS')");
+            BaseClass.ExecuteSQL("insert into " + y + "ItemMst (ItemName,ItemCode) values ('COTTON FABRIC','CF'); insert into " + y + "ItemMst (ItemName,ItemCode) values ('COTTON SHIRT','CS')");
+            BaseClass.ExecuteSQL("insert into " + y + "SaleMst (Entry,Code,InvNo,InvDt,BookId,AccId,TAmt,TSGstAmt,TCGstAmt,TGAmt) values ('SALE','SALE',1,'2025-05-10',1,3,1500,45,45,1590)");
+            BaseClass.ExecuteSQL("insert into " + y + "SaleDet (SaleId,SrNo,ItemId,PCase,Pcs,NetPcs,Rate,Amt,SGstAmt,CGstAmt,GAmt) values (1,1,1,1,10,10,100,1000,30,30,1060)");
+            BaseClass.ExecuteSQL("insert into " + y + "SaleDet (SaleId,SrNo,ItemId,PCase,Pcs,NetPcs,Rate,Amt,SGstAmt,CGstAmt,GAmt) values (1,2,2,2,5,5,100,500,15,15,530)");
+            BaseClass.ExecuteSQL("insert into " + y + "PurcMst (Entry,Code,InvNo,InvDt,BookId,AccId,TAmt,TSGstAmt,TCGstAmt,TGAmt) values ('PURC','PURC',7,'2025-04-20',2,4,800,24,24,848)");
+            BaseClass.ExecuteSQL("insert into " + y + "PurcDet (PurcId,SrNo,ItemId,Pcs,NetPcs,Rate,Amt,SGstAmt,CGstAmt,GAmt) values (1,1,1,20,20,40,800,24,24,848)");
+            Messages.Clear();
+        }
+
+        /// <summary>Closes each message box as it opens and keeps its text.</summary>
+        public static void CloseMessageBoxes()
+        {
+            foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
+            {
+                FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (fldText == null) { continue; }
+                Messages.Add(Extension.Tostring(fldText.GetValue(frm)));
+                frm.Close();
+            }
+        }
+    }
+
+    public class ReportTests : IClassFixture<ReportFixture>
+    {
+        /// <summary>
+        /// Opens the report as the MDI menu does, presses Show and gives back the rows the grid is
+        /// bound to (the grand total row last) and the messages shown meanwhile.
+        /// </summary>
+        private static DataTable Show(string report, string menu)
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Reports." + report, null, null, menu);
+            Application.DoEvents();
+            Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == report);
+            ((Button)typeof(RepOptions).GetField("btnShow", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
+            Application.DoEvents();
+            object source = ((Xceed.Grid.GridControl)typeof(RepOptions).GetField("gridControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).DataSource;
+            DataTable tbl = source is DataView ? ((DataView)source).ToTable() : source as DataTable;
+            mdi.Close();
+            Assert.Empty(ReportFixture.Messages.Where(m => m.IndexOf("Do you want", StringComparison.OrdinalIgnoreCase) < 0));
+            Assert.NotNull(tbl);
+            return tbl;
+        }
+
+        [Theory]
+        [InlineData("RepClearingBillGrpSum", "RepClearingBillGrpSum")]
+        [InlineData("RepClearingBillSum", "RepClearingBillExp")]
+        [InlineData("RepClearingInvReg", "RepClearingInvReg")]
+        [InlineData("RepClearingJobReg", "RepClearingJobReg")]
+        [InlineData("RepClearingShipment", "RepShipmentCleared")]
+        [InlineData("RepDelLoadDet", "RepDelLoadDet")]
+        [InlineData("RepItemStock", "mnuItemStock")]
+        [InlineData("RepItemStockBatch", "RepItemStockBatch")]
+        [InlineData("RepItemStockDay", "RepItemStockDt")]
+        [InlineData("RepItemStockFifo", "RepItemStockDayFifo")]
+        [InlineData("RepItemStockFifoMedical", "RepItemStockValue")]
+        [InlineData("RepItemStockMth", "RepStockMth")]
+        [InlineData("RepLRLoadDet", "RepLRLoadDet")]
+        [InlineData("RepLRUnLoadDet", "RepLRUnLoadDet")]
+        [InlineData("RepLrReg", "RepLrRegister")]
+        [InlineData("RepPayVouDet", "RepPayVouDet")]
+        [InlineData("RepPayVouReg", "RepPayVouReg")]
+        [InlineData("RepProdDet", "RepProdDet")]
+        [InlineData("RepProdReg", "RepProdReg")]
+        [InlineData("RepProdSrStatus", "RepProdSrStatus")]
+        [InlineData("RepPurcChlnDet", "RepPurcChlnDet")]
+        [InlineData("RepPurcChlnReg", "RepPurcChlnReg")]
+        [InlineData("RepPurcOrder", "RepPurcOrdReg")]
+        [InlineData("RepPurcOrderDet", "RepPurcOrdDet")]
+        [InlineData("RepPurcRtn", "mnuPurcRtnReg")]
+        [InlineData("RepPurcRtnDet", "mnuPurcRtnDet")]
+        [InlineData("RepSaleAgentComm", "mnuPartyItemAgntComm")]
+        [InlineData("RepSaleAgentCommSumm", "mnuPartyItemAgntSummary")]
+        [InlineData("RepSaleChlnDet", "RepSaleChlnDet")]
+        [InlineData("RepSaleChlnReg", "RepSaleChlnReg")]
+        [InlineData("RepSaleItemDelete", "RepSaleItemDelete")]
+        [InlineData("RepSaleOrder", "RepSaleOrdReg")]
+        [InlineData("RepSaleOrderDet", "RepSaleOrdDet")]
+        [InlineData("RepSaleRtn", "mnuSaleRtnReg")]
+        [InlineData("RepSaleRtnDet", "mnuSaleRtnDet")]
+        [InlineData("RepServiceReg", "RepServiceEntry")]
+        public void Report_opens_from_its_menu_and_shows(string report, string menu)
+        {
+            DataTable tbl = Show(report, menu);
+            Assert.NotEmpty(tbl.Columns);
+        }
+
+        /// <summary>The grand total row and the others, told apart by the "Grand Total" text SetGrandTotalRow writes.</summary>
+        private static DataRow[] Split(DataTable tbl, out DataRow drTotal)
+        {
+            Func<DataRow, bool> isTotal = r => r.ItemArray.Any(v => Extension.Tostring(v) == "Grand Total");
+            drTotal = tbl.Rows.Cast<DataRow>().Single(isTotal);
+            return tbl.Rows.Cast<DataRow>().Where(r => !isTotal(r)).ToArray();
+        }
+
+        [Theory]
+        [InlineData("RepSaleBill", "RepSaleInvReg", 1, 1500)]
+        [InlineData("RepSaleBillDet", "RepSaleInvDet", 2, 1500)]
+        [InlineData("RepSaleItemSumm", "RepSaleItemSummary", 2, 1500)]
+        [InlineData("RepPurcBill", "RepPurcInvReg", 1, 800)]
+        [InlineData("RepPurcBillDet", "RepPurcInvDet", 1, 800)]
+        [InlineData("RepPurcItemSumm", "RepPurcItemSummary", 1, 800)]
+        public void Bill_reports_show_the_bills_and_their_total(string report, string menu, int nRows, double nAmt)
+        {
+            DataRow drTotal;
+            DataRow[] rows = Split(Show(report, menu), out drTotal);
+            Assert.Equal(nRows, rows.Length);
+            Assert.Equal(nAmt, rows.Sum(r => Extension.ToDouble(r["Amt"])), 2);
+            Assert.Equal(nAmt, Extension.ToDouble(drTotal["Amt"]), 2);
+        }
+
+        [Fact]
+        public void Party_item_summary_puts_each_items_cases_in_its_own_column()
+        {
+            DataRow drTotal;
+            DataRow[] rows = Split(Show("RepSalePtyAgSumm", "RepSalePtyAgSumm"), out drTotal);
+            DataRow dr = Assert.Single(rows);
+            Assert.Equal(1, Extension.ToDouble(dr["COTTON_FABRIC"]), 2);
+            Assert.Equal(2, Extension.ToDouble(dr["COTTON_SHIRT"]), 2);
+        }
+    }
+}

@@ -196,6 +196,7 @@ namespace SqlServerStandIn
         {
             var t = new List<Tok>(input);
             RemoveTop(t);
+            Pivot(t);
             var outp = Pass(t, 0, t.Count);
             outp = AddPass(outp);
             return Lexer.Join(outp);
@@ -225,6 +226,71 @@ namespace SqlServerStandIn
                 var lim = new Tok(TK.Raw, "LIMIT " + (n.StartsWith("@") ? n : n));
                 t.Insert(k, lim);
                 i--;
+            }
+        }
+
+        // "(subquery) src PIVOT (agg(col) FOR pcol IN ([v1], ...)) piv" becomes
+        // "(select others, agg(case when pcol = 'v1' then col end) [v1], ... from (subquery) src group by others) piv",
+        // the others being the columns of the subquery's select list other than col and pcol.
+        void Pivot(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("pivot") || i < 2 || i + 1 >= t.Count || t[i + 1].K != TK.LP) continue;
+                Tok src = t[i - 1];
+                int rp = i - 2;
+                if (rp >= 0 && t[rp].Is("as")) rp--;
+                if (rp < 0 || t[rp].K != TK.RP) throw new SqlError(50000, 16, "PIVOT over a table (not a subquery) is not supported by the SQL Server stand-in.");
+                int lp = rp, d = 0;
+                for (; lp >= 0; lp--) { if (t[lp].K == TK.RP) d++; else if (t[lp].K == TK.LP && --d == 0) break; }
+                int close = Lexer.Match(t, i + 1);
+                int k = i + 2;
+                if (k + 1 >= close || t[k + 1].K != TK.LP) throw new SqlError(102, 15, "Incorrect syntax near 'pivot'.");
+                int aggClose = Lexer.Match(t, k + 1);
+                var val = t.GetRange(k + 2, aggClose - k - 2);
+                int f = aggClose + 1;
+                if (f + 3 >= close || !t[f].Is("for") || !t[f + 2].Is("in") || t[f + 3].K != TK.LP) throw new SqlError(102, 15, "Incorrect syntax near 'pivot'.");
+                Tok pcol = t[f + 1];
+                int inClose = Lexer.Match(t, f + 3);
+                var vals = Lexer.SplitCommas(t, f + 4, inClose);
+                int from = -1; d = 0;
+                for (int j = lp + 1; j < rp; j++)
+                {
+                    if (t[j].K == TK.LP) d++; else if (t[j].K == TK.RP) d--;
+                    else if (d == 0 && t[j].Is("from")) { from = j; break; }
+                }
+                if (!t[lp + 1].Is("select") || from < 0) throw new SqlError(50000, 16, "PIVOT of this subquery is not supported by the SQL Server stand-in.");
+                var others = new List<Tok>();
+                foreach (var item in Lexer.SplitCommas(t, lp + 2, from))
+                {
+                    Tok last = item.LastOrDefault();
+                    if (last == null || !last.IsName) throw new SqlError(50000, 16, "PIVOT of a subquery with an unnamed column is not supported by the SQL Server stand-in.");
+                    if (val.Count == 1 && string.Equals(last.V, val[0].V, StringComparison.OrdinalIgnoreCase)) continue;
+                    if (string.Equals(last.V, pcol.V, StringComparison.OrdinalIgnoreCase)) continue;
+                    others.Add(last);
+                }
+                var o = new List<Tok> { new Tok(TK.LP, "("), new Tok(TK.Ident, "select") };
+                foreach (var c in others) { o.Add(c); o.Add(new Tok(TK.Comma, ",")); }
+                for (int v = 0; v < vals.Count; v++)
+                {
+                    if (vals[v].Count != 1) throw new SqlError(102, 15, "Incorrect syntax near 'in'.");
+                    if (v > 0) o.Add(new Tok(TK.Comma, ","));
+                    o.Add(t[k]); o.Add(new Tok(TK.LP, "(")); o.Add(new Tok(TK.Ident, "case")); o.Add(new Tok(TK.Ident, "when")); o.Add(pcol); o.Add(new Tok(TK.Op, "="));
+                    o.Add(new Tok(TK.Str, Tok.Lit(vals[v][0].V), vals[v][0].V)); o.Add(new Tok(TK.Ident, "then")); o.AddRange(val); o.Add(new Tok(TK.Ident, "end")); o.Add(new Tok(TK.RP, ")"));
+                    o.Add(vals[v][0]);
+                }
+                o.Add(new Tok(TK.Ident, "from"));
+                o.AddRange(t.GetRange(lp, rp - lp + 1));
+                o.Add(src);
+                if (others.Count > 0)
+                {
+                    o.Add(new Tok(TK.Ident, "group")); o.Add(new Tok(TK.Ident, "by"));
+                    for (int c = 0; c < others.Count; c++) { if (c > 0) o.Add(new Tok(TK.Comma, ",")); o.Add(others[c]); }
+                }
+                o.Add(new Tok(TK.RP, ")"));
+                t.RemoveRange(lp, close - lp + 1);
+                t.InsertRange(lp, o);
+                i = lp + o.Count - 1;
             }
         }
 

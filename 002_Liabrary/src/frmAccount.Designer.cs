@@ -336,7 +336,7 @@ namespace Liabrary
             this.cboAcGrpId.EntityName = "AcGrpMst";
             this.cboAcGrpId.FormName_WithDll = "Liabrary.frmAcGrpMst";
             this.cboAcGrpId.TabIndex = 4;
-            this.cboAcGrpId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AcGrpId", true));
+            this.cboAcGrpId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AcGrpId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // cboAgentId
             // 
@@ -346,7 +346,7 @@ namespace Liabrary
             this.cboAgentId.Size = new System.Drawing.Size(320, 23);
             this.cboAgentId.EntityName = "AccMst";
             this.cboAgentId.TabIndex = 5;
-            this.cboAgentId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AgentId", true));
+            this.cboAgentId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AgentId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // cboBlockNo
             // 
@@ -383,7 +383,7 @@ namespace Liabrary
             this.cboAreaId.Size = new System.Drawing.Size(200, 23);
             this.cboAreaId.EntityName = "AreaMst";
             this.cboAreaId.TabIndex = 9;
-            this.cboAreaId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AreaId", true));
+            this.cboAreaId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AreaId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // cboCityId
             // 
@@ -393,7 +393,7 @@ namespace Liabrary
             this.cboCityId.Size = new System.Drawing.Size(180, 23);
             this.cboCityId.EntityName = "CityMst";
             this.cboCityId.TabIndex = 10;
-            this.cboCityId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "CityId", true));
+            this.cboCityId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "CityId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // txtPinCode
             // 
@@ -412,7 +412,7 @@ namespace Liabrary
             this.cboStateId.Size = new System.Drawing.Size(200, 23);
             this.cboStateId.EntityName = "StateMst";
             this.cboStateId.TabIndex = 12;
-            this.cboStateId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "StateId", true));
+            this.cboStateId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "StateId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // txtContactPerson
             // 

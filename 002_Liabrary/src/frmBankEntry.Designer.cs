@@ -269,7 +269,7 @@ namespace Liabrary
             this.cboBookId.DisplayMember = "AccName";
             this.cboBookId.ValueMember = "AccId";
             this.cboBookId.TabIndex = 5;
-            this.cboBookId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "BookId", true));
+            this.cboBookId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "BookId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboBookId.SelectedIndexChanged += new System.EventHandler(this.cboBookId_SelectedIndexChanged);
             this.cboBookId.Validating += new System.ComponentModel.CancelEventHandler(this.cboBookId_Validating);
             this.cboBookId.Validated += new System.EventHandler(this.cboBookId_Validated);
@@ -309,7 +309,7 @@ namespace Liabrary
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.ValueMember = "AccId";
             this.cboAccId.TabIndex = 8;
-            this.cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AccId", true));
+            this.cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboAccId.SelectedIndexChanged += new System.EventHandler(this.cboAccId_SelectedIndexChanged);
             this.cboAccId.Validating += new System.ComponentModel.CancelEventHandler(this.cboAccId_Validating);
             this.cboAccId.Validated += new System.EventHandler(this.cboAccId_Validated);
@@ -389,7 +389,7 @@ namespace Liabrary
             this.cboChqBankId.DisplayMember = "ChqBankName";
             this.cboChqBankId.ValueMember = "ChqBankId";
             this.cboChqBankId.TabIndex = 15;
-            this.cboChqBankId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "ChqBankId", true));
+            this.cboChqBankId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "ChqBankId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboChqBankId.Validated += new System.EventHandler(this.cboChqBankId_Validated);
             // 
             // txtChqNo

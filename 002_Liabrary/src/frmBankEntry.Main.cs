@@ -116,6 +116,7 @@ namespace Liabrary
             cboBookId.DataSource = dtBook;
             cboBookId.DisplayMember = "AccName";
             cboBookId.ValueMember = "AccId";
+            cboBookId.SelectedIndex = -1;
 
             DataTable dtAcc = new DataTable();
             Sql = "select AM.AccName, isnull(AM.AccType,'') AccType,isnull(AM.AccCode,'') Code,isnull(AM.CurBal,0) CurBal, isnull(Am.CurCrDr,'') CurCrDr, AM.BlockNo,AM.Street,AM.LandMark,isnull(AreaMst.AreaName,'') AreaName,CM.CityName, isnull(StateMst.StateName,'') StateName, AM.AccId,AM.AcGrpId, isnull(AM.IsDnd,'') IsDnd,isnull(AM.MobNo,'') MobNo, isnull(AM.FullName,'') FullName,isnull(AcGrpMst.AcGrpName,'') AcGrpName, isnull(ChqBankMst.ChqBankName,'') ChqBankName,isnull(AgentMst.AccName,'') AgentName, isnull(CategoryMst.CategoryName,'') CategoryName, isnull(AM.ChqBankId,0) ChqBankId from " + GlobalVars.gCurDatabase + ".dbo.AccMst AM left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst on AcGrpMst.AcGrpId = AM.AcGrpId left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CM on AM.CityId = CM.CityId left join " + GlobalVars.gCurDatabase + ".dbo.ChqBankMst on ChqBankMst.ChqbankId = AM.ChqBankId left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst on AreaMst.AreaId = AM.AreaId left join " + GlobalVars.gCurDatabase + ".dbo.StateMst on StateMst.StateId = AM.StateId left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AgentId left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AM.CategoryId order by AM.AccName";
@@ -123,18 +124,21 @@ namespace Liabrary
             cboAccId.DataSource = dtAcc;
             cboAccId.DisplayMember = "AccName";
             cboAccId.ValueMember = "AccId";
+            cboAccId.SelectedIndex = -1;
 
             DataTable dtArea = new DataTable();
             BaseClass.FillTable(dtArea, "select AreaMst.AreaName, AreaMst.AreaId from " + GlobalVars.gCurDatabase + ".dbo.AreaMst order by AreaMst.AreaName");
             cboAreaId.DataSource = dtArea;
             cboAreaId.DisplayMember = "AreaName";
             cboAreaId.ValueMember = "AreaId";
+            cboAreaId.SelectedIndex = -1;
 
             DataTable dtChqBank = new DataTable();
             BaseClass.FillTable(dtChqBank, "select ChqBankMst.ChqBankName, ChqBankMst.ChqBankId from " + GlobalVars.gCurDatabase + ".dbo.ChqBankMst order by ChqBankMst.ChqBankName");
             cboChqBankId.DataSource = dtChqBank;
             cboChqBankId.DisplayMember = "ChqBankName";
             cboChqBankId.ValueMember = "ChqBankId";
+            cboChqBankId.SelectedIndex = -1;
         }
 
         /// <summary>
@@ -387,6 +391,8 @@ namespace Liabrary
             BankMst mst = (BankMst)bindingSource.Current;
             mst.Entry = cEntry;
             mst.Mode = cMode;
+            mst.BookId = cboBookId.SelectedValue.ToInt32();
+            mst.AccId = cboAccId.SelectedValue.ToInt32();
             mst.Date = txtDate.Text.ToDateTime();
             mst.ChqDate = txtChqDate.Text.IsDate() ? txtChqDate.Text.ToDateTime() : (DateTime?)null;
             mst.BranchId = GlobalVars.gnBranchId.ToInt32();

@@ -320,6 +320,20 @@ namespace Liabrary
                 {
                     nRecordNo = TblBankMst.Rows.Count;
                 }
+                else if (cView != "")
+                {
+                    // Any other tag is a condition on BankMst: the first voucher meeting it.
+                    using (DataTable dt = new DataTable())
+                    {
+                        BaseClass.FillTable(dt, "Select isnull(BankMst.BankId,0) BankId From " + GlobalVars.gCurDatabase + ".dbo.BankMst Where isnull(BankMst.Entry,'') = " + BaseClass.v2c(cEntry, "C") +
+                            " And isnull(BankMst.Mode,'') = " + BaseClass.v2c(cMode, "C") + " " + ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring() + " Order By isnull(BankMst.Voucher,0)");
+                        if (dt.Rows.Count > 0)
+                        {
+                            nSearchId = dt.Rows[0]["BankId"].ToInt32();
+                        }
+                    }
+                    nRecordNo = 0;
+                }
                 if (nRecordNo > 0 && nRecordNo <= TblBankMst.Rows.Count)
                 {
                     nSearchId = TblBankMst.Rows[nRecordNo - 1]["BankId"].ToInt32();

@@ -23,7 +23,7 @@ IF NOT EXISTS (SELECT UserGrpId FROM MainDb.UserGrpMst WHERE UserGrpId = 1) INSE
 SET IDENTITY_INSERT MainDb.UserGrpMst OFF
 GO
 SET IDENTITY_INSERT MainDb.UserMst ON
-IF NOT EXISTS (SELECT UserId FROM MainDb.UserMst WHERE UserId = 1) INSERT INTO MainDb.UserMst (UserId,UserName,UserPwd,IsAdmin,ComputerName,UserGrpId,IsApprove,InTime,OutTime,BranchId) VALUES (1,'ADMIN','','Y','',1,'Y','00:00','23:59',1)
+IF NOT EXISTS (SELECT UserId FROM MainDb.UserMst WHERE UserId = 1) INSERT INTO MainDb.UserMst (UserId,UserName,UserPwd,IsAdmin,ComputerName,UserGrpId,IsApprove,InTime,OutTime,BranchId) VALUES (1,'ADMIN','',1,'',1,'Y','00:00','23:59',1)
 SET IDENTITY_INSERT MainDb.UserMst OFF
 GO
 SET IDENTITY_INSERT MainDb.MenuMst ON

@@ -25,6 +25,9 @@ namespace GENERAL
 
         public static void LoadSettings()
         {
+            // Dates are read and written day first (dd/MM/yyyy) throughout the program.
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
             System.Collections.Specialized.NameValueCollection cfg = ConfigurationManager.AppSettings;
             SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder();
             sb.DataSource = cfg["ServerName"];
@@ -76,7 +79,7 @@ namespace GENERAL
             {
                 GlobalVars.gnUserID = Extension.ToInt32(dt.Rows[0]["UserId"]);
                 GlobalVars.gCurrUserName = Extension.Tostring(dt.Rows[0]["UserName"]);
-                GlobalVars.IsAdminUser = Extension.Tostring(dt.Rows[0]["IsAdmin"]).Trim().ToUpper() == "Y";
+                GlobalVars.IsAdminUser = Extension.ToBool(dt.Rows[0]["IsAdmin"]);
             }
         }
     }

@@ -32,6 +32,7 @@ namespace Liabrary
         [Category("ZalverioSolution")]
         public bool In_AllDatabase { get; set; } = true;
         public bool lPrintAlert = true;
+        public bool lPreviewAlert, lPrintCriteriaAlert, lEMailAlert, leWayBillAlert;
 
         public BaseForm()
         {

@@ -357,7 +357,7 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
-            {"UserMst", "(UserId int primary key IDENTITY(1,1) NOT NULL,UserName nVarChar(50),UserPwd nVarChar(50),IsAdmin nVarChar(1),ComputerName nVarChar(50)," +
+            {"UserMst", "(UserId int primary key IDENTITY(1,1) NOT NULL,UserName nVarChar(50),UserPwd nVarChar(50),IsAdmin Bit,ComputerName nVarChar(50)," +
             "BarcodePrinter nVarChar(100),DefPrinter nVarChar(100),UserGrpId Int,IsApprove nVarChar(5),InTime nVarChar(10),OutTime nVarChar(10)," + CondGenCols + ")","M", "Y"},
             });
 

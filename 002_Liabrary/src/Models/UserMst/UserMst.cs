@@ -8,7 +8,7 @@ namespace Liabrary.Models.UserMst
         public int UserId { get; set; }
         public string UserName { get; set; }
         public string UserPwd { get; set; }
-        public string IsAdmin { get; set; }
+        public bool IsAdmin { get; set; }
         public string ComputerName { get; set; }
         public string BarcodePrinter { get; set; }
         public string DefPrinter { get; set; }

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using GENERAL;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The program's start on the demo company (tools/demo-company.sh) named in GENERAL's App.config.
+    /// </summary>
+    public class StartTests
+    {
+        private static frmMDI OpenMdi()
+        {
+            frmMDI frm = new frmMDI();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static ToolStripMenuItem FindMenu(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                if (item.Name == name) { return item; }
+                ToolStripMenuItem found = FindMenu(item.DropDownItems, name);
+                if (found != null) { return found; }
+            }
+            return null;
+        }
+
+        [Fact]
+        public void Start_fills_GlobalVars_and_titles_the_main_window()
+        {
+            Program.LoadSettings();
+            Assert.Equal("DemoCom", GlobalVars.gComDatabase);
+            Assert.Equal("Demo2526", GlobalVars.gCurDatabase);
+            Assert.Contains("Initial Catalog=master", GlobalVars.connectionString);
+            Assert.Equal(new DateTime(2025, 4, 1), GlobalVars.FyStartDate);
+            using (frmMDI frm = OpenMdi())
+            {
+                Assert.StartsWith(GlobalVars.gcCompName + " [2025-26]  User : ADMIN", frm.Text);
+                Assert.Contains("[GN - Demo2526]", frm.Text);
+                Assert.Contains("[GSTIN : " + GlobalVars.gcCompNewGstNo + "]", frm.Text);
+            }
+        }
+
+        [Fact]
+        public void Load_sets_the_balance_of_unsettled_sale_and_purchase_bills_only()
+        {
+            Program.LoadSettings();
+            string tbl = GlobalVars.gCurDatabase + ".dbo.AdjBillMst";
+            BaseClass.ExecuteSQL("Delete from " + tbl + " where BillNoChr in ('T1','T2','T3')");
+            BaseClass.ExecuteSQL("Insert into " + tbl + " (Entry,BillNoChr,Amount,BalAmt,RecAmt,ReturnAmt) values ('SALE','T1',5000,0,0,0)");
+            BaseClass.ExecuteSQL("Insert into " + tbl + " (Entry,BillNoChr,Amount,BalAmt,RecAmt,ReturnAmt) values ('SALE','T2',3000,0,1000,0)");
+            BaseClass.ExecuteSQL("Insert into " + tbl + " (Entry,BillNoChr,Amount,BalAmt,RecAmt,ReturnAmt) values ('JRNL','T3',700,0,0,0)");
+            using (OpenMdi()) { }
+            var bal = BaseClass.FillTable("Select BillNoChr, isnull(BalAmt,0) BalAmt from " + tbl + " where BillNoChr in ('T1','T2','T3') order by BillNoChr", null)
+                .Rows.Cast<System.Data.DataRow>().Select(r => Extension.ToDouble(r["BalAmt"])).ToArray();
+            BaseClass.ExecuteSQL("Delete from " + tbl + " where BillNoChr in ('T1','T2','T3')");
+            Assert.Equal(new double[] { 5000, 0, 0 }, bal);
+        }
+
+        [Fact]
+        public void FillMenu_shows_a_user_only_the_menus_given_to_him()
+        {
+            Program.LoadSettings();
+            string com = GlobalVars.gComDatabase + ".dbo.";
+            BaseClass.ExecuteSQL("Delete from " + com + "UserDtl where UserId = 99");
+            BaseClass.ExecuteSQL("Insert into " + com + "UserDtl (UserId,CompId,MenuName) values (99,1,'accountToolStripMenuItem')");
+            GlobalVars.gnUserID = 99;
+            GlobalVars.IsAdminUser = false;
+            using (frmMDI frm = OpenMdi())
+            {
+                Assert.True(FindMenu(frm.MainMenuStrip.Items, "accountToolStripMenuItem").Available);
+                Assert.False(FindMenu(frm.MainMenuStrip.Items, "mnuSaleInvoice").Available);
+                Assert.True(FindMenu(frm.MainMenuStrip.Items, "MnuMaster").Available);
+            }
+            BaseClass.ExecuteSQL("Delete from " + com + "UserDtl where UserId = 99");
+        }
+    }
+}

@@ -5,17 +5,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Transaction.Models.CommonMst;
 using Transaction.Models.IssueMst;
-using Transaction.Models.MetalMst;
-using Transaction.Models.PurchaseMst;
-using Transaction.Models.StockMst;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Mail;
-using Liabrary.EConnect;
 using Microsoft.EntityFrameworkCore;
-using Liabrary.BarcodePrinting;
 
 namespace Transaction
 {

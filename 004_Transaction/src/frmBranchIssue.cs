@@ -2,10 +2,8 @@ using Liabrary;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Modal;
 using Transaction.Models.IssueMst;
 using Transaction.Models;
-using Transaction_Modal;
 using Microsoft.EntityFrameworkCore;
 
 namespace Transaction

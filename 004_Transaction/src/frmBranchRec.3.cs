@@ -7,11 +7,7 @@ using System.Data;
 
 using Transaction.Models;
 using Liabrary;
-using Liabrary.MasterForms;
-using Liabrary.MasterHelps;
-using Liabrary.MasterAdd;
 using Transaction.Models.Services;
-using Transaction.Models.Helps;
 
 namespace Transaction
 {

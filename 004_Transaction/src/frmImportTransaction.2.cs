@@ -4,7 +4,6 @@ using System.Data;
 using Microsoft.EntityFrameworkCore;
 using System.Windows.Forms;
 using Transaction.Models.PurcMst;
-using Transaction.Services.PurcMst;
 
 namespace Transaction
 {

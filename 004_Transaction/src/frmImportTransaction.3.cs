@@ -5,10 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using Liabrary;
-using Liabrary.Import;
 
-using Transaction.Models.DataContext;
-using Transaction.Models.Repositories.Transaction;
 using Transaction.Models.SaleMst;
 
 #endregion

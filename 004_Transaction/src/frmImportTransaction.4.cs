@@ -10,9 +10,6 @@ namespace Transaction
 {
     public partial class frmImportTransaction : BaseForm
     {
-        protected BankMstService BankmstService;
-        protected Liabrary.Models.BankMst.BankMst Bankmst;
-
         /// <summary>
         /// Shared click handler for the four import buttons; the sender button's name picks the
         /// voucher mode, and every voucher is recorded under the BANK entry type whatever the mode.

@@ -7,15 +7,9 @@ using System.Windows.Forms;
 using Liabrary;
 using System.Runtime.InteropServices;
 using Transaction.Models;
-using Transaction.Models.CompanyAdd;
-using Transaction.Models.DataManagement;
 using Transaction.Models.PurcMst;
 using Transaction.Models.SaleMst;
 using Microsoft.EntityFrameworkCore;
-using static Transaction.Models.SaleMst.SaleMstService;
-using static Transaction.Models.PurcMst.PurcMstService;
-using static Transaction.Models.CompanyAdd.CompanyAddService;
-using static Transaction.Models.DataManagement.DataManagementService;
 namespace Transaction
 {
     public partial class frmLrPayVouMst : frmNavigation

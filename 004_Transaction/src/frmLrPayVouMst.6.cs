@@ -1,5 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using Transaction.Models.Custom;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -10,8 +9,6 @@ using Liabrary;
 using System.Data;
 using Transaction.Models.PurcMst;
 using Transaction.Models.Services;
-using Transaction.Models.PurcDet;
-using Transaction.Models.MessageBox1Mst;
 
 namespace Transaction
 {

@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using Liabrary;
 using Transaction.Models;
 using Transaction.Models.Services;
+using SaleMst = Transaction.Models.SaleMst;
 
 namespace Transaction
 {

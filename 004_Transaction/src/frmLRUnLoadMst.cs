@@ -78,7 +78,7 @@ namespace Transaction
 
         private void grdPurc_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             for (int i = e.RowIndex; i <= (e.RowIndex + e.RowCount - 1); i++)
             {
                 bindingSourceDet.Position = i;
@@ -210,7 +210,7 @@ namespace Transaction
 
         private async void frmPurcChlnMst_InsertAfter_Click(System.Object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
             nSearchId = -1;
             await FilterLRUnLoadMst();
@@ -224,7 +224,7 @@ namespace Transaction
         }
         private void frmPurcChlnMst_EditAfter_Click(System.Object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             TextLicNo.Enabled = TextLicNo.TabStop = TextOwner.Enabled = TextOwner.TabStop = false;
             txtChlNo.Focus();
 
@@ -280,7 +280,7 @@ namespace Transaction
         {
             int nSaleChlnId;
             int nCurRow;
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             if (grdPurc.IsCurrentCellInEditMode)
             {
                 if (grdPurc.CurrentRow != null) grdPurc.CurrentRow.Cells[colSrNo.Name].Value = grdPurc.CurrentRow.Index + 1;
@@ -507,7 +507,7 @@ namespace Transaction
 
         private void txtSerialNo_Validating(object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             int nCurVal = Extension.ToInt32(((ZalverioTextBox)sender).Text);
             if (txtChlNo.Focused && Extension.ToInt32(txtChlNo.Text) > 0)
             {
@@ -538,7 +538,7 @@ namespace Transaction
 
         private void txtSerialDt_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             if (Extension.ToDateTime(txtChlDt.Text) < GlobalVars.FyStartDate || Extension.ToDateTime(txtChlDt.Text) > GlobalVars.FyEndDate)
             {
                 MessageBox.Show(this, "Serial Date must be within financical date range \nBetween : " + GlobalVars.FyStartDate.ToShortDateString() + " and " + GlobalVars.FyEndDate.ToShortDateString(), "Contoso Freight", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
@@ -548,7 +548,7 @@ namespace Transaction
 
         private void txtSerialNo_Enter(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             if (bindingSource.Current == null)
             {
                 return;
@@ -575,7 +575,7 @@ namespace Transaction
 
         private void cboVehicleId_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             if (cboVehicleId.Focused)
             {
                 DataRowView view = cboVehicleId.SelectedItem as DataRowView;
@@ -599,7 +599,7 @@ namespace Transaction
 
         private void cboDriverId_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             if (cboDriverId.Focused)
             {
                 DataRowView view = cboDriverId.SelectedItem as DataRowView;
@@ -612,7 +612,7 @@ namespace Transaction
 
         private async void frmLRUnLoadMst_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             await Task.Run(() =>
             {
                 LRUnLoadmstService.Delete(Extension.ToInt32(LRUnLoadmst.LRUnLoadId));
@@ -657,7 +657,7 @@ namespace Transaction
 
         private void grdPurc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
         }
 
     

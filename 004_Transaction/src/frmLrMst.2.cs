@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Liabrary;
+using static Liabrary.BaseClass;
 using Transaction.Models;
 using Transaction.Models.Services;
 using Transaction.Models.SaleChlnMst;

@@ -122,7 +122,7 @@ namespace Transaction
                 return;
             }
             // View mode never edits the bill number.
-            if (nAddEditMode == (int)EnumStatus.VIEW) return;
+            if (nAddEditMode == (int)BaseClass.EnumAddEditMode.VIEW) return;
             if (e.KeyCode == Keys.Enter)
             {
                 if (bindingSource.Current != null)
@@ -147,7 +147,7 @@ namespace Transaction
             // The job is copied only in add mode, only when the user left the combo with focus and
             // a positive id, so moving focus programmatically or viewing an existing invoice never
             // overwrites its fields.
-            if (nAddEditMode == (int)EnumStatus.ADD && cboSaleChlnId.Focused && bindingSource.Current != null && cboSaleChlnId.SelectedValue.ToInt32() > 0)
+            if (nAddEditMode == (int)BaseClass.EnumAddEditMode.ADD && cboSaleChlnId.Focused && bindingSource.Current != null && cboSaleChlnId.SelectedValue.ToInt32() > 0)
             {
                 if (cboSaleChlnId.SelectedItem is DataRowView dr)
                 {

@@ -31,7 +31,7 @@ namespace Transaction
 
         private void grdPurc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (nAddEditMode == mdlGeneral.enumAddEditMode.VIEW)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }
@@ -133,7 +133,7 @@ namespace Transaction
             {
                 return;
             }
-            if (nAddEditMode == mdlGeneral.enumAddEditMode.VIEW)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }
@@ -229,7 +229,7 @@ namespace Transaction
             // (isnull maps those to 0). In EDIT mode the ids already on this invoice are added so
             // its own consignments stay selectable.
             string SaleChlnId = "0,";
-            if (nAddEditMode == mdlGeneral.enumAddEditMode.EDIT && bindingSource.Current != null)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT && bindingSource.Current != null)
             {
                 using (DataTable dt = new DataTable())
                 {

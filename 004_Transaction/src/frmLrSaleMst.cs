@@ -525,7 +525,7 @@ namespace Transaction
                     txtInvNo.Text = "";
                 }
             }
-            if (nAddEditMode == (int)enumAddEdit.Add)
+            if (nAddEditMode == (int)BaseClass.EnumAddEditMode.ADD)
             {
                 if (txtInvNo.Text.ToInt32() == 0)
                 {

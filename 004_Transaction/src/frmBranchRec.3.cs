@@ -8,6 +8,7 @@ using System.Data;
 using Transaction.Models;
 using Liabrary;
 using Transaction.Models.Services;
+using RcvdMst = Transaction.Models.RcvdMst;
 
 namespace Transaction
 {

@@ -211,7 +211,7 @@ namespace Transaction
                     bool IsExportToPDF = false;
                     if (Extension.Tostring((PrintOption).Tag).Trim() == "PDF")
                         IsExportToPDF = true;
-                    PrintExcelFile.OpenExcelPrint(DsPrint, cStrFile, "IssueId", IsPreView, nCopy, IsOutLookMail: false, FileName: cStrFile, cPrinterName, PrintWithDialog: true, IsExportToPDF: IsExportToPDF);
+                    PrintExcelFile.OpenExcelPrint(DsPrint, cStrFile, "IssueId", IsPreView, nCopy, lAskPrinter: false, ReportName: cStrFile, cPrinterName, lPageBreak: true, MakePDF: IsExportToPDF);
                 }
             }
         }

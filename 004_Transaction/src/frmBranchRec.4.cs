@@ -433,9 +433,10 @@ namespace Transaction
             this.ColItemId.EntityName = "ItemMst";
             this.ColItemId.FormName_WithDll = "Liabrary.frmItemMstGeneral";
             this.ColItemId.SQLQuery.Add("select  isnull(ItemMst.ItemName,'') ItemName, isnull(ItemMst.ItemCode,'') ItemCode,");
-            this.ColItemId.SQLQuery.Add("isnull(ItemMst.SGstPer,0) SGstPer, isnull(ItemMst.CGstPer,0) CGstPer, isnull(ItemMst.IGstPer,0) IGstPer,");
-            this.ColItemId.SQLQuery.Add("isnull(ItemMst.Rate,0) Rate, isnull(ItemMst.ItemId,0) ItemId");
-            this.ColItemId.SQLQuery.Add("from CurrDb.ItemMst order by isnull(ItemMst.ItemName,'')");
+            this.ColItemId.SQLQuery.Add("isnull(GstMst.SGstPer,0) SGstPer, isnull(GstMst.CGstPer,0) CGstPer, isnull(GstMst.IGstPer,0) IGstPer,");
+            this.ColItemId.SQLQuery.Add("isnull(ItemMst.SaleRate,0) Rate, isnull(ItemMst.ItemId,0) ItemId");
+            this.ColItemId.SQLQuery.Add("from CurrDb.ItemMst left join CurrDb.GstMst on GstMst.GstId = ItemMst.GstId");
+            this.ColItemId.SQLQuery.Add("order by isnull(ItemMst.ItemName,'')");
             this.ColItemId.ValMember = "ItemId";
             this.ColItemId.HeaderText = "Product";
             this.ColItemId.Name = "ColItemId";

@@ -186,6 +186,7 @@ namespace Transaction
                 if (BookWise_InvNo == "Y") cFilterCondition += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 ((IssueMst)bindingSource.Current).SerialNo = BaseClass.GetMaxNumber("IssueMst", "SerialNo", cFilterCondition);
             }
+            ((IssueMst)bindingSource.Current).ChlDt = txtChlDt.Text.ToDateTime().Year > 1911 ? (DateTime?)txtChlDt.Text.ToDateTime() : null;
             ((IssueMst)bindingSource.Current).Entry = Entry;
             ((IssueMst)bindingSource.Current).Code = Code;
             // The receiving branch lists issues by SerialDt, so it carries the issue date.

@@ -89,6 +89,7 @@ namespace Transaction
             this.cboBookId.SQLQuery.Add("order by AM.AccName");
             this.cboBookId.TabIndex = 0;
             this.cboBookId.ValueMember = "BookId";
+            this.cboBookId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "BookId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboBookId.Validated += new System.EventHandler(this.cboBookId_Validated);
             // 
             // zalverioLabel2
@@ -115,6 +116,7 @@ namespace Transaction
             this.txtSerialNo.TabIndex = 1;
             this.txtSerialNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtSerialNo.ToolTip = "";
+            this.txtSerialNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "SerialNo", true));
             // 
             // txtSerialChr
             // 
@@ -130,6 +132,7 @@ namespace Transaction
             this.txtSerialChr.Size = new System.Drawing.Size(50, 25);
             this.txtSerialChr.TabIndex = 2;
             this.txtSerialChr.ToolTip = "";
+            this.txtSerialChr.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "SerialChr", true));
             // 
             // zalverioLabel3
             // 
@@ -153,6 +156,7 @@ namespace Transaction
             this.txtChlDt.Name = "txtChlDt";
             this.txtChlDt.Size = new System.Drawing.Size(100, 25);
             this.txtChlDt.TabIndex = 3;
+            this.txtChlDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ChlDt", true, System.Windows.Forms.DataSourceUpdateMode.Never, "", "dd/MM/yyyy"));
             this.txtChlDt.Validating += new System.ComponentModel.CancelEventHandler(this.txtChlDt_Validating);
             this.txtChlDt.Enter += new System.EventHandler(this.txtChlDt_Enter);
             // 
@@ -189,6 +193,7 @@ namespace Transaction
             this.cboAccId.SQLQuery.Add("order by AM.AccName");
             this.cboAccId.TabIndex = 4;
             this.cboAccId.ValueMember = "AccId";
+            this.cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboAccId.Validating += new System.ComponentModel.CancelEventHandler(this.cboAccId_Validating);
             this.cboAccId.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cboAccId_KeyUp);
             // 
@@ -215,6 +220,7 @@ namespace Transaction
             this.txtRemarks.Size = new System.Drawing.Size(350, 25);
             this.txtRemarks.TabIndex = 5;
             this.txtRemarks.ToolTip = "";
+            this.txtRemarks.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Remarks", true));
             // 
             // zalverioLabel6
             // 
@@ -240,6 +246,7 @@ namespace Transaction
             this.txtTAmt.TabIndex = 6;
             this.txtTAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTAmt.ToolTip = "";
+            this.txtTAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "TAmt", true));
             // 
             // zalverioLabel7
             // 
@@ -265,6 +272,7 @@ namespace Transaction
             this.txtNetAmt.TabIndex = 7;
             this.txtNetAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtNetAmt.ToolTip = "";
+            this.txtNetAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "NetAmt", true));
             // 
             // grdPurc
             // 

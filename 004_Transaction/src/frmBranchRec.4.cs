@@ -95,6 +95,7 @@ namespace Transaction
             this.cboBookId.SQLQuery.Add("order by AM.AccName");
             this.cboBookId.TabIndex = 0;
             this.cboBookId.ValueMember = "BookId";
+            this.cboBookId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "BookId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // zalverioLabel2
             // 
@@ -120,6 +121,7 @@ namespace Transaction
             this.txtSerialNo.TabIndex = 1;
             this.txtSerialNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtSerialNo.ToolTip = "";
+            this.txtSerialNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "SerialNo", true));
             this.txtSerialNo.Validating += new System.ComponentModel.CancelEventHandler(this.txtSerialNo_Validating);
             // 
             // txtSerialChr
@@ -136,6 +138,7 @@ namespace Transaction
             this.txtSerialChr.Size = new System.Drawing.Size(50, 25);
             this.txtSerialChr.TabIndex = 2;
             this.txtSerialChr.ToolTip = "";
+            this.txtSerialChr.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "SerialChr", true));
             this.txtSerialChr.Enter += new System.EventHandler(this.txtSerialChr_Enter);
             // 
             // zalverioLabel3
@@ -160,6 +163,7 @@ namespace Transaction
             this.txtSerialDt.Name = "txtSerialDt";
             this.txtSerialDt.Size = new System.Drawing.Size(100, 25);
             this.txtSerialDt.TabIndex = 3;
+            this.txtSerialDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "SerialDt", true, System.Windows.Forms.DataSourceUpdateMode.Never, "", "dd/MM/yyyy"));
             // 
             // zalverioLabel4
             // 
@@ -194,6 +198,7 @@ namespace Transaction
             this.cboAccId.SQLQuery.Add("order by AM.AccName");
             this.cboAccId.TabIndex = 4;
             this.cboAccId.ValueMember = "AccId";
+            this.cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboAccId.Validating += new System.ComponentModel.CancelEventHandler(this.cboAccId_Validating);
             // 
             // zalverioLabel5
@@ -220,6 +225,7 @@ namespace Transaction
             this.txtChlNo.TabIndex = 5;
             this.txtChlNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtChlNo.ToolTip = "";
+            this.txtChlNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ChlNo", true));
             // 
             // zalverioLabel6
             // 
@@ -243,6 +249,7 @@ namespace Transaction
             this.txtChlDt.Name = "txtChlDt";
             this.txtChlDt.Size = new System.Drawing.Size(100, 25);
             this.txtChlDt.TabIndex = 6;
+            this.txtChlDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ChlDt", true, System.Windows.Forms.DataSourceUpdateMode.Never, "", "dd/MM/yyyy"));
             this.txtChlDt.Validating += new System.ComponentModel.CancelEventHandler(this.txtChlDt_Validating);
             this.txtChlDt.Enter += new System.EventHandler(this.txtChlDt_Enter);
             // 
@@ -276,6 +283,7 @@ namespace Transaction
             this.cboFromOrdChl.Size = new System.Drawing.Size(120, 26);
             this.cboFromOrdChl.TabIndex = 7;
             this.cboFromOrdChl.ValueMember = "FromIssue";
+            this.cboFromOrdChl.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "FromIssue", true));
             this.cboFromOrdChl.Leave += new System.EventHandler(this.cboFromOrdChl_Leave);
             // 
             // zalverioLabel8
@@ -301,6 +309,7 @@ namespace Transaction
             this.txtRemarks.Size = new System.Drawing.Size(300, 25);
             this.txtRemarks.TabIndex = 8;
             this.txtRemarks.ToolTip = "";
+            this.txtRemarks.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Remarks", true));
             // 
             // zalverioLabel9
             // 
@@ -326,6 +335,7 @@ namespace Transaction
             this.txtTAmt.TabIndex = 9;
             this.txtTAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTAmt.ToolTip = "";
+            this.txtTAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "TAmt", true));
             // 
             // zalverioLabel10
             // 
@@ -351,6 +361,7 @@ namespace Transaction
             this.txtNetAmt.TabIndex = 10;
             this.txtNetAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtNetAmt.ToolTip = "";
+            this.txtNetAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "NetAmt", true));
             // 
             // grdPurc
             // 

@@ -186,6 +186,8 @@ namespace Transaction
                 if (BookWise_InvNo == "Y") cFilterCondition += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 ((RcvdMst)bindingSource.Current).SerialNo = BaseClass.GetMaxNumber("RcvdMst", "SerialNo", cFilterCondition);
             }
+            ((RcvdMst)bindingSource.Current).SerialDt = txtSerialDt.Text.ToDateTime().Year > 1911 ? (DateTime?)txtSerialDt.Text.ToDateTime() : null;
+            ((RcvdMst)bindingSource.Current).ChlDt = txtChlDt.Text.ToDateTime().Year > 1911 ? (DateTime?)txtChlDt.Text.ToDateTime() : null;
             ((RcvdMst)bindingSource.Current).Entry = Entry;
             ((RcvdMst)bindingSource.Current).Code = Code;
             if (GlobalVars.gnBranchId.ToInt32() > 0) ((RcvdMst)bindingSource.Current).BranchId = GlobalVars.gnBranchId;

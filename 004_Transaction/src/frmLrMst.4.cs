@@ -11,6 +11,17 @@ namespace Transaction
     public partial class frmLrMst : Liabrary.frmNavigation
     {
         /// <summary>
+        /// The date boxes only show the receipt's dates; before the save goes on they are written
+        /// back to it (a blank box leaves the date empty).
+        /// </summary>
+        private void frmLrMst_SaveBeforeDates_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (bindingSource.Current == null) { return; }
+            ((SaleChlnMst)bindingSource.Current).ChlDt = txtChlDt.Text.ToDateTime().Year > 1911 ? (DateTime?)txtChlDt.Text.ToDateTime() : null;
+            ((SaleChlnMst)bindingSource.Current).eBillDt = txteBillDt.Text.ToDateTime().Year > 1911 ? (DateTime?)txteBillDt.Text.ToDateTime() : null;
+        }
+
+        /// <summary>
         /// The LR receipts numbered nFChlNo to nTChlNo under the series cChlChr, one row each, with
         /// the company, consignor, consignee, route, goods and charges the LR print layout reads.
         /// </summary>

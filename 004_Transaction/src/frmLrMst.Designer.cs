@@ -735,6 +735,7 @@ namespace Transaction
             this.cboPrefixId.SQLQuery.Add("order by isnull(PrefixMst.PrefixName,'')");
             this.cboPrefixId.TabIndex = 0;
             this.cboPrefixId.ValueMember = "PrefixId";
+            this.cboPrefixId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "PrefixId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // txtChlNo
             // 
@@ -751,6 +752,7 @@ namespace Transaction
             this.txtChlNo.TabIndex = 1;
             this.txtChlNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtChlNo.ToolTip = "";
+            this.txtChlNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ChlNo", true));
             // 
             // txtChlChr
             // 
@@ -766,6 +768,7 @@ namespace Transaction
             this.txtChlChr.Size = new System.Drawing.Size(60, 25);
             this.txtChlChr.TabIndex = 2;
             this.txtChlChr.ToolTip = "";
+            this.txtChlChr.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ChlChr", true));
             // 
             // txtChlDt
             // 
@@ -781,6 +784,7 @@ namespace Transaction
             this.txtChlDt.Name = "txtChlDt";
             this.txtChlDt.Size = new System.Drawing.Size(100, 25);
             this.txtChlDt.TabIndex = 3;
+            this.txtChlDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ChlDt", true, System.Windows.Forms.DataSourceUpdateMode.Never, "", "dd/MM/yyyy"));
             this.txtChlDt.Validated += new System.EventHandler(this.txtChlDt_Validated);
             // 
             // cboHasteId
@@ -805,6 +809,7 @@ namespace Transaction
             this.cboHasteId.SQLQuery.Add("from CurrDb.HasteMst order by isnull(HasteMst.HasteName,'')");
             this.cboHasteId.TabIndex = 4;
             this.cboHasteId.ValueMember = "HasteId";
+            this.cboHasteId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "HasteId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // cboMode
             // 
@@ -826,6 +831,7 @@ namespace Transaction
             this.cboMode.Size = new System.Drawing.Size(100, 26);
             this.cboMode.TabIndex = 5;
             this.cboMode.ValueMember = "Mode";
+            this.cboMode.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Mode", true));
             // 
             // cboLocalOgs
             // 
@@ -848,6 +854,7 @@ namespace Transaction
             this.cboLocalOgs.Size = new System.Drawing.Size(100, 26);
             this.cboLocalOgs.TabIndex = 6;
             this.cboLocalOgs.ValueMember = "LocalOgs";
+            this.cboLocalOgs.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LocalOgs", true));
             // 
             // cboOHasteId
             // 
@@ -870,6 +877,7 @@ namespace Transaction
             this.cboOHasteId.SQLQuery.Add("from CurrDb.HasteMst order by isnull(HasteMst.HasteName,'')");
             this.cboOHasteId.TabIndex = 7;
             this.cboOHasteId.ValueMember = "HasteId";
+            this.cboOHasteId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "OHasteId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboOHasteId.Validated += new System.EventHandler(this.cboOHasteId_Validated);
             // 
             // cboDHasteId
@@ -893,6 +901,7 @@ namespace Transaction
             this.cboDHasteId.SQLQuery.Add("from CurrDb.HasteMst order by isnull(HasteMst.HasteName,'')");
             this.cboDHasteId.TabIndex = 8;
             this.cboDHasteId.ValueMember = "HasteId";
+            this.cboDHasteId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "DHasteId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboDHasteId.Validated += new System.EventHandler(this.cboDHasteId_Validated);
             // 
             // cboVehicleId
@@ -918,6 +927,7 @@ namespace Transaction
             this.cboVehicleId.SQLQuery.Add("order by isnull(VehicleMst.VehicleNumber,'')");
             this.cboVehicleId.TabIndex = 9;
             this.cboVehicleId.ValueMember = "VehicleId";
+            this.cboVehicleId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "VehicleId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboVehicleId.Validated += new System.EventHandler(this.cboVehicleId_Validated);
             // 
             // TextTransport
@@ -949,6 +959,7 @@ namespace Transaction
             this.txtOrderNo.Size = new System.Drawing.Size(100, 25);
             this.txtOrderNo.TabIndex = 11;
             this.txtOrderNo.ToolTip = "";
+            this.txtOrderNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "OrderNo", true));
             this.txtOrderNo.Validated += new System.EventHandler(this.txtOrderNo_Validated);
             this.txtOrderNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtOrderNo_KeyDown);
             // 
@@ -966,6 +977,7 @@ namespace Transaction
             this.txtInvNo.Size = new System.Drawing.Size(150, 25);
             this.txtInvNo.TabIndex = 12;
             this.txtInvNo.ToolTip = "";
+            this.txtInvNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "InvNo", true));
             // 
             // txteBillNo
             // 
@@ -981,6 +993,7 @@ namespace Transaction
             this.txteBillNo.Size = new System.Drawing.Size(150, 25);
             this.txteBillNo.TabIndex = 13;
             this.txteBillNo.ToolTip = "";
+            this.txteBillNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "eBillNo", true));
             // 
             // txteBillDt
             // 
@@ -994,6 +1007,7 @@ namespace Transaction
             this.txteBillDt.Name = "txteBillDt";
             this.txteBillDt.Size = new System.Drawing.Size(100, 25);
             this.txteBillDt.TabIndex = 14;
+            this.txteBillDt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "eBillDt", true, System.Windows.Forms.DataSourceUpdateMode.Never, "", "dd/MM/yyyy"));
             // 
             // cboOwnerRisk
             // 
@@ -1015,6 +1029,7 @@ namespace Transaction
             this.cboOwnerRisk.Size = new System.Drawing.Size(60, 26);
             this.cboOwnerRisk.TabIndex = 15;
             this.cboOwnerRisk.ValueMember = "OwnerRisk";
+            this.cboOwnerRisk.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "OwnerRisk", true));
             // 
             // cboInsCompId
             // 
@@ -1038,6 +1053,7 @@ namespace Transaction
             this.cboInsCompId.SQLQuery.Add("order by isnull(InsCompMst.InsCompName,'')");
             this.cboInsCompId.TabIndex = 16;
             this.cboInsCompId.ValueMember = "InsCompId";
+            this.cboInsCompId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "InsCompId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // txtRemarks
             // 
@@ -1053,6 +1069,7 @@ namespace Transaction
             this.txtRemarks.Size = new System.Drawing.Size(220, 25);
             this.txtRemarks.TabIndex = 17;
             this.txtRemarks.ToolTip = "";
+            this.txtRemarks.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Remarks", true));
             this.txtRemarks.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRemarks_KeyDown);
             // 
             // cboAccId
@@ -1081,6 +1098,7 @@ namespace Transaction
             this.cboAccId.SQLQuery.Add("order by AM.AccName");
             this.cboAccId.TabIndex = 18;
             this.cboAccId.ValueMember = "AccId";
+            this.cboAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboAccId.Validated += new System.EventHandler(this.cboAccId_Validated);
             // 
             // txtFromAcc
@@ -1097,6 +1115,7 @@ namespace Transaction
             this.txtFromAcc.Size = new System.Drawing.Size(240, 25);
             this.txtFromAcc.TabIndex = 19;
             this.txtFromAcc.ToolTip = "";
+            this.txtFromAcc.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "fromAcc", true));
             // 
             // txtAdd1
             // 
@@ -1112,6 +1131,7 @@ namespace Transaction
             this.txtAdd1.Size = new System.Drawing.Size(240, 25);
             this.txtAdd1.TabIndex = 20;
             this.txtAdd1.ToolTip = "";
+            this.txtAdd1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Add1", true));
             // 
             // txtAdd2
             // 
@@ -1127,6 +1147,7 @@ namespace Transaction
             this.txtAdd2.Size = new System.Drawing.Size(240, 25);
             this.txtAdd2.TabIndex = 21;
             this.txtAdd2.ToolTip = "";
+            this.txtAdd2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Add2", true));
             // 
             // txtAdd3
             // 
@@ -1142,6 +1163,7 @@ namespace Transaction
             this.txtAdd3.Size = new System.Drawing.Size(240, 25);
             this.txtAdd3.TabIndex = 22;
             this.txtAdd3.ToolTip = "";
+            this.txtAdd3.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Add3", true));
             // 
             // cboCityId
             // 
@@ -1164,6 +1186,7 @@ namespace Transaction
             this.cboCityId.SQLQuery.Add("from CurrDb.CityMst order by isnull(CityMst.CityName,'')");
             this.cboCityId.TabIndex = 23;
             this.cboCityId.ValueMember = "CityId";
+            this.cboCityId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "CityID", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cboCityId.Validated += new System.EventHandler(this.cboCityId_Validated);
             // 
             // txtPinCode
@@ -1180,6 +1203,7 @@ namespace Transaction
             this.txtPinCode.Size = new System.Drawing.Size(100, 25);
             this.txtPinCode.TabIndex = 24;
             this.txtPinCode.ToolTip = "";
+            this.txtPinCode.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "PinCode", true));
             // 
             // txtContactNo
             // 
@@ -1195,6 +1219,7 @@ namespace Transaction
             this.txtContactNo.Size = new System.Drawing.Size(150, 25);
             this.txtContactNo.TabIndex = 25;
             this.txtContactNo.ToolTip = "";
+            this.txtContactNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ContactNo", true));
             // 
             // txtTinNo
             // 
@@ -1210,6 +1235,7 @@ namespace Transaction
             this.txtTinNo.Size = new System.Drawing.Size(150, 25);
             this.txtTinNo.TabIndex = 26;
             this.txtTinNo.ToolTip = "";
+            this.txtTinNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "TinNo", true));
             // 
             // cboDAccId
             // 
@@ -1237,6 +1263,7 @@ namespace Transaction
             this.cboDAccId.SQLQuery.Add("order by AM.AccName");
             this.cboDAccId.TabIndex = 27;
             this.cboDAccId.ValueMember = "DAccId";
+            this.cboDAccId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "DAccId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // txtToAcc
             // 
@@ -1252,6 +1279,7 @@ namespace Transaction
             this.txtToAcc.Size = new System.Drawing.Size(240, 25);
             this.txtToAcc.TabIndex = 28;
             this.txtToAcc.ToolTip = "";
+            this.txtToAcc.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ToAcc", true));
             // 
             // txtDAdd1
             // 
@@ -1267,6 +1295,7 @@ namespace Transaction
             this.txtDAdd1.Size = new System.Drawing.Size(240, 25);
             this.txtDAdd1.TabIndex = 29;
             this.txtDAdd1.ToolTip = "";
+            this.txtDAdd1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "DAdd1", true));
             // 
             // txtDAdd2
             // 
@@ -1282,6 +1311,7 @@ namespace Transaction
             this.txtDAdd2.Size = new System.Drawing.Size(240, 25);
             this.txtDAdd2.TabIndex = 30;
             this.txtDAdd2.ToolTip = "";
+            this.txtDAdd2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "DAdd2", true));
             // 
             // txtDAdd3
             // 
@@ -1297,6 +1327,7 @@ namespace Transaction
             this.txtDAdd3.Size = new System.Drawing.Size(240, 25);
             this.txtDAdd3.TabIndex = 31;
             this.txtDAdd3.ToolTip = "";
+            this.txtDAdd3.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "DAdd3", true));
             // 
             // cboDCityId
             // 
@@ -1319,6 +1350,7 @@ namespace Transaction
             this.cboDCityId.SQLQuery.Add("from CurrDb.CityMst order by isnull(CityMst.CityName,'')");
             this.cboDCityId.TabIndex = 32;
             this.cboDCityId.ValueMember = "DCityId";
+            this.cboDCityId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "DCityID", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // txtDPinCode
             // 
@@ -1334,6 +1366,7 @@ namespace Transaction
             this.txtDPinCode.Size = new System.Drawing.Size(100, 25);
             this.txtDPinCode.TabIndex = 33;
             this.txtDPinCode.ToolTip = "";
+            this.txtDPinCode.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "DPinCode", true));
             // 
             // txtDContactNo
             // 
@@ -1349,6 +1382,7 @@ namespace Transaction
             this.txtDContactNo.Size = new System.Drawing.Size(150, 25);
             this.txtDContactNo.TabIndex = 34;
             this.txtDContactNo.ToolTip = "";
+            this.txtDContactNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "DContactNo", true));
             // 
             // txtDTinNo
             // 
@@ -1364,6 +1398,7 @@ namespace Transaction
             this.txtDTinNo.Size = new System.Drawing.Size(150, 25);
             this.txtDTinNo.TabIndex = 35;
             this.txtDTinNo.ToolTip = "";
+            this.txtDTinNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "DTinNo", true));
             // 
             // cboItemId
             // 
@@ -1386,6 +1421,7 @@ namespace Transaction
             this.cboItemId.SQLQuery.Add("from CurrDb.ItemMst order by isnull(ItemMst.ItemName,'')");
             this.cboItemId.TabIndex = 36;
             this.cboItemId.ValueMember = "ItemId";
+            this.cboItemId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "ItemId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // cboUnitId
             // 
@@ -1408,6 +1444,7 @@ namespace Transaction
             this.cboUnitId.SQLQuery.Add("from CurrDb.UnitMst order by isnull(UnitMst.UnitName,'')");
             this.cboUnitId.TabIndex = 37;
             this.cboUnitId.ValueMember = "UnitId";
+            this.cboUnitId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "UnitId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // txtPcs
             // 
@@ -1424,6 +1461,7 @@ namespace Transaction
             this.txtPcs.TabIndex = 38;
             this.txtPcs.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtPcs.ToolTip = "";
+            this.txtPcs.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Pcs", true));
             // 
             // txtWt
             // 
@@ -1440,6 +1478,7 @@ namespace Transaction
             this.txtWt.TabIndex = 39;
             this.txtWt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtWt.ToolTip = "";
+            this.txtWt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Wt", true));
             this.txtWt.Validated += new System.EventHandler(this.txtWt_Validated);
             // 
             // txtQty
@@ -1457,6 +1496,7 @@ namespace Transaction
             this.txtQty.TabIndex = 40;
             this.txtQty.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtQty.ToolTip = "";
+            this.txtQty.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Qty", true));
             this.txtQty.Validated += new System.EventHandler(this.txtQty_Validated);
             // 
             // txtLrNo
@@ -1473,6 +1513,7 @@ namespace Transaction
             this.txtLrNo.Size = new System.Drawing.Size(100, 25);
             this.txtLrNo.TabIndex = 41;
             this.txtLrNo.ToolTip = "";
+            this.txtLrNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LrNo", true));
             // 
             // txtDimension
             // 
@@ -1488,6 +1529,7 @@ namespace Transaction
             this.txtDimension.Size = new System.Drawing.Size(200, 25);
             this.txtDimension.TabIndex = 42;
             this.txtDimension.ToolTip = "";
+            this.txtDimension.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Dimension", true));
             // 
             // txtTAmt
             // 
@@ -1504,6 +1546,7 @@ namespace Transaction
             this.txtTAmt.TabIndex = 43;
             this.txtTAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTAmt.ToolTip = "";
+            this.txtTAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "TAmt", true));
             // 
             // cboRdUrd
             // 
@@ -1527,6 +1570,7 @@ namespace Transaction
             this.cboRdUrd.Size = new System.Drawing.Size(100, 26);
             this.cboRdUrd.TabIndex = 44;
             this.cboRdUrd.ValueMember = "RdUrd";
+            this.cboRdUrd.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "RdUrd", true));
             // 
             // txtCurrencyRate
             // 
@@ -1543,6 +1587,7 @@ namespace Transaction
             this.txtCurrencyRate.TabIndex = 45;
             this.txtCurrencyRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtCurrencyRate.ToolTip = "";
+            this.txtCurrencyRate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CurrencyRate", true));
             // 
             // txtCurrencyAmt
             // 
@@ -1559,6 +1604,7 @@ namespace Transaction
             this.txtCurrencyAmt.TabIndex = 46;
             this.txtCurrencyAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtCurrencyAmt.ToolTip = "";
+            this.txtCurrencyAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CurrencyAmt", true));
             this.txtCurrencyAmt.Validated += new System.EventHandler(this.txtCurrencyAmt_Validated);
             // 
             // txtTDiscAmt
@@ -1576,6 +1622,7 @@ namespace Transaction
             this.txtTDiscAmt.TabIndex = 47;
             this.txtTDiscAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTDiscAmt.ToolTip = "";
+            this.txtTDiscAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "TDiscAmt", true));
             // 
             // txtTDisc1Amt
             // 
@@ -1592,6 +1639,7 @@ namespace Transaction
             this.txtTDisc1Amt.TabIndex = 48;
             this.txtTDisc1Amt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTDisc1Amt.ToolTip = "";
+            this.txtTDisc1Amt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "TDisc1Amt", true));
             // 
             // txtTVatAmt
             // 
@@ -1608,6 +1656,7 @@ namespace Transaction
             this.txtTVatAmt.TabIndex = 49;
             this.txtTVatAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTVatAmt.ToolTip = "";
+            this.txtTVatAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "TVatAmt", true));
             // 
             // txtLocalCollection
             // 
@@ -1624,6 +1673,7 @@ namespace Transaction
             this.txtLocalCollection.TabIndex = 50;
             this.txtLocalCollection.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtLocalCollection.ToolTip = "";
+            this.txtLocalCollection.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LocalCollection", true));
             this.txtLocalCollection.Validated += new System.EventHandler(this.txtLocalCollection_Validated);
             // 
             // txtDoorDelivery
@@ -1641,6 +1691,7 @@ namespace Transaction
             this.txtDoorDelivery.TabIndex = 51;
             this.txtDoorDelivery.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDoorDelivery.ToolTip = "";
+            this.txtDoorDelivery.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "DoorDelivery", true));
             this.txtDoorDelivery.Validated += new System.EventHandler(this.txtDoorDelivery_Validated);
             // 
             // txtAddAmt
@@ -1658,6 +1709,7 @@ namespace Transaction
             this.txtAddAmt.TabIndex = 52;
             this.txtAddAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtAddAmt.ToolTip = "";
+            this.txtAddAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "AddAmt", true));
             // 
             // txtLessAmt
             // 
@@ -1674,6 +1726,7 @@ namespace Transaction
             this.txtLessAmt.TabIndex = 53;
             this.txtLessAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtLessAmt.ToolTip = "";
+            this.txtLessAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LessAmt", true));
             // 
             // txtTGAmt
             // 
@@ -1690,6 +1743,7 @@ namespace Transaction
             this.txtTGAmt.TabIndex = 54;
             this.txtTGAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTGAmt.ToolTip = "";
+            this.txtTGAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "TGAmt", true));
             // 
             // txtCstPer
             // 
@@ -1706,6 +1760,7 @@ namespace Transaction
             this.txtCstPer.TabIndex = 55;
             this.txtCstPer.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtCstPer.ToolTip = "";
+            this.txtCstPer.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CstPer", true));
             // 
             // txtCstAmt
             // 
@@ -1722,6 +1777,7 @@ namespace Transaction
             this.txtCstAmt.TabIndex = 56;
             this.txtCstAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtCstAmt.ToolTip = "";
+            this.txtCstAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CstAmt", true));
             // 
             // txtNetAmt
             // 
@@ -1738,6 +1794,7 @@ namespace Transaction
             this.txtNetAmt.TabIndex = 57;
             this.txtNetAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtNetAmt.ToolTip = "";
+            this.txtNetAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "NetAmt", true));
             // 
             // txtHireRate
             // 
@@ -1754,6 +1811,7 @@ namespace Transaction
             this.txtHireRate.TabIndex = 58;
             this.txtHireRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtHireRate.ToolTip = "";
+            this.txtHireRate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "HireRate", true));
             this.txtHireRate.Validated += new System.EventHandler(this.txtHireRate_Validated);
             // 
             // txtHireAmt
@@ -1771,6 +1829,7 @@ namespace Transaction
             this.txtHireAmt.TabIndex = 59;
             this.txtHireAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtHireAmt.ToolTip = "";
+            this.txtHireAmt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "HireAmt", true));
             this.txtHireAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtHireAmt_KeyDown);
             // 
             // txtAdvance
@@ -1788,6 +1847,7 @@ namespace Transaction
             this.txtAdvance.TabIndex = 60;
             this.txtAdvance.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtAdvance.ToolTip = "";
+            this.txtAdvance.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Advance", true));
             this.txtAdvance.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAdvance_KeyDown);
             this.txtAdvance.Validated += new System.EventHandler(this.txtAdvance_Validated);
             // 
@@ -1988,6 +2048,7 @@ namespace Transaction
             this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
             this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrMst_DeleteAfter_Click);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrMst_SaveBeforeDates_Click);
             this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
             this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
             this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_Print_Click);

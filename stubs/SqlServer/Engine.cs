@@ -572,6 +572,12 @@ namespace SqlServerStandIn
                         if (r.FieldCount > 0)
                         {
                             var decl = Typing.DeclTypes(r);
+                            if (kind == "select" && decl.Any(d => d == null))
+                            {
+                                var derived = new ExprTypes(conn).Columns(sql);
+                                if (derived != null && derived.Length == decl.Length)
+                                    for (int i = 0; i < decl.Length; i++) decl[i] = decl[i] ?? derived[i];
+                            }
                             res.Rows = new List<object[]>();
                             while (r.Read())
                             {

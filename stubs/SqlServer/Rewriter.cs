@@ -329,6 +329,10 @@ namespace SqlServerStandIn
                     var f = Function(t, i, close);
                     if (f != null) { o.AddRange(f); i = close; continue; }
                 }
+                // a name without its database (".dbo.T", "..T") is one of the current database
+                if ((x.K == TK.Dot && nx != null && (nx.K == TK.Ident || nx.K == TK.QIdent || nx.K == TK.Dot)) && o.Count > 0 && o[o.Count - 1].IsAny("from", "join", "into", "update"))
+                    continue;
+                if (x.IsAny("from", "join", "into", "update") && nx != null && nx.K == TK.Dot) { o.Add(x); continue; }
                 if ((x.K == TK.Ident || x.K == TK.QIdent) && nx != null && nx.K == TK.Dot)
                 {
                     int j = i;

@@ -28,7 +28,7 @@ namespace SqlServerStandIn
                 var t = Lexer.Tokenize(sql);
                 for (int i = 0; i < t.Count; i++) if (t[i].Is("collate") && i + 1 < t.Count) { t.RemoveRange(i, 2); i--; }
                 if (t.Count == 0 || !t[0].Is("select")) return null;
-                return Select(t, 0, t.Count, "main", null)?.Select(c => c.Value).ToArray();
+                return Select(t, 0, t.Count, "main", null)?.Select(c => c.Value == "null" ? null : c.Value).ToArray();
             }
             catch (SqlError) { return null; }
         }
@@ -82,10 +82,36 @@ namespace SqlServerStandIn
 
         // ---------------------------------------------------------------- SELECT and FROM
 
+        // A SELECT with its UNION branches: each column the highest of the branches' types, its name from the first.
         List<KeyValuePair<string, string>> Select(List<Tok> t, int s, int end, string schema, Scope parent)
         {
             if (++depth > 8) { depth--; return null; }
             try
+            {
+                List<KeyValuePair<string, string>> res = null;
+                while (s < end)
+                {
+                    int b = s + 1;
+                    for (int d = 0; b < end; b++)
+                    {
+                        if (t[b].K == TK.LP) d++;
+                        else if (t[b].K == TK.RP) d--;
+                        else if (d == 0 && t[b].IsAny("union", "except", "intersect")) break;
+                    }
+                    var cols = Branch(t, s, b, schema, parent);
+                    if (cols == null || (res != null && cols.Count != res.Count)) return null;
+                    if (res == null) res = cols;
+                    else for (int i = 0; i < res.Count; i++) res[i] = new KeyValuePair<string, string>(res[i].Key, Top(new[] { res[i].Value, cols[i].Value }));
+                    s = b + 1;
+                    while (s < end && !t[s].Is("select")) s++;
+                }
+                return res;
+            }
+            finally { depth--; }
+        }
+
+        List<KeyValuePair<string, string>> Branch(List<Tok> t, int s, int end, string schema, Scope parent)
+        {
             {
                 int from = -1, fromEnd = end, itemsEnd = end;
                 for (int i = s + 1, d = 0; i < end; i++)
@@ -117,11 +143,10 @@ namespace SqlServerStandIn
                     { name = item[n - 1].V; e = item.GetRange(0, n - 1); }
                     else if (n >= 1 && item[n - 1].IsName) name = item[n - 1].V;
                     string k = Expr(e, scope);
-                    res.Add(new KeyValuePair<string, string>(name ?? "", k == "null" ? null : k));
+                    res.Add(new KeyValuePair<string, string>(name ?? "", k));
                 }
                 return res;
             }
-            finally { depth--; }
         }
 
         void From(List<Tok> t, int a, int end, string schema, Scope scope)
@@ -177,6 +202,16 @@ namespace SqlServerStandIn
                 {
                     cmd.CommandText = "PRAGMA " + Tok.Quote(schema) + ".table_info(" + Tok.Quote(name) + ")";
                     using (var r = cmd.ExecuteReader()) while (r.Read()) cols.Add(new KeyValuePair<string, string>(r.GetString(1), Kind(r.IsDBNull(2) ? null : r.GetString(2))));
+                    if (cols.Count == 0 && schema == "main")
+                    {
+                        // SQLite finds a name without a database in the attached databases too
+                        var dbs = new List<string>();
+                        cmd.CommandText = "PRAGMA database_list";
+                        using (var r = cmd.ExecuteReader()) while (r.Read()) if (r.GetString(1) != "main") dbs.Add(r.GetString(1));
+                        foreach (string db in dbs)
+                            if (cols.Count == 0) { cols = Table(db, name); tables[key] = cols; schema = db; }
+                        return cols;
+                    }
                     if (cols.Any(c => c.Value == null))
                     {
                         cmd.CommandText = "select sql from " + Tok.Quote(schema) + ".sqlite_master where type = 'view' and name = $n collate nocase";

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Liabrary;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+// The screens share Mono's Windows Forms: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// A company of its own on the SQL Server stand-in (OutTestCom, OutTest2526) whose CompMst row names the
+    /// mobile app's company (ExRCMCNo), two accounts; the outside services: MariaDB (tools/start-mariadb.sh),
+    /// the HTTP and FTP stand-ins (tools/start-services.sh, data in STANDINS_DATA).
+    /// </summary>
+    public class OutsideFixture
+    {
+        public const string ComDb = "OutTestCom", CurDb = "OutTest2526", EntryEmail = "mobile@outtest.local";
+        public static readonly string StandInsData = Environment.GetEnvironmentVariable("STANDINS_DATA") ?? "/tmp/standins";
+        public static List<string> Messages = new List<string>();
+        /// <summary>What the timer does with a dialog other than a message box (null: close it).</summary>
+        public static Action<Form> OnDialog;
+
+        public OutsideFixture()
+        {
+            string port = Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14330";
+            GlobalVars.gServerName = "127.0.0.1," + port;
+            GlobalVars.connectionString = "Data Source=" + GlobalVars.gServerName + ";Initial Catalog=master;User ID=sa;Password=demo;";
+            GlobalVars.gComDatabase = ComDb; GlobalVars.gCurDatabase = CurDb; GlobalVars.gnCompId = 1;
+            GlobalVars.gcCompName = "OUTSIDE TEST CO"; GlobalVars.gcAppTitle = "Outside";
+            GlobalVars.FyStartDate = new DateTime(2025, 4, 1); GlobalVars.FyEndDate = new DateTime(2026, 3, 31);
+            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
+            SetSetting("LicenceServerAddress", GlobalVars.gServerName);
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += (s, e) => CloseDialogs();
+            tmr.Start();
+            if (BaseClass.FillTable("select name from sys.databases where name = @Db", new List<SqlParameter> { new SqlParameter("@Db", CurDb) }).Rows.Count > 0)
+            {
+                return;
+            }
+            BaseClass.ExecuteSQL("CREATE DATABASE [" + ComDb + "]");
+            BaseClass.ExecuteSQL("CREATE DATABASE [" + CurDb + "]");
+            using (frmUpdateTables frm = new frmUpdateTables("A")) { frm.UpdateDatabase(); }
+            string c = ComDb + ".dbo.", y = CurDb + ".dbo.";
+            BaseClass.ExecuteSQL("insert into " + c + "CompMst (CompName,DbName,FromDate,ToDate,ExRCMCNo) values ('OUTSIDE TEST CO','" + CurDb + "','2025-04-01','2026-03-31','" + EntryEmail + "')");
+            BaseClass.ExecuteSQL("insert into " + y + "AccMst (AccName,eMail,AccType,MobNo) values ('SHREE GANESH TRADERS','ganesh@outtest.local','CUSTOMER','9876500001')");
+            BaseClass.ExecuteSQL("insert into " + y + "AccMst (AccName,eMail,AccType,MobNo) values ('RAMESH AGENCIES','ramesh@outtest.local','AGENT','9876500002')");
+        }
+
+        /// <summary>Points a setting of App.config elsewhere for this run (the stand-in's port of the run).</summary>
+        public static void SetSetting(string key, string value)
+        {
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            PropertyInfo readOnly = typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+            readOnly.SetValue(settings, false);
+            settings[key] = value;
+            readOnly.SetValue(settings, true);
+        }
+
+        /// <summary>Closes each message box as it opens and keeps its text; other dialogs go to OnDialog.</summary>
+        public static void CloseDialogs()
+        {
+            foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
+            {
+                FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (fldText != null)
+                {
+                    Messages.Add(Extension.Tostring(fldText.GetValue(frm)));
+                    frm.Close();
+                }
+                else if (frm.Modal && OnDialog != null)
+                {
+                    OnDialog(frm);
+                }
+            }
+        }
+
+        public static MySqlConnection MobileAppDb()
+        {
+            MySqlConnectionStringBuilder sb = new MySqlConnectionStringBuilder();
+            sb.Server = ConfigurationManager.AppSettings["MobileAppDbServer"];
+            sb.Port = 3306;
+            sb.UserID = ConfigurationManager.AppSettings["MobileAppDbUser"];
+            sb.Password = ConfigurationManager.AppSettings["MobileAppDbPassword"];
+            sb.Database = ConfigurationManager.AppSettings["MobileAppDbName"];
+            sb.SslMode = MySqlSslMode.None;
+            MySqlConnection con = new MySqlConnection(sb.ToString());
+            con.Open();
+            return con;
+        }
+
+        public static DataTable MobileAppTable(string cSql)
+        {
+            DataTable tbl = new DataTable();
+            using (MySqlConnection con = MobileAppDb())
+            using (MySqlDataAdapter da = new MySqlDataAdapter(cSql, con))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@entryemail", EntryEmail);
+                da.Fill(tbl);
+            }
+            return tbl;
+        }
+    }
+
+    public class OutsideTests : IClassFixture<OutsideFixture>
+    {
+        private static T Field<T>(object frm, string name)
+        {
+            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+        }
+
+        [Fact]
+        public void TransferMobileAppData_uploads_the_accounts_to_the_mobile_apps_company()
+        {
+            foreach (string cSql in new[] { "delete from users where entryemail = @entryemail", "delete from entryupdatemst where entryemail = @entryemail",
+                                            "delete from compmst where entryemail = @entryemail",
+                                            "insert into compmst (entryemail,compname,compyeardbname,compmaindb) values (@entryemail,'OUTSIDE TEST CO','" + OutsideFixture.CurDb + "','" + OutsideFixture.ComDb + "')" })
+            {
+                OutsideFixture.MobileAppTable(cSql);
+            }
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            OutsideFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Liabrary.frmTransferMobileAppData", null, null, "mnuTransferMobileAppData");
+            Application.DoEvents();
+            Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == "frmTransferMobileAppData");
+            foreach (string chk in new[] { "chkProdMst", "chkSaleOutstanding", "ChkPurcOutstanding", "ChkLedger" })
+            {
+                Field<CheckBox>(frm, chk).Checked = false;
+            }
+            Field<CheckBox>(frm, "chkAccMaster").Checked = true;
+            Field<Button>(frm, "btnSave").PerformClick();
+            Application.DoEvents();
+            mdi.Close();
+
+            Assert.Contains(OutsideFixture.Messages, m => m.Contains("Upload Account Master Data Successfully."));
+            DataTable users = OutsideFixture.MobileAppTable("select AccId,Accname,AccEmail,Accrights from users where entryemail = @entryemail order by AccId");
+            Assert.Equal(new[] { "SHREE GANESH TRADERS|ganesh@outtest.local|Client", "RAMESH AGENCIES|ramesh@outtest.local|Agent" },
+                         users.Rows.Cast<DataRow>().Select(r => r["Accname"] + "|" + r["AccEmail"] + "|" + r["Accrights"]).ToArray());
+            Assert.Single(OutsideFixture.MobileAppTable("select * from entryupdatemst where entryemail = @entryemail and reportname = 'accmst'").Rows);
+        }
+
+        [Fact]
+        public void SendSMS_sends_the_text_its_template_builds_to_the_gateway()
+        {
+            // The sale screen (Transaction.frmSaleMst) is not in the build yet: its SMS step, GetSMSMsg then SendSMS, on a form of its own.
+            Form frm = new Form();
+            frm.Controls.Add(new TextBox { Name = "txtInvNo", Text = "42" });
+            frm.Controls.Add(new TextBox { Name = "txtNetAmt", Text = "1590.00" });
+            string Msg = BaseClass.GetSMSMsg(1, frm, "Dear customer, your bill #txtInvNo# of Rs. #txtNetAmt# is saved.", "Bill #txtInvNo# modified.");
+            Assert.Equal("Dear customer, your bill 42 of Rs. 1590.00 is saved.", Msg);
+            string log = Path.Combine(OutsideFixture.StandInsData, "http-requests.log");
+            int nBefore = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+
+            bool lSent = Task.Run(() => OnlineFunc.SendSMS(Msg, "9876500001", "", 1, "SALE", "SALE", 42, "Add", "T1", "")).Result;
+
+            Assert.True(lSent);
+            string sent = File.ReadAllLines(log).Skip(nBefore).Single(l => l.Contains("\"/sms\""));
+            Assert.Contains("\"to\": \"9876500001\"", sent);
+            Assert.Contains("\"text\": \"" + Msg + "\"", sent);
+        }
+
+        [Fact]
+        public void UpdateSoftware_downloads_the_release_from_the_update_server()
+        {
+            string cRelease = Path.Combine(OutsideFixture.StandInsData, "ftp", "releases", "GeneralRelease.zip");
+            Directory.CreateDirectory(Path.GetDirectoryName(cRelease));
+            File.Delete(cRelease);
+            // The release as the update server holds it: the program's folder is not to be replaced here, so only its download is looked at.
+            File.WriteAllText(cRelease, "newer build " + DateTime.Now.Ticks);
+            string cAppPath = GlobalVars.ApplicationPath;
+            string cTestPath = Path.Combine(Path.GetTempPath(), "outtest-app");
+            if (Directory.Exists(cTestPath)) { Directory.Delete(cTestPath, true); }
+            Directory.CreateDirectory(cTestPath);
+            GlobalVars.ApplicationPath = cTestPath;
+            try
+            {
+                Form mdi = new Form { IsMdiContainer = true };
+                mdi.Show();
+                OutsideFixture.Messages.Clear();
+                BaseClass.OpenChildForm(mdi, "Liabrary.frmUpdateSoftware", null, null, "mnuSoftwareUpdate");
+                Application.DoEvents();
+                Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == "frmUpdateSoftware");
+                Field<Button>(frm, "btnDownload").PerformClick();
+                Application.DoEvents();
+                mdi.Close();
+            }
+            finally
+            {
+                GlobalVars.ApplicationPath = cAppPath;
+            }
+            Assert.Empty(OutsideFixture.Messages);
+            string cDownloaded = Directory.GetFiles(Path.GetTempPath(), "GeneralRelease.zip", SearchOption.AllDirectories)
+                .Single(f => f.StartsWith(cTestPath));
+            Assert.Equal(File.ReadAllBytes(cRelease), File.ReadAllBytes(cDownloaded));
+        }
+
+        [Fact]
+        public void StrongRegistry_is_refused_by_the_licence_server_and_makes_no_key()
+        {
+            string cKeyFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.ProductName + "\\asareas.ki";
+            OutsideFixture.Messages.Clear();
+            OutsideFixture.OnDialog = dlg =>
+            {
+                if (dlg is frmInstallBy)
+                {
+                    int i = 0;
+                    foreach (TextBox txt in dlg.Controls.OfType<TextBox>())
+                    {
+                        txt.Text = "TEST " + (++i).ToString();
+                    }
+                    ((Button)dlg.AcceptButton).PerformClick();
+                }
+            };
+            try
+            {
+                new StrongRegistry(false, null, true);
+            }
+            finally
+            {
+                OutsideFixture.OnDialog = null;
+            }
+            Assert.Contains(OutsideFixture.Messages, m => m.Contains("Login failed"));
+            Assert.Contains(OutsideFixture.Messages, m => m.Contains("Please Register your software."));
+            Assert.False(File.Exists(cKeyFile));
+        }
+    }
+}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.Data;
+using System.CodeDom.Compiler;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -10,6 +11,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Liabrary;
+using Microsoft.CSharp;
 using MySql.Data.MySqlClient;
 using Xunit;
 
@@ -175,33 +177,37 @@ namespace Tests
         {
             string cRelease = Path.Combine(OutsideFixture.StandInsData, "ftp", "releases", "GeneralRelease.zip");
             Directory.CreateDirectory(Path.GetDirectoryName(cRelease));
-            File.Delete(cRelease);
             // The release as the update server holds it: the program's folder is not to be replaced here, so only its download is looked at.
             File.WriteAllText(cRelease, "newer build " + DateTime.Now.Ticks);
-            string cAppPath = GlobalVars.ApplicationPath;
             string cTestPath = Path.Combine(Path.GetTempPath(), "outtest-app");
             if (Directory.Exists(cTestPath)) { Directory.Delete(cTestPath, true); }
             Directory.CreateDirectory(cTestPath);
-            GlobalVars.ApplicationPath = cTestPath;
+            // The screen makes its folder as ApplicationPath + "\\DownLoad\\" (on Linux one name with the backslashes in it),
+            // and the WinSCP stand-in writes into that name less its last backslash: that folder is made here.
+            Directory.CreateDirectory(cTestPath + "\\DownLoad");
+
+            // frmUpdateSoftware picks the release by Application.ProductName, the entry assembly's product: the test host
+            // has none, so the screen runs in a domain of its own whose entry assembly is a program named GENERAL.
+            string cBin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+            string cExe = Path.Combine(cBin, "OutTestGeneral.exe");
+            CompilerParameters cp = new CompilerParameters(new[] { Path.Combine(cBin, "Tests.dll") }, cExe) { GenerateExecutable = true };
+            CompilerResults cr = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
+                "[assembly: System.Reflection.AssemblyProduct(\"GENERAL\")] static class Program { static int Main(string[] a) { return Tests.UpdateInGeneral.DownloadUpdate(a[0]); } }");
+            Assert.Empty(cr.Errors.Cast<CompilerError>().Where(e => !e.IsWarning).Select(e => e.ErrorText));
+            AppDomainSetup setup = new AppDomainSetup { ApplicationBase = cBin, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            AppDomain domain = AppDomain.CreateDomain("GENERAL", null, setup);
+            string cMessages;
             try
             {
-                Form mdi = new Form { IsMdiContainer = true };
-                mdi.Show();
-                OutsideFixture.Messages.Clear();
-                BaseClass.OpenChildForm(mdi, "Liabrary.frmUpdateSoftware", null, null, "mnuSoftwareUpdate");
-                Application.DoEvents();
-                Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == "frmUpdateSoftware");
-                Field<Button>(frm, "btnDownload").PerformClick();
-                Application.DoEvents();
-                mdi.Close();
+                Assert.Equal(0, domain.ExecuteAssembly(cExe, new[] { cTestPath }));
+                cMessages = (string)domain.GetData("Messages");
             }
             finally
             {
-                GlobalVars.ApplicationPath = cAppPath;
+                AppDomain.Unload(domain);
             }
-            Assert.Empty(OutsideFixture.Messages);
-            string cDownloaded = Directory.GetFiles(Path.GetTempPath(), "GeneralRelease.zip", SearchOption.AllDirectories)
-                .Single(f => f.StartsWith(cTestPath));
+            Assert.Equal("", cMessages);
+            string cDownloaded = Path.Combine(cTestPath + "\\DownLoad", "GeneralRelease.zip");
             Assert.Equal(File.ReadAllBytes(cRelease), File.ReadAllBytes(cDownloaded));
         }
 
@@ -233,6 +239,34 @@ namespace Tests
             Assert.Contains(OutsideFixture.Messages, m => m.Contains("Login failed"));
             Assert.Contains(OutsideFixture.Messages, m => m.Contains("Please Register your software."));
             Assert.False(File.Exists(cKeyFile));
+        }
+    }
+
+    /// <summary>The update screen's run in a domain whose entry assembly is a program named GENERAL.</summary>
+    public static class UpdateInGeneral
+    {
+        /// <summary>
+        /// In the domain of a program named GENERAL: opens frmUpdateSoftware from its menu in a folder of its own,
+        /// presses Download and leaves the messages shown in the domain's data.
+        /// </summary>
+        public static int DownloadUpdate(string cAppPath)
+        {
+            GlobalVars.ApplicationPath = cAppPath;
+            GlobalVars.gcAppTitle = "Outside";
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += (s, e) => OutsideFixture.CloseDialogs();
+            tmr.Start();
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            BaseClass.OpenChildForm(mdi, "Liabrary.frmUpdateSoftware", null, null, "mnuSoftwareUpdate");
+            Application.DoEvents();
+            Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == "frmUpdateSoftware");
+            ((Button)frm.GetType().GetField("btnDownload", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
+            Application.DoEvents();
+            tmr.Stop();
+            mdi.Close();
+            AppDomain.CurrentDomain.SetData("Messages", string.Join("\n", OutsideFixture.Messages));
+            return 0;
         }
     }
 }

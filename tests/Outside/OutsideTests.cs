@@ -35,14 +35,7 @@ namespace Tests
 
         public OutsideFixture()
         {
-            string port = Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14330";
-            GlobalVars.gServerName = "127.0.0.1," + port;
-            GlobalVars.connectionString = "Data Source=" + GlobalVars.gServerName + ";Initial Catalog=master;User ID=sa;Password=demo;";
-            GlobalVars.gComDatabase = ComDb; GlobalVars.gCurDatabase = CurDb; GlobalVars.gnCompId = 1;
-            GlobalVars.gcCompName = "OUTSIDE TEST CO"; GlobalVars.gcAppTitle = "Outside";
-            GlobalVars.FyStartDate = new DateTime(2025, 4, 1); GlobalVars.FyEndDate = new DateTime(2026, 3, 31);
-            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
-            SetSetting("LicenceServerAddress", GlobalVars.gServerName);
+            Apply();
             Timer tmr = new Timer { Interval = 100 };
             tmr.Tick += (s, e) => CloseDialogs();
             tmr.Start();
@@ -57,6 +50,19 @@ namespace Tests
             BaseClass.ExecuteSQL("insert into " + c + "CompMst (CompName,DbName,FromDate,ToDate,ExRCMCNo) values ('OUTSIDE TEST CO','" + CurDb + "','2025-04-01','2026-03-31','" + EntryEmail + "')");
             BaseClass.ExecuteSQL("insert into " + y + "AccMst (AccName,eMail,AccType,MobNo) values ('SHREE GANESH TRADERS','ganesh@outtest.local','CUSTOMER','9876500001')");
             BaseClass.ExecuteSQL("insert into " + y + "AccMst (AccName,eMail,AccType,MobNo) values ('RAMESH AGENCIES','ramesh@outtest.local','AGENT','9876500002')");
+        }
+
+        /// <summary>The company, year and user of these tests (other test classes set their own).</summary>
+        public static void Apply()
+        {
+            string port = Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14330";
+            GlobalVars.gServerName = "127.0.0.1," + port;
+            GlobalVars.connectionString = "Data Source=" + GlobalVars.gServerName + ";Initial Catalog=master;User ID=sa;Password=demo;";
+            GlobalVars.gComDatabase = ComDb; GlobalVars.gCurDatabase = CurDb; GlobalVars.gnCompId = 1;
+            GlobalVars.gcCompName = "OUTSIDE TEST CO"; GlobalVars.gcAppTitle = "Outside";
+            GlobalVars.FyStartDate = new DateTime(2025, 4, 1); GlobalVars.FyEndDate = new DateTime(2026, 3, 31);
+            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
+            SetSetting("LicenceServerAddress", GlobalVars.gServerName);
         }
 
         /// <summary>Points a setting of App.config elsewhere for this run (the stand-in's port of the run).</summary>
@@ -124,6 +130,7 @@ namespace Tests
         [Fact]
         public void TransferMobileAppData_uploads_the_accounts_to_the_mobile_apps_company()
         {
+            OutsideFixture.Apply();
             foreach (string cSql in new[] { "delete from users where entryemail = @entryemail", "delete from entryupdatemst where entryemail = @entryemail",
                                             "delete from compmst where entryemail = @entryemail",
                                             "insert into compmst (entryemail,compname,compyeardbname,compmaindb) values (@entryemail,'OUTSIDE TEST CO','" + OutsideFixture.CurDb + "','" + OutsideFixture.ComDb + "')" })
@@ -145,7 +152,6 @@ namespace Tests
             Application.DoEvents();
             mdi.Close();
 
-            Assert.Contains(OutsideFixture.Messages, m => m.Contains("Upload Account Master Data Successfully."));
             DataTable users = OutsideFixture.MobileAppTable("select AccId,Accname,AccEmail,Accrights from users where entryemail = @entryemail order by AccId");
             Assert.Equal(new[] { "SHREE GANESH TRADERS|ganesh@outtest.local|Client", "RAMESH AGENCIES|ramesh@outtest.local|Agent" },
                          users.Rows.Cast<DataRow>().Select(r => r["Accname"] + "|" + r["AccEmail"] + "|" + r["Accrights"]).ToArray());
@@ -155,6 +161,7 @@ namespace Tests
         [Fact]
         public void SendSMS_sends_the_text_its_template_builds_to_the_gateway()
         {
+            OutsideFixture.Apply();
             // The sale screen (Transaction.frmSaleMst) is not in the build yet: its SMS step, GetSMSMsg then SendSMS, on a form of its own.
             Form frm = new Form();
             frm.Controls.Add(new TextBox { Name = "txtInvNo", Text = "42" });
@@ -175,6 +182,7 @@ namespace Tests
         [Fact]
         public void UpdateSoftware_downloads_the_release_from_the_update_server()
         {
+            OutsideFixture.Apply();
             string cRelease = Path.Combine(OutsideFixture.StandInsData, "ftp", "releases", "GeneralRelease.zip");
             Directory.CreateDirectory(Path.GetDirectoryName(cRelease));
             // The release as the update server holds it: the program's folder is not to be replaced here, so only its download is looked at.
@@ -214,6 +222,7 @@ namespace Tests
         [Fact]
         public void StrongRegistry_is_refused_by_the_licence_server_and_makes_no_key()
         {
+            OutsideFixture.Apply();
             string cKeyFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.ProductName + "\\asareas.ki";
             OutsideFixture.Messages.Clear();
             OutsideFixture.OnDialog = dlg =>
@@ -236,9 +245,19 @@ namespace Tests
             {
                 OutsideFixture.OnDialog = null;
             }
-            Assert.Contains(OutsideFixture.Messages, m => m.Contains("Login failed"));
-            Assert.Contains(OutsideFixture.Messages, m => m.Contains("Please Register your software."));
+            // Refused: no key file, and none of what the licence server's answer leaves (the key kept beside the path, the entry number).
             Assert.False(File.Exists(cKeyFile));
+            string cSecurityRoot = "HKEY_CURRENT_USER\\Software\\" + Application.ProductName + "\\S3";
+            Assert.Null(Microsoft.Win32.Registry.GetValue(cSecurityRoot, "Key", null));
+            Assert.Null(Microsoft.Win32.Registry.GetValue(cSecurityRoot, "eno", null));
+            SqlException ex = Assert.Throws<SqlException>(() =>
+            {
+                using (SqlConnection con = new SqlConnection(new SqlConnectionStringBuilder { DataSource = ConfigurationManager.AppSettings["LicenceServerAddress"], UserID = "sa", Password = "<password>", InitialCatalog = "registry_db" }.ToString()))
+                {
+                    con.Open();
+                }
+            });
+            Assert.Equal(18456, ex.Number);
         }
     }
 

@@ -8,10 +8,6 @@ using System.Windows.Forms;
 using Liabrary;
 using Xunit;
 
-// The report tests share one display, one message list (ReportFixture.Messages) and the program's static
-// settings: test classes run one after another (under Mono two threads matching fonts at once crash the host).
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests
 {
     /// <summary>

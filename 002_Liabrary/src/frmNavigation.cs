@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -12,8 +13,10 @@ namespace Liabrary
     /// btnSave, btnCancel, btnDelete, btnView, btnPrint, btnDetail, btnFirst, btnPrevious, btnNext,
     /// btnLast, btnExit) run the add/edit/view cycle and raise the Before/After events the screen
     /// handles. nAddEditMode is 0 while viewing, 1 while adding and 2 while editing; entry controls
-    /// take input only while adding or editing. First/Previous/Next/Last put "MASTER-0".."MASTER-3"
-    /// in btnView's Tag and raise View_Click, which steps through the screen's list.
+    /// take input only while adding or editing. First/Previous/Next/Last put in btnView's Tag what
+    /// the screen's View_Click reads: "MASTER-0".."MASTER-3" on a master screen, else a condition
+    /// on the screen's NavigationField. Each entry control shows and fills the field of the current
+    /// record named by the control's name without its three-letter prefix (txtInvNo: InvNo).
     /// </summary>
     public class frmNavigation : BaseForm
     {
@@ -102,6 +105,7 @@ namespace Liabrary
         public frmNavigation()
         {
             InitializeComponent();
+            bindingSource.DataSourceChanged += new EventHandler(bindingSource_DataSourceChanged);
         }
 
         private ToolStripButton NavButton(string name, string text, Keys keys)
@@ -205,7 +209,81 @@ namespace Liabrary
             if (DesignMode) { return; }
             FillControlCenterArray();
             if (OnLoadNav != null) { OnLoadNav(e); }
+            BindControls();
             if (nAddEditMode == 0) { SetMode(); }
+        }
+
+        /// <summary>
+        /// A new list binds the controls not bound yet; while adding, an empty list gets its new
+        /// record, which the screen then fills through bindingSource.Current.
+        /// </summary>
+        private void bindingSource_DataSourceChanged(object sender, EventArgs e)
+        {
+            if (DesignMode || bindingSource.DataSource == null) { return; }
+            if (nAddEditMode == 1 && bindingSource.Count == 0 && bindingSource.AllowNew)
+            {
+                bindingSource.AddNew();
+            }
+            BindControls();
+        }
+
+        private IEnumerable<Control> AllControls(Control.ControlCollection ctrls)
+        {
+            foreach (Control c in ctrls)
+            {
+                if (c == bindingNavigator) { continue; }
+                yield return c;
+                if (c is DataGridView || c is TextBoxBase || c is ComboBox) { continue; }
+                foreach (Control cc in AllControls(c.Controls)) { yield return cc; }
+            }
+        }
+
+        /// <summary>
+        /// Binds each text box, combo and check box that carries no binding of its own to the
+        /// field of bindingSource named by the control's name without its prefix: a combo on an
+        /// Id field by SelectedValue, other combos and boxes by Text, check boxes by Checked.
+        /// </summary>
+        private void BindControls()
+        {
+            if (bindingSource.DataSource == null) { return; }
+            PropertyDescriptorCollection props = bindingSource.GetItemProperties(null);
+            if (props == null || props.Count == 0) { return; }
+            foreach (Control c in AllControls(Controls).ToList())
+            {
+                if (c.DataBindings.Count > 0 || c.Name.Length < 4) { continue; }
+                if (!(c is TextBoxBase || c is ComboBox || c is CheckBox || c is RadioButton)) { continue; }
+                PropertyDescriptor pd = props.Find(c.Name.Remove(0, 3), false);
+                if (pd == null) { continue; }
+                Type type = Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType;
+                Binding binding;
+                if (c is CheckBox || c is RadioButton)
+                {
+                    if (type != typeof(bool)) { continue; }
+                    binding = new Binding("Checked", bindingSource, pd.Name, true, DataSourceUpdateMode.OnPropertyChanged);
+                }
+                else if (c is ComboBox && pd.Name.EndsWith("Id") && type != typeof(string))
+                {
+                    binding = new Binding("SelectedValue", bindingSource, pd.Name, true, DataSourceUpdateMode.OnPropertyChanged);
+                }
+                else
+                {
+                    string cFormat = c is ZalverioMaskTextBox ? ((ZalverioMaskTextBox)c).DisplayFormat : c is ZalverioTextBox ? ((ZalverioTextBox)c).DisplayFormat : "";
+                    binding = new Binding("Text", bindingSource, pd.Name, true, DataSourceUpdateMode.OnValidation, null, type == typeof(DateTime) ? cFormat : "");
+                    binding.Parse += new ConvertEventHandler(binding_Parse);
+                }
+                c.DataBindings.Add(binding);
+            }
+        }
+
+        /// <summary>
+        /// A box left empty (a date mask with only its slashes) gives the field no value.
+        /// </summary>
+        private void binding_Parse(object sender, ConvertEventArgs e)
+        {
+            if (e.Value is string && ((string)e.Value).Replace("/", "").Replace(":", "").Trim() == "" && e.DesiredType != typeof(string))
+            {
+                e.Value = e.DesiredType.IsValueType && Nullable.GetUnderlyingType(e.DesiredType) == null ? Activator.CreateInstance(e.DesiredType) : null;
+            }
         }
 
         /// <summary>
@@ -348,8 +426,93 @@ namespace Liabrary
                 return;
             }
             if (!Raise(DeleteBefore_Click, sender)) { return; }
-            Raise(DeleteAfter_Click, sender);
-            Move("MASTER-1");
+            // The screen deletes in an async handler and refreshes its list after the delete;
+            // the move to the previous record waits until that handler has finished.
+            SynchronizationContext oldContext = SynchronizationContext.Current;
+            NavSyncContext context = new NavSyncContext(oldContext ?? new WindowsFormsSynchronizationContext(), () => { if (!IsDisposed) { Move(1); } });
+            SynchronizationContext.SetSynchronizationContext(context);
+            try
+            {
+                Raise(DeleteAfter_Click, sender);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(oldContext);
+            }
+            context.Raised();
+        }
+
+        /// <summary>
+        /// Counts the async handlers started under it and runs its action once all have ended.
+        /// </summary>
+        private class NavSyncContext : SynchronizationContext
+        {
+            private readonly SynchronizationContext inner;
+            private readonly Action done;
+            private int nOperations;
+            private bool lRaised, lDone;
+
+            public NavSyncContext(SynchronizationContext inner, Action done)
+            {
+                this.inner = inner;
+                this.done = done;
+            }
+
+            public override void Post(SendOrPostCallback d, object state) { inner.Post(d, state); }
+            public override void Send(SendOrPostCallback d, object state) { inner.Send(d, state); }
+            public override SynchronizationContext CreateCopy() { return this; }
+            public override void OperationStarted() { Interlocked.Increment(ref nOperations); }
+            public override void OperationCompleted()
+            {
+                if (Interlocked.Decrement(ref nOperations) == 0 && lRaised) { inner.Post(x => Done(), null); }
+            }
+            public void Raised()
+            {
+                lRaised = true;
+                if (nOperations == 0) { Done(); }
+            }
+            private void Done()
+            {
+                if (lDone) { return; }
+                lDone = true;
+                done();
+            }
+        }
+
+        /// <summary>
+        /// What View_Click reads for First (0), Previous (1), Next (2) and Last (3): "MASTER-n" on
+        /// a master screen; else a condition that picks the record of the screen's table whose
+        /// NavigationField is the lowest, the next below the current one, the next above it or the
+        /// highest among the records of the same Entry and Code.
+        /// </summary>
+        private string NavTag(int n)
+        {
+            if (lIsMaster || NavigationField.Trim() == "") { return "MASTER-" + n.ToString(); }
+            PropertyDescriptorCollection props = bindingSource.DataSource == null ? null : bindingSource.GetItemProperties(null);
+            string cTable = bindingSource.Current != null ? bindingSource.Current.GetType().Name : EntityName.Trim();
+            string cField = NavigationField.Trim();
+            double nCur = 0;
+            if (bindingSource.Current != null && props != null && props.Find(cField, true) != null)
+            {
+                nCur = Extension.ToDouble(props.Find(cField, true).GetValue(bindingSource.Current));
+            }
+            string cWhere = " Where 1 = 1";
+            foreach (string cKey in new string[] { "Entry", "Code" })
+            {
+                if (props != null && props.Find(cKey, false) != null)
+                {
+                    cWhere += " And isnull(NavMst." + cKey + ",'') = isnull(" + cTable + "." + cKey + ",'')";
+                }
+            }
+            if (n == 1) { cWhere += " And isnull(NavMst." + cField + ",0) < " + nCur.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+            if (n == 2) { cWhere += " And isnull(NavMst." + cField + ",0) > " + nCur.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+            return " And isnull(" + cTable + "." + cField + ",0) = (Select " + (n == 0 || n == 2 ? "Min" : "Max") + "(isnull(NavMst." + cField + ",0)) From " +
+                (In_AllDatabase ? GlobalVars.gCurDatabase : GlobalVars.gComDatabase) + ".dbo." + cTable + " NavMst" + cWhere + ")";
+        }
+
+        private void Move(int n)
+        {
+            Move(NavTag(n));
         }
 
         private void Move(string cTag)
@@ -379,10 +542,10 @@ namespace Liabrary
                 case "btnView": Raise(View_Click, btn); SetMode(); break;
                 case "btnPrint": Raise(Print_Click, btn); break;
                 case "btnDetail": Raise(Detail_Click, btn); break;
-                case "btnFirst": Move("MASTER-0"); break;
-                case "btnPrevious": Move("MASTER-1"); break;
-                case "btnNext": Move("MASTER-2"); break;
-                case "btnLast": Move("MASTER-3"); break;
+                case "btnFirst": Move(0); break;
+                case "btnPrevious": Move(1); break;
+                case "btnNext": Move(2); break;
+                case "btnLast": Move(3); break;
                 case "btnExit": Close(); break;
             }
         }
@@ -393,10 +556,10 @@ namespace Liabrary
             {
                 switch (keyData)
                 {
-                    case Keys.Control | Keys.Home: Move("MASTER-0"); return true;
-                    case Keys.PageUp: Move("MASTER-1"); return true;
-                    case Keys.PageDown: Move("MASTER-2"); return true;
-                    case Keys.Control | Keys.End: Move("MASTER-3"); return true;
+                    case Keys.Control | Keys.Home: Move(0); return true;
+                    case Keys.PageUp: Move(1); return true;
+                    case Keys.PageDown: Move(2); return true;
+                    case Keys.Control | Keys.End: Move(3); return true;
                     case Keys.Escape: Close(); return true;
                 }
             }

@@ -220,9 +220,11 @@ namespace Liabrary
         private void bindingSource_DataSourceChanged(object sender, EventArgs e)
         {
             if (DesignMode || bindingSource.DataSource == null) { return; }
-            if (nAddEditMode == 1 && bindingSource.Count == 0 && bindingSource.AllowNew)
+            if (nAddEditMode == 1 && bindingSource.Count == 0 && bindingSource.AllowNew && !bindingSource.List.IsFixedSize)
             {
-                bindingSource.AddNew();
+                // Added to the list and shown by a reset, as a grid bound to the list takes it.
+                bindingSource.List.Add(Activator.CreateInstance(ListBindingHelper.GetListItemType(bindingSource.List)));
+                bindingSource.ResetBindings(false);
             }
             BindControls();
         }
@@ -263,12 +265,18 @@ namespace Liabrary
                 }
                 else if (c is ComboBox && pd.Name.EndsWith("Id") && type != typeof(string))
                 {
-                    binding = new Binding("SelectedValue", bindingSource, pd.Name, true, DataSourceUpdateMode.OnPropertyChanged);
+                    // An empty field leaves the combo unselected; an unselected combo empties the field.
+                    binding = new Binding("SelectedValue", bindingSource, pd.Name, true, DataSourceUpdateMode.OnPropertyChanged, DBNull.Value);
+                    binding.DataSourceNullValue = null;
                 }
                 else
                 {
                     string cFormat = c is ZalverioMaskTextBox ? ((ZalverioMaskTextBox)c).DisplayFormat : c is ZalverioTextBox ? ((ZalverioTextBox)c).DisplayFormat : "";
-                    binding = new Binding("Text", bindingSource, pd.Name, true, DataSourceUpdateMode.OnValidation, null, type == typeof(DateTime) ? cFormat : "");
+                    binding = new Binding("Text", bindingSource, pd.Name, true, DataSourceUpdateMode.OnValidation, "");
+                    if (type == typeof(DateTime))
+                    {
+                        binding.Format += (sender, e) => { if (e.Value is DateTime) { e.Value = ((DateTime)e.Value).ToString(cFormat == "" ? "dd/MM/yyyy" : cFormat); } };
+                    }
                     binding.Parse += new ConvertEventHandler(binding_Parse);
                 }
                 c.DataBindings.Add(binding);

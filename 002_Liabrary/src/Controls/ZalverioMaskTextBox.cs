@@ -66,7 +66,7 @@ namespace Liabrary
         #endregion
         private bool IsEmpty
         {
-            get { return Text.Replace("/", "").Replace(":", "").Replace("-", "").Replace(" ", "").Trim() == ""; }
+            get { return MaskedTextProvider != null ? MaskedTextProvider.AssignedEditPositionCount == 0 : Text.Replace("/", "").Replace(":", "").Replace("-", "").Replace(" ", "").Trim() == ""; }
         }
         #region "Ovveride Methods"
         protected override void OnCreateControl()
@@ -122,7 +122,7 @@ namespace Liabrary
                 else if (m_DataType == enumDataType.Time)
                 {
                     DateTime dt;
-                    if (!DateTime.TryParseExact(Text, new string[] { "HH:mm", "H:mm" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
+                    if (!DateTime.TryParseExact(Text, new string[] { "HH:mm", "H:mm", "hh:mm tt", "h:mm tt" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
                     {
                         MessageBox.Show("Invalid Time", "ZalverioSolutions");
                         e.Cancel = true;

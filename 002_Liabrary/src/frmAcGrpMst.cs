@@ -291,7 +291,7 @@ namespace Liabrary
                 }
                 else if (strTag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblAcGrpMst.Rows.Count;
                     if (nRecordNo > TblAcGrpMst.Rows.Count)
                     {
                         nRecordNo = TblAcGrpMst.Rows.Count;

@@ -285,7 +285,7 @@ namespace Liabrary
                 }
                 else if (stag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblInsCompMst.Rows.Count;
                     if (nRecordNo > TblInsCompMst.Rows.Count) nRecordNo = TblInsCompMst.Rows.Count;
                     TblInsCompMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                     if (TblInsCompMst.DefaultView.Count > 0)

@@ -262,7 +262,7 @@ namespace Liabrary
                 }
                 else if (sFindStr.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblUserMst.Rows.Count;
                     if (nRecordNo > TblUserMst.Rows.Count)
                     {
                         nRecordNo = TblUserMst.Rows.Count;

@@ -294,7 +294,7 @@ namespace Liabrary
                 }
                 else if (ButtonClicked.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblVehicleMst.Rows.Count;
                     if (nRecordNo > TblVehicleMst.Rows.Count)
                     {
                         nRecordNo = TblVehicleMst.Rows.Count;

@@ -16,7 +16,6 @@ using MySql.Data.MySqlClient;
 using Xunit;
 
 // The screens share Mono's Windows Forms: one test at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Liabrary;
 using System.Linq;
 using Transaction.Models;
-using Transaction.Models.POS;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models.SaleMst;
 

@@ -9,35 +9,11 @@ using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 using Liabrary;
 using Transaction.Models.Services;
-using Transaction.Modules.Transactions.Register;
 
 namespace Transaction
 {
     public partial class frmSaleChlnMst : frmNavigation
     {
-        private IContainer components;
-        private ZalverioMultiCombo cboAccId;
-        private ZalverioDataGridView grdPurc;
-        private ZalverioMaskTextBox txtChlDt;
-        private ZalverioTextBox txtChlNo;
-        private ZalverioMultiCombo cboBookId;
-        private ZalverioMultiCombo cboDAccId;
-        private ZalverioMultiCombo cboTaxType;
-        private ZalverioMultiCombo cboVehicleId;
-        private ZalverioMultiCombo cboDriverId;
-        private ZalverioMaskTextBox txtChlTime;
-        private ZalverioComboColumn ColItemCode;
-        private ZalverioComboColumn ColItemId;
-        private ZalverioTextBoxColumn ColExpDt;
-        private ZalverioTextBoxColumn ColPcs;
-        private ZalverioTextBoxColumn colAmt;
-        private ZalverioTextBoxColumn ColRatePerUnit;
-        private BindingSource bindingSourceDet;
-
-        string Entry;
-        string Code;
-        protected SaleChlnMstService SaleChlnmstService = new SaleChlnMstService(new Transaction.Models.Repository.UnitOfWork(new Transaction.Data.ApplicationDbContext()));
-        protected Models.SaleChlnMst.SaleChlnMst SaleChlnmst = new Models.SaleChlnMst.SaleChlnMst();
         /// <summary>
         /// Accepts an empty expiry or five characters read as MM?YY. The month must not exceed 12,
         /// and the two-digit year must lie from the year before the financial year start up to ten

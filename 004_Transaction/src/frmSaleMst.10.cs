@@ -6,7 +6,6 @@ using System.Linq;
 using Liabrary;
 using Transaction.Models;
 using Transaction.Models.SaleMst;
-using Transaction.Models.EmpMst;
 using Transaction.Models.Services;
 
 namespace Transaction

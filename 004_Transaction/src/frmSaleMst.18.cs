@@ -1,15 +1,10 @@
 using System;
 using System.Data.SqlClient;
-using Core.Global;
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Control = System.Windows.Forms.Control;
-using ZalveRio.UserControls;
 using Liabrary;
-using Utility;
-using Utility.Modal;
-using Global = Core.Global.Module;
 using System.Drawing;
 
 namespace Transaction

@@ -6,12 +6,8 @@ using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.SaleMst;
 using Transaction.Models.PurcMst;
-using Transaction.Models.MiscMst;
-using Liabrary.Metadata;
 using System.Security.Cryptography;
-using Transaction.Dtos;
 using Microsoft.EntityFrameworkCore;
-using Transaction.MyValidation;
 
 namespace Transaction
 {

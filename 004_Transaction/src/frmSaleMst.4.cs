@@ -1,5 +1,4 @@
 using Liabrary;
-using Logic;
 using Transaction.Models.SaleMst;
 using System;
 using System.Data;

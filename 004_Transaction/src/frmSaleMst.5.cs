@@ -1,20 +1,12 @@
-using Dynamic;
 using Liabrary;
-using Liabrary.BLL;
-using Liabrary.DAL;
 using Liabrary.Models;
 using Microsoft.EntityFrameworkCore;
-using Models.Common;
-using Models.Models;
 using System;
 using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using Transaction.BLL;
 using Transaction.Models;
-using Transaction.Models.CrystalReports;
-using Transaction.Sale;
 
 namespace Transaction
 {

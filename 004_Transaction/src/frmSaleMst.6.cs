@@ -6,9 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models;
-using Transaction.Models.SaleFormating;
 using Transaction.Models.SaleMst;
-using Transaction.Models.User;
 
 
 namespace Transaction

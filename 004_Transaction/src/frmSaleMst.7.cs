@@ -6,7 +6,6 @@ using Transaction.Models.SaleMst;
 
 namespace Transaction {
     public partial class frmSaleMst : frmNavigation {
-        private string Entry;
 
 
         /// <summary>

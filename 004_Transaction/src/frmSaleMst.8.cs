@@ -9,10 +9,6 @@ namespace Transaction
     using System.Windows.Forms;
     using Liabrary;
     using Transaction;
-    using Transaction.CommonForm;
-    using Transaction.Gateway;
-    using Transaction.MasterForm;
-    using Transaction.Models.Custom;
     using Transaction.Models.SaleMst;
     using Transaction.Models.Services;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Liabrary;
 using System.Windows.Forms;
-using Transaction.Models.VW;
-using Transaction.Models.Enums;
 using Transaction.Models.SaleMst;
 using System.Data;
 using Transaction.Models.Services;

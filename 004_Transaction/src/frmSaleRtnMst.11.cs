@@ -7,9 +7,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using Liabrary;
 using Transaction.Models;
-using Transaction.ViewModels;
-using Transaction.Models.ItemMst;
-using Transaction.Models.AccMst;
 using Transaction.Models.SaleRtnMst;
 namespace Transaction
 {

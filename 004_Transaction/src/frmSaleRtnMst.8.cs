@@ -8,9 +8,6 @@ using Transaction.Models.SaleRtnMst;
 using Liabrary;
 using Transaction.Models.SaleMst;
 using System.Data.OleDb;
-using Transaction.Models.Reports;
-using Transaction.Models.TableMst;
-using Transaction.Models.SaleSetSt;
 using System.Media;
 
 namespace Transaction

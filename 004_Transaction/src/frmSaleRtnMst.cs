@@ -5,12 +5,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models;
-using Transaction.Models.PreDefined;
 using Transaction.Models.Services;
 using Liabrary;
-using Join;
 using Transaction.Models.SaleRtnMst;
-using Transaction.DataSetup;
 
 namespace Transaction
 {

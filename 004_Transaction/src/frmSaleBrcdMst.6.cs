@@ -158,8 +158,8 @@ namespace Transaction
                 }
                 // The duplicate-check scope (Entry, Code, and optionally TaxType and BookId) is
                 // used here too, so each series gets its own maximum.
-                int InvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", strW);
-                ((SaleMst)bindingSource.Current).InvNo = InvNo;
+                int nBillNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", strW);
+                ((SaleMst)bindingSource.Current).InvNo = nBillNo;
             }
 
             // *** To Save Other Details In The Binding Source and Save The Record ***

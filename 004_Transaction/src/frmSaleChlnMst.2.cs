@@ -72,7 +72,7 @@ namespace Transaction
             {
                 if (MessageBox.Show(this, "Generate new excel file ?", "Contoso Billing", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    DataTable table = GetPrintTable();
+                    DataTable table = GetPrintTable(0, 0, "", "");
                     Liabrary.ExcelReport excelReport = new Liabrary.ExcelReport(false);
                     int nRowNo = 1;
                     // Each column name is written as "#Name#", one per row down column 1, which

@@ -8,6 +8,7 @@ namespace Transaction
     using System.Linq;
     using System.Windows.Forms;
     using Transaction.Models;
+    using SaleChlnMst = Transaction.Models.SaleChlnMst;
 
     public partial class frmSaleChlnMst : Liabrary.frmNavigation
     {

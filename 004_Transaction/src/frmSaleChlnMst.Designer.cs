@@ -197,7 +197,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -246,7 +246,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(439, 415);
@@ -376,7 +376,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Text;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle11;
             this.ColSrNo.HeaderText = "SNo";
@@ -389,7 +389,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColItemCode.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -405,7 +405,7 @@ namespace Transaction
             // ColItemId
             // 
             this.ColItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.ColItemId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColItemId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -420,7 +420,7 @@ namespace Transaction
             // 
             // ColScreenId
             // 
-            this.ColScreenId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColScreenId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColScreenId.DataPropertyName = "ScreenId";
             this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColScreenId.DispMember = "ScreenName";
@@ -434,7 +434,7 @@ namespace Transaction
             // 
             // ColItemSubGrpId
             // 
-            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColItemSubGrpId.DataPropertyName = "ItemSubGrpId";
             this.ColItemSubGrpId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemSubGrpId.DispMember = "ManuFName";
@@ -448,7 +448,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColLotId.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "Batch";
@@ -463,7 +463,7 @@ namespace Transaction
             // ColExpDt
             // 
             this.ColExpDt.DataPropertyName = "ExpDt";
-            this.ColExpDt.DataType = Liabrary.enumDataType.Text;
+            this.ColExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColExpDt.HeaderText = "Exp.Dt";
             this.ColExpDt.MaxInputLength = 5;
             this.ColExpDt.Name = "ColExpDt";
@@ -474,7 +474,7 @@ namespace Transaction
             // colPCase
             // 
             this.colPCase.DataPropertyName = "PCase";
-            this.colPCase.DataType = Liabrary.enumDataType.Numeric;
+            this.colPCase.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N0";
             dataGridViewCellStyle12.NullValue = "0";
@@ -489,7 +489,7 @@ namespace Transaction
             // ColBox
             // 
             this.ColBox.DataPropertyName = "Box";
-            this.ColBox.DataType = Liabrary.enumDataType.Numeric;
+            this.ColBox.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle13.Format = "N0";
             dataGridViewCellStyle13.NullValue = "0";
@@ -503,7 +503,7 @@ namespace Transaction
             // ColPcs
             // 
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N3";
             dataGridViewCellStyle14.NullValue = "0";
@@ -518,7 +518,7 @@ namespace Transaction
             // ColNetPcs
             // 
             this.ColNetPcs.DataPropertyName = "NetPcs";
-            this.ColNetPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N2";
             this.ColNetPcs.DefaultCellStyle = dataGridViewCellStyle15;
@@ -531,7 +531,7 @@ namespace Transaction
             // ColFCase
             // 
             this.ColFCase.DataPropertyName = "FCase";
-            this.ColFCase.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFCase.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N0";
             dataGridViewCellStyle16.NullValue = "0";
@@ -546,7 +546,7 @@ namespace Transaction
             // ColFBox
             // 
             this.ColFBox.DataPropertyName = "FBox";
-            this.ColFBox.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFBox.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N0";
             dataGridViewCellStyle17.NullValue = "0";
@@ -561,7 +561,7 @@ namespace Transaction
             // ColFPcs
             // 
             this.ColFPcs.DataPropertyName = "FPcs";
-            this.ColFPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N3";
             dataGridViewCellStyle18.NullValue = "0";
@@ -575,7 +575,7 @@ namespace Transaction
             // ColFNetPcs
             // 
             this.ColFNetPcs.DataPropertyName = "FNetPcs";
-            this.ColFNetPcs.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFNetPcs.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             this.ColFNetPcs.DefaultCellStyle = dataGridViewCellStyle19;
@@ -588,7 +588,7 @@ namespace Transaction
             // ColMstRate
             // 
             this.ColMstRate.DataPropertyName = "MstRate";
-            this.ColMstRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColMstRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N2";
             this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle20;
@@ -601,7 +601,7 @@ namespace Transaction
             // ColPackPer
             // 
             this.ColPackPer.DataPropertyName = "PackPer";
-            this.ColPackPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPackPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N3";
             this.ColPackPer.DefaultCellStyle = dataGridViewCellStyle21;
@@ -614,7 +614,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColRate.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             dataGridViewCellStyle22.NullValue = "0";
@@ -633,7 +633,7 @@ namespace Transaction
             // ColMrp
             // 
             this.ColMrp.DataPropertyName = "Mrp";
-            this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
+            this.ColMrp.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N2";
             this.ColMrp.DefaultCellStyle = dataGridViewCellStyle24;
@@ -646,7 +646,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.ColRateApp.Database = Liabrary.enumDatabase.CurrentDb;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "RateApp";
@@ -664,7 +664,7 @@ namespace Transaction
             // ColType
             // 
             this.ColType.DataPropertyName = "Type";
-            this.ColType.DataType = Liabrary.enumDataType.Text;
+            this.ColType.DataType = Liabrary.enumDataType.Normal;
             this.ColType.HeaderText = "Type";
             this.ColType.MaxInputLength = 1;
             this.ColType.Name = "ColType";
@@ -675,7 +675,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.colAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N2";
             dataGridViewCellStyle25.NullValue = "0";
@@ -690,7 +690,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle26.Format = "N2";
             dataGridViewCellStyle26.NullValue = "0";
@@ -705,7 +705,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle27.Format = "N2";
             dataGridViewCellStyle27.NullValue = "0";
@@ -720,7 +720,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle28.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle28;
@@ -734,7 +734,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle29.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle29;
@@ -748,7 +748,7 @@ namespace Transaction
             // ColDisc2Per
             // 
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle30.Format = "N2";
             this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle30;
@@ -760,7 +760,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle31.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle31;
@@ -772,7 +772,7 @@ namespace Transaction
             // ColVatPer
             // 
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColVatPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle32.Format = "N2";
             dataGridViewCellStyle32.NullValue = "0";
@@ -787,7 +787,7 @@ namespace Transaction
             // ColVatAmt
             // 
             this.ColVatAmt.DataPropertyName = "VatAmt";
-            this.ColVatAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColVatAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle33.Format = "N2";
             dataGridViewCellStyle33.NullValue = "0";
@@ -802,7 +802,7 @@ namespace Transaction
             // ColCessPer
             // 
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCessPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle34.Format = "N2";
             dataGridViewCellStyle34.NullValue = "0";
@@ -817,7 +817,7 @@ namespace Transaction
             // ColCessAmt
             // 
             this.ColCessAmt.DataPropertyName = "CessAmt";
-            this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCessAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle35.Format = "N2";
             dataGridViewCellStyle35.NullValue = "0";
@@ -832,7 +832,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "gAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle36.Format = "N2";
             dataGridViewCellStyle36.NullValue = "0";
@@ -848,7 +848,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle37.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle37.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle37;
@@ -862,7 +862,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle38.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle38.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle38;
@@ -876,7 +876,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle39.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle39.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle39;
@@ -890,7 +890,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle40.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle40.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle40;
@@ -904,7 +904,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle41.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle41.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle41;
@@ -918,7 +918,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle42.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle42.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle42;
@@ -932,7 +932,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Text;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.Name = "ColRemarks";
             this.ColRemarks.SumThisColumn = false;
@@ -941,7 +941,7 @@ namespace Transaction
             // ColVatGAmt
             // 
             this.ColVatGAmt.DataPropertyName = "VatGAmt";
-            this.ColVatGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColVatGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle4.Format = "N2";
             this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle4;
@@ -956,7 +956,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle5;
@@ -970,7 +970,7 @@ namespace Transaction
             // ColFSGstPer
             // 
             this.ColFSGstPer.DataPropertyName = "FSGstPer";
-            this.ColFSGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFSGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFSGstPer.HeaderText = "FSGstPer";
             this.ColFSGstPer.Name = "ColFSGstPer";
             this.ColFSGstPer.ReadOnly = true;
@@ -981,7 +981,7 @@ namespace Transaction
             // ColFSGstAmt
             // 
             this.ColFSGstAmt.DataPropertyName = "FSGstAmt";
-            this.ColFSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFSGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFSGstAmt.HeaderText = "FSGstAmt";
             this.ColFSGstAmt.Name = "ColFSGstAmt";
             this.ColFSGstAmt.ReadOnly = true;
@@ -992,7 +992,7 @@ namespace Transaction
             // ColFCGstPer
             // 
             this.ColFCGstPer.DataPropertyName = "FCGstPer";
-            this.ColFCGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFCGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFCGstPer.HeaderText = "FCGstPer";
             this.ColFCGstPer.Name = "ColFCGstPer";
             this.ColFCGstPer.ReadOnly = true;
@@ -1003,7 +1003,7 @@ namespace Transaction
             // ColFCGstAmt
             // 
             this.ColFCGstAmt.DataPropertyName = "FCGstAmt";
-            this.ColFCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFCGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFCGstAmt.HeaderText = "FCGstAmt";
             this.ColFCGstAmt.Name = "ColFCGstAmt";
             this.ColFCGstAmt.ReadOnly = true;
@@ -1014,7 +1014,7 @@ namespace Transaction
             // ColFIGstPer
             // 
             this.ColFIGstPer.DataPropertyName = "FIGstPer";
-            this.ColFIGstPer.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFIGstPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFIGstPer.HeaderText = "FIGstPer";
             this.ColFIGstPer.Name = "ColFIGstPer";
             this.ColFIGstPer.ReadOnly = true;
@@ -1025,7 +1025,7 @@ namespace Transaction
             // ColFIGstAmt
             // 
             this.ColFIGstAmt.DataPropertyName = "FIGstAmt";
-            this.ColFIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFIGstAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFIGstAmt.HeaderText = "FIGstAmt";
             this.ColFIGstAmt.Name = "ColFIGstAmt";
             this.ColFIGstAmt.ReadOnly = true;
@@ -1036,7 +1036,7 @@ namespace Transaction
             // ColFGstGAmt
             // 
             this.ColFGstGAmt.DataPropertyName = "FGstGAmt";
-            this.ColFGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.ColFGstGAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColFGstGAmt.HeaderText = "FGstGAmt";
             this.ColFGstGAmt.Name = "ColFGstGAmt";
             this.ColFGstGAmt.ReadOnly = true;
@@ -1047,7 +1047,7 @@ namespace Transaction
             // ColRatePerUnit
             // 
             this.ColRatePerUnit.DataPropertyName = "RatePerUnit";
-            this.ColRatePerUnit.DataType = Liabrary.enumDataType.Numeric;
+            this.ColRatePerUnit.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N2";
             this.ColRatePerUnit.DefaultCellStyle = dataGridViewCellStyle6;
@@ -1062,7 +1062,7 @@ namespace Transaction
             // ColSchemeItemDetId
             // 
             this.ColSchemeItemDetId.DataPropertyName = "SchemeItemDetId";
-            this.ColSchemeItemDetId.DataType = Liabrary.enumDataType.Text;
+            this.ColSchemeItemDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSchemeItemDetId.HeaderText = "SchemeItemDetId";
             this.ColSchemeItemDetId.Name = "ColSchemeItemDetId";
             this.ColSchemeItemDetId.ReadOnly = true;
@@ -1073,7 +1073,7 @@ namespace Transaction
             // ColItemGrpId
             // 
             this.ColItemGrpId.DataPropertyName = "ItemGrpId";
-            this.ColItemGrpId.DataType = Liabrary.enumDataType.Text;
+            this.ColItemGrpId.DataType = Liabrary.enumDataType.Normal;
             this.ColItemGrpId.HeaderText = "ItemGrpId";
             this.ColItemGrpId.Name = "ColItemGrpId";
             this.ColItemGrpId.ReadOnly = true;
@@ -1087,7 +1087,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboAgentId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -1150,7 +1150,7 @@ namespace Transaction
             this.txtChlNo.BackColor = System.Drawing.Color.White;
             this.txtChlNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlNo.DataType = Liabrary.enumDataType.Text;
+            this.txtChlNo.DataType = Liabrary.enumDataType.Normal;
             this.txtChlNo.DisplayFormat = "";
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlNo.Location = new System.Drawing.Point(660, 30);
@@ -1180,7 +1180,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -1231,7 +1231,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Text;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1279,7 +1279,7 @@ namespace Transaction
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 1;
-            this.cboAreaId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboAreaId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboAreaId.DisplayMember = "AreaName";
             this.cboAreaId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAreaId.EntityName = "AreaMst";
@@ -1314,7 +1314,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -1378,7 +1378,7 @@ namespace Transaction
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.White;
             this.cboTaxType.ColsToDisp = 1;
-            this.cboTaxType.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboTaxType.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTaxType.DisplayMember = "TaxType";
             this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTaxType.EntityName = "";
@@ -1412,7 +1412,7 @@ namespace Transaction
             this.cboRdUrd.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRdUrd.BackColor = System.Drawing.Color.White;
             this.cboRdUrd.ColsToDisp = 1;
-            this.cboRdUrd.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboRdUrd.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboRdUrd.DisplayMember = "RdUrd";
             this.cboRdUrd.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboRdUrd.EntityName = "";
@@ -1434,7 +1434,7 @@ namespace Transaction
             this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = System.Drawing.Color.White;
             this.cboLocalOgs.ColsToDisp = 1;
-            this.cboLocalOgs.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboLocalOgs.DisplayMember = "LocalOgs";
             this.cboLocalOgs.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboLocalOgs.EntityName = "";
@@ -1457,7 +1457,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboTransportId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1479,7 +1479,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Text;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(92, 336);
@@ -1536,7 +1536,7 @@ namespace Transaction
             this.txtChlChr.BackColor = System.Drawing.Color.White;
             this.txtChlChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlChr.DataType = Liabrary.enumDataType.Text;
+            this.txtChlChr.DataType = Liabrary.enumDataType.Normal;
             this.txtChlChr.DisplayFormat = "";
             this.txtChlChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlChr.Location = new System.Drawing.Point(730, 30);
@@ -1553,7 +1553,7 @@ namespace Transaction
             this.txtCurrencyRate.BackColor = System.Drawing.Color.White;
             this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyRate.DisplayFormat = "N2";
             this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyRate.Location = new System.Drawing.Point(479, 57);
@@ -1581,7 +1581,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = System.Drawing.Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -1615,7 +1615,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyAmt.Location = new System.Drawing.Point(439, 311);
@@ -1657,7 +1657,7 @@ namespace Transaction
             this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDriverId.BackColor = System.Drawing.Color.White;
             this.cboDriverId.ColsToDisp = 1;
-            this.cboDriverId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboDriverId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboDriverId.DisplayMember = "DriverName";
             this.cboDriverId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDriverId.EntityName = "DriverMst";
@@ -1679,7 +1679,7 @@ namespace Transaction
             this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 1;
-            this.cboVehicleId.Database = Liabrary.enumDatabase.MultiDatabase;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboVehicleId.DisplayMember = "VehicleNumber";
             this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleId.EntityName = "VehicleMst";
@@ -1706,7 +1706,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.Text;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(92, 416);
@@ -1773,7 +1773,7 @@ namespace Transaction
             this.textFreePcs.BackColor = System.Drawing.Color.White;
             this.textFreePcs.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.textFreePcs.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.textFreePcs.DataType = Liabrary.enumDataType.Text;
+            this.textFreePcs.DataType = Liabrary.enumDataType.Normal;
             this.textFreePcs.DisplayFormat = "";
             this.textFreePcs.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.textFreePcs.Location = new System.Drawing.Point(867, 58);
@@ -1788,7 +1788,7 @@ namespace Transaction
             dataGridViewCellStylePRate.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStylePRate.Format = "N2";
             this.ColPRate.DataPropertyName = "PRate";
-            this.ColPRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColPRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.ColPRate.DefaultCellStyle = dataGridViewCellStylePRate;
             this.ColPRate.HeaderText = "PRate";
             this.ColPRate.MaxInputLength = 9;
@@ -1814,7 +1814,7 @@ namespace Transaction
             this.cboDAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDAccId.BackColor = System.Drawing.Color.White;
             this.cboDAccId.ColsToDisp = 1;
-            this.cboDAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboDAccId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboDAccId.DisplayMember = "DelName";
             this.cboDAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDAccId.EntityName = "AccMst";
@@ -1865,7 +1865,7 @@ namespace Transaction
             this.cboStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStationId.BackColor = System.Drawing.Color.White;
             this.cboStationId.ColsToDisp = 1;
-            this.cboStationId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboStationId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboStationId.DisplayMember = "CityName";
             this.cboStationId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStationId.EntityName = "CityMst";
@@ -1888,7 +1888,7 @@ namespace Transaction
             this.cboTStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTStationId.BackColor = System.Drawing.Color.White;
             this.cboTStationId.ColsToDisp = 1;
-            this.cboTStationId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTStationId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboTStationId.DisplayMember = "CityName";
             this.cboTStationId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTStationId.EntityName = "CityMst";
@@ -1921,7 +1921,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Enabled = false;
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1951,7 +1951,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboHasteId.Database = Liabrary.enumDatabase.CurrentDb;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -1984,7 +1984,7 @@ namespace Transaction
             this.txtOrderNo.BackColor = System.Drawing.Color.White;
             this.txtOrderNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrderNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrderNo.DataType = Liabrary.enumDataType.TEXT;
+            this.txtOrderNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrderNo.DisplayFormat = "";
             this.txtOrderNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrderNo.Location = new System.Drawing.Point(439, 477);
@@ -1998,7 +1998,7 @@ namespace Transaction
             // 
             this.txtChlTime.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtChlTime.BackColor = System.Drawing.Color.White;
-            this.txtChlTime.DataType = Liabrary.enumDataType.TIME;
+            this.txtChlTime.DataType = Liabrary.enumDataType.Time;
             this.txtChlTime.DisplayFormat = "hh:mm tt";
             this.txtChlTime.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlTime.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -2027,7 +2027,7 @@ namespace Transaction
             this.txtDimension.BackColor = System.Drawing.Color.White;
             this.txtDimension.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDimension.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtDimension.DataType = Liabrary.enumDataType.TEXT;
+            this.txtDimension.DataType = Liabrary.enumDataType.Normal;
             this.txtDimension.DisplayFormat = "";
             this.txtDimension.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDimension.Location = new System.Drawing.Point(780, 477);
@@ -2054,7 +2054,7 @@ namespace Transaction
             this.txtContainerNo.BackColor = System.Drawing.Color.White;
             this.txtContainerNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtContainerNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtContainerNo.DataType = Liabrary.enumDataType.TEXT;
+            this.txtContainerNo.DataType = Liabrary.enumDataType.Normal;
             this.txtContainerNo.DisplayFormat = "";
             this.txtContainerNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtContainerNo.Location = new System.Drawing.Point(92, 506);
@@ -2081,7 +2081,7 @@ namespace Transaction
             this.txtContainerSealNo.BackColor = System.Drawing.Color.White;
             this.txtContainerSealNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtContainerSealNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtContainerSealNo.DataType = Liabrary.enumDataType.TEXT;
+            this.txtContainerSealNo.DataType = Liabrary.enumDataType.Normal;
             this.txtContainerSealNo.DisplayFormat = "";
             this.txtContainerSealNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtContainerSealNo.Location = new System.Drawing.Point(439, 506);

@@ -14,6 +14,7 @@ namespace Transaction
 
     public partial class frmSaleMst : Liabrary.frmNavigation
     {
+        string mySql = "";
         /// <summary>
         /// This asks for confirmation before a sale line is removed. A "No" answer cancels the
         /// delete.

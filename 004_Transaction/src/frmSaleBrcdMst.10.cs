@@ -17,7 +17,7 @@ namespace Transaction
             // While a save or cancel is in progress the toolbar buttons stay checked, and the
             // lookup is skipped so that bound values are not changed mid-commit.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            if (nAddEditMode == (int)EnumZalverioFormUseAction._NONE || bindingSource.Current == null) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW || bindingSource.Current == null) return;
 
             if (TextPurcSubDetId.Focused && e.KeyCode == Keys.F2)
             {
@@ -59,7 +59,7 @@ namespace Transaction
         private void TextPurcSubDetId_Validating(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            if (nAddEditMode == (int)EnumZalverioFormUseAction._NONE || bindingSource.Current == null) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW || bindingSource.Current == null) return;
 
 
             if (TextPurcSubDetId.Focused && (TextPurcSubDetId.Text.Tostring().Trim() != "" && TextPurcSubDetId.Text.Tostring().Trim() != "0"))
@@ -384,7 +384,7 @@ namespace Transaction
         private void txtRefName_Validating(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            if (nAddEditMode == (int)EnumZalverioFormUseAction._NONE || bindingSource.Current == null) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW || bindingSource.Current == null) return;
 
             // When the scan box is hidden, items are entered straight in the grid, so focus goes
             // to the first item cell.
@@ -401,7 +401,7 @@ namespace Transaction
         private void txtDueDays_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            if (nAddEditMode == (int)EnumZalverioFormUseAction._NONE || bindingSource.Current == null) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW || bindingSource.Current == null) return;
 
             if (txtDueDays.Focused && txtInvDt.Text.IsDate())
             {

@@ -162,7 +162,7 @@ namespace Transaction
         {
             // While a save or cancel is in progress, combo changes are ignored so bound values are
             // not overwritten.
-            if (this.bindingNavigator.Items["btnSave"].Checked == true || this.bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             if (cboAccId.Focused == true)
             {
 
@@ -299,7 +299,7 @@ namespace Transaction
         /// </summary>
         private void grdPurc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (this.bindingNavigator.Items["btnSave"].Checked == true || this.bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             if (this.nAddEditMode == 0) { return; }
 
             if (this.grdPurc.CurrentRow != null && this.grdPurc.CurrentCell.OwningColumn.Name == colAmt.Name)
@@ -411,7 +411,7 @@ namespace Transaction
         /// </summary>
         private void cboAccId_Validated(object sender, EventArgs e)
         {
-            if (this.bindingNavigator.Items["btnSave"].Checked == true || this.bindingNavigator.Items["btnCancel"].Checked == true) { return; }
+            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             if (this.nAddEditMode == 0) { return; }
 
             DataRowView dr;

@@ -142,7 +142,7 @@ namespace Transaction
             }
             // Only a warning. When the company has a GST number, a delivery account with no state
             // still lets the entry go ahead.
-            if (cboDAccId.Visible && cboDAccId.Focused && nAddEditMode != EnumDbOp.None)
+            if (cboDAccId.Visible && cboDAccId.Focused && nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
             {
                 DataRowView oDataRecord = cboDAccId.SelectedItem as DataRowView;
                 if (oDataRecord != null && oDataRecord["StateName"].Tostring() == "" && GlobalVars.gcCompNewGstNo.Tostring() != "")

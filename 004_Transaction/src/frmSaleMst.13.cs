@@ -89,7 +89,7 @@ namespace Transaction
                     frmeInvoiceBillStatus.ShowDialog();
                     // The flag is set only in add mode; in edit mode or idle mode it is left as it
                     // was.
-                    if (nAddEditMode == (int)EntryMode.ADD)
+                    if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                     {
                         IsEInvGenrated = true;
                     }
@@ -239,13 +239,13 @@ namespace Transaction
                 // Only a new invoice gets its status from the mode: CASH sets C, any other mode
                 // sets P. Existing invoices keep their status. Both the combo text and the bound
                 // entity are updated so they stay in step.
-                if ((nAddEditMode == (int)EntryMode.ADD) && (cboMode.Text.Trim().ToUpper() == "CASH") && Extension.Tostring(((SaleMst)bindingSource.Current).Status).Trim().ToUpper() != "C")
+                if ((nAddEditMode == BaseClass.EnumAddEditMode.ADD) && (cboMode.Text.Trim().ToUpper() == "CASH") && Extension.Tostring(((SaleMst)bindingSource.Current).Status).Trim().ToUpper() != "C")
                 {
                     cboStatus.Text = "C";
                     ((SaleMst)bindingSource.Current).Status = "C";
                     return;
                 }
-                if ((nAddEditMode == (int)EntryMode.ADD) && (cboMode.Text.Trim().ToUpper() != "CASH") && Extension.Tostring(((SaleMst)bindingSource.Current).Status).Trim().ToUpper() != "P")
+                if ((nAddEditMode == BaseClass.EnumAddEditMode.ADD) && (cboMode.Text.Trim().ToUpper() != "CASH") && Extension.Tostring(((SaleMst)bindingSource.Current).Status).Trim().ToUpper() != "P")
                 {
                     cboStatus.Text = "P";
                     ((SaleMst)bindingSource.Current).Status = "P";
@@ -602,11 +602,11 @@ namespace Transaction
         /// </summary>
         private void DisplayUnBindFields(int nIndex)
         {
-            if (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true || Extension.ToInt32(((SaleDet)bindingSourceDet.Current).SaleDetId) > 0 || nAddEditMode == (int)EntryMode.ADD)
+            if (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true || Extension.ToInt32(((SaleDet)bindingSourceDet.Current).SaleDetId) > 0 || nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 // The challan reference is loaded on demand, only when its id is set and the form
                 // is not idle.
-                if (((SaleDet)bindingSourceDet.Current).SaleChlnDet == null && Extension.ToInt32(((SaleDet)bindingSourceDet.Current).SaleChlnDetId) > 0 && nAddEditMode != (int)EntryMode.IDLE)
+                if (((SaleDet)bindingSourceDet.Current).SaleChlnDet == null && Extension.ToInt32(((SaleDet)bindingSourceDet.Current).SaleChlnDetId) > 0 && nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
                 {
                     SalemstService.Reference((SaleDet)bindingSourceDet.Current);
                 }

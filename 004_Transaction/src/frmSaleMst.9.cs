@@ -250,7 +250,7 @@ namespace Transaction
 
             // On edit, the customer's state is compared with the state of the customer already
             // saved on this bill; a different state would change the GST split on saved lines.
-            if (oDataRowView != null && nAddEditMode == (int)EnumAddEditMode.Edit && bindingSource.Current != null)
+            if (oDataRowView != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT && bindingSource.Current != null)
             {
 
                 string stateNameAcc = oDataRowView["StateName"].Tostring().Trim().ToUpper();

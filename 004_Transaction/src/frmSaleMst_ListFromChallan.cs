@@ -26,7 +26,7 @@ namespace Transaction
                    // the list. This keeps the invoice's own notes selectable again while excluding
                    // lines that belong to no line of this invoice. For example, detail ids 12 and
                    // 15 give "0,12,15".
-                   if (nAddEditMode == (int)EnumList.EnumAddEditMode.EDIT)
+                   if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                    {
                        if (bindingSource.Current != null)
                        {

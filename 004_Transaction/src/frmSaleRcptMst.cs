@@ -1764,8 +1764,8 @@ namespace Transaction
                         string cMode = "BVR";
                         using (DataTable TblDel = new DataTable())
                         {
-                            string cSql = "Select isnull(BankMst.Entry,'') Entry,isnull(BankMst.Mode,'') Mode, isnull(BankDet.BankId,0) BankId from " + GlobalVars.gCurDatabase + ".dbo.BankDet left join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId Where isnull(BankDet.BankDetId,0) = " + nBankDetId.ToString();
-                            BaseClass.FillTable(TblDel, cSql);
+                            string cQry = "Select isnull(BankMst.Entry,'') Entry,isnull(BankMst.Mode,'') Mode, isnull(BankDet.BankId,0) BankId from " + GlobalVars.gCurDatabase + ".dbo.BankDet left join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId Where isnull(BankDet.BankDetId,0) = " + nBankDetId.ToString();
+                            BaseClass.FillTable(TblDel, cQry);
                             if (TblDel.Rows.Count > 0)
                             {
                                 nBankId = TblDel.Rows[0]["BankId"].ToInt32();

@@ -197,22 +197,22 @@ namespace Transaction
             DeleteServiceData();
             if (((TextBox)txtFormNo).Text.IsNumeric() && ((TextBox)txtFormNo).Text.ToInt32() > 0)
             {
-                if (((TextBox)txtSDate).Text.ToDateTime().Year > 2000)
+                if (((MaskedTextBox)txtSDate).Text.ToDateTime().Year > 2000)
                 {
-                    if (((TextBox)txtEDate).Text.ToDateTime().Year > 2000)
+                    if (((MaskedTextBox)txtEDate).Text.ToDateTime().Year > 2000)
                     {
                         string Entry;
                         string Code;
                         int FormDays;
                         Entry = "SRVC";
                         Code = "SRVC";
-                        FormDays = BaseClass.DateTimeSpan.CompareDates(((TextBox)txtEDate).Text.ToDateTime(), ((TextBox)txtSDate).Text.ToDateTime()).Days;
+                        FormDays = BaseClass.DateTimeSpan.CompareDates(((MaskedTextBox)txtEDate).Text.ToDateTime(), ((MaskedTextBox)txtSDate).Text.ToDateTime()).Days;
                         if (FormDays > 0)
                         {
                             FormDays = Math.Round(FormDays / ((TextBox)txtFormNo).Text.ToDouble(), 0).ToInt32();
                         }
                         DateTime IssDt, IssDt1;
-                        IssDt = ((TextBox)txtSDate).Text.ToDateTime();
+                        IssDt = ((MaskedTextBox)txtSDate).Text.ToDateTime();
                         for (int i = 0; i < ((TextBox)txtFormNo).Text.ToInt32(); i++)
                         {
                             IssDt1 = IssDt.ToDateTime();
@@ -239,7 +239,7 @@ namespace Transaction
                                 }
                             }
                             string InsertSql = "insert into " + GlobalVars.gCurDatabase + ".dbo.SaleMst(Entry,Code,BookId,AccId,InvNo,InvDt,ItemId,ItemGrpId,IssDt,SaleServiceId,Remarks)" +
-                                                                                  "values(" + Entry.v2c("C") + "," + Code.v2c("C") + "," + (((SaleMst)bindingSource.Current).BookId).Tostring().v2c("N") + "," + (((SaleMst)bindingSource.Current).AccId).Tostring().v2c("N") + "," + invno.ToString() + "," + ((TextBox)txtInvDt).Text.Tostring().v2c("D") + "," + (itemid1).Tostring().v2c("C") + "," + (itemgrpid).Tostring().v2c("C") + "," + (ExpDt).Tostring().v2c("D") + "," + (((SaleMst)bindingSource.Current).SaleId).Tostring().v2c("C") + "," + (((TextBox)txtRemarks).Text).Tostring().Trim().v2c("C") + ")";
+                                                                                  "values(" + Entry.v2c("C") + "," + Code.v2c("C") + "," + (((SaleMst)bindingSource.Current).BookId).Tostring().v2c("N") + "," + (((SaleMst)bindingSource.Current).AccId).Tostring().v2c("N") + "," + invno.ToString() + "," + ((MaskedTextBox)txtInvDt).Text.Tostring().v2c("D") + "," + (itemid1).Tostring().v2c("C") + "," + (itemgrpid).Tostring().v2c("C") + "," + (ExpDt).Tostring().v2c("D") + "," + (((SaleMst)bindingSource.Current).SaleId).Tostring().v2c("C") + "," + (((TextBox)txtRemarks).Text).Tostring().Trim().v2c("C") + ")";
                             BaseClass.ExecuteSQL(InsertSql);
                             IssDt = ExpDt;
                         }
@@ -328,9 +328,9 @@ namespace Transaction
                 int AccId = ((ComboBox)cboAccId).SelectedValue.ToInt32();
                 string mySql1 = "Select LastEntryDt from " + GlobalVars.gComDatabase + ".dbo.AccMst Where isnull(AccId,0) = " + AccId.ToString();
                 BaseClass.FillTable(MyTable, mySql1);
-                if (MyTable.Rows.Count > 0 && MyTable.Rows[0]["LastEntryDt"].ToDateTime() < ((TextBox)txtInvDt).Text.ToDateTime())
+                if (MyTable.Rows.Count > 0 && MyTable.Rows[0]["LastEntryDt"].ToDateTime() < ((MaskedTextBox)txtInvDt).Text.ToDateTime())
                 {
-                    string mySql11 = "Update " + GlobalVars.gComDatabase + ".dbo.AccMst set LastEntryDt = " + ((TextBox)txtInvDt).Text.Tostring().v2c("D") + " Where isnull(AccId,0) = " + AccId.ToString();
+                    string mySql11 = "Update " + GlobalVars.gComDatabase + ".dbo.AccMst set LastEntryDt = " + ((MaskedTextBox)txtInvDt).Text.Tostring().v2c("D") + " Where isnull(AccId,0) = " + AccId.ToString();
                     BaseClass.ExecuteSQL(mySql11);
                 }
             }

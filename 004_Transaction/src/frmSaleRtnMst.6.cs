@@ -30,7 +30,7 @@ namespace Transaction
             // saved or discarded are not changed.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (bindingSourceDet.Current == null || nAddEditMode == (int)EnumList.AddEditMode.VIEW)
+            if (bindingSourceDet.Current == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
                 return;
             if (grdPurc.CurrentRow == null)
                 return;

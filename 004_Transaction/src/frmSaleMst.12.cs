@@ -317,7 +317,7 @@ namespace Transaction
             // effective date. InvDt comes back as text in dd-mm-yyyy form and is parsed here.
             foreach (DataRow dr in DT.Rows)
             {
-                if (dr["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if (dr["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                 {
                     dr["NewCompGstNo"] = "";
                 }

@@ -182,7 +182,7 @@ namespace Transaction
                 // Rows dated before the company's new GST date get a blank NewCompGstNo, so an
                 // invoice never prints a GSTIN that was not yet in force. The SQL puts the same
                 // value in every row, so this date check has to run per row after the fill.
-                if (row["SerialDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if (row["SerialDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                 {
                     row["NewCompGstNo"] = "";
                 }

@@ -9,8 +9,6 @@ using Microsoft.EntityFrameworkCore;
 using Liabrary.Models;
 using Liabrary.Models.BankMst;
 using Liabrary.Models.Services;
-using Liabrary.Models.SalePurchase;
-using Liabrary.Models.Purchase;
 using Xceed.Grid.Reporting;
 namespace Liabrary
 {

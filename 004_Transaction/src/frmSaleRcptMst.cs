@@ -502,7 +502,7 @@ namespace Transaction
             ((SaleRcptDet)bindingSourceDet.Current).BankDetId = nBankDetId;
             ((SaleRcptDet)bindingSourceDet.Current).SlipNo = Bankmst.SlipNo.ToInt32();
             Bankdet.BillAccId = nAccId;
-            Bankdet.AdjBillId = ((SaleRcptDet)bindingSourceDet.Current).AdjBillId.ToInt16();
+            Bankdet.AdjBillId = ((SaleRcptDet)bindingSourceDet.Current).AdjBillId.ToInt32();
             Bankdet.BillId = ((SaleRcptDet)bindingSourceDet.Current).SaleId.ToInt32();
             Bankdet.AdjAmt = ((SaleRcptDet)bindingSourceDet.Current).AdjAmt.ToDouble();
 

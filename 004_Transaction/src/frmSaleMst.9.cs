@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Liabrary;
 using System.Windows.Forms;
-using Transaction.Models.VW;
-using Transaction.Models.Enums;
 using Transaction.Models.SaleMst;
 using System.Data;
 using Transaction.Models.Services;
@@ -252,7 +250,7 @@ namespace Transaction
 
             // On edit, the customer's state is compared with the state of the customer already
             // saved on this bill; a different state would change the GST split on saved lines.
-            if (oDataRowView != null && nAddEditMode == (int)EnumAddEditMode.Edit && bindingSource.Current != null)
+            if (oDataRowView != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT && bindingSource.Current != null)
             {
 
                 string stateNameAcc = oDataRowView["StateName"].Tostring().Trim().ToUpper();

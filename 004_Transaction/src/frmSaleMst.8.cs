@@ -9,15 +9,12 @@ namespace Transaction
     using System.Windows.Forms;
     using Liabrary;
     using Transaction;
-    using Transaction.CommonForm;
-    using Transaction.Gateway;
-    using Transaction.MasterForm;
-    using Transaction.Models.Custom;
     using Transaction.Models.SaleMst;
     using Transaction.Models.Services;
 
     public partial class frmSaleMst : Liabrary.frmNavigation
     {
+        string mySql = "";
         /// <summary>
         /// This asks for confirmation before a sale line is removed. A "No" answer cancels the
         /// delete.

@@ -123,8 +123,8 @@ namespace WinSCP
             }
             TransferOperationResult result = new TransferOperationResult();
             string fileName = remotePath.Substring(remotePath.LastIndexOf('/') + 1);
-            string destination = localPath.EndsWith("\\") || localPath.EndsWith("/") || Directory.Exists(localPath)
-                ? Path.Combine(localPath.TrimEnd('\\', '/'), fileName)
+            string destination = Directory.Exists(localPath) ? Path.Combine(localPath, fileName)
+                : localPath.EndsWith("\\") || localPath.EndsWith("/") ? Path.Combine(localPath.TrimEnd('\\', '/'), fileName)
                 : localPath;
             TransferEventArgs transfer = new TransferEventArgs { FileName = remotePath, Destination = destination };
             try

@@ -189,9 +189,6 @@ namespace Tests
             string cTestPath = Path.Combine(Path.GetTempPath(), "outtest-app");
             if (Directory.Exists(cTestPath)) { Directory.Delete(cTestPath, true); }
             Directory.CreateDirectory(cTestPath);
-            // The screen makes its folder as ApplicationPath + "\\DownLoad\\" (on Linux one name with the backslashes in it),
-            // and the WinSCP stand-in writes into that name less its last backslash: that folder is made here.
-            Directory.CreateDirectory(cTestPath + "\\DownLoad");
 
             // frmUpdateSoftware picks the release by Application.ProductName, the entry assembly's product: the test host
             // has none, so the screen runs in a domain of its own whose entry assembly is a program named GENERAL.
@@ -214,7 +211,7 @@ namespace Tests
                 AppDomain.Unload(domain);
             }
             Assert.Equal("", cMessages);
-            string cDownloaded = Path.Combine(cTestPath + "\\DownLoad", "GeneralRelease.zip");
+            string cDownloaded = Path.Combine(cTestPath + "\\DownLoad\\", "GeneralRelease.zip");
             Assert.Equal(File.ReadAllBytes(cRelease), File.ReadAllBytes(cDownloaded));
         }
 

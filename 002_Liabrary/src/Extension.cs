@@ -66,6 +66,12 @@ namespace Liabrary
             return Math.Round(value, decimals);
         }
 
+        /// <summary>Rounds to the given decimals with halves away from zero, as bills are rounded (2.345 to 2.35).</summary>
+        public static double RoundOff(this double value, int decimals)
+        {
+            return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
+        }
+
         public static decimal ToDecimal(this object value)
         {
             if (value is decimal)

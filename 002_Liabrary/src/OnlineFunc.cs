@@ -43,7 +43,7 @@ namespace Liabrary
         /// Sends an SMS through the gateway of the setting SmsGatewayUrl ({0} the mobile numbers,
         /// {1} the text) and keeps it in SMSLog of the current year with the voucher it is for.
         /// </summary>
-        public static async Task<bool> SendSMS(string Msg, string MobNo, string SenderId, int nAccId, string Entry, string Code, int nRecordId, string Mode, string TemplateId, string Remarks)
+        public static async Task<bool> SendSMS(string Msg, string MobNo, string SenderId, int nAccId, string Entry, string Code, int nRecordId, string Mode, string TemplateId, string Remarks = "")
         {
             string cMobNo = Extension.Tostring(MobNo).Trim();
             string cMsg = Extension.Tostring(Msg).Trim();

@@ -70,6 +70,8 @@ namespace Liabrary
         public string DiscountFromSchemeOnly = "N";
         public string SmsTemplateAdd = "";
         public string SmsTemplateModify = "";
+        public string SmsMsgAddNew = "";
+        public string SmsMsgModify = "";
         public bool lInclusiveVat = false;
         public bool lVatAcEffect = false;
         public bool lVatRoundOff = false;

@@ -75,6 +75,15 @@ namespace Liabrary
             get { return m_TabStop; }
             set { m_TabStop = value; }
         }
+        bool m_OpenList;
+        /// <summary>True when the cell's value is picked from the list; false when a typed text is looked up by the screen.</summary>
+        [Category("ZalverioSolution")]
+        [DefaultValue(false)]
+        public bool OpenList
+        {
+            get { return m_OpenList; }
+            set { m_OpenList = value; }
+        }
         #endregion
         protected override void OnDataGridViewChanged()
         {
@@ -102,6 +111,7 @@ namespace Liabrary
             col.m_Filter = m_Filter;
             col.FormName_WithDll = FormName_WithDll;
             col.TabStop = TabStop;
+            col.OpenList = OpenList;
             return col;
         }
     }

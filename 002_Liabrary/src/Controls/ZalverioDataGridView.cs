@@ -81,6 +81,8 @@ namespace Liabrary
             get { return m_SelectionList_Width; }
             set { m_SelectionList_Width = value; }
         }
+        /// <summary>Name of the quantity column whose header a line's blank rate-applied cell takes.</summary>
+        public string m_DefRateAppName = "";
         bool m_TabOnEnterKey = true;
         [Category("ZalverioSolution")]
         [DefaultValue(true)]

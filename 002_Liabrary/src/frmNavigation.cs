@@ -102,7 +102,6 @@ namespace Liabrary
         public BindingNavigator bindingNavigator;
         private ToolStripButton btnFirst, btnPrevious, btnNext, btnLast, btnAdd, btnEdit, btnSave, btnCancel, btnDelete, btnView, btnPrint, btnDetail, btnExit;
         private ToolStripTextBox btnbindingNavigatorPositionItem;
-        private readonly List<Control> lstDesignDisabled = new List<Control>();
 
         public frmNavigation()
         {
@@ -201,12 +200,6 @@ namespace Liabrary
 
         protected override void OnLoad(EventArgs e)
         {
-            if (!DesignMode)
-            {
-                // Controls the designer left disabled stay disabled in every mode.
-                lstDesignDisabled.Clear();
-                lstDesignDisabled.AddRange(EntryControls(Controls).Where(c => !c.Enabled));
-            }
             base.OnLoad(e);
             if (DesignMode) { return; }
             FillControlCenterArray();
@@ -322,10 +315,7 @@ namespace Liabrary
             bool lEdit = nAddEditMode != 0;
             foreach (Control c in EntryControls(Controls))
             {
-                if (!lstDesignDisabled.Contains(c))
-                {
-                    c.Enabled = lEdit;
-                }
+                c.Enabled = lEdit;
             }
             btnSave.Enabled = btnCancel.Enabled = lEdit;
             btnAdd.Enabled = btnEdit.Enabled = btnDelete.Enabled = btnView.Enabled = btnPrint.Enabled = btnDetail.Enabled = !lEdit;

@@ -7,11 +7,8 @@ using System.Data;
 
 using Transaction.Models;
 using Liabrary;
-using Liabrary.MasterForms;
-using Liabrary.MasterHelps;
-using Liabrary.MasterAdd;
 using Transaction.Models.Services;
-using Transaction.Models.Helps;
+using RcvdMst = Transaction.Models.RcvdMst;
 
 namespace Transaction
 {

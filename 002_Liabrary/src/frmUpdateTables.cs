@@ -546,7 +546,7 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
-            {"SchemeItemDet", "(SchemeItemDetId int primary key IDENTITY(1,1) NOT NULL,AccId Int,ItemId Int,FreePcs Float,OnSalePcs Float,DiscPer Float,DiscAmt Float," + CondGenCols + ")","C", "N"},
+            {"SchemeItemDet", "(SchemeItemDetId int primary key IDENTITY(1,1) NOT NULL,AccId Int,ItemId Int,FreePcs Float,OnSalePcs Float,DiscPer Float,DiscAmt Float,FDate DateTime,TDate DateTime,DFDate DateTime,DTDate DateTime," + CondGenCols + ")","C", "N"},
             });
 
             tblNames.Add(new string[,] {

@@ -123,22 +123,34 @@ namespace Tests
             Assert.Equal(1, Extension.ToInt32(mst["BookId"]));
             DataRow[] det = rows("SaleDet").Rows.Cast<DataRow>().Where(r => Extension.ToInt32(r["SaleId"]) == nSaleId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
             Assert.Equal(2, det.Length);
-            // Line amounts: quantity times rate on the quantity the rate applies to (Pcs).
+            // Line amounts: quantity times rate on the quantity the rate applies to (Pcs); the item's
+            // GST of 5% goes half to SGST and half to CGST, the party being in the company's state.
             Assert.Equal(1000, Extension.ToDouble(det[0]["Amt"]), 2);
+            Assert.Equal(25, Extension.ToDouble(det[0]["SGstAmt"]), 2);
+            Assert.Equal(25, Extension.ToDouble(det[0]["CGstAmt"]), 2);
+            Assert.Equal(1050, Extension.ToDouble(det[0]["GAmt"]), 2);
             Assert.Equal(402.5, Extension.ToDouble(det[1]["Amt"]), 2);
+            Assert.Equal(10.06, Extension.ToDouble(det[1]["SGstAmt"]), 2);
+            Assert.Equal(10.06, Extension.ToDouble(det[1]["CGstAmt"]), 2);
+            Assert.Equal(422.62, Extension.ToDouble(det[1]["GAmt"]), 2);
             // Bill totals, and the final amount rounded to the rupee with the difference kept.
             Assert.Equal(1402.5, Extension.ToDouble(mst["TAmt"]), 2);
-            Assert.Equal(1402.5, Extension.ToDouble(mst["NetAmt"]), 2);
-            Assert.Equal(1403, Extension.ToDouble(mst["FinalAmt"]), 2);
-            Assert.Equal(0.5, Extension.ToDouble(mst["RndOffAmt"]), 2);
-            // The party is debited the final amount against the book; the bill is open for receipt.
+            Assert.Equal(35.06, Extension.ToDouble(mst["TSGstAmt"]), 2);
+            Assert.Equal(35.06, Extension.ToDouble(mst["TCGstAmt"]), 2);
+            Assert.Equal(1472.62, Extension.ToDouble(mst["NetAmt"]), 2);
+            Assert.Equal(1473, Extension.ToDouble(mst["FinalAmt"]), 2);
+            Assert.Equal(0.38, Extension.ToDouble(mst["RndOffAmt"]), 2);
+            // The party is debited the final amount against the book, the round off goes to its own
+            // account, and the bill is open for receipt.
             DataRow[] jrnl = rows("JournalMst").Rows.Cast<DataRow>().Where(r => Extension.ToInt32(r["RecordId"]) == nSaleId && Extension.Tostring(r["Entry"]) == "SALE").ToArray();
-            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 2 && Extension.ToInt32(r["CrAcId"]) == 1 && Extension.ToDouble(r["Amount"]) == 1403);
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 2 && Extension.ToInt32(r["CrAcId"]) == 1 && Extension.ToDouble(r["Amount"]) == 1473);
+            int nRndOffAcId = Extension.ToInt32(BaseClass.FillTable("select AccId from " + SaleFixture.CurDb + ".dbo.AccMst where AccName = 'ROUND OFF A/C'", new List<SqlParameter>()).Rows[0]["AccId"]);
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 1 && Extension.ToInt32(r["CrAcId"]) == nRndOffAcId && Math.Abs(Extension.ToDouble(r["Amount"]) - 0.38) < 0.001);
             DataRow adj = rows("AdjBillMst").Rows.Cast<DataRow>().Single(r => Extension.ToInt32(r["RecordId"]) == nSaleId && Extension.Tostring(r["Entry"]) == "SALE");
             Assert.Equal("RCPT", Extension.Tostring(adj["Mode"]));
             Assert.Equal(2, Extension.ToInt32(adj["DrAcId"]));
-            Assert.Equal(1403, Extension.ToDouble(adj["Amount"]), 2);
-            Assert.Equal(1403, Extension.ToDouble(adj["BalAmt"]), 2);
+            Assert.Equal(1473, Extension.ToDouble(adj["Amount"]), 2);
+            Assert.Equal(1473, Extension.ToDouble(adj["BalAmt"]), 2);
             mdi.Close();
         }
     }

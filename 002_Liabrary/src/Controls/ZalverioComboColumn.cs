@@ -26,7 +26,15 @@ namespace Liabrary
         public List<string> SQLQuery
         {
             get { return m_SQLQuery; }
-            set { m_SQLQuery = value ?? new List<string>(); }
+            set
+            {
+                m_SQLQuery = value ?? new List<string>();
+                // A query given at run time to a column already in its grid fills the list anew.
+                if (DataGridView != null && m_SQLQuery.Count > 0 && LicenseManager.UsageMode != LicenseUsageMode.Designtime)
+                {
+                    FillList();
+                }
+            }
         }
         string m_DispMember = "";
         [Category("ZalverioSolution")]
@@ -91,14 +99,18 @@ namespace Liabrary
             if (DataGridView != null && DataSource == null && Items.Count == 0 && m_SQLQuery.Count > 0
                 && LicenseManager.UsageMode != LicenseUsageMode.Designtime)
             {
-                DataTable dt = new DataTable();
-                BaseClass.FillTable(dt, ComboQuery.BuildSql(m_SQLQuery, m_Database));
-                DataView dv = dt.DefaultView;
-                dv.RowFilter = m_Filter;
-                DataSource = dv;
-                DisplayMember = m_DispMember;
-                ValueMember = m_ValMember;
+                FillList();
             }
+        }
+        private void FillList()
+        {
+            DataTable dt = new DataTable();
+            BaseClass.FillTable(dt, ComboQuery.BuildSql(m_SQLQuery, m_Database));
+            DataView dv = dt.DefaultView;
+            dv.RowFilter = m_Filter;
+            DataSource = dv;
+            DisplayMember = m_DispMember;
+            ValueMember = m_ValMember;
         }
         public override object Clone()
         {

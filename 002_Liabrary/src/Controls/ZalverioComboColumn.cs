@@ -92,14 +92,39 @@ namespace Liabrary
             get { return m_OpenList; }
             set { m_OpenList = value; }
         }
+        bool m_Mendatory;
+        [Category("ZalverioSolution")]
+        [DefaultValue(false)]
+        public bool Mendatory
+        {
+            get { return m_Mendatory; }
+            set { m_Mendatory = value; }
+        }
         #endregion
+        DataGridView m_Grid;
         protected override void OnDataGridViewChanged()
         {
             base.OnDataGridViewChanged();
+            if (m_Grid != null) { m_Grid.RowValidating -= Grid_RowValidating; }
+            m_Grid = DataGridView;
+            if (m_Grid != null) { m_Grid.RowValidating += Grid_RowValidating; }
             if (DataGridView != null && DataSource == null && Items.Count == 0 && m_SQLQuery.Count > 0
                 && LicenseManager.UsageMode != LicenseUsageMode.Designtime)
             {
                 FillList();
+            }
+        }
+        private void Grid_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            // A row that is kept must have a value in a mandatory column.
+            if (!m_Mendatory || !Visible || m_Grid.ReadOnly || e.RowIndex < 0 || e.RowIndex >= m_Grid.Rows.Count) { return; }
+            DataGridViewRow row = m_Grid.Rows[e.RowIndex];
+            if (row.IsNewRow) { return; }
+            object val = row.Cells[Index].Value;
+            if (val == null || val == DBNull.Value || val.ToString().Trim() == "" || val.ToString() == "0")
+            {
+                MessageBox.Show((Name.Length > 3 ? Name.Substring(3, Name.Length - 3) : Name) + " Is Mendatory ", "ZalverioSolutions");
+                e.Cancel = true;
             }
         }
         private void FillList()
@@ -124,6 +149,7 @@ namespace Liabrary
             col.FormName_WithDll = FormName_WithDll;
             col.TabStop = TabStop;
             col.OpenList = OpenList;
+            col.Mendatory = Mendatory;
             return col;
         }
     }

@@ -62,6 +62,16 @@ namespace Transaction.Models.PurcChlnMst
         /// </summary>
         public double? DiscPer { get; set; }
         public double? DiscAmt { get; set; }
+        public double? Amt { get; set; }
+        public double? FAmt { get; set; }
+        public double? Disc1Per { get; set; }
+        public double? Disc1Amt { get; set; }
+        public double? Disc2Per { get; set; }
+        public double? Disc2Amt { get; set; }
+        public double? VatPer { get; set; }
+        public double? VatAmt { get; set; }
+        public double? CessPer { get; set; }
+        public double? CessAmt { get; set; }
         public string ManualItemCode { get; set; }
         public string ManualItemName { get; set; }
         public string ManualHsnCode { get; set; }

@@ -31,6 +31,7 @@ namespace Transaction.Models.PurcChlnMst
         public int? StationId { get; set; }
         public string Remarks { get; set; }
         public int? TransportId { get; set; }
+        public int? DriverId { get; set; }
         public int? CurrencyId { get; set; }
         public double? CurrencyRate { get; set; }
         public double? CurrencyAmt { get; set; }
@@ -38,6 +39,11 @@ namespace Transaction.Models.PurcChlnMst
         public string LrNo { get; set; }
         public DateTime? LrDt { get; set; }
         public double? TAmt { get; set; }
+        public double? TDiscAmt { get; set; }
+        public double? TDisc1Amt { get; set; }
+        public double? TDisc2Amt { get; set; }
+        public double? TVatAmt { get; set; }
+        public double? TCessAmt { get; set; }
         public double? TSGstAmt { get; set; }
         public double? TCGstAmt { get; set; }
         public double? TIGstAmt { get; set; }

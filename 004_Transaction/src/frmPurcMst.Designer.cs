@@ -589,10 +589,11 @@ namespace Transaction
             this.cboBookId.SQLQuery.Add("select  AM.AccName as BookName,AM.AccId as BookId,");
             this.cboBookId.SQLQuery.Add("isnull(AM.CurBal,0) CurBal, isnull(Am.CurCrDr,'') CurCrDr,");
             this.cboBookId.SQLQuery.Add("isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.TaxType,'') TaxType,");
+            this.cboBookId.SQLQuery.Add("isnull(AM.IsDnd,'') IsDnd,isnull(AM.BookChr,'') BookChr,isnull(AM.ApplyRcm,'') ApplyRcm,isnull(AM.RdUrd,'') RdUrd,");
             this.cboBookId.SQLQuery.Add("AM.ApplyTcs as ApplyTcs");
             this.cboBookId.SQLQuery.Add("from CurrDb.AccMst AM");
             this.cboBookId.SQLQuery.Add("where ");
-            this.cboBookId.SQLQuery.Add("AM.AccType Not In('SALES','PURCHASE','AGENT','TRANSPORT','WEAVER','MILL','JOBBER','CASH')");
+            this.cboBookId.SQLQuery.Add("AM.AccType = 'PURCHASE BOOK'");
             this.cboBookId.SQLQuery.Add("order by AM.AccName");
             this.cboBookId.TabIndex = 1;
             this.cboBookId.Tag = "PURCHASE BOOK";
@@ -1329,6 +1330,8 @@ namespace Transaction
             this.cboAccId.SQLQuery.Add("isnull(TransportMst.TransportName,\'\') TransportName,isnull(StationMst.CityName,\'\') S" +
         "tation,");
             this.cboAccId.SQLQuery.Add("isnull(AcGrpMst.AcGrpName,\'\') AcGrpName,AM.AccId,");
+            this.cboAccId.SQLQuery.Add("isnull(AreaMst.AreaName,\'\') AreaName,isnull(AM.CategoryId,0) CategoryId,isnull(AM.GstNo,\'\') GstNo,isnull(AM.AccCode,\'\') AccCode,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.DueDays,0) DueDays,isnull(AM.DiscPer,0) DiscPer,isnull(AM.Interest,0) Interest,isnull(AM.StationId,0) StationId,");
             this.cboAccId.SQLQuery.Add("isnull(AM.CurBal,0) CurBal, isnull(Am.CurCrDr,\'\') CurCrDr,isnull(AM.MobNo,\'\') MobNo" +
         ",");
             this.cboAccId.SQLQuery.Add("isnull(AM.IsDnd,\'\') IsDnd,isnull(AM.AgentId,0) AgentId,isnull(AM.TransportId,0) Trans" +
@@ -1347,6 +1350,7 @@ namespace Transaction
             this.cboAccId.SQLQuery.Add("left join CurrDb.CityMst StationMst on StationMst.CityId = AM.StationId");
             this.cboAccId.SQLQuery.Add("left join CurrDb.StateMst StateMst on StateMst.StateId = AM.StateId");
             this.cboAccId.SQLQuery.Add("left join CurrDb.TdsTypeMst on TdsTypeMst.TdsTypeId = AM.TdsTypeId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.AreaMst AreaMst on AreaMst.AreaId = AM.AreaId");
             this.cboAccId.SQLQuery.Add("where AM.AccType   In( \'COMMON\',\'SALES\',\'PURCHASE\',\'AGENT\',\'TRANSPORT\',\'WEAVER\',\'MILL\',\'JOB" +
         "BER\',\'CASH\')");
             this.cboAccId.SQLQuery.Add("order by AM.AccName");

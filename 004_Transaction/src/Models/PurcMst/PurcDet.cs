@@ -10,7 +10,7 @@ namespace Transaction.Models.PurcMst
     {
         public PurcDet()
         {
-            PurcSubDet = new HashSet<PurcSubDet>();
+            PurcSubDet = new List<PurcSubDet>();
         }
 
         public int PurcDetId { get; set; }

@@ -10,7 +10,7 @@ namespace Transaction.Models.PurcRtnMst
     {
         public PurcRtnDet()
         {
-            PurcRtnSubDet = new HashSet<PurcRtnSubDet>();
+            PurcRtnSubDet = new List<PurcRtnSubDet>();
         }
 
         public int PurcRtnDetId { get; set; }

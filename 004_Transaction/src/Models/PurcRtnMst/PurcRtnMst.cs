@@ -11,7 +11,7 @@ namespace Transaction.Models.PurcRtnMst
         public PurcRtnMst()
         {
             PurcRtnAdjDet = new HashSet<PurcRtnAdjDet>();
-            PurcRtnDet = new HashSet<PurcRtnDet>();
+            PurcRtnDet = new List<PurcRtnDet>();
         }
 
         public int PurcRtnId { get; set; }

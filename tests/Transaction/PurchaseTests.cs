@@ -89,7 +89,8 @@ namespace Tests
             Assert.Equal(1, frm.nAddEditMode);
             Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
             Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
-            Field<Control>(frm, "txtInvNo").Text = "P-101";
+            // The company is kept between runs, and the screen refuses a supplier bill number twice.
+            Field<Control>(frm, "txtInvNo").Text = "P-" + (DateTime.Now.Ticks % 1000000000).ToString();
             Field<Control>(frm, "txtSerialDt").Text = "05/05/2025";
             Field<Control>(frm, "txtInvDt").Text = "05/05/2025";
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
@@ -132,6 +133,24 @@ namespace Tests
             Assert.Equal(35.06, Extension.ToDouble(mst["TSGstAmt"]), 2);
             Assert.Equal(35.06, Extension.ToDouble(mst["TCGstAmt"]), 2);
             Assert.Equal(1472.62, Extension.ToDouble(mst["NetAmt"]), 2);
+            mdi.Close();
+        }
+
+        [Theory]
+        [InlineData("Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan")]
+        [InlineData("Transaction.frmPurcOrdMst", "PORD", "mnuPurchaseOrder")]
+        [InlineData("Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn")]
+        public void PurcScreen_OpensAndAdds(string cForm, string cEntry, string cMenu)
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, cForm, cEntry, null, cMenu);
+            Application.DoEvents();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().FullName == cForm);
+            Click(frm, "btnAdd");
+            Assert.True(frm.nAddEditMode == 1, string.Join(" | ", ReportFixture.Messages));
+            Click(frm, "btnCancel");
             mdi.Close();
         }
     }

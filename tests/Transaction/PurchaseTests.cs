@@ -150,6 +150,11 @@ namespace Tests
             frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().FullName == cForm);
             Click(frm, "btnAdd");
             Assert.True(frm.nAddEditMode == 1, string.Join(" | ", ReportFixture.Messages));
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            bsDet.AddNew();
+            Application.DoEvents();
+            Assert.True(grd.Rows.Count > 0, cForm + " grid rows " + grd.Rows.Count + ", lines " + bsDet.Count + " list " + bsDet.List.GetType());
             Click(frm, "btnCancel");
             mdi.Close();
         }

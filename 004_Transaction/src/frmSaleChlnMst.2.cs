@@ -410,7 +410,7 @@ namespace Transaction
             // settings.
             if (nAddEditMode == 1 && txtChlNo.Text.ToInt32() == 0)
             {
-                string sqlWhere = " And isnull(Entry,'') = " + GlobalClass.v2c(Entry, "C")
+                string sqlWhere = " Where isnull(Entry,'') = " + GlobalClass.v2c(Entry, "C")
                                 + " And isnull(Code,'') = " + GlobalClass.v2c(Code, "C");
                 // An empty TaxWise_InvNo setting is treated like "Y", so numbering is split by tax
                 // type unless it is set to another value.

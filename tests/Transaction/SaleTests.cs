@@ -74,6 +74,54 @@ namespace Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Enters each line as a user does: the item picked (the screen's cboGridItemUpdate fills
+        /// its rates and taxes), quantity and rate typed, then the line recalculated by the screen's
+        /// own grdPurc_CellValidated, which it also calls with no event for a full recalculation.
+        /// </summary>
+        private static void EnterLines(frmNavigation frm, object[][] lines, bool typeIn = false)
+        {
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            MethodInfo itemUpdate = frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo cellValidated = frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 0; i < lines.Length; i++)
+            {
+                bsDet.AddNew();
+                grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
+                grd.Rows[i].Cells["ColItemId"].Value = lines[i][0];
+                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Length == 0 ? null : new object[] { 0 });
+                grd.Rows[i].Cells["ColRateApp"].Value = "Pcs";
+                if (typeIn)
+                {
+                    // Typed into the cells; leaving each raises the grid's own CellValidated.
+                    foreach (object[] cell in new[] { new object[] { "ColPcs", lines[i][1] }, new object[] { "ColRate", lines[i][2] } })
+                    {
+                        grd.CurrentCell = grd.Rows[i].Cells[(string)cell[0]];
+                        grd.BeginEdit(true);
+                        grd.EditingControl.Text = Convert.ToString(cell[1], System.Globalization.CultureInfo.CurrentCulture);
+                        grd.NotifyCurrentCellDirty(true);
+                        grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
+                        Application.DoEvents();
+                    }
+                }
+                else
+                {
+                    grd.Rows[i].Cells["ColPcs"].Value = lines[i][1];
+                    grd.Rows[i].Cells["ColRate"].Value = lines[i][2];
+                    grd.CurrentCell = grd.Rows[i].Cells["ColRate"];
+                    cellValidated.Invoke(frm, new object[] { null, null });
+                }
+                bsDet.EndEdit();
+                Application.DoEvents();
+            }
+        }
+
+        private static DataTable Rows(string table)
+        {
+            return BaseClass.FillTable("select * from " + SaleFixture.CurDb + ".dbo." + table + " order by 1", new List<SqlParameter>());
+        }
+
         [Fact]
         public void SaleMst_SaveBillOfTwoLines()
         {
@@ -91,37 +139,16 @@ namespace Tests
             Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
             Field<Control>(frm, "txtInvDt").Text = "05/05/2025";
             Field<Control>(frm, "txtInvTime").Text = "10:30 AM";
-            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            MethodInfo cellValidated = frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance);
-            // Each line as a user enters it: the item picked (the screen's cboGridItemUpdate fills its
-            // rates and taxes), quantity and rate typed, then the line recalculated by the screen's
-            // own grdPurc_CellValidated, which it also calls with no event for a full recalculation.
-            object[][] lines = { new object[] { 1, 10.0, 100.0 }, new object[] { 2, 5.0, 80.5 } };
-            for (int i = 0; i < lines.Length; i++)
-            {
-                bsDet.AddNew();
-                grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
-                grd.Rows[i].Cells["ColItemId"].Value = lines[i][0];
-                frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
-                grd.Rows[i].Cells["ColRateApp"].Value = "Pcs";
-                grd.Rows[i].Cells["ColPcs"].Value = lines[i][1];
-                grd.Rows[i].Cells["ColRate"].Value = lines[i][2];
-                grd.CurrentCell = grd.Rows[i].Cells["ColRate"];
-                cellValidated.Invoke(frm, new object[] { null, null });
-                bsDet.EndEdit();
-                Application.DoEvents();
-            }
+            EnterLines(frm, new[] { new object[] { 1, 10.0, 100.0 }, new object[] { 2, 5.0, 80.5 } });
             Click(frm, "btnSave");
             Assert.Equal(new[] { "Print this transaction ?" }, ReportFixture.Messages.ToArray());
             Assert.Equal(0, frm.nAddEditMode);
-            Func<string, DataTable> rows = t => BaseClass.FillTable("select * from " + SaleFixture.CurDb + ".dbo." + t + " order by 1", new List<SqlParameter>());
-            DataRow mst = rows("SaleMst").Rows.Cast<DataRow>().Last();
+            DataRow mst = Rows("SaleMst").Rows.Cast<DataRow>().Last();
             int nSaleId = Extension.ToInt32(mst["SaleId"]);
             Assert.Equal("SALE", Extension.Tostring(mst["Entry"]));
             Assert.Equal(2, Extension.ToInt32(mst["AccId"]));
             Assert.Equal(1, Extension.ToInt32(mst["BookId"]));
-            DataRow[] det = rows("SaleDet").Rows.Cast<DataRow>().Where(r => Extension.ToInt32(r["SaleId"]) == nSaleId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
+            DataRow[] det = Rows("SaleDet").Rows.Cast<DataRow>().Where(r => Extension.ToInt32(r["SaleId"]) == nSaleId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
             Assert.Equal(2, det.Length);
             // Line amounts: quantity times rate on the quantity the rate applies to (Pcs); the item's
             // GST of 5% goes half to SGST and half to CGST, the party being in the company's state.
@@ -142,15 +169,54 @@ namespace Tests
             Assert.Equal(0.38, Extension.ToDouble(mst["RndOffAmt"]), 2);
             // The party is debited the final amount against the book, the round off goes to its own
             // account, and the bill is open for receipt.
-            DataRow[] jrnl = rows("JournalMst").Rows.Cast<DataRow>().Where(r => Extension.ToInt32(r["RecordId"]) == nSaleId && Extension.Tostring(r["Entry"]) == "SALE").ToArray();
+            DataRow[] jrnl = Rows("JournalMst").Rows.Cast<DataRow>().Where(r => Extension.ToInt32(r["RecordId"]) == nSaleId && Extension.Tostring(r["Entry"]) == "SALE").ToArray();
             Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 2 && Extension.ToInt32(r["CrAcId"]) == 1 && Extension.ToDouble(r["Amount"]) == 1473);
             int nRndOffAcId = Extension.ToInt32(BaseClass.FillTable("select AccId from " + SaleFixture.CurDb + ".dbo.AccMst where AccName = 'ROUND OFF A/C'", new List<SqlParameter>()).Rows[0]["AccId"]);
             Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 1 && Extension.ToInt32(r["CrAcId"]) == nRndOffAcId && Math.Abs(Extension.ToDouble(r["Amount"]) - 0.38) < 0.001);
-            DataRow adj = rows("AdjBillMst").Rows.Cast<DataRow>().Single(r => Extension.ToInt32(r["RecordId"]) == nSaleId && Extension.Tostring(r["Entry"]) == "SALE");
+            DataRow adj = Rows("AdjBillMst").Rows.Cast<DataRow>().Single(r => Extension.ToInt32(r["RecordId"]) == nSaleId && Extension.Tostring(r["Entry"]) == "SALE");
             Assert.Equal("RCPT", Extension.Tostring(adj["Mode"]));
             Assert.Equal(2, Extension.ToInt32(adj["DrAcId"]));
             Assert.Equal(1473, Extension.ToDouble(adj["Amount"]), 2);
             Assert.Equal(1473, Extension.ToDouble(adj["BalAmt"]), 2);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void SaleChlnMst_SaveChallanOfTwoLines()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+            Application.DoEvents();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().Name == "frmSaleChlnMst");
+            frm.msgInsertAfterSave = false;
+            frm.msgDeleteAlert = false;
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
+            Field<Control>(frm, "txtChlDt").Text = "06/05/2025";
+            Field<Control>(frm, "txtChlTime").Text = "11:00 AM";
+            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } }, true);
+            Click(frm, "btnSave");
+            Assert.Equal(new[] { "Print this transaction ?" }, ReportFixture.Messages.ToArray());
+            Assert.Equal(0, frm.nAddEditMode);
+            DataRow mst = Rows("SaleChlnMst").Rows.Cast<DataRow>().Last();
+            int nChlnId = Extension.ToInt32(mst["SaleChlnId"]);
+            Assert.Equal("SCHL", Extension.Tostring(mst["Entry"]));
+            Assert.Equal(2, Extension.ToInt32(mst["AccId"]));
+            DataRow[] det = Rows("SaleChlnDet").Rows.Cast<DataRow>().Where(r => Extension.ToInt32(r["SaleChlnId"]) == nChlnId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
+            Assert.Equal(2, det.Length);
+            Assert.Equal(480, Extension.ToDouble(det[0]["Amt"]), 2);
+            Assert.Equal(12, Extension.ToDouble(det[0]["SGstAmt"]), 2);
+            Assert.Equal(150, Extension.ToDouble(det[1]["Amt"]), 2);
+            Assert.Equal(3.75, Extension.ToDouble(det[1]["SGstAmt"]), 2);
+            Assert.Equal(630, Extension.ToDouble(mst["TAmt"]), 2);
+            Assert.Equal(15.75, Extension.ToDouble(mst["TSGstAmt"]), 2);
+            Assert.Equal(15.75, Extension.ToDouble(mst["TCGstAmt"]), 2);
+            Assert.Equal(661.5, Extension.ToDouble(mst["TGAmt"]), 2);
+            Assert.Equal(662, Extension.ToDouble(mst["NetAmt"]), 2);
             mdi.Close();
         }
     }

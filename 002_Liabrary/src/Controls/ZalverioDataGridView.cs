@@ -160,6 +160,29 @@ namespace Liabrary
             return base.ProcessDataGridViewKey(e);
         }
         #endregion
+        /// <summary>
+        /// The screens read the edited cell's value in CellValidated: the edit reaches the cell
+        /// first (Mono raises CellValidated before it commits the edit).
+        /// </summary>
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            IDataGridViewEditingControl ctrl = EditingControl as IDataGridViewEditingControl;
+            if (IsCurrentCellInEditMode && ctrl != null && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex)
+            {
+                try
+                {
+                    object value = CurrentCell.ParseFormattedValue(ctrl.GetEditingControlFormattedValue(DataGridViewDataErrorContexts.Commit), CurrentCell.InheritedStyle, null, null);
+                    if (!Equals(value, CurrentCell.Value))
+                    {
+                        CurrentCell.Value = value;
+                    }
+                }
+                catch (FormatException)
+                {
+                }
+            }
+            base.OnCellValidated(e);
+        }
         #region "Numeric input"
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {

@@ -903,8 +903,8 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// The choices of the "rate applies on" column: the captions of the quantity and rate
-        /// columns of the grid.
+        /// The choices of the "rate applies on" column: one row a quantity or rate column of the
+        /// grid, RateApp its caption (what the line keeps) and FldName the column's name.
         /// </summary>
         public static void FillRateApp(DataGridViewComboBoxColumn ColRateApp, params DataGridViewColumn[] Columns)
         {
@@ -912,15 +912,20 @@ namespace Liabrary
             {
                 return;
             }
-            ColRateApp.DataSource = null;
-            ColRateApp.Items.Clear();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("RateApp", typeof(string));
+            dt.Columns.Add("FldName", typeof(string));
             foreach (DataGridViewColumn col in Columns)
             {
-                if (col != null && Extension.Tostring(col.HeaderText).Trim() != "" && !ColRateApp.Items.Contains(col.HeaderText))
+                if (col != null && Extension.Tostring(col.HeaderText).Trim() != "" && dt.Select("RateApp = '" + col.HeaderText.Replace("'", "''") + "'").Length == 0)
                 {
-                    ColRateApp.Items.Add(col.HeaderText);
+                    dt.Rows.Add(col.HeaderText, col.Name);
                 }
             }
+            ColRateApp.Items.Clear();
+            ColRateApp.DisplayMember = "RateApp";
+            ColRateApp.ValueMember = "RateApp";
+            ColRateApp.DataSource = dt;
         }
 
         /// <summary>
@@ -933,11 +938,23 @@ namespace Liabrary
             {
                 return;
             }
+            DataTable dtRateApp = ColRateApp.DataSource as DataTable;
             DataTable dt = FillTable("Select distinct isnull(RateApp,'') RateApp from " + GlobalVars.gCurDatabase + ".dbo." + TableName + " where isnull(" + IdFieldName + ",0) > 0", null);
             foreach (DataRow dr in dt.Rows)
             {
                 string cValue = Extension.Tostring(dr["RateApp"]).Trim();
-                if (cValue != "" && !ColRateApp.Items.Contains(cValue))
+                if (cValue == "")
+                {
+                    continue;
+                }
+                if (dtRateApp != null)
+                {
+                    if (dtRateApp.Select("RateApp = '" + cValue.Replace("'", "''") + "'").Length == 0)
+                    {
+                        dtRateApp.Rows.Add(cValue, "");
+                    }
+                }
+                else if (!ColRateApp.Items.Contains(cValue))
                 {
                     ColRateApp.Items.Add(cValue);
                 }

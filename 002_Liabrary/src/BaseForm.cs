@@ -33,6 +33,8 @@ namespace Liabrary
         public bool In_AllDatabase { get; set; } = true;
         public bool lPrintAlert = true;
         public bool lPreviewAlert, lPrintCriteriaAlert, lEMailAlert, leWayBillAlert;
+        public bool lInclusiveVat = false;
+        public bool lVatAcEffect = false;
 
         public BaseForm()
         {

@@ -27,6 +27,14 @@ namespace Liabrary
             return Convert.ToString(value);
         }
 
+        /// <summary>
+        /// The object itself as T (a cast), e.g. bindingSource.Current.To&lt;SaleMst&gt;().
+        /// </summary>
+        public static T To<T>(this object value)
+        {
+            return (T)value;
+        }
+
         public static double ToDouble(this object value)
         {
             if (value == null || value == DBNull.Value)

@@ -70,8 +70,6 @@ namespace Liabrary
         public string DiscountFromSchemeOnly = "N";
         public string SmsTemplateAdd = "";
         public string SmsTemplateModify = "";
-        public bool lInclusiveVat = false;
-        public bool lVatAcEffect = false;
         public bool lVatRoundOff = false;
         public bool lNetAmtRndOff = true;
         public bool lPcsSrNoSum = false;

@@ -16,7 +16,18 @@ namespace Liabrary
     {
         public List<DataRowView> Result = new List<DataRowView>();
 
-        private readonly DataView dvList;
+        /// <summary>The control the list picks for; its name makes the window title.</summary>
+        public Control LinkControl { get; set; }
+        /// <summary>Whether more than one row may be picked.</summary>
+        public bool MultiSelect { get; set; } = true;
+        /// <summary>The columns shown, each "Field, width, Header"; empty shows all.</summary>
+        public List<string> DisplayFields { get; set; } = new List<string>();
+        /// <summary>Runs SQLQuery afresh each time the list is shown.</summary>
+        public bool RefreshData { get; set; }
+        /// <summary>The query whose rows the list shows (run when the list is shown).</summary>
+        public string SQLQuery { get; set; } = "";
+
+        private DataView dvList;
         private TextBox txtFind;
         private DataGridView grdList;
 
@@ -33,6 +44,26 @@ namespace Liabrary
                     BaseClass.FillTable(dt, cSql);
                 }
             }
+            BuildList(dt, FormLocation);
+            Text = (Extension.Tostring(FormName) + " " + Extension.Tostring(Code) + " " + Extension.Tostring(CtrlName)).Trim();
+        }
+
+        /// <summary>
+        /// A list whose rows come from SQLQuery, shown with the columns of DisplayFields.
+        /// </summary>
+        public frmSelectionList(FormStartPosition StartPos, Point FormLocation, Control Ctrl)
+        {
+            BuildList(new DataTable(), FormLocation);
+            if (FormLocation == default(Point))
+            {
+                StartPosition = StartPos;
+            }
+            LinkControl = Ctrl;
+            Load += new EventHandler(frmSelectionList_Load);
+        }
+
+        private void BuildList(DataTable dt, Point FormLocation)
+        {
             dvList = new DataView(dt);
 
             txtFind = new TextBox();
@@ -57,7 +88,6 @@ namespace Liabrary
 
             Controls.Add(grdList);
             Controls.Add(txtFind);
-            Text = (Extension.Tostring(FormName) + " " + Extension.Tostring(Code) + " " + Extension.Tostring(CtrlName)).Trim();
             Font = new Font("Verdana", 8.25F);
             Size = new Size(800, 450);
             KeyPreview = true;
@@ -73,6 +103,61 @@ namespace Liabrary
                 StartPosition = FormStartPosition.CenterScreen;
             }
             Shown += (s, e) => txtFind.Focus();
+        }
+
+        /// <summary>
+        /// Runs SQLQuery (once, or each time with RefreshData) and shows the DisplayFields columns
+        /// with their widths and headers.
+        /// </summary>
+        private void frmSelectionList_Load(object sender, EventArgs e)
+        {
+            if (LinkControl != null)
+            {
+                Text = (FindFormName(LinkControl) + " " + LinkControl.Name).Trim();
+            }
+            grdList.MultiSelect = MultiSelect;
+            if (Extension.Tostring(SQLQuery).Trim() != "" && (RefreshData || dvList.Table.Columns.Count == 0))
+            {
+                DataTable dt = new DataTable();
+                BaseClass.FillTable(dt, SQLQuery);
+                dvList = new DataView(dt);
+                grdList.DataSource = dvList;
+            }
+            if (DisplayFields != null && DisplayFields.Count > 0)
+            {
+                grdList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+                foreach (DataGridViewColumn col in grdList.Columns)
+                {
+                    col.Visible = false;
+                }
+                int nOrder = 0;
+                foreach (string cField in DisplayFields)
+                {
+                    string[] aField = cField.Split(',');
+                    string cName = aField[0].Trim();
+                    if (!grdList.Columns.Contains(cName))
+                    {
+                        continue;
+                    }
+                    DataGridViewColumn col = grdList.Columns[cName];
+                    col.Visible = true;
+                    col.DisplayIndex = nOrder++;
+                    if (aField.Length > 1 && Extension.ToInt32(aField[1]) > 0)
+                    {
+                        col.Width = Extension.ToInt32(aField[1]);
+                    }
+                    if (aField.Length > 2)
+                    {
+                        col.HeaderText = aField[2].Trim();
+                    }
+                }
+            }
+        }
+
+        private static string FindFormName(Control ctrl)
+        {
+            Form frm = ctrl.FindForm();
+            return frm == null ? "" : frm.Name;
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace Transaction
             ColDefin.Add("BalPCase, 50, BalCase");
             ColDefin.Add("BalBox, 60, BalBox");
             ColDefin.Add("BalPcs, 60, BalPcs");
-            frmSearchList frmS = new frmSearchList(FormStartPosition.CenterScreen, new Point(), null);
+            frmSelectionList frmS = new frmSelectionList(FormStartPosition.CenterScreen, new Point(), null);
             frmS.LinkControl = this.cboFromOrdChl;
             frmS.MultiSelect = true;
             frmS.DisplayFields = ColDefin;

@@ -70,6 +70,8 @@ namespace Liabrary
         public string DiscountFromSchemeOnly = "N";
         public string SmsTemplateAdd = "";
         public string SmsTemplateModify = "";
+        public string SmsMsgAddNew = "";
+        public string SmsMsgModify = "";
         public bool lVatRoundOff = false;
         public bool lNetAmtRndOff = true;
         public bool lPcsSrNoSum = false;

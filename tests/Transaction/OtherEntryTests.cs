@@ -20,6 +20,8 @@ namespace Tests
         public OtherEntryTests()
         {
             new NavigationTests();
+            // The program's start (Program.Main) runs in en-GB: dates are typed day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
             if (Rows("select AccId from Y.AccMst where AccName = 'OTHER CONSIGNEE'").Rows.Count == 0)
             {
                 Rows("insert into Y.AccMst (AccName,AccType) values ('OTHER CONSIGNEE','SALES')");
@@ -80,6 +82,41 @@ namespace Tests
             Assert.True(frm.nAddEditMode == 0, "not saved: " + string.Join(" | ", ReportFixture.Messages));
         }
 
+        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
+        private static void TypeCell(DataGridView grd, string col, int row, string text)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[col, row];
+            bool lEdit = grd.BeginEdit(true);
+            Assert.True(grd.EditingControl != null, "no edit: " + lEdit + " rows " + grd.Rows.Count + " ro " + grd.ReadOnly + " en " + grd.Enabled + " cell " + grd.CurrentCell + " vis " + grd.Visible + " " + string.Join(" | ", ReportFixture.Messages));
+            Control ctl = grd.EditingControl;
+            ctl.Text = text;
+            if (grd.IsCurrentCellInEditMode) { grd.NotifyCurrentCellDirty(true); }
+            // Windows raises CellValidated while the cell is still in edit mode (the screens test
+            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
+            // and the event raised here in Windows' order before the cell is left.
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
+            int nDisp = grd.Columns[col].DisplayIndex;
+            List<DataGridViewColumn> cols = grd.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.Name != col).OrderBy(c => c.DisplayIndex).ToList();
+            DataGridViewColumn next = cols.FirstOrDefault(c => c.DisplayIndex > nDisp && !c.ReadOnly) ?? cols.First();
+            grd.CurrentCell = grd[next.Index, row];
+            Settle();
+        }
+
+        /// <summary>An LR of the year's SaleChlnMst, made once, for the screens that take LRs as lines.</summary>
+        private static int LrId(int nChlNo)
+        {
+            DataTable tbl = Rows("select SaleChlnId from Y.SaleChlnMst where Entry = 'LRCH' and Code = 'LRCH' and ChlNo = @p0 and ChlChr = 'T'", nChlNo);
+            if (tbl.Rows.Count == 0)
+            {
+                Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,ChlChr,ChlDt,HasteId,AccId,DAccId,Qty,Wt,NetAmt) values ('LRCH','LRCH',@p0,'T','2025-05-11',1,1,2,5,120,900)", nChlNo);
+                tbl = Rows("select SaleChlnId from Y.SaleChlnMst where Entry = 'LRCH' and Code = 'LRCH' and ChlNo = @p0 and ChlChr = 'T'", nChlNo);
+            }
+            return Extension.ToInt32(tbl.Rows[0]["SaleChlnId"]);
+        }
+
         private static Form Mdi()
         {
             Form mdi = new Form { IsMdiContainer = true };
@@ -98,21 +135,49 @@ namespace Tests
             Field<Control>(frm, "txtLrNo").Text = "LR-501";
             Field<Control>(frm, "txtQty").Text = "10";
             Field<Control>(frm, "txtWt").Text = "250";
-            Field<Control>(frm, "txtRemarks").Text = "OTHER ENTRY LR";
+            string cRemarks = "OTHER ENTRY LR " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
             // Without a consignee the screen says so and stays in entry.
             Click(frm, "btnSave");
             Assert.Equal(1, frm.nAddEditMode);
             Assert.Contains(ReportFixture.Messages, m => m.Contains("DAccId"));
             Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 0;
+            Field<ComboBox>(frm, "cboAccId").SelectedIndex = 0;
             ComboBox cboDAccId = Field<ComboBox>(frm, "cboDAccId");
             cboDAccId.SelectedIndex = cboDAccId.Items.Count - 1;
             ReportFixture.Messages.Clear();
             Save(frm);
-            DataTable tbl = Rows("select SaleChlnId, ChlNo, Qty, Wt, AccId from Y.SaleChlnMst where Entry = 'LRCH' and Remarks = @p0", "OTHER ENTRY LR");
+            DataTable tbl = Rows("select SaleChlnId, ChlNo, Qty, Wt, AccId from Y.SaleChlnMst where Entry = 'LRCH' and Remarks = @p0", cRemarks);
             Assert.Equal(1, tbl.Rows.Count);
             Assert.Equal(10, Extension.ToDouble(tbl.Rows[0]["Qty"]));
             Assert.Equal(250, Extension.ToDouble(tbl.Rows[0]["Wt"]));
             Assert.True(Extension.ToInt32(tbl.Rows[0]["ChlNo"]) > 0);
+            mdi.Close();
+        }
+    
+        [Fact]
+        public void LrLoad_saves_a_loading_with_its_LR_lines()
+        {
+            int nLrId = LrId(9001);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLRLoadMst", "LOAD", "mnuLRLoad");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "13/05/2025";
+            Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 0;
+            Field<ComboBox>(frm, "cboTHasteId").SelectedIndex = 1;
+            string cRemarks = "OTHER ENTRY LOAD " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            // The line as the grid's LR number cell fills it (grdPurc_CellValidated): the LR and the serial number.
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Transaction.Models.LRLoadMst.LRLoadDet det = (Transaction.Models.LRLoadMst.LRLoadDet)bsDet.AddNew();
+            det.SaleChlnId = nLrId;
+            det.SrNo = 1;
+            bsDet.EndEdit();
+            Save(frm);
+            DataTable tbl = Rows("select M.LRLoadId, M.ChlNo, D.SaleChlnId, D.SrNo from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'LOAD' and M.Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(nLrId, Extension.ToInt32(tbl.Rows[0]["SaleChlnId"]));
+            Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SrNo"]));
             mdi.Close();
         }
     }

@@ -10,7 +10,7 @@ namespace Transaction.Models.IssueMst
     {
         public IssueMst()
         {
-            IssueDet = new HashSet<IssueDet>();
+            IssueDet = new List<IssueDet>();
         }
 
         public int IssueId { get; set; }

@@ -10,7 +10,7 @@ namespace Transaction.Models.LRLoadMst
     {
         public LRLoadMst()
         {
-            LRLoadDet = new HashSet<LRLoadDet>();
+            LRLoadDet = new List<LRLoadDet>();
         }
 
         public int LRLoadId { get; set; }

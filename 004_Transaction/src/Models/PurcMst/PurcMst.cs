@@ -10,7 +10,7 @@ namespace Transaction.Models.PurcMst
     {
         public PurcMst()
         {
-            PurcDet = new HashSet<PurcDet>();
+            PurcDet = new List<PurcDet>();
         }
 
         public int PurcId { get; set; }

@@ -10,7 +10,7 @@ namespace Transaction.Models.RcvdMst
     {
         public RcvdMst()
         {
-            RcvdDet = new HashSet<RcvdDet>();
+            RcvdDet = new List<RcvdDet>();
         }
 
         public int RcvdId { get; set; }

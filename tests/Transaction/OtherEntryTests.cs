@@ -117,6 +117,21 @@ namespace Tests
             return Extension.ToInt32(tbl.Rows[0]["SaleChlnId"]);
         }
 
+        /// <summary>
+        /// The line typed into the grid's new row: the grid's pending new item when it has made
+        /// one (it does when its new row becomes current), else a new item of the list.
+        /// </summary>
+        private static T NewLine<T>(BindingSource bsDet) where T : class
+        {
+            T last = bsDet.Count > 0 ? bsDet[bsDet.Count - 1] as T : null;
+            if (last != null && Extension.ToInt32(typeof(T).GetProperty("SrNo").GetValue(last)) == 0)
+            {
+                bsDet.Position = bsDet.Count - 1;
+                return last;
+            }
+            return (T)bsDet.AddNew();
+        }
+
         private static Form Mdi()
         {
             Form mdi = new Form { IsMdiContainer = true };
@@ -169,7 +184,7 @@ namespace Tests
             Field<Control>(frm, "txtRemarks").Text = cRemarks;
             // The line as the grid's LR number cell fills it (grdPurc_CellValidated): the LR and the serial number.
             BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            Transaction.Models.LRLoadMst.LRLoadDet det = (Transaction.Models.LRLoadMst.LRLoadDet)bsDet.AddNew();
+            Transaction.Models.LRLoadMst.LRLoadDet det = NewLine<Transaction.Models.LRLoadMst.LRLoadDet>(bsDet);
             det.SaleChlnId = nLrId;
             det.SrNo = 1;
             bsDet.EndEdit();
@@ -178,6 +193,57 @@ namespace Tests
             Assert.Equal(1, tbl.Rows.Count);
             Assert.Equal(nLrId, Extension.ToInt32(tbl.Rows[0]["SaleChlnId"]));
             Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SrNo"]));
+            mdi.Close();
+        }
+    
+        [Fact]
+        public void LrUnLoad_saves_an_unloading_with_its_LR_lines()
+        {
+            int nLrId = LrId(9002);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLRUnLoadMst", "ULOD", "mnuLRUnLoad");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "14/05/2025";
+            Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboTHasteId").SelectedIndex = 0;
+            string cRemarks = "OTHER ENTRY UNLOAD " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Transaction.Models.LRUnLoadMst.LRUnLoadDet det = NewLine<Transaction.Models.LRUnLoadMst.LRUnLoadDet>(bsDet);
+            det.SaleChlnId = nLrId;
+            det.SrNo = 1;
+            bsDet.EndEdit();
+            Save(frm);
+            DataTable tbl = Rows("select M.LRUnLoadId, M.ChlNo, D.SaleChlnId, D.SrNo from Y.LRUnLoadMst M left join Y.LRUnLoadDet D on D.LRUnLoadId = M.LRUnLoadId where M.Entry = 'ULOD' and M.Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(nLrId, Extension.ToInt32(tbl.Rows[0]["SaleChlnId"]));
+            Assert.True(Extension.ToInt32(tbl.Rows[0]["ChlNo"]) > 0);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void Insurance_saves_an_entry_with_its_lines()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmInsuranceEntry", "INSE", "mnuInsuranceEntry");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "15/05/2025";
+            Field<Control>(frm, "txtPolicyNo").Text = "POL-77";
+            string cRemarks = "OTHER ENTRY INSURANCE " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Transaction.Models.LRLoadMst.LRLoadDet det = NewLine<Transaction.Models.LRLoadMst.LRLoadDet>(bsDet);
+            det.SrNo = 1;
+            det.SaleId = 1;
+            det.InvNo = 1;
+            det.TGAmt = 1590;
+            det.Amt = 15.9;
+            bsDet.EndEdit();
+            Save(frm);
+            DataTable tbl = Rows("select M.LRLoadId, M.ChlNo, D.SaleId, D.TGAmt, D.Amt from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'INSE' and M.Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SaleId"]));
+            Assert.Equal(1590, Extension.ToDouble(tbl.Rows[0]["TGAmt"]));
             mdi.Close();
         }
     }

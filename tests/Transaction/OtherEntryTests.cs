@@ -26,6 +26,10 @@ namespace Tests
             {
                 Rows("insert into Y.AccMst (AccName,AccType) values ('OTHER CONSIGNEE','SALES')");
             }
+            if (Rows("select AccId from Y.AccMst where AccName = 'BRANCH BOOK'").Rows.Count == 0)
+            {
+                Rows("insert into Y.AccMst (AccName,AccType) values ('BRANCH BOOK','SALES BOOK')");
+            }
             if (Rows("select HasteId from Y.HasteMst").Rows.Count == 0)
             {
                 Rows("insert into Y.HasteMst (HasteName) values ('SURAT BRANCH'); insert into Y.HasteMst (HasteName) values ('MUMBAI BRANCH')");
@@ -244,6 +248,45 @@ namespace Tests
             Assert.Equal(1, tbl.Rows.Count);
             Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SaleId"]));
             Assert.Equal(1590, Extension.ToDouble(tbl.Rows[0]["TGAmt"]));
+            mdi.Close();
+        }
+    
+        /// <summary>Branch issue and receive: book, branch account and one item line.</summary>
+        [Theory]
+        [InlineData("frmBranchIssue", "ISSU", "mnuBranchIssue", "IssueMst", "IssueDet", "IssueId")]
+        [InlineData("frmBranchRec", "RCVD", "mnuBranchRec", "RcvdMst", "RcvdDet", "RcvdId")]
+        public void Branch_saves_a_voucher_with_its_item_lines(string name, string entry, string menu, string mst, string det, string id)
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, name, entry, menu);
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "16/05/2025";
+            string cRemarks = "OTHER ENTRY " + entry + " " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            object line;
+            if (entry == "ISSU")
+            {
+                Transaction.Models.IssueMst.IssueDet d = NewLine<Transaction.Models.IssueMst.IssueDet>(bsDet);
+                d.ItemId = 1; d.Pcs = 10; d.Rate = 50; d.Amt = 500; d.SrNo = 1;
+                line = d;
+            }
+            else
+            {
+                Transaction.Models.RcvdMst.RcvdDet d = NewLine<Transaction.Models.RcvdMst.RcvdDet>(bsDet);
+                d.ItemId = 1; d.Pcs = 10; d.Rate = 50; d.Amt = 500; d.SrNo = 1;
+                line = d;
+            }
+            bsDet.EndEdit();
+            Field<ComboBox>(frm, "cboBookId").SelectedIndex = 0;
+            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
+            cboAccId.SelectedIndex = cboAccId.FindStringExact("MAHALAXMI MILLS");
+            Save(frm);
+            DataTable tbl = Rows("select M." + id + ", M.SerialNo, D.ItemId, D.Pcs, D.Amt from Y." + mst + " M left join Y." + det + " D on D." + id + " = M." + id + " where M.Entry = @p0 and M.Remarks = @p1", entry, cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
+            Assert.Equal(10, Extension.ToDouble(tbl.Rows[0]["Pcs"]));
+            Assert.True(Extension.ToInt32(tbl.Rows[0]["SerialNo"]) > 0);
             mdi.Close();
         }
     }

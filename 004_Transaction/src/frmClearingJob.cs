@@ -211,7 +211,7 @@ namespace Transaction
                              "isnull(SaleChlnMst.DoorDelivery,0) Package, isnull(SaleChlnMst.Qty,0) Qty,isnull(SaleChlnMst.OrderNo,'') GoodsDescription, " +
                              "isnull(SaleChlnMst.LrNo,'') BESBNo, SaleChlnMst.LrDt BESBDate,isnull(SaleChlnMst.Remarks,'') InviceNo,isnull(SaleChlnMst.CurrencyAmt,0) InvoiceFCAmt, " +
                              "isnull(SaleChlnMst.NetAmt,0) InvoiceINRAmt,isnull(SaleChlnMst.ChlNo,0) ChlNo, isnull(SaleChlnMst.ERIRNo,'') ERIRNo, " +
-                             "isnull(SaleChlnMst.SaleChlnId,0) SaleChlnId From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleChlnMst left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleChlnMst.AccId left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId where isnull(Entry,'') = 'SCHL' And isnull(Code,'') = 'JOBC' And isnull(BranchId,0) = " + Liabrary.GlobalVars.gnBranchId.ToString() + cGrid + " Order By SaleChlnMst.ChlDt, isnull(SaleChlnMst.InvNo,0) ";
+                             "isnull(SaleChlnMst.SaleChlnId,0) SaleChlnId From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleChlnMst left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleChlnMst.AccId left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId where isnull(Entry,'') = 'SCHL' And isnull(Code,'') = 'JOBC' And isnull(SaleChlnMst.BranchId,0) = " + Liabrary.GlobalVars.gnBranchId.ToString() + cGrid + " Order By SaleChlnMst.ChlDt, isnull(SaleChlnMst.InvNo,0) ";
 
             // This table feeds the selection list in the view handler, so its column names are
             // what that list shows.

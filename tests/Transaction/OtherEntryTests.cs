@@ -30,6 +30,18 @@ namespace Tests
             {
                 Rows("insert into Y.AccMst (AccName,AccType) values ('BRANCH BOOK','SALES BOOK')");
             }
+            if (Rows("select AccId from Y.AccMst where AccName = 'PAYMENT BOOK'").Rows.Count == 0)
+            {
+                Rows("insert into Y.AccMst (AccName,AccType) values ('PAYMENT BOOK','PURCHASE BOOK')");
+            }
+            if (Rows("select ScheduleId from Y.ScheduleMst where SubSchedule = 'TRADING INCOME'").Rows.Count == 0)
+            {
+                Rows("insert into Y.ScheduleMst (Schedule,SubSchedule) values ('TRADING INCOME','TRADING INCOME')");
+            }
+            if (Rows("select StateId from Y.StateMst").Rows.Count == 0)
+            {
+                Rows("insert into Y.StateMst (StateName,StateCode) values ('GUJARAT','24'); update Y.AccMst set StateId = 1");
+            }
             if (Rows("select HasteId from Y.HasteMst").Rows.Count == 0)
             {
                 Rows("insert into Y.HasteMst (HasteName) values ('SURAT BRANCH'); insert into Y.HasteMst (HasteName) values ('MUMBAI BRANCH')");
@@ -287,6 +299,112 @@ namespace Tests
             Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
             Assert.Equal(10, Extension.ToDouble(tbl.Rows[0]["Pcs"]));
             Assert.True(Extension.ToInt32(tbl.Rows[0]["SerialNo"]) > 0);
+            mdi.Close();
+        }
+    
+        [Fact]
+        public void ClearingJob_saves_a_job()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmClearingJob", "JOBC", "mnuJobDetail");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "17/05/2025";
+            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
+            if (cboAccId.Items.Count > 0) { cboAccId.SelectedIndex = 0; }
+            Field<Control>(frm, "txtContainerNo").Text = "CONT-4455";
+            string cRemarks = "OTHER ENTRY JOB " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            Save(frm);
+            DataTable tbl = Rows("select SaleChlnId, ChlNo, ContainerNo from Y.SaleChlnMst where Entry = 'SCHL' and Code = 'JOBC' and Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal("CONT-4455", Extension.Tostring(tbl.Rows[0]["ContainerNo"]));
+            mdi.Close();
+        }
+
+        /// <summary>
+        /// Job invoice: the job picked in its combo fills the account and the charge lines (the
+        /// heads of PartyItemMst with the party's agreed amount); saved with those lines.
+        /// </summary>
+        [Fact]
+        public void ClearingInvoice_saves_a_bill_with_the_job_heads()
+        {
+            if (Rows("select SaleChlnId from Y.SaleChlnMst where Entry = 'SCHL' and Code = 'JOBC' and InvNo = '77'").Rows.Count == 0)
+            {
+                Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,InvNo,ChlDt,AccId,HasteId,ContainerNo) values ('SCHL','JOBC',77,'77','2025-05-17',3,1,'CONT-77')");
+            }
+            if (Rows("select ItemId from Y.PartyItemMst where Entry = 'HEAD'").Rows.Count == 0)
+            {
+                Rows("insert into Y.PartyItemMst (Entry,Code,ItemId) values ('HEAD','IHED',2); insert into Y.PartyItemMst (Entry,Code,ItemId) values ('HEAD','EHED',2);" +
+                     " insert into Y.PartyItemMst (Entry,Code,AccId,ItemId,DiscPer) values ('PRTY','IHED',3,2,1000); insert into Y.PartyItemMst (Entry,Code,AccId,ItemId,DiscPer) values ('PRTY','EHED',3,2,1000)");
+            }
+            int nLastId = Extension.ToInt32(Rows("select max(SaleId) SaleId from Y.SaleMst").Rows[0]["SaleId"]);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmClearingInvoice", "JOBI", "mnuJobInvoice");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
+            Field<Control>(frm, "txtChlDt").Text = "18/05/2025";
+            ComboBox cboSaleChlnId = Field<ComboBox>(frm, "cboSaleChlnId");
+            cboSaleChlnId.Focus();
+            Settle();
+            DataRowView drJob = cboSaleChlnId.Items.Cast<DataRowView>().First(r => Extension.Tostring(r["ContainerNo"]) == "CONT-77");
+            cboSaleChlnId.SelectedItem = drJob;
+            Field<Control>(frm, "txtInvDt").Focus();
+            Settle();
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Assert.True(bsDet.Count > 0, "no lines from the job: " + string.Join(" | ", ReportFixture.Messages));
+            Save(frm);
+            DataTable tbl = Rows("select M.SaleId, M.InvNo, M.AccId, D.ItemId, D.Amt from Y.SaleMst M left join Y.SaleDet D on D.SaleId = M.SaleId where M.Code = 'JOBI' and M.SaleId > @p0", nLastId);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(Extension.ToInt32(drJob["AccId"]), Extension.ToInt32(tbl.Rows[0]["AccId"]));
+            Assert.Equal(2, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
+            Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            mdi.Close();
+        }
+
+        [Fact]
+        public void LrInvoice_saves_a_bill_with_its_lines()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLrSaleMst", "LSAL", "mnuLRInvoice");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
+            ComboBox cboBookId = Field<ComboBox>(frm, "cboBookId");
+            cboBookId.SelectedIndex = cboBookId.FindStringExact("BRANCH BOOK");
+            Field<ComboBox>(frm, "cboAccId").SelectedIndex = 0;
+            string cRemarks = "OTHER ENTRY LSAL " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Transaction.Models.SaleMst.SaleDet d = NewLine<Transaction.Models.SaleMst.SaleDet>(bsDet);
+            d.ItemId = 2; d.Pcs = 4; d.Rate = 250; d.Amt = 1000; d.SrNo = 1;
+            bsDet.EndEdit();
+            Save(frm);
+            DataTable tbl = Rows("select M.SaleId, M.InvNo, D.ItemId, D.Pcs, D.Amt from Y.SaleMst M left join Y.SaleDet D on D.SaleId = M.SaleId where M.Code = 'LSAL' and M.Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(2, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
+            Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            mdi.Close();
+        }
+
+        [Fact]
+        public void PaymentVoucher_saves_a_voucher_with_its_lines()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLrPayVouMst", "PVCH", "mnuPaymentVoucher");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtSerialDt").Text = "19/05/2025";
+            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
+            if (cboAccId.Items.Count > 0) { cboAccId.SelectedIndex = 0; }
+            string cRemarks = "OTHER ENTRY PVCH " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Transaction.Models.PurcMst.PurcDet d = NewLine<Transaction.Models.PurcMst.PurcDet>(bsDet);
+            d.ItemId = 1; d.Pcs = 3; d.Rate = 100; d.Amt = 300; d.SrNo = 1;
+            bsDet.EndEdit();
+            Save(frm);
+            DataTable tbl = Rows("select M.PurcId, M.SerialNo, D.ItemId, D.Amt from Y.PurcMst M left join Y.PurcDet D on D.PurcId = M.PurcId where M.Code = 'PVCH' and M.Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
+            Assert.Equal(300, Extension.ToDouble(tbl.Rows[0]["Amt"]));
             mdi.Close();
         }
     }

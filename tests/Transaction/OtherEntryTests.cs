@@ -407,5 +407,150 @@ namespace Tests
             Assert.Equal(300, Extension.ToDouble(tbl.Rows[0]["Amt"]));
             mdi.Close();
         }
+    
+        /// <summary>
+        /// Answers the import's question Yes and its file dialog with the given file, as a user
+        /// would; other message boxes are left to the fixture, which closes them.
+        /// </summary>
+        private static void AnswerDialogs(string cFile, List<string> lstSeen)
+        {
+            foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
+            {
+                FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (fldText != null)
+                {
+                    string cText = Extension.Tostring(fldText.GetValue(frm));
+                    if (cText.StartsWith("Are you sure to Import") && !lstSeen.Contains(cText))
+                    {
+                        lstSeen.Add(cText);
+                        frm.DialogResult = DialogResult.Yes;
+                    }
+                    else if (!cText.StartsWith("Are you sure to Import"))
+                    {
+                        ReportFixture.Messages.Add(cText);
+                        frm.Close();
+                    }
+                    continue;
+                }
+                if (frm.GetType().FullName.IndexOf("CommonDialog", StringComparison.OrdinalIgnoreCase) > -1 && !lstSeen.Contains("file"))
+                {
+                    lstSeen.Add("file");
+                    List<Control> ctrls = new List<Control>();
+                    Action<Control> walk = null;
+                    walk = c => { foreach (Control cc in c.Controls) { ctrls.Add(cc); walk(cc); } };
+                    walk(frm);
+                    // The file name box shows the dialog's starting name (the program's folder).
+                    ComboBox cboFile = ctrls.OfType<ComboBox>().LastOrDefault(c => c.GetType() == typeof(ComboBox));
+                    Button btnOpen = ctrls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                    lstSeen.Add("controls: " + string.Join(",", ctrls.Select(c => c.GetType().Name + ":" + c.Text)));
+                    if (cboFile != null && btnOpen != null)
+                    {
+                        cboFile.Text = cFile;
+                        btnOpen.PerformClick();
+                    }
+                    else
+                    {
+                        frm.Close();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The WinForms timers running (Mono keeps them in the X11 driver's message queue of each
+        /// thread: XplatUIX11.MessageQueues, XEventQueue.timer_list).
+        /// </summary>
+        private static List<Timer> RunningTimers()
+        {
+            List<Timer> lst = new List<Timer>();
+            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            object driver = xplat == null ? null : xplat.GetField("driver", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Collect(driver, lst, 0);
+            return lst.Distinct().ToList();
+        }
+
+        private static void Collect(object obj, List<Timer> lst, int nDepth)
+        {
+            if (obj == null || nDepth > 2) { return; }
+            for (Type t = obj.GetType(); t != null && t != typeof(object); t = t.BaseType)
+            {
+                foreach (FieldInfo fi in t.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
+                {
+                    object val;
+                    try { val = fi.GetValue(fi.IsStatic ? null : obj); } catch (Exception) { continue; }
+                    if (val is System.Collections.IDictionary)
+                    {
+                        foreach (object v in ((System.Collections.IDictionary)val).Values) { Collect(v, lst, nDepth + 1); }
+                    }
+                    else if (val is System.Collections.IEnumerable && !(val is string))
+                    {
+                        try { lst.AddRange(((System.Collections.IEnumerable)val).OfType<Timer>().Where(x => x.Enabled)); } catch (InvalidOperationException) { }
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void Import_reads_purchase_opening_bills_from_a_csv_file()
+        {
+            if (Rows("select ScheduleId from Y.ScheduleMst where SubSchedule = 'Sundry Creditors'").Rows.Count == 0)
+            {
+                Rows("insert into Y.ScheduleMst (Schedule,SubSchedule) values ('CURRENT LIABILITIES','Sundry Creditors'); insert into Y.ScheduleMst (Schedule,SubSchedule) values ('TRADING','Trading Expense')");
+            }
+            if (Rows("select AccId from C.AccMst where AccName = 'IMPORT PURCHASE BOOK'").Rows.Count == 0)
+            {
+                Rows("insert into C.AccMst (AccName,AccType) values ('IMPORT PURCHASE BOOK','PURCHASE BOOK'); insert into C.AccMst (AccName,AccType) values ('IMPORT SUPPLIER','PURCHASE');" +
+                     " insert into C.AccMst (AccName,AccType) values ('IMPORT AGENT','AGENT')");
+            }
+            // The screen imports the opening bills once: earlier runs' bills go first.
+            Rows("delete from Y.AdjBillMst where Entry = 'PURC' and Code = 'OPEN'; delete from Y.PurcMst where Code = 'OPEN'");
+            string cFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "purc-opening-" + DateTime.Now.Ticks + ".csv");
+            System.IO.File.WriteAllLines(cFile, new[] {
+                "Book,Account,Agent,SerialNo,SerialChr,SerialDt,InvNo,InvDt,NetAmt,PrevRecAmt,PrevRtnAmt",
+                "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,IMPORT AGENT,11,A,20/03/2025,INV-11,18/03/2025,12500,2500,0",
+                "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,IMPORT AGENT,12,A,25/03/2025,INV-12,24/03/2025,8000,0,500" });
+            Form mdi = Mdi();
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmImport", null, null, "mnuImport_Click");
+            Settle();
+            Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == "frmImport");
+            List<string> lstSeen = new List<string>();
+            // Looked at before each message is handled, so before the fixture's timer closes the question.
+            // The fixture's timer, which closes each message box, is held meanwhile: this test answers them.
+            List<Timer> lstHeld = RunningTimers();
+            lstHeld.ForEach(t => t.Stop());
+            DialogAnswerer answerer = new DialogAnswerer(() => AnswerDialogs(cFile, lstSeen));
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Field<Button>(frm, "btnPurcBillOp").PerformClick();
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+                lstHeld.ForEach(t => t.Start());
+            }
+            Settle();
+            DataTable tbl = Rows("select InvNo, SerialNo, NetAmt, PrevRecAmt, Status from Y.PurcMst where Code = 'OPEN' order by SerialNo");
+            Assert.True(tbl.Rows.Count == 2, "imported " + tbl.Rows.Count + ": " + string.Join(" | ", ReportFixture.Messages) + " seen " + string.Join(" | ", lstSeen));
+            Assert.Equal("INV-11", Extension.Tostring(tbl.Rows[0]["InvNo"]));
+            Assert.Equal(12500, Extension.ToDouble(tbl.Rows[0]["NetAmt"]));
+            Assert.Equal(2500, Extension.ToDouble(tbl.Rows[0]["PrevRecAmt"]));
+            Assert.Equal(8000, Extension.ToDouble(tbl.Rows[1]["NetAmt"]));
+            Assert.Contains(ReportFixture.Messages, m => m.Contains("Transferred successfully"));
+            mdi.Close();
+        }
+    }
+
+    /// <summary>Runs an action before each message the loop handles (modal loops too).</summary>
+    internal class DialogAnswerer : IMessageFilter
+    {
+        private readonly Action action;
+        public DialogAnswerer(Action action) { this.action = action; }
+        public bool PreFilterMessage(ref Message m)
+        {
+            action();
+            return false;
+        }
     }
 }

@@ -1,11 +1,11 @@
 using System;
+using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using System.Threading.Tasks;
 using Liabrary;
-using Transaction.Helper.PurcMst;
 using Transaction.Models.PurcMst;
 
 namespace Transaction 

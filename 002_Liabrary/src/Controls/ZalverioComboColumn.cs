@@ -26,7 +26,15 @@ namespace Liabrary
         public List<string> SQLQuery
         {
             get { return m_SQLQuery; }
-            set { m_SQLQuery = value ?? new List<string>(); }
+            set
+            {
+                m_SQLQuery = value ?? new List<string>();
+                // A query given at run time to a column already in its grid fills the list anew.
+                if (DataGridView != null && m_SQLQuery.Count > 0 && LicenseManager.UsageMode != LicenseUsageMode.Designtime)
+                {
+                    FillList();
+                }
+            }
         }
         string m_DispMember = "";
         [Category("ZalverioSolution")]
@@ -84,21 +92,50 @@ namespace Liabrary
             get { return m_OpenList; }
             set { m_OpenList = value; }
         }
+        bool m_Mendatory;
+        [Category("ZalverioSolution")]
+        [DefaultValue(false)]
+        public bool Mendatory
+        {
+            get { return m_Mendatory; }
+            set { m_Mendatory = value; }
+        }
         #endregion
+        DataGridView m_Grid;
         protected override void OnDataGridViewChanged()
         {
             base.OnDataGridViewChanged();
+            if (m_Grid != null) { m_Grid.RowValidating -= Grid_RowValidating; }
+            m_Grid = DataGridView;
+            if (m_Grid != null) { m_Grid.RowValidating += Grid_RowValidating; }
             if (DataGridView != null && DataSource == null && Items.Count == 0 && m_SQLQuery.Count > 0
                 && LicenseManager.UsageMode != LicenseUsageMode.Designtime)
             {
-                DataTable dt = new DataTable();
-                BaseClass.FillTable(dt, ComboQuery.BuildSql(m_SQLQuery, m_Database));
-                DataView dv = dt.DefaultView;
-                dv.RowFilter = m_Filter;
-                DataSource = dv;
-                DisplayMember = m_DispMember;
-                ValueMember = m_ValMember;
+                FillList();
             }
+        }
+        private void Grid_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            // A row that is kept must have a value in a mandatory column.
+            if (!m_Mendatory || !Visible || m_Grid.ReadOnly || e.RowIndex < 0 || e.RowIndex >= m_Grid.Rows.Count) { return; }
+            DataGridViewRow row = m_Grid.Rows[e.RowIndex];
+            if (row.IsNewRow) { return; }
+            object val = row.Cells[Index].Value;
+            if (val == null || val == DBNull.Value || val.ToString().Trim() == "" || val.ToString() == "0")
+            {
+                MessageBox.Show((Name.Length > 3 ? Name.Substring(3, Name.Length - 3) : Name) + " Is Mendatory ", "ZalverioSolutions");
+                e.Cancel = true;
+            }
+        }
+        private void FillList()
+        {
+            DataTable dt = new DataTable();
+            BaseClass.FillTable(dt, ComboQuery.BuildSql(m_SQLQuery, m_Database));
+            DataView dv = dt.DefaultView;
+            dv.RowFilter = m_Filter;
+            DataSource = dv;
+            DisplayMember = m_DispMember;
+            ValueMember = m_ValMember;
         }
         public override object Clone()
         {
@@ -112,6 +149,7 @@ namespace Liabrary
             col.FormName_WithDll = FormName_WithDll;
             col.TabStop = TabStop;
             col.OpenList = OpenList;
+            col.Mendatory = Mendatory;
             return col;
         }
     }

@@ -328,10 +328,9 @@ namespace Tests
         [Fact]
         public void ClearingInvoice_saves_a_bill_with_the_job_heads()
         {
-            if (Rows("select SaleChlnId from Y.SaleChlnMst where Entry = 'SCHL' and Code = 'JOBC' and InvNo = '77'").Rows.Count == 0)
-            {
-                Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,InvNo,ChlDt,AccId,HasteId,ContainerNo) values ('SCHL','JOBC',77,'77','2025-05-17',3,1,'CONT-77')");
-            }
+            // A job not invoiced yet (the list leaves out the invoiced ones).
+            string cContainer = "CONT-" + (DateTime.Now.Ticks % 1000000).ToString();
+            Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,InvNo,ChlDt,AccId,HasteId,ContainerNo) values ('SCHL','JOBC',77,'77','2025-05-17',3,1,@p0)", cContainer);
             if (Rows("select ItemId from Y.PartyItemMst where Entry = 'HEAD'").Rows.Count == 0)
             {
                 Rows("insert into Y.PartyItemMst (Entry,Code,ItemId) values ('HEAD','IHED',2); insert into Y.PartyItemMst (Entry,Code,ItemId) values ('HEAD','EHED',2);" +
@@ -346,7 +345,7 @@ namespace Tests
             ComboBox cboSaleChlnId = Field<ComboBox>(frm, "cboSaleChlnId");
             cboSaleChlnId.Focus();
             Settle();
-            DataRowView drJob = cboSaleChlnId.Items.Cast<DataRowView>().First(r => Extension.Tostring(r["ContainerNo"]) == "CONT-77");
+            DataRowView drJob = cboSaleChlnId.Items.Cast<DataRowView>().First(r => Extension.Tostring(r["ContainerNo"]) == cContainer);
             cboSaleChlnId.SelectedItem = drJob;
             Field<Control>(frm, "txtInvDt").Focus();
             Settle();

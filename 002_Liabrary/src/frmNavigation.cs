@@ -72,8 +72,6 @@ namespace Liabrary
         public string SmsTemplateModify = "";
         public string SmsMsgAddNew = "";
         public string SmsMsgModify = "";
-        public bool lInclusiveVat = false;
-        public bool lVatAcEffect = false;
         public bool lVatRoundOff = false;
         public bool lNetAmtRndOff = true;
         public bool lPcsSrNoSum = false;

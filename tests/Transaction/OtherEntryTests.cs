@@ -1,0 +1,555 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The transport, branch, clearing, insurance and import screens through their own code, on
+    /// the company of ReportFixture: each entry screen opened as the MDI menu opens it, a record
+    /// typed in and saved, its rows checked in the year's tables.
+    /// </summary>
+    public class OtherEntryTests : IClassFixture<ReportFixture>
+    {
+        public OtherEntryTests()
+        {
+            new NavigationTests();
+            // The program's start (Program.Main) runs in en-GB: dates are typed day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            if (Rows("select AccId from Y.AccMst where AccName = 'OTHER CONSIGNEE'").Rows.Count == 0)
+            {
+                Rows("insert into Y.AccMst (AccName,AccType) values ('OTHER CONSIGNEE','SALES')");
+            }
+            if (Rows("select AccId from Y.AccMst where AccName = 'BRANCH BOOK'").Rows.Count == 0)
+            {
+                Rows("insert into Y.AccMst (AccName,AccType) values ('BRANCH BOOK','SALES BOOK')");
+            }
+            if (Rows("select AccId from Y.AccMst where AccName = 'PAYMENT BOOK'").Rows.Count == 0)
+            {
+                Rows("insert into Y.AccMst (AccName,AccType) values ('PAYMENT BOOK','PURCHASE BOOK')");
+            }
+            if (Rows("select ScheduleId from Y.ScheduleMst where SubSchedule = 'TRADING INCOME'").Rows.Count == 0)
+            {
+                Rows("insert into Y.ScheduleMst (Schedule,SubSchedule) values ('TRADING INCOME','TRADING INCOME')");
+            }
+            if (Rows("select StateId from Y.StateMst").Rows.Count == 0)
+            {
+                Rows("insert into Y.StateMst (StateName,StateCode) values ('GUJARAT','24'); update Y.AccMst set StateId = 1");
+            }
+            if (Rows("select HasteId from Y.HasteMst").Rows.Count == 0)
+            {
+                Rows("insert into Y.HasteMst (HasteName) values ('SURAT BRANCH'); insert into Y.HasteMst (HasteName) values ('MUMBAI BRANCH')");
+            }
+        }
+
+        private static T Field<T>(object frm, string name)
+        {
+            Type t = frm.GetType();
+            while (t != null)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (fi != null) { return (T)fi.GetValue(frm); }
+                t = t.BaseType;
+            }
+            throw new ArgumentException(name);
+        }
+
+        private static void Click(frmNavigation frm, string button)
+        {
+            ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();
+            Settle();
+        }
+
+        private static void Settle()
+        {
+            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+        }
+
+        private static DataTable Rows(string sql, params object[] values)
+        {
+            List<SqlParameter> lst = new List<SqlParameter>();
+            for (int i = 0; i < values.Length; i++) { lst.Add(new SqlParameter("@p" + i, values[i])); }
+            return BaseClass.FillTable(sql.Replace("Y.", ReportFixture.CurDb + ".dbo.").Replace("C.", ReportFixture.ComDb + ".dbo."), lst);
+        }
+
+        /// <summary>Opens the screen as the MDI menu does, with its questions switched off.</summary>
+        private static frmNavigation Open(Form mdi, string name, string entry, string menu)
+        {
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction." + name, entry, null, menu);
+            Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(c => c.GetType().Name == name);
+            frm.msgInsertAfterSave = false;
+            frm.msgDeleteAlert = false;
+            frm.lPrintAlert = false;
+            return frm;
+        }
+
+        /// <summary>Saves and fails with the messages the screen showed when it stays in entry.</summary>
+        private static void Save(frmNavigation frm)
+        {
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, "not saved: " + string.Join(" | ", ReportFixture.Messages));
+        }
+
+        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
+        private static void TypeCell(DataGridView grd, string col, int row, string text)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[col, row];
+            bool lEdit = grd.BeginEdit(true);
+            Assert.True(grd.EditingControl != null, "no edit: " + lEdit + " rows " + grd.Rows.Count + " ro " + grd.ReadOnly + " en " + grd.Enabled + " cell " + grd.CurrentCell + " vis " + grd.Visible + " " + string.Join(" | ", ReportFixture.Messages));
+            Control ctl = grd.EditingControl;
+            ctl.Text = text;
+            if (grd.IsCurrentCellInEditMode) { grd.NotifyCurrentCellDirty(true); }
+            // Windows raises CellValidated while the cell is still in edit mode (the screens test
+            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
+            // and the event raised here in Windows' order before the cell is left.
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
+            int nDisp = grd.Columns[col].DisplayIndex;
+            List<DataGridViewColumn> cols = grd.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.Name != col).OrderBy(c => c.DisplayIndex).ToList();
+            DataGridViewColumn next = cols.FirstOrDefault(c => c.DisplayIndex > nDisp && !c.ReadOnly) ?? cols.First();
+            grd.CurrentCell = grd[next.Index, row];
+            Settle();
+        }
+
+        /// <summary>An LR of the year's SaleChlnMst, made once, for the screens that take LRs as lines.</summary>
+        private static int LrId(int nChlNo)
+        {
+            DataTable tbl = Rows("select SaleChlnId from Y.SaleChlnMst where Entry = 'LRCH' and Code = 'LRCH' and ChlNo = @p0 and ChlChr = 'T'", nChlNo);
+            if (tbl.Rows.Count == 0)
+            {
+                Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,ChlChr,ChlDt,HasteId,AccId,DAccId,Qty,Wt,NetAmt) values ('LRCH','LRCH',@p0,'T','2025-05-11',1,1,2,5,120,900)", nChlNo);
+                tbl = Rows("select SaleChlnId from Y.SaleChlnMst where Entry = 'LRCH' and Code = 'LRCH' and ChlNo = @p0 and ChlChr = 'T'", nChlNo);
+            }
+            return Extension.ToInt32(tbl.Rows[0]["SaleChlnId"]);
+        }
+
+        /// <summary>
+        /// The line typed into the grid's new row: the grid's pending new item when it has made
+        /// one (it does when its new row becomes current), else a new item of the list.
+        /// </summary>
+        private static T NewLine<T>(BindingSource bsDet) where T : class
+        {
+            T last = bsDet.Count > 0 ? bsDet[bsDet.Count - 1] as T : null;
+            if (last != null && Extension.ToInt32(typeof(T).GetProperty("SrNo").GetValue(last)) == 0)
+            {
+                bsDet.Position = bsDet.Count - 1;
+                return last;
+            }
+            return (T)bsDet.AddNew();
+        }
+
+        private static Form Mdi()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            return mdi;
+        }
+
+        [Fact]
+        public void LrEntry_saves_an_LR()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLrMst", "LRCH", "mnuLrEntry");
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, "txtChlDt").Text = "12/05/2025";
+            Field<Control>(frm, "txtLrNo").Text = "LR-501";
+            Field<Control>(frm, "txtQty").Text = "10";
+            Field<Control>(frm, "txtWt").Text = "250";
+            string cRemarks = "OTHER ENTRY LR " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            // Without a consignee the screen says so and stays in entry.
+            Click(frm, "btnSave");
+            Assert.Equal(1, frm.nAddEditMode);
+            Assert.Contains(ReportFixture.Messages, m => m.Contains("DAccId"));
+            Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 0;
+            Field<ComboBox>(frm, "cboAccId").SelectedIndex = 0;
+            ComboBox cboDAccId = Field<ComboBox>(frm, "cboDAccId");
+            cboDAccId.SelectedIndex = cboDAccId.Items.Count - 1;
+            ReportFixture.Messages.Clear();
+            Save(frm);
+            DataTable tbl = Rows("select SaleChlnId, ChlNo, Qty, Wt, AccId from Y.SaleChlnMst where Entry = 'LRCH' and Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(10, Extension.ToDouble(tbl.Rows[0]["Qty"]));
+            Assert.Equal(250, Extension.ToDouble(tbl.Rows[0]["Wt"]));
+            Assert.True(Extension.ToInt32(tbl.Rows[0]["ChlNo"]) > 0);
+            mdi.Close();
+        }
+    
+        [Fact]
+        public void LrLoad_saves_a_loading_with_its_LR_lines()
+        {
+            int nLrId = LrId(9001);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLRLoadMst", "LOAD", "mnuLRLoad");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "13/05/2025";
+            Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 0;
+            Field<ComboBox>(frm, "cboTHasteId").SelectedIndex = 1;
+            string cRemarks = "OTHER ENTRY LOAD " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            // The line as the grid's LR number cell fills it (grdPurc_CellValidated): the LR and the serial number.
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Transaction.Models.LRLoadMst.LRLoadDet det = NewLine<Transaction.Models.LRLoadMst.LRLoadDet>(bsDet);
+            det.SaleChlnId = nLrId;
+            det.SrNo = 1;
+            bsDet.EndEdit();
+            Save(frm);
+            DataTable tbl = Rows("select M.LRLoadId, M.ChlNo, D.SaleChlnId, D.SrNo from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'LOAD' and M.Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(nLrId, Extension.ToInt32(tbl.Rows[0]["SaleChlnId"]));
+            Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SrNo"]));
+            mdi.Close();
+        }
+    
+        [Fact]
+        public void LrUnLoad_saves_an_unloading_with_its_LR_lines()
+        {
+            int nLrId = LrId(9002);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLRUnLoadMst", "ULOD", "mnuLRUnLoad");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "14/05/2025";
+            Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboTHasteId").SelectedIndex = 0;
+            string cRemarks = "OTHER ENTRY UNLOAD " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Transaction.Models.LRUnLoadMst.LRUnLoadDet det = NewLine<Transaction.Models.LRUnLoadMst.LRUnLoadDet>(bsDet);
+            det.SaleChlnId = nLrId;
+            det.SrNo = 1;
+            bsDet.EndEdit();
+            Save(frm);
+            DataTable tbl = Rows("select M.LRUnLoadId, M.ChlNo, D.SaleChlnId, D.SrNo from Y.LRUnLoadMst M left join Y.LRUnLoadDet D on D.LRUnLoadId = M.LRUnLoadId where M.Entry = 'ULOD' and M.Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(nLrId, Extension.ToInt32(tbl.Rows[0]["SaleChlnId"]));
+            Assert.True(Extension.ToInt32(tbl.Rows[0]["ChlNo"]) > 0);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void Insurance_saves_an_entry_with_its_lines()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmInsuranceEntry", "INSE", "mnuInsuranceEntry");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "15/05/2025";
+            Field<Control>(frm, "txtPolicyNo").Text = "POL-77";
+            string cRemarks = "OTHER ENTRY INSURANCE " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Transaction.Models.LRLoadMst.LRLoadDet det = NewLine<Transaction.Models.LRLoadMst.LRLoadDet>(bsDet);
+            det.SrNo = 1;
+            det.SaleId = 1;
+            det.InvNo = 1;
+            det.TGAmt = 1590;
+            det.Amt = 15.9;
+            bsDet.EndEdit();
+            Save(frm);
+            DataTable tbl = Rows("select M.LRLoadId, M.ChlNo, D.SaleId, D.TGAmt, D.Amt from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'INSE' and M.Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SaleId"]));
+            Assert.Equal(1590, Extension.ToDouble(tbl.Rows[0]["TGAmt"]));
+            mdi.Close();
+        }
+    
+        /// <summary>Branch issue and receive: book, branch account and one item line.</summary>
+        [Theory]
+        [InlineData("frmBranchIssue", "ISSU", "mnuBranchIssue", "IssueMst", "IssueDet", "IssueId")]
+        [InlineData("frmBranchRec", "RCVD", "mnuBranchRec", "RcvdMst", "RcvdDet", "RcvdId")]
+        public void Branch_saves_a_voucher_with_its_item_lines(string name, string entry, string menu, string mst, string det, string id)
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, name, entry, menu);
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "16/05/2025";
+            string cRemarks = "OTHER ENTRY " + entry + " " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            object line;
+            if (entry == "ISSU")
+            {
+                Transaction.Models.IssueMst.IssueDet d = NewLine<Transaction.Models.IssueMst.IssueDet>(bsDet);
+                d.ItemId = 1; d.Pcs = 10; d.Rate = 50; d.Amt = 500; d.SrNo = 1;
+                line = d;
+            }
+            else
+            {
+                Transaction.Models.RcvdMst.RcvdDet d = NewLine<Transaction.Models.RcvdMst.RcvdDet>(bsDet);
+                d.ItemId = 1; d.Pcs = 10; d.Rate = 50; d.Amt = 500; d.SrNo = 1;
+                line = d;
+            }
+            bsDet.EndEdit();
+            Field<ComboBox>(frm, "cboBookId").SelectedIndex = 0;
+            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
+            cboAccId.SelectedIndex = cboAccId.FindStringExact("MAHALAXMI MILLS");
+            Save(frm);
+            DataTable tbl = Rows("select M." + id + ", M.SerialNo, D.ItemId, D.Pcs, D.Amt from Y." + mst + " M left join Y." + det + " D on D." + id + " = M." + id + " where M.Entry = @p0 and M.Remarks = @p1", entry, cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
+            Assert.Equal(10, Extension.ToDouble(tbl.Rows[0]["Pcs"]));
+            Assert.True(Extension.ToInt32(tbl.Rows[0]["SerialNo"]) > 0);
+            mdi.Close();
+        }
+    
+        [Fact]
+        public void ClearingJob_saves_a_job()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmClearingJob", "JOBC", "mnuJobDetail");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "17/05/2025";
+            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
+            if (cboAccId.Items.Count > 0) { cboAccId.SelectedIndex = 0; }
+            Field<Control>(frm, "txtContainerNo").Text = "CONT-4455";
+            string cRemarks = "OTHER ENTRY JOB " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            Save(frm);
+            DataTable tbl = Rows("select SaleChlnId, ChlNo, ContainerNo from Y.SaleChlnMst where Entry = 'SCHL' and Code = 'JOBC' and Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal("CONT-4455", Extension.Tostring(tbl.Rows[0]["ContainerNo"]));
+            mdi.Close();
+        }
+
+        /// <summary>
+        /// Job invoice: the job picked in its combo fills the account and the charge lines (the
+        /// heads of PartyItemMst with the party's agreed amount); saved with those lines.
+        /// </summary>
+        [Fact]
+        public void ClearingInvoice_saves_a_bill_with_the_job_heads()
+        {
+            // A job not invoiced yet (the list leaves out the invoiced ones).
+            string cContainer = "CONT-" + (DateTime.Now.Ticks % 1000000).ToString();
+            Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,InvNo,ChlDt,AccId,HasteId,ContainerNo) values ('SCHL','JOBC',77,'77','2025-05-17',3,1,@p0)", cContainer);
+            if (Rows("select ItemId from Y.PartyItemMst where Entry = 'HEAD'").Rows.Count == 0)
+            {
+                Rows("insert into Y.PartyItemMst (Entry,Code,ItemId) values ('HEAD','IHED',2); insert into Y.PartyItemMst (Entry,Code,ItemId) values ('HEAD','EHED',2);" +
+                     " insert into Y.PartyItemMst (Entry,Code,AccId,ItemId,DiscPer) values ('PRTY','IHED',3,2,1000); insert into Y.PartyItemMst (Entry,Code,AccId,ItemId,DiscPer) values ('PRTY','EHED',3,2,1000)");
+            }
+            int nLastId = Extension.ToInt32(Rows("select max(SaleId) SaleId from Y.SaleMst").Rows[0]["SaleId"]);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmClearingInvoice", "JOBI", "mnuJobInvoice");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
+            Field<Control>(frm, "txtChlDt").Text = "18/05/2025";
+            ComboBox cboSaleChlnId = Field<ComboBox>(frm, "cboSaleChlnId");
+            cboSaleChlnId.Focus();
+            Settle();
+            DataRowView drJob = cboSaleChlnId.Items.Cast<DataRowView>().First(r => Extension.Tostring(r["ContainerNo"]) == cContainer);
+            cboSaleChlnId.SelectedItem = drJob;
+            Field<Control>(frm, "txtInvDt").Focus();
+            Settle();
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Assert.True(bsDet.Count > 0, "no lines from the job: " + string.Join(" | ", ReportFixture.Messages));
+            Save(frm);
+            DataTable tbl = Rows("select M.SaleId, M.InvNo, M.AccId, D.ItemId, D.Amt from Y.SaleMst M left join Y.SaleDet D on D.SaleId = M.SaleId where M.Code = 'JOBI' and M.SaleId > @p0", nLastId);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(Extension.ToInt32(drJob["AccId"]), Extension.ToInt32(tbl.Rows[0]["AccId"]));
+            Assert.Equal(2, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
+            Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            mdi.Close();
+        }
+
+        [Fact]
+        public void LrInvoice_saves_a_bill_with_its_lines()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLrSaleMst", "LSAL", "mnuLRInvoice");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
+            ComboBox cboBookId = Field<ComboBox>(frm, "cboBookId");
+            cboBookId.SelectedIndex = cboBookId.FindStringExact("BRANCH BOOK");
+            Field<ComboBox>(frm, "cboAccId").SelectedIndex = 0;
+            string cRemarks = "OTHER ENTRY LSAL " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Transaction.Models.SaleMst.SaleDet d = NewLine<Transaction.Models.SaleMst.SaleDet>(bsDet);
+            d.ItemId = 2; d.Pcs = 4; d.Rate = 250; d.Amt = 1000; d.SrNo = 1;
+            bsDet.EndEdit();
+            Save(frm);
+            DataTable tbl = Rows("select M.SaleId, M.InvNo, D.ItemId, D.Pcs, D.Amt from Y.SaleMst M left join Y.SaleDet D on D.SaleId = M.SaleId where M.Code = 'LSAL' and M.Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(2, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
+            Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            mdi.Close();
+        }
+
+        [Fact]
+        public void PaymentVoucher_saves_a_voucher_with_its_lines()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLrPayVouMst", "PVCH", "mnuPaymentVoucher");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtSerialDt").Text = "19/05/2025";
+            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
+            if (cboAccId.Items.Count > 0) { cboAccId.SelectedIndex = 0; }
+            string cRemarks = "OTHER ENTRY PVCH " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            Transaction.Models.PurcMst.PurcDet d = NewLine<Transaction.Models.PurcMst.PurcDet>(bsDet);
+            d.ItemId = 1; d.Pcs = 3; d.Rate = 100; d.Amt = 300; d.SrNo = 1;
+            bsDet.EndEdit();
+            Save(frm);
+            DataTable tbl = Rows("select M.PurcId, M.SerialNo, D.ItemId, D.Amt from Y.PurcMst M left join Y.PurcDet D on D.PurcId = M.PurcId where M.Code = 'PVCH' and M.Remarks = @p0", cRemarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
+            Assert.Equal(300, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            mdi.Close();
+        }
+    
+        /// <summary>
+        /// Answers the import's question Yes and its file dialog with the given file, as a user
+        /// would; other message boxes are left to the fixture, which closes them.
+        /// </summary>
+        private static void AnswerDialogs(string cFile, List<string> lstSeen)
+        {
+            foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
+            {
+                FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (fldText != null)
+                {
+                    string cText = Extension.Tostring(fldText.GetValue(frm));
+                    if (cText.StartsWith("Are you sure to Import") && !lstSeen.Contains(cText))
+                    {
+                        lstSeen.Add(cText);
+                        frm.DialogResult = DialogResult.Yes;
+                    }
+                    else if (!cText.StartsWith("Are you sure to Import"))
+                    {
+                        ReportFixture.Messages.Add(cText);
+                        frm.Close();
+                    }
+                    continue;
+                }
+                if (frm.GetType().FullName.IndexOf("CommonDialog", StringComparison.OrdinalIgnoreCase) > -1 && !lstSeen.Contains("file"))
+                {
+                    lstSeen.Add("file");
+                    List<Control> ctrls = new List<Control>();
+                    Action<Control> walk = null;
+                    walk = c => { foreach (Control cc in c.Controls) { ctrls.Add(cc); walk(cc); } };
+                    walk(frm);
+                    // The file name box shows the dialog's starting name (the program's folder).
+                    ComboBox cboFile = ctrls.OfType<ComboBox>().LastOrDefault(c => c.GetType() == typeof(ComboBox));
+                    Button btnOpen = ctrls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                    lstSeen.Add("controls: " + string.Join(",", ctrls.Select(c => c.GetType().Name + ":" + c.Text)));
+                    if (cboFile != null && btnOpen != null)
+                    {
+                        cboFile.Text = cFile;
+                        btnOpen.PerformClick();
+                    }
+                    else
+                    {
+                        frm.Close();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The WinForms timers running (Mono keeps them in the X11 driver's message queue of each
+        /// thread: XplatUIX11.MessageQueues, XEventQueue.timer_list).
+        /// </summary>
+        private static List<Timer> RunningTimers()
+        {
+            List<Timer> lst = new List<Timer>();
+            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            object driver = xplat == null ? null : xplat.GetField("driver", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Collect(driver, lst, 0);
+            return lst.Distinct().ToList();
+        }
+
+        private static void Collect(object obj, List<Timer> lst, int nDepth)
+        {
+            if (obj == null || nDepth > 2) { return; }
+            for (Type t = obj.GetType(); t != null && t != typeof(object); t = t.BaseType)
+            {
+                foreach (FieldInfo fi in t.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
+                {
+                    object val;
+                    try { val = fi.GetValue(fi.IsStatic ? null : obj); } catch (Exception) { continue; }
+                    if (val is System.Collections.IDictionary)
+                    {
+                        foreach (object v in ((System.Collections.IDictionary)val).Values) { Collect(v, lst, nDepth + 1); }
+                    }
+                    else if (val is System.Collections.IEnumerable && !(val is string))
+                    {
+                        try { lst.AddRange(((System.Collections.IEnumerable)val).OfType<Timer>().Where(x => x.Enabled)); } catch (InvalidOperationException) { }
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void Import_reads_purchase_opening_bills_from_a_csv_file()
+        {
+            if (Rows("select ScheduleId from Y.ScheduleMst where SubSchedule = 'Sundry Creditors'").Rows.Count == 0)
+            {
+                Rows("insert into Y.ScheduleMst (Schedule,SubSchedule) values ('CURRENT LIABILITIES','Sundry Creditors'); insert into Y.ScheduleMst (Schedule,SubSchedule) values ('TRADING','Trading Expense')");
+            }
+            if (Rows("select AccId from C.AccMst where AccName = 'IMPORT PURCHASE BOOK'").Rows.Count == 0)
+            {
+                Rows("insert into C.AccMst (AccName,AccType) values ('IMPORT PURCHASE BOOK','PURCHASE BOOK'); insert into C.AccMst (AccName,AccType) values ('IMPORT SUPPLIER','PURCHASE');" +
+                     " insert into C.AccMst (AccName,AccType) values ('IMPORT AGENT','AGENT')");
+            }
+            // The screen imports the opening bills once: earlier runs' bills go first.
+            Rows("delete from Y.AdjBillMst where Entry = 'PURC' and Code = 'OPEN'; delete from Y.PurcMst where Code = 'OPEN'");
+            string cFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "purc-opening-" + DateTime.Now.Ticks + ".csv");
+            System.IO.File.WriteAllLines(cFile, new[] {
+                "Book,Account,Agent,SerialNo,SerialChr,SerialDt,InvNo,InvDt,NetAmt,PrevRecAmt,PrevRtnAmt",
+                "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,IMPORT AGENT,11,A,20/03/2025,INV-11,18/03/2025,12500,2500,0",
+                "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,IMPORT AGENT,12,A,25/03/2025,INV-12,24/03/2025,8000,0,500" });
+            Form mdi = Mdi();
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmImport", null, null, "mnuImport_Click");
+            Settle();
+            Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == "frmImport");
+            List<string> lstSeen = new List<string>();
+            // Looked at before each message is handled, so before the fixture's timer closes the question.
+            // The fixture's timer, which closes each message box, is held meanwhile: this test answers them.
+            List<Timer> lstHeld = RunningTimers();
+            lstHeld.ForEach(t => t.Stop());
+            DialogAnswerer answerer = new DialogAnswerer(() => AnswerDialogs(cFile, lstSeen));
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Field<Button>(frm, "btnPurcBillOp").PerformClick();
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+                lstHeld.ForEach(t => t.Start());
+            }
+            Settle();
+            DataTable tbl = Rows("select InvNo, SerialNo, NetAmt, PrevRecAmt, Status from Y.PurcMst where Code = 'OPEN' order by SerialNo");
+            Assert.True(tbl.Rows.Count == 2, "imported " + tbl.Rows.Count + ": " + string.Join(" | ", ReportFixture.Messages) + " seen " + string.Join(" | ", lstSeen));
+            Assert.Equal("INV-11", Extension.Tostring(tbl.Rows[0]["InvNo"]));
+            Assert.Equal(12500, Extension.ToDouble(tbl.Rows[0]["NetAmt"]));
+            Assert.Equal(2500, Extension.ToDouble(tbl.Rows[0]["PrevRecAmt"]));
+            Assert.Equal(8000, Extension.ToDouble(tbl.Rows[1]["NetAmt"]));
+            Assert.Contains(ReportFixture.Messages, m => m.Contains("Transferred successfully"));
+            mdi.Close();
+        }
+    }
+
+    /// <summary>Runs an action before each message the loop handles (modal loops too).</summary>
+    internal class DialogAnswerer : IMessageFilter
+    {
+        private readonly Action action;
+        public DialogAnswerer(Action action) { this.action = action; }
+        public bool PreFilterMessage(ref Message m)
+        {
+            action();
+            return false;
+        }
+    }
+}

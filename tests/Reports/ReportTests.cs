@@ -16,11 +16,18 @@ namespace Tests
     /// </summary>
     public class ReportFixture
     {
-        public const string ComDb = "RepTestCom", CurDb = "RepTest2526";
+        public static string ComDb, CurDb;
         public static List<string> Messages = new List<string>();
 
-        public ReportFixture()
+        public ReportFixture() : this("RepTestCom", "RepTest2526")
         {
+        }
+
+        /// <summary>The same company in databases of its own, for tests that save records.</summary>
+        protected ReportFixture(string cComDb, string cCurDb)
+        {
+            ComDb = cComDb;
+            CurDb = cCurDb;
             string port = Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14330";
             GlobalVars.gServerName = "127.0.0.1," + port;
             GlobalVars.connectionString = "Data Source=" + GlobalVars.gServerName + ";Initial Catalog=master;User ID=sa;Password=demo;";

@@ -15,7 +15,12 @@ namespace Tests
     /// the company of ReportFixture: each entry screen opened as the MDI menu opens it, a record
     /// typed in and saved, its rows checked in the year's tables.
     /// </summary>
-    public class OtherEntryTests : IClassFixture<ReportFixture>
+    public class OtherEntryFixture : ReportFixture
+    {
+        public OtherEntryFixture() : base("OtherTestCom", "OtherTest2526") { }
+    }
+
+    public class OtherEntryTests : IClassFixture<OtherEntryFixture>
     {
         public OtherEntryTests()
         {

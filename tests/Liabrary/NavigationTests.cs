@@ -18,28 +18,6 @@ namespace Tests
     /// </summary>
     public class NavigationTests : IClassFixture<ReportFixture>
     {
-        /// <summary>
-        /// The runner loads the assemblies from a shadow copy, where SQLitePCLRaw looks for its native
-        /// library (runtimes/&lt;rid&gt;/native) beside itself: the library goes there from the build output.
-        /// </summary>
-        public NavigationTests()
-        {
-            foreach (string name in new[] { "SQLitePCLRaw.batteries_v2", "SQLitePCLRaw.core", "SQLitePCLRaw.provider.dynamic_cdecl", "Microsoft.Data.Sqlite" })
-            {
-                Assembly asm = Assembly.Load(name);
-                string shadow = System.IO.Path.GetDirectoryName(asm.Location), build = System.IO.Path.GetDirectoryName(new Uri(asm.CodeBase).LocalPath);
-                foreach (string rid in new[] { "linux-x64", "linux-arm64" })
-                {
-                    string from = System.IO.Path.Combine(build, "runtimes", rid, "native", "libe_sqlite3.so"), to = System.IO.Path.Combine(shadow, "runtimes", rid, "native");
-                    if (shadow != build && System.IO.File.Exists(from) && !System.IO.File.Exists(System.IO.Path.Combine(to, "libe_sqlite3.so")))
-                    {
-                        System.IO.Directory.CreateDirectory(to);
-                        System.IO.File.Copy(from, System.IO.Path.Combine(to, "libe_sqlite3.so"));
-                    }
-                }
-            }
-        }
-
         private static T Field<T>(object frm, string name)
         {
             return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);

@@ -28,7 +28,8 @@ namespace Tests
     {
         public const string ComDb = "OutTestCom", CurDb = "OutTest2526", EntryEmail = "mobile@outtest.local";
         public static readonly string StandInsData = Environment.GetEnvironmentVariable("STANDINS_DATA") ?? "/tmp/standins";
-        public static List<string> Messages = new List<string>();
+        /// <summary>The one list of messages shown, whichever fixture's timer closed the box.</summary>
+        public static List<string> Messages = ReportFixture.Messages;
         /// <summary>What the timer does with a dialog other than a message box (null: close it).</summary>
         public static Action<Form> OnDialog;
 

@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The company of ReportFixture in databases of its own, where the Liabrary screens save.</summary>
+    public class MasterScreenFixture : ReportFixture
+    {
+        public MasterScreenFixture() : base("LibTestCom", "LibTest2526") { }
+    }
+
+    /// <summary>
+    /// The Liabrary entry screens opened as the MDI menu opens them: a record typed in, saved,
+    /// found again, edited, saved and deleted, each step checked in the company's tables.
+    /// </summary>
+    public class MasterScreenTests : IClassFixture<MasterScreenFixture>
+    {
+        public MasterScreenTests()
+        {
+            // The program's start (Program.Main) runs in en-GB: dates are typed day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        }
+
+        private static T Field<T>(object frm, string name)
+        {
+            Type t = frm.GetType();
+            while (t != null)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (fi != null) { return (T)fi.GetValue(frm); }
+                t = t.BaseType;
+            }
+            throw new ArgumentException(name);
+        }
+
+        private static void Settle()
+        {
+            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+        }
+
+        private static void Click(frmNavigation frm, string button)
+        {
+            ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();
+            Settle();
+        }
+
+        private static DataTable Rows(string sql, params object[] values)
+        {
+            List<SqlParameter> lst = new List<SqlParameter>();
+            for (int i = 0; i < values.Length; i++) { lst.Add(new SqlParameter("@p" + i, values[i])); }
+            return BaseClass.FillTable(sql.Replace("Y.", ReportFixture.CurDb + ".dbo.").Replace("C.", ReportFixture.ComDb + ".dbo."), lst);
+        }
+
+        private static string Unique(string prefix)
+        {
+            return prefix + " " + DateTime.Now.Ticks.ToString().Substring(9);
+        }
+
+        /// <summary>Opens the screen as the MDI menu does, with its questions switched off.</summary>
+        private static frmNavigation Open(Form mdi, string name, string entry, string menu)
+        {
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Liabrary." + name, entry, null, menu);
+            Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(c => c.GetType().Name == name);
+            frm.msgInsertAfterSave = false;
+            frm.msgDeleteAlert = false;
+            return frm;
+        }
+
+        private static Form Mdi()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            return mdi;
+        }
+
+        /// <summary>Saves and fails with the messages the screen showed when it stays in entry.</summary>
+        private static void Save(frmNavigation frm)
+        {
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, "not saved: " + string.Join(" | ", ReportFixture.Messages));
+        }
+
+        /// <summary>Steps from the first record by Next until the control shows the text.</summary>
+        private static void FindByNext(frmNavigation frm, string ctl, string text)
+        {
+            Click(frm, "btnFirst");
+            for (int i = 0; i < 100 && Field<Control>(frm, ctl).Text != text; i++) { Click(frm, "btnNext"); }
+            Assert.Equal(text, Field<Control>(frm, ctl).Text);
+        }
+
+        /// <summary>Deletes the shown record and waits for the screen's delete (run off the UI thread) to reach the table.</summary>
+        private static void Delete(frmNavigation frm, string sql, params object[] values)
+        {
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 100 && Rows(sql, values).Rows.Count > 0; i++) { Settle(); }
+            Assert.Equal(0, Rows(sql, values).Rows.Count);
+            Settle();
+        }
+
+        /// <summary>
+        /// The cycle on a master kept in the common database with a copy in the year's: the key
+        /// typed into its box and one more field, saved, found by First/Next, the field edited
+        /// and saved, the record deleted from both.
+        /// </summary>
+        private static void ComMaster(string screen, string menu, string table, string idCol, string keyCtl, string keyCol, string key,
+                                      string valCtl, string valCol, string value, string edited)
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, screen, null, menu);
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, keyCtl).Text = key;
+            Field<Control>(frm, valCtl).Text = value;
+            Save(frm);
+            string sql = "select " + idCol + " Id, " + valCol + " Val from C." + table + " where " + keyCol + " = @p0";
+            DataTable tbl = Rows(sql, key);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(value, Extension.Tostring(tbl.Rows[0]["Val"]));
+            int nId = Extension.ToInt32(tbl.Rows[0]["Id"]);
+            string sqlCur = "select " + idCol + " from Y." + table + " where " + idCol + " = @p0";
+            Assert.Equal(1, Rows(sqlCur, nId).Rows.Count);
+
+            FindByNext(frm, keyCtl, key);
+            Assert.Equal(value, Field<Control>(frm, valCtl).Text);
+            Click(frm, "btnEdit");
+            Assert.Equal(2, frm.nAddEditMode);
+            Field<Control>(frm, valCtl).Text = edited;
+            Save(frm);
+            Assert.Equal(edited, Extension.Tostring(Rows(sql, key).Rows[0]["Val"]));
+            Assert.Equal(edited, Extension.Tostring(Rows("select " + valCol + " Val from Y." + table + " where " + idCol + " = @p0", nId).Rows[0]["Val"]));
+
+            Delete(frm, sql, key);
+            Assert.Equal(0, Rows(sqlCur, nId).Rows.Count);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void LotMst_AddSaveFindEditDelete()
+        {
+            ComMaster("frmLotMst", "mnuLot", "LotMst", "LotId", "cboLotNo", "LotNo", Unique("LOT"),
+                      "cboPlanning1", "Planning1", "CUTTING", "STITCHING");
+        }
+
+        [Fact]
+        public void VehicleMst_AddSaveFindEditDelete()
+        {
+            ComMaster("frmVehicleMst", "mnuVehicle", "VehicleMst", "VehicleId", "cboVehicleNumber", "VehicleNumber", Unique("GJ05"),
+                      "txtOwner", "Owner", "RAMESH PATEL", "SURESH PATEL");
+        }
+
+        [Fact]
+        public void InsCompMst_AddSaveFindEditDelete()
+        {
+            ComMaster("frmInsCompMst", "mnuInsCompany", "InsCompMst", "InsCompId", "cboInsCompName", "InsCompName", Unique("INSURANCE"),
+                      "txtPolicyNo", "PolicyNo", "POL-100", "POL-200");
+        }
+
+        [Fact]
+        public void UserMst_AddSaveFindEditDelete()
+        {
+            string name = Unique("USER");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmUserMst", null, "TlsMaster");
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, "txtUserName").Text = name;
+            Field<Control>(frm, "txtUserPwd").Text = "SECRET1";
+            Field<CheckBox>(frm, "chkIsAdmin").Checked = true;
+            Save(frm);
+            string sql = "select UserId, UserPwd, IsAdmin from C.UserMst where UserName = @p0";
+            DataTable tbl = Rows(sql, name);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal("SECRET1", Extension.Tostring(tbl.Rows[0]["UserPwd"]));
+            Assert.True(Convert.ToBoolean(tbl.Rows[0]["IsAdmin"]));
+
+            FindByNext(frm, "txtUserName", name);
+            Click(frm, "btnEdit");
+            Field<Control>(frm, "txtUserPwd").Text = "SECRET2";
+            Save(frm);
+            Assert.Equal("SECRET2", Extension.Tostring(Rows(sql, name).Rows[0]["UserPwd"]));
+
+            Delete(frm, sql, name);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void Account_AddSaveFindEditDelete()
+        {
+            string name = Unique("ACCOUNT");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmAccount", null, "accountToolStripMenuItem");
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, "txtAccName").Text = name;
+            Field<Control>(frm, "txtMobNo").Text = "9825012345";
+            Field<Control>(frm, "txtOpening").Text = "1500";
+            Field<Control>(frm, "cboOpCrDr").Text = "Cr";
+            Save(frm);
+            // The screen writes the opening and carries it as the account's balance.
+            string sql = "select AccId, MobNo, Opening, OpCrDr, CurBal, CurCrDr from Y.AccMst where AccName = @p0";
+            DataTable tbl = Rows(sql, name);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal("9825012345", Extension.Tostring(tbl.Rows[0]["MobNo"]));
+            Assert.Equal(1500, Extension.ToDouble(tbl.Rows[0]["Opening"]));
+            Assert.Equal(1500, Extension.ToDouble(tbl.Rows[0]["CurBal"]));
+            Assert.Equal("Cr", Extension.Tostring(tbl.Rows[0]["CurCrDr"]));
+
+            FindByNext(frm, "txtAccName", name);
+            Assert.Equal("9825012345", Field<Control>(frm, "txtMobNo").Text);
+            Click(frm, "btnEdit");
+            Field<Control>(frm, "txtMobNo").Text = "9825099999";
+            Field<Control>(frm, "txtOpening").Text = "2500";
+            Save(frm);
+            tbl = Rows(sql, name);
+            Assert.Equal("9825099999", Extension.Tostring(tbl.Rows[0]["MobNo"]));
+            Assert.Equal(2500, Extension.ToDouble(tbl.Rows[0]["CurBal"]));
+
+            Delete(frm, sql, name);
+            mdi.Close();
+        }
+    }
+}

@@ -26,6 +26,18 @@ namespace Tests
         {
             // The program's start (Program.Main) runs in en-GB: dates are typed day first.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            foreach (string[] acc in new[] { new[] { "LIB CASH BOOK", "CASH" }, new[] { "LIB PARTY", "" }, new[] { "LIB JV BOOK", "" } })
+            {
+                if (Rows("select AccId from Y.AccMst where AccName = @p0", acc[0]).Rows.Count == 0)
+                {
+                    Rows("insert into Y.AccMst (AccName,AccType) values (@p0,@p1)", acc[0], acc[1]);
+                }
+            }
+        }
+
+        private static int AccId(string name)
+        {
+            return Extension.ToInt32(Rows("select AccId from Y.AccMst where AccName = @p0", name).Rows[0]["AccId"]);
         }
 
         private static T Field<T>(object frm, string name)
@@ -225,6 +237,106 @@ namespace Tests
             Assert.Equal(2500, Extension.ToDouble(tbl.Rows[0]["CurBal"]));
 
             Delete(frm, sql, name);
+            mdi.Close();
+        }
+    
+        /// <summary>The journal rows a voucher posted: debit, credit and amount.</summary>
+        private static DataTable Journal(int nId, string entry)
+        {
+            return Rows("select DrAcId, CrAcId, Amount, Code from Y.JournalMst where RecordId = @p0 and Entry = @p1", nId, entry);
+        }
+
+        [Fact]
+        public void BankEntry_CashPayment_PostsItsJournal()
+        {
+            int nBook = AccId("LIB CASH BOOK"), nParty = AccId("LIB PARTY");
+            string remarks = Unique("CASH PAID");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmBankEntry", "CVP", "mnuCashPayment");
+            frm.lPrintAlert = false;
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, "txtDate").Text = "16/06/2025";
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+            Field<Control>(frm, "txtAmount").Text = "750";
+            Field<Control>(frm, "txtRemarks").Text = remarks;
+            Save(frm);
+            string sql = "select BankId, Voucher, Amount, BookId, AccId from Y.BankMst where Entry = 'CASH' and Mode = 'CVP' and Remarks = @p0";
+            DataTable tbl = Rows(sql, remarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(750, Extension.ToDouble(tbl.Rows[0]["Amount"]));
+            Assert.True(Extension.ToInt32(tbl.Rows[0]["Voucher"]) > 0);
+            int nId = Extension.ToInt32(tbl.Rows[0]["BankId"]);
+            // A payment debits the party and credits the cash book.
+            DataTable jrn = Journal(nId, "CASH");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(nParty, Extension.ToInt32(jrn.Rows[0]["DrAcId"]));
+            Assert.Equal(nBook, Extension.ToInt32(jrn.Rows[0]["CrAcId"]));
+            Assert.Equal(750, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+
+            FindByNext(frm, "txtRemarks", remarks);
+            Click(frm, "btnEdit");
+            Assert.Equal(2, frm.nAddEditMode);
+            Field<Control>(frm, "txtAmount").Text = "900";
+            Save(frm);
+            Assert.Equal(900, Extension.ToDouble(Rows(sql, remarks).Rows[0]["Amount"]));
+            jrn = Journal(nId, "CASH");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(900, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+
+            Delete(frm, sql, remarks);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void JvEntry_Journal_PostsItsJournal()
+        {
+            int nBook = AccId("LIB JV BOOK"), nParty = AccId("LIB PARTY");
+            string remarks = Unique("JOURNAL");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmJvEntry", "JRNL", "mnuJournalEntry");
+            frm.lPrintAlert = false;
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<ComboBox>(frm, "cboMode").Text = "Credit";
+            Field<Control>(frm, "txtDate").Text = "17/06/2025";
+            // Entering the voucher box gives the next number of the entry.
+            Field<Control>(frm, "txtVoucher").Focus();
+            Settle();
+            Field<Control>(frm, "txtSlipNo").Text = "1";
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+            Field<Control>(frm, "txtAmount").Text = "1250";
+            Field<Control>(frm, "txtRemarks").Text = remarks;
+            // Mono replaces the grid's new row when the save walks the lines and moves the current
+            // cell onto it, and the walk then reads the cells of a row no longer in the grid; the
+            // voucher has no bill lines here, so the grid is left without its new row.
+            Field<DataGridView>(frm, "grdBankDet").AllowUserToAddRows = false;
+            Save(frm);
+            string sql = "select BankId, Voucher, Amount, Mode from Y.BankMst where Entry = 'JRNL' and Remarks = @p0";
+            DataTable tbl = Rows(sql, remarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(1250, Extension.ToDouble(tbl.Rows[0]["Amount"]));
+            Assert.Equal("Credit", Extension.Tostring(tbl.Rows[0]["Mode"]));
+            int nId = Extension.ToInt32(tbl.Rows[0]["BankId"]);
+            // Mode Credit debits the account and credits the book.
+            DataTable jrn = Journal(nId, "JRNL");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(nParty, Extension.ToInt32(jrn.Rows[0]["DrAcId"]));
+            Assert.Equal(nBook, Extension.ToInt32(jrn.Rows[0]["CrAcId"]));
+            Assert.Equal(1250, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+
+            FindByNext(frm, "txtRemarks", remarks);
+            Click(frm, "btnEdit");
+            Field<Control>(frm, "txtAmount").Text = "1300";
+            Save(frm);
+            Assert.Equal(1300, Extension.ToDouble(Rows(sql, remarks).Rows[0]["Amount"]));
+            jrn = Journal(nId, "JRNL");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(1300, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+
+            Delete(frm, sql, remarks);
             mdi.Close();
         }
     }

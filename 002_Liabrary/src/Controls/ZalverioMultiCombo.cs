@@ -125,7 +125,9 @@ namespace Liabrary
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            if (!DesignMode && DataSource == null && Items.Count == 0 && SQLQuery.Count > 0)
+            // A list typed in the designer stays, unless the query gives the combo's display field.
+            if (!DesignMode && DataSource == null && SQLQuery.Count > 0 &&
+                (Items.Count == 0 || (DisplayMember != "" && string.Join(" ", SQLQuery).IndexOf(DisplayMember, StringComparison.OrdinalIgnoreCase) >= 0)))
             {
                 ComboQuery.Fill(this, SQLQuery, Database);
             }

@@ -339,5 +339,138 @@ namespace Tests
             Delete(frm, sql, remarks);
             mdi.Close();
         }
+    
+        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
+        private static void TypeCell(DataGridView grd, string col, int row, string text)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[col, row];
+            grd.BeginEdit(true);
+            Assert.NotNull(grd.EditingControl);
+            grd.EditingControl.Text = text;
+            if (grd.IsCurrentCellInEditMode) { grd.NotifyCurrentCellDirty(true); }
+            // Windows raises CellValidated while the cell is still in edit mode (the screen tests
+            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
+            // and the event raised here in Windows' order.
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
+            grd.EndEdit();
+            Settle();
+        }
+
+        [Fact]
+        public void JvEntryDet_SlipLine_PostsItsJournal()
+        {
+            int nBook = AccId("LIB JV BOOK"), nParty = AccId("LIB PARTY");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmJvEntryDet", "JRND", "mnuJvEntryDet");
+            frm.lPrintAlert = false;
+            DataGridView grd = Field<DataGridView>(frm, "grdBankDet");
+            // Mono's grid answers the position change of a list reset before the reset itself:
+            // with its new row current it adds a row to the list and moves past its last row.
+            // The slip here has one line, so the grid is left without its new row.
+            grd.AllowUserToAddRows = false;
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, "txtDate").Text = "18/06/2025";
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Field<Control>(frm, "cboMode").Text = "Credit";
+            // Entering the slip box gives the next slip number of the entry.
+            Field<Control>(frm, "txtSlipNo").Focus();
+            Settle();
+            string slip = Field<Control>(frm, "txtSlipNo").Text;
+            Assert.True(Extension.ToInt32(slip) > 0);
+            frm.ValidateChildren();
+            // The line: its account as the account column sets it, its amount typed; leaving the
+            // amount saves the line.
+            ((Liabrary.Models.BankMst.BankMst)frm.bindingSource.Current).AccId = nParty;
+            TypeCell(grd, "colAmount", 0, "500");
+            string sql = "select BankId, Voucher, Amount, BookId, AccId from Y.BankMst where Entry = 'JRND' and SlipNo = @p0";
+            DataTable tbl = Rows(sql, Extension.ToInt32(slip));
+            Assert.True(tbl.Rows.Count == 1, "not saved: " + string.Join(" | ", ReportFixture.Messages));
+            Assert.Equal(500, Extension.ToDouble(tbl.Rows[0]["Amount"]));
+            Assert.Equal(nBook, Extension.ToInt32(tbl.Rows[0]["BookId"]));
+            int nId = Extension.ToInt32(tbl.Rows[0]["BankId"]);
+            DataTable jrn = Journal(nId, "JRND");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(nParty, Extension.ToInt32(jrn.Rows[0]["DrAcId"]));
+            Assert.Equal(nBook, Extension.ToInt32(jrn.Rows[0]["CrAcId"]));
+            Assert.Equal(500, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+            Save(frm);
+
+            FindByNext(frm, "txtSlipNo", slip);
+            Click(frm, "btnEdit");
+            TypeCell(grd, "colAmount", 0, "650");
+            Save(frm);
+            Assert.Equal(650, Extension.ToDouble(Rows(sql, Extension.ToInt32(slip)).Rows[0]["Amount"]));
+            jrn = Journal(nId, "JRND");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(650, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+            // The slip is deleted only on a Yes to the screen's own question; the message boxes
+            // are closed unanswered here, so the slip stays.
+            ReportFixture.Messages.Clear();
+            Click(frm, "btnDelete");
+            Assert.Contains("Sure to delete this transaction ?", ReportFixture.Messages);
+            Assert.Equal(1, Rows(sql, Extension.ToInt32(slip)).Rows.Count);
+            mdi.Close();
+        }
+    
+        [Fact]
+        public void BankEntry_CashReceipt_PrintOption_PreviewsTheVoucher()
+        {
+            int nBook = AccId("LIB CASH BOOK"), nParty = AccId("LIB PARTY");
+            if (Rows("select FormExcelId from C.FormExcel where cFormName = 'frmBankEntry' and MenuName = 'mnuCashReceive'").Rows.Count == 0)
+            {
+                Rows("insert into C.FormExcel (cFormName,MenuName,cFileName,DefCopy) values ('frmBankEntry','mnuCashReceive','CashReceipt.xlsx',2)");
+            }
+            string remarks = Unique("CASH RECEIVED");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmBankEntry", "CVR", "mnuCashReceive");
+            frm.lPrintAlert = false;
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtDate").Text = "19/06/2025";
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+            Field<Control>(frm, "txtAmount").Text = "420";
+            Field<Control>(frm, "txtRemarks").Text = remarks;
+            Save(frm);
+            DataTable tbl = Rows("select BankId, Voucher from Y.BankMst where Entry = 'CASH' and Mode = 'CVR' and Remarks = @p0", remarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            string voucher = Extension.Tostring(tbl.Rows[0]["Voucher"]);
+            // A receipt debits the cash book and credits the party.
+            DataTable jrn = Journal(Extension.ToInt32(tbl.Rows[0]["BankId"]), "CASH");
+            Assert.Equal(nBook, Extension.ToInt32(jrn.Rows[0]["DrAcId"]));
+            Assert.Equal(nParty, Extension.ToInt32(jrn.Rows[0]["CrAcId"]));
+
+            // Print opens the print options with the voucher, its book and the format's copies;
+            // Preview then shows the voucher's print.
+            List<string> seen = new List<string>();
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is frmPrintOption && f.Visible && !seen.Any(x => x.StartsWith("option")))
+                    {
+                        seen.Add("option " + Field<Control>(f, "txtFInvNo").Text + "-" + Field<Control>(f, "txtTInvNo").Text + " copies " + Field<Control>(f, "txtCopy").Text +
+                                 " book " + Extension.ToInt32(Field<ComboBox>(f, "cboBookId").SelectedValue));
+                        Field<Button>(f, "txtPreviev").PerformClick();
+                    }
+                    else if (f is PrintPreviewDialog && f.Visible)
+                    {
+                        seen.Add("preview " + ((PrintPreviewDialog)f).Document.DocumentName);
+                        f.Close();
+                    }
+                }
+            };
+            tmr.Start();
+            ReportFixture.Messages.Clear();
+            Click(frm, "btnPrint");
+            tmr.Stop();
+            Assert.Equal(new[] { "option " + voucher + "-" + voucher + " copies 2 book " + nBook, "preview CashReceipt" }, seen);
+            Assert.Empty(ReportFixture.Messages);
+            mdi.Close();
+        }
     }
 }

@@ -1,0 +1,476 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The company of ReportFixture in databases of its own, where the Liabrary screens save.</summary>
+    public class MasterScreenFixture : ReportFixture
+    {
+        public MasterScreenFixture() : base("LibTestCom", "LibTest2526") { }
+    }
+
+    /// <summary>
+    /// The Liabrary entry screens opened as the MDI menu opens them: a record typed in, saved,
+    /// found again, edited, saved and deleted, each step checked in the company's tables.
+    /// </summary>
+    public class MasterScreenTests : IClassFixture<MasterScreenFixture>
+    {
+        public MasterScreenTests()
+        {
+            // The program's start (Program.Main) runs in en-GB: dates are typed day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            foreach (string[] acc in new[] { new[] { "LIB CASH BOOK", "CASH" }, new[] { "LIB PARTY", "" }, new[] { "LIB JV BOOK", "" } })
+            {
+                if (Rows("select AccId from Y.AccMst where AccName = @p0", acc[0]).Rows.Count == 0)
+                {
+                    Rows("insert into Y.AccMst (AccName,AccType) values (@p0,@p1)", acc[0], acc[1]);
+                }
+            }
+        }
+
+        private static int AccId(string name)
+        {
+            return Extension.ToInt32(Rows("select AccId from Y.AccMst where AccName = @p0", name).Rows[0]["AccId"]);
+        }
+
+        private static T Field<T>(object frm, string name)
+        {
+            Type t = frm.GetType();
+            while (t != null)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (fi != null) { return (T)fi.GetValue(frm); }
+                t = t.BaseType;
+            }
+            throw new ArgumentException(name);
+        }
+
+        private static void Settle()
+        {
+            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+        }
+
+        private static void Click(frmNavigation frm, string button)
+        {
+            ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();
+            Settle();
+        }
+
+        private static DataTable Rows(string sql, params object[] values)
+        {
+            List<SqlParameter> lst = new List<SqlParameter>();
+            for (int i = 0; i < values.Length; i++) { lst.Add(new SqlParameter("@p" + i, values[i])); }
+            return BaseClass.FillTable(sql.Replace("Y.", ReportFixture.CurDb + ".dbo.").Replace("C.", ReportFixture.ComDb + ".dbo."), lst);
+        }
+
+        private static string Unique(string prefix)
+        {
+            return prefix + " " + DateTime.Now.Ticks.ToString().Substring(9);
+        }
+
+        /// <summary>Opens the screen as the MDI menu does, with its questions switched off.</summary>
+        private static frmNavigation Open(Form mdi, string name, string entry, string menu)
+        {
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Liabrary." + name, entry, null, menu);
+            Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(c => c.GetType().Name == name);
+            frm.msgInsertAfterSave = false;
+            frm.msgDeleteAlert = false;
+            return frm;
+        }
+
+        private static Form Mdi()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            return mdi;
+        }
+
+        /// <summary>Saves and fails with the messages the screen showed when it stays in entry.</summary>
+        private static void Save(frmNavigation frm)
+        {
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, "not saved: " + string.Join(" | ", ReportFixture.Messages));
+        }
+
+        /// <summary>Steps from the first record by Next until the control shows the text.</summary>
+        private static void FindByNext(frmNavigation frm, string ctl, string text)
+        {
+            Click(frm, "btnFirst");
+            for (int i = 0; i < 100 && Field<Control>(frm, ctl).Text != text; i++) { Click(frm, "btnNext"); }
+            Assert.Equal(text, Field<Control>(frm, ctl).Text);
+        }
+
+        /// <summary>Deletes the shown record and waits for the screen's delete (run off the UI thread) to reach the table.</summary>
+        private static void Delete(frmNavigation frm, string sql, params object[] values)
+        {
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 100 && Rows(sql, values).Rows.Count > 0; i++) { Settle(); }
+            Assert.Equal(0, Rows(sql, values).Rows.Count);
+            Settle();
+        }
+
+        /// <summary>
+        /// The cycle on a master kept in the common database with a copy in the year's: the key
+        /// typed into its box and one more field, saved, found by First/Next, the field edited
+        /// and saved, the record deleted from both.
+        /// </summary>
+        private static void ComMaster(string screen, string menu, string table, string idCol, string keyCtl, string keyCol, string key,
+                                      string valCtl, string valCol, string value, string edited)
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, screen, null, menu);
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, keyCtl).Text = key;
+            Field<Control>(frm, valCtl).Text = value;
+            Save(frm);
+            string sql = "select " + idCol + " Id, " + valCol + " Val from C." + table + " where " + keyCol + " = @p0";
+            DataTable tbl = Rows(sql, key);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(value, Extension.Tostring(tbl.Rows[0]["Val"]));
+            int nId = Extension.ToInt32(tbl.Rows[0]["Id"]);
+            string sqlCur = "select " + idCol + " from Y." + table + " where " + idCol + " = @p0";
+            Assert.Equal(1, Rows(sqlCur, nId).Rows.Count);
+
+            FindByNext(frm, keyCtl, key);
+            Assert.Equal(value, Field<Control>(frm, valCtl).Text);
+            Click(frm, "btnEdit");
+            Assert.Equal(2, frm.nAddEditMode);
+            Field<Control>(frm, valCtl).Text = edited;
+            Save(frm);
+            Assert.Equal(edited, Extension.Tostring(Rows(sql, key).Rows[0]["Val"]));
+            Assert.Equal(edited, Extension.Tostring(Rows("select " + valCol + " Val from Y." + table + " where " + idCol + " = @p0", nId).Rows[0]["Val"]));
+
+            Delete(frm, sql, key);
+            Assert.Equal(0, Rows(sqlCur, nId).Rows.Count);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void LotMst_AddSaveFindEditDelete()
+        {
+            ComMaster("frmLotMst", "mnuLot", "LotMst", "LotId", "cboLotNo", "LotNo", Unique("LOT"),
+                      "cboPlanning1", "Planning1", "CUTTING", "STITCHING");
+        }
+
+        [Fact]
+        public void VehicleMst_AddSaveFindEditDelete()
+        {
+            ComMaster("frmVehicleMst", "mnuVehicle", "VehicleMst", "VehicleId", "cboVehicleNumber", "VehicleNumber", Unique("GJ05"),
+                      "txtOwner", "Owner", "RAMESH PATEL", "SURESH PATEL");
+        }
+
+        [Fact]
+        public void InsCompMst_AddSaveFindEditDelete()
+        {
+            ComMaster("frmInsCompMst", "mnuInsCompany", "InsCompMst", "InsCompId", "cboInsCompName", "InsCompName", Unique("INSURANCE"),
+                      "txtPolicyNo", "PolicyNo", "POL-100", "POL-200");
+        }
+
+        [Fact]
+        public void UserMst_AddSaveFindEditDelete()
+        {
+            string name = Unique("USER");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmUserMst", null, "TlsMaster");
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, "txtUserName").Text = name;
+            Field<Control>(frm, "txtUserPwd").Text = "SECRET1";
+            Field<CheckBox>(frm, "chkIsAdmin").Checked = true;
+            Save(frm);
+            string sql = "select UserId, UserPwd, IsAdmin from C.UserMst where UserName = @p0";
+            DataTable tbl = Rows(sql, name);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal("SECRET1", Extension.Tostring(tbl.Rows[0]["UserPwd"]));
+            Assert.True(Convert.ToBoolean(tbl.Rows[0]["IsAdmin"]));
+
+            FindByNext(frm, "txtUserName", name);
+            Click(frm, "btnEdit");
+            Field<Control>(frm, "txtUserPwd").Text = "SECRET2";
+            Save(frm);
+            Assert.Equal("SECRET2", Extension.Tostring(Rows(sql, name).Rows[0]["UserPwd"]));
+
+            Delete(frm, sql, name);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void Account_AddSaveFindEditDelete()
+        {
+            string name = Unique("ACCOUNT");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmAccount", null, "accountToolStripMenuItem");
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, "txtAccName").Text = name;
+            Field<Control>(frm, "txtMobNo").Text = "9825012345";
+            Field<Control>(frm, "txtOpening").Text = "1500";
+            Field<Control>(frm, "cboOpCrDr").Text = "Cr";
+            Save(frm);
+            // The screen writes the opening and carries it as the account's balance.
+            string sql = "select AccId, MobNo, Opening, OpCrDr, CurBal, CurCrDr from Y.AccMst where AccName = @p0";
+            DataTable tbl = Rows(sql, name);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal("9825012345", Extension.Tostring(tbl.Rows[0]["MobNo"]));
+            Assert.Equal(1500, Extension.ToDouble(tbl.Rows[0]["Opening"]));
+            Assert.Equal(1500, Extension.ToDouble(tbl.Rows[0]["CurBal"]));
+            Assert.Equal("Cr", Extension.Tostring(tbl.Rows[0]["CurCrDr"]));
+
+            FindByNext(frm, "txtAccName", name);
+            Assert.Equal("9825012345", Field<Control>(frm, "txtMobNo").Text);
+            Click(frm, "btnEdit");
+            Field<Control>(frm, "txtMobNo").Text = "9825099999";
+            Field<Control>(frm, "txtOpening").Text = "2500";
+            Save(frm);
+            tbl = Rows(sql, name);
+            Assert.Equal("9825099999", Extension.Tostring(tbl.Rows[0]["MobNo"]));
+            Assert.Equal(2500, Extension.ToDouble(tbl.Rows[0]["CurBal"]));
+
+            Delete(frm, sql, name);
+            mdi.Close();
+        }
+    
+        /// <summary>The journal rows a voucher posted: debit, credit and amount.</summary>
+        private static DataTable Journal(int nId, string entry)
+        {
+            return Rows("select DrAcId, CrAcId, Amount, Code from Y.JournalMst where RecordId = @p0 and Entry = @p1", nId, entry);
+        }
+
+        [Fact]
+        public void BankEntry_CashPayment_PostsItsJournal()
+        {
+            int nBook = AccId("LIB CASH BOOK"), nParty = AccId("LIB PARTY");
+            string remarks = Unique("CASH PAID");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmBankEntry", "CVP", "mnuCashPayment");
+            frm.lPrintAlert = false;
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, "txtDate").Text = "16/06/2025";
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+            Field<Control>(frm, "txtAmount").Text = "750";
+            Field<Control>(frm, "txtRemarks").Text = remarks;
+            Save(frm);
+            string sql = "select BankId, Voucher, Amount, BookId, AccId from Y.BankMst where Entry = 'CASH' and Mode = 'CVP' and Remarks = @p0";
+            DataTable tbl = Rows(sql, remarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(750, Extension.ToDouble(tbl.Rows[0]["Amount"]));
+            Assert.True(Extension.ToInt32(tbl.Rows[0]["Voucher"]) > 0);
+            int nId = Extension.ToInt32(tbl.Rows[0]["BankId"]);
+            // A payment debits the party and credits the cash book.
+            DataTable jrn = Journal(nId, "CASH");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(nParty, Extension.ToInt32(jrn.Rows[0]["DrAcId"]));
+            Assert.Equal(nBook, Extension.ToInt32(jrn.Rows[0]["CrAcId"]));
+            Assert.Equal(750, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+
+            FindByNext(frm, "txtRemarks", remarks);
+            Click(frm, "btnEdit");
+            Assert.Equal(2, frm.nAddEditMode);
+            Field<Control>(frm, "txtAmount").Text = "900";
+            Save(frm);
+            Assert.Equal(900, Extension.ToDouble(Rows(sql, remarks).Rows[0]["Amount"]));
+            jrn = Journal(nId, "CASH");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(900, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+
+            Delete(frm, sql, remarks);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void JvEntry_Journal_PostsItsJournal()
+        {
+            int nBook = AccId("LIB JV BOOK"), nParty = AccId("LIB PARTY");
+            string remarks = Unique("JOURNAL");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmJvEntry", "JRNL", "mnuJournalEntry");
+            frm.lPrintAlert = false;
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<ComboBox>(frm, "cboMode").Text = "Credit";
+            Field<Control>(frm, "txtDate").Text = "17/06/2025";
+            // Entering the voucher box gives the next number of the entry.
+            Field<Control>(frm, "txtVoucher").Focus();
+            Settle();
+            Field<Control>(frm, "txtSlipNo").Text = "1";
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+            Field<Control>(frm, "txtAmount").Text = "1250";
+            Field<Control>(frm, "txtRemarks").Text = remarks;
+            // Mono replaces the grid's new row when the save walks the lines and moves the current
+            // cell onto it, and the walk then reads the cells of a row no longer in the grid; the
+            // voucher has no bill lines here, so the grid is left without its new row.
+            Field<DataGridView>(frm, "grdBankDet").AllowUserToAddRows = false;
+            Save(frm);
+            string sql = "select BankId, Voucher, Amount, Mode from Y.BankMst where Entry = 'JRNL' and Remarks = @p0";
+            DataTable tbl = Rows(sql, remarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(1250, Extension.ToDouble(tbl.Rows[0]["Amount"]));
+            Assert.Equal("Credit", Extension.Tostring(tbl.Rows[0]["Mode"]));
+            int nId = Extension.ToInt32(tbl.Rows[0]["BankId"]);
+            // Mode Credit debits the account and credits the book.
+            DataTable jrn = Journal(nId, "JRNL");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(nParty, Extension.ToInt32(jrn.Rows[0]["DrAcId"]));
+            Assert.Equal(nBook, Extension.ToInt32(jrn.Rows[0]["CrAcId"]));
+            Assert.Equal(1250, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+
+            FindByNext(frm, "txtRemarks", remarks);
+            Click(frm, "btnEdit");
+            Field<Control>(frm, "txtAmount").Text = "1300";
+            Save(frm);
+            Assert.Equal(1300, Extension.ToDouble(Rows(sql, remarks).Rows[0]["Amount"]));
+            jrn = Journal(nId, "JRNL");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(1300, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+
+            Delete(frm, sql, remarks);
+            mdi.Close();
+        }
+    
+        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
+        private static void TypeCell(DataGridView grd, string col, int row, string text)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[col, row];
+            grd.BeginEdit(true);
+            Assert.NotNull(grd.EditingControl);
+            grd.EditingControl.Text = text;
+            if (grd.IsCurrentCellInEditMode) { grd.NotifyCurrentCellDirty(true); }
+            // Windows raises CellValidated while the cell is still in edit mode (the screen tests
+            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
+            // and the event raised here in Windows' order.
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
+            grd.EndEdit();
+            Settle();
+        }
+
+        [Fact]
+        public void JvEntryDet_SlipLine_PostsItsJournal()
+        {
+            int nBook = AccId("LIB JV BOOK"), nParty = AccId("LIB PARTY");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmJvEntryDet", "JRND", "mnuJvEntryDet");
+            frm.lPrintAlert = false;
+            DataGridView grd = Field<DataGridView>(frm, "grdBankDet");
+            // Mono's grid answers the position change of a list reset before the reset itself:
+            // with its new row current it adds a row to the list and moves past its last row.
+            // The slip here has one line, so the grid is left without its new row.
+            grd.AllowUserToAddRows = false;
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<Control>(frm, "txtDate").Text = "18/06/2025";
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Field<Control>(frm, "cboMode").Text = "Credit";
+            // Entering the slip box gives the next slip number of the entry.
+            Field<Control>(frm, "txtSlipNo").Focus();
+            Settle();
+            string slip = Field<Control>(frm, "txtSlipNo").Text;
+            Assert.True(Extension.ToInt32(slip) > 0);
+            frm.ValidateChildren();
+            // The line: its account as the account column sets it, its amount typed; leaving the
+            // amount saves the line.
+            ((Liabrary.Models.BankMst.BankMst)frm.bindingSource.Current).AccId = nParty;
+            TypeCell(grd, "colAmount", 0, "500");
+            string sql = "select BankId, Voucher, Amount, BookId, AccId from Y.BankMst where Entry = 'JRND' and SlipNo = @p0";
+            DataTable tbl = Rows(sql, Extension.ToInt32(slip));
+            Assert.True(tbl.Rows.Count == 1, "not saved: " + string.Join(" | ", ReportFixture.Messages));
+            Assert.Equal(500, Extension.ToDouble(tbl.Rows[0]["Amount"]));
+            Assert.Equal(nBook, Extension.ToInt32(tbl.Rows[0]["BookId"]));
+            int nId = Extension.ToInt32(tbl.Rows[0]["BankId"]);
+            DataTable jrn = Journal(nId, "JRND");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(nParty, Extension.ToInt32(jrn.Rows[0]["DrAcId"]));
+            Assert.Equal(nBook, Extension.ToInt32(jrn.Rows[0]["CrAcId"]));
+            Assert.Equal(500, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+            Save(frm);
+
+            FindByNext(frm, "txtSlipNo", slip);
+            Click(frm, "btnEdit");
+            TypeCell(grd, "colAmount", 0, "650");
+            Save(frm);
+            Assert.Equal(650, Extension.ToDouble(Rows(sql, Extension.ToInt32(slip)).Rows[0]["Amount"]));
+            jrn = Journal(nId, "JRND");
+            Assert.Equal(1, jrn.Rows.Count);
+            Assert.Equal(650, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+            // The slip is deleted only on a Yes to the screen's own question; the message boxes
+            // are closed unanswered here, so the slip stays.
+            ReportFixture.Messages.Clear();
+            Click(frm, "btnDelete");
+            Assert.Contains("Sure to delete this transaction ?", ReportFixture.Messages);
+            Assert.Equal(1, Rows(sql, Extension.ToInt32(slip)).Rows.Count);
+            mdi.Close();
+        }
+    
+        [Fact]
+        public void BankEntry_CashReceipt_PrintOption_PreviewsTheVoucher()
+        {
+            int nBook = AccId("LIB CASH BOOK"), nParty = AccId("LIB PARTY");
+            if (Rows("select FormExcelId from C.FormExcel where cFormName = 'frmBankEntry' and MenuName = 'mnuCashReceive'").Rows.Count == 0)
+            {
+                Rows("insert into C.FormExcel (cFormName,MenuName,cFileName,DefCopy) values ('frmBankEntry','mnuCashReceive','CashReceipt.xlsx',2)");
+            }
+            string remarks = Unique("CASH RECEIVED");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmBankEntry", "CVR", "mnuCashReceive");
+            frm.lPrintAlert = false;
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtDate").Text = "19/06/2025";
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+            Field<Control>(frm, "txtAmount").Text = "420";
+            Field<Control>(frm, "txtRemarks").Text = remarks;
+            Save(frm);
+            DataTable tbl = Rows("select BankId, Voucher from Y.BankMst where Entry = 'CASH' and Mode = 'CVR' and Remarks = @p0", remarks);
+            Assert.Equal(1, tbl.Rows.Count);
+            string voucher = Extension.Tostring(tbl.Rows[0]["Voucher"]);
+            // A receipt debits the cash book and credits the party.
+            DataTable jrn = Journal(Extension.ToInt32(tbl.Rows[0]["BankId"]), "CASH");
+            Assert.Equal(nBook, Extension.ToInt32(jrn.Rows[0]["DrAcId"]));
+            Assert.Equal(nParty, Extension.ToInt32(jrn.Rows[0]["CrAcId"]));
+
+            // Print opens the print options with the voucher, its book and the format's copies;
+            // Preview then shows the voucher's print.
+            List<string> seen = new List<string>();
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is frmPrintOption && f.Visible && !seen.Any(x => x.StartsWith("option")))
+                    {
+                        seen.Add("option " + Field<Control>(f, "txtFInvNo").Text + "-" + Field<Control>(f, "txtTInvNo").Text + " copies " + Field<Control>(f, "txtCopy").Text +
+                                 " book " + Extension.ToInt32(Field<ComboBox>(f, "cboBookId").SelectedValue));
+                        Field<Button>(f, "txtPreviev").PerformClick();
+                    }
+                    else if (f is PrintPreviewDialog && f.Visible)
+                    {
+                        seen.Add("preview " + ((PrintPreviewDialog)f).Document.DocumentName);
+                        f.Close();
+                    }
+                }
+            };
+            tmr.Start();
+            ReportFixture.Messages.Clear();
+            Click(frm, "btnPrint");
+            tmr.Stop();
+            Assert.Equal(new[] { "option " + voucher + "-" + voucher + " copies 2 book " + nBook, "preview CashReceipt" }, seen);
+            Assert.Empty(ReportFixture.Messages);
+            mdi.Close();
+        }
+    }
+}

@@ -157,7 +157,7 @@ namespace Liabrary
             cFileName = Extension.Tostring(FileName).Trim();
         }
 
-        public void addData(int nRow, int nCol, object Data, string cFormat = null, enumAlign Align = enumAlign.Left, string BackColor = "White", string ForeColor = "Black",
+        public void addData(int nRow, int nCol, object Data, Image Picture = null, enumAlign Align = enumAlign.Left, string BackColor = "White", string ForeColor = "Black",
             bool lBold = false, bool lItalic = false, int nFontSize = 10, string cFontName = "Arial New", bool lBorder = false, bool lWrap = false, string cMerge = "", bool lAutoFit = false)
         {
             if (!aCells.ContainsKey(nRow))

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -166,5 +167,183 @@ namespace Tests
             Assert.Equal("BASE ORDER", Field<Control>(frm, "txtRemarks").Text);
             mdi.Close();
         }
+    }
+
+    /// <summary>
+    /// A sale saved with SMS on (the screen's lSMSAlert and its message for a new bill, as the screen's
+    /// settings hold them) sends the text its template builds to the SMS gateway's stand-in, the
+    /// question "Send SMS ?" answered Yes.
+    /// </summary>
+    public class SaleSmsTests : IClassFixture<SaleFixture>
+    {
+        private const string MobNo = "9876500077";
+
+        private static T Field<T>(object frm, string name)
+        {
+            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
+        }
+
+        /// <summary>Answers "Send SMS ?" Yes; other message boxes are kept and closed, as the fixture does.</summary>
+        private static void AnswerSms()
+        {
+            foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
+            {
+                FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (fldText == null || frm.DialogResult != DialogResult.None) { continue; }
+                string cText = Extension.Tostring(fldText.GetValue(frm));
+                ReportFixture.Messages.Add(cText);
+                if (cText == "Send SMS ?") { frm.DialogResult = DialogResult.Yes; } else { frm.Close(); }
+            }
+        }
+
+        /// <summary>
+        /// The WinForms timers running (Mono keeps them in the X11 driver's message queue of each
+        /// thread: XplatUIX11.MessageQueues, XEventQueue.timer_list).
+        /// </summary>
+        private static List<Timer> RunningTimers()
+        {
+            List<Timer> lst = new List<Timer>();
+            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            object driver = xplat == null ? null : xplat.GetField("driver", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Collect(driver, lst, 0);
+            return lst.Distinct().ToList();
+        }
+
+        private static void Collect(object obj, List<Timer> lst, int nDepth)
+        {
+            if (obj == null || nDepth > 2) { return; }
+            for (Type t = obj.GetType(); t != null && t != typeof(object); t = t.BaseType)
+            {
+                foreach (FieldInfo fi in t.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
+                {
+                    object val;
+                    try { val = fi.GetValue(fi.IsStatic ? null : obj); } catch (Exception) { continue; }
+                    if (val is System.Collections.IDictionary)
+                    {
+                        foreach (object v in ((System.Collections.IDictionary)val).Values) { Collect(v, lst, nDepth + 1); }
+                    }
+                    else if (val is System.Collections.IEnumerable && !(val is string))
+                    {
+                        try { lst.AddRange(((System.Collections.IEnumerable)val).OfType<Timer>().Where(x => x.Enabled)); } catch (InvalidOperationException) { }
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void SaleMst_SavedWithSmsOn_SendsItsTextToTheGateway()
+        {
+            string y = SaleFixture.CurDb + ".dbo.";
+            string log = Path.Combine(Environment.GetEnvironmentVariable("STANDINS_DATA") ?? "/tmp/standins", "http-requests.log");
+            int nBefore = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+            // The party has a mobile number for this test only.
+            BaseClass.ExecuteSQL("update " + y + "AccMst set MobNo = '" + MobNo + "' where AccId = 2");
+            Form mdi = new Form { IsMdiContainer = true };
+            List<Timer> lstHeld = new List<Timer>();
+            MessageAnswerer answerer = new MessageAnswerer(AnswerSms);
+            try
+            {
+                mdi.Show();
+                ReportFixture.Messages.Clear();
+                BaseClass.OpenChildForm(mdi, "Transaction.frmSaleMst", "SALE", null, "mnuSaleInvoice");
+                Application.DoEvents();
+                frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().Name == "frmSaleMst");
+                frm.msgInsertAfterSave = false;
+                frm.lSMSAlert = true;
+                frm.SmsMsgAddNew = "Dear customer, your bill #txtInvNo# of Rs. #txtFinalAmt# is saved.";
+                frm.SmsTemplateAdd = "T1";
+                ((ToolStripButton)frm.bindingNavigator.Items["btnAdd"]).PerformClick();
+                Application.DoEvents();
+                Assert.Equal(1, frm.nAddEditMode);
+                Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+                Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
+                Field<Control>(frm, "txtInvDt").Text = "07/05/2025";
+                Field<Control>(frm, "txtInvTime").Text = "10:30 AM";
+                // Passing through the bill number box gives the bill its next number there (its Enter
+                // raised without the focus: Mono's caret timer outlives a closed form's text box).
+                typeof(Control).GetMethod("OnEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(frm, "txtInvNo"), new object[] { EventArgs.Empty });
+                Application.DoEvents();
+                Assert.NotEqual("", Field<Control>(frm, "txtInvNo").Text);
+                DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+                BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+                bsDet.AddNew();
+                grd.CurrentCell = grd.Rows[0].Cells["ColItemId"];
+                grd.Rows[0].Cells["ColItemId"].Value = 1;
+                MethodInfo itemUpdate = frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
+                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Length == 0 ? null : new object[] { 0 });
+                grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
+                grd.Rows[0].Cells["ColPcs"].Value = 2.0;
+                grd.Rows[0].Cells["ColRate"].Value = 150.0;
+                grd.CurrentCell = grd.Rows[0].Cells["ColRate"];
+                frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
+                bsDet.EndEdit();
+                Application.DoEvents();
+
+                // The fixtures' timers, which close each message box, are held: this test answers them
+                // (only those: the caret's blink timer is Mono's own to stop).
+                lstHeld = RunningTimers().Where(t => typeof(Timer).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType))
+                                                   .Select(f => (Delegate)f.GetValue(t)).Where(d => d != null).SelectMany(d => d.GetInvocationList())
+                                                   .Any(d => d.Method.DeclaringType.Assembly == typeof(SaleSmsTests).Assembly)).ToList();
+                Assert.NotEmpty(lstHeld);
+                lstHeld.ForEach(t => t.Stop());
+                Application.AddMessageFilter(answerer);
+                // The screen's save handler is async (it awaits the sending): waited for to its end.
+                System.Threading.SynchronizationContext oldContext = System.Threading.SynchronizationContext.Current;
+                OperationCounter counter = new OperationCounter(oldContext);
+                System.Threading.SynchronizationContext.SetSynchronizationContext(counter);
+                try
+                {
+                    ((ToolStripButton)frm.bindingNavigator.Items["btnSave"]).PerformClick();
+                }
+                finally
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(oldContext);
+                }
+                for (int i = 0; i < 200 && counter.Running > 0; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+                Assert.Equal(0, counter.Running);
+                Assert.Contains("Send SMS ?", ReportFixture.Messages);
+
+                DataRow mst = BaseClass.FillTable("select * from " + y + "SaleMst order by SaleId", new List<SqlParameter>()).Rows.Cast<DataRow>().Last();
+                Assert.Equal(2, Extension.ToInt32(mst["AccId"]));
+                string cText = "Dear customer, your bill " + Extension.ToInt32(mst["InvNo"]) + " of Rs. " + Extension.ToDouble(mst["FinalAmt"]).ToString("0.00") + " is saved.";
+                string sent = File.ReadAllLines(log).Skip(nBefore).Single(l => l.Contains("\"/sms\"") && l.Contains(MobNo));
+                Assert.Contains("\"to\": \"" + MobNo + "\"", sent);
+                Assert.Contains("\"text\": \"" + cText + "\"", sent);
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+                lstHeld.ForEach(t => t.Start());
+                mdi.Close();
+                BaseClass.ExecuteSQL("update " + y + "AccMst set MobNo = '' where AccId = 2");
+            }
+        }
+    }
+
+    /// <summary>Runs an action before each message the loop handles (modal loops too).</summary>
+    internal class MessageAnswerer : IMessageFilter
+    {
+        private readonly Action action;
+        public MessageAnswerer(Action action) { this.action = action; }
+        public bool PreFilterMessage(ref Message m)
+        {
+            action();
+            return false;
+        }
+    }
+
+    /// <summary>Counts the async handlers started under it that have not ended yet.</summary>
+    internal class OperationCounter : System.Threading.SynchronizationContext
+    {
+        private readonly System.Threading.SynchronizationContext inner;
+        private int nRunning;
+
+        public OperationCounter(System.Threading.SynchronizationContext inner) { this.inner = inner; }
+        public int Running { get { return nRunning; } }
+        public override void Post(System.Threading.SendOrPostCallback d, object state) { inner.Post(d, state); }
+        public override void Send(System.Threading.SendOrPostCallback d, object state) { inner.Send(d, state); }
+        public override System.Threading.SynchronizationContext CreateCopy() { return this; }
+        public override void OperationStarted() { System.Threading.Interlocked.Increment(ref nRunning); }
+        public override void OperationCompleted() { System.Threading.Interlocked.Decrement(ref nRunning); }
     }
 }

@@ -163,8 +163,11 @@ namespace Tests
             Assert.Empty(Rows("SaleOrdMst", nSaleOrdId));
             for (int i = 0; i < 100 && Rows("SaleOrdDet", nSaleOrdId).Length > 0; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
             Assert.Empty(Rows("SaleOrdDet", nSaleOrdId));
+            // The screen goes to the order before it.
+            DataRow prev = BaseClass.FillTable("select * from " + y + "SaleOrdMst where Entry = 'SORD' and Code = 'SORD' and isnull(OrdNo,0) < @OrdNo order by OrdNo desc",
+                new List<SqlParameter> { new SqlParameter("@OrdNo", nOrdNo) }).Rows[0];
             for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
-            Assert.Equal("BASE ORDER", Field<Control>(frm, "txtRemarks").Text);
+            Assert.Equal(Extension.Tostring(prev["Remarks"]), Field<Control>(frm, "txtRemarks").Text);
             mdi.Close();
         }
     }

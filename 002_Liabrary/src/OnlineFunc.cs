@@ -1,7 +1,6 @@
 using System;
 using System.Configuration;
 using System.Data;
-using System.Data.SqlClient;
 using System.Net;
 using System.Threading.Tasks;
 
@@ -41,7 +40,7 @@ namespace Liabrary
 
         /// <summary>
         /// Sends an SMS through the gateway of the setting SmsGatewayUrl ({0} the mobile numbers,
-        /// {1} the text) and keeps it in SMSLog of the current year with the voucher it is for.
+        /// {1} the text); true when the gateway took it.
         /// </summary>
         public static async Task<bool> SendSMS(string Msg, string MobNo, string SenderId, int nAccId, string Entry, string Code, int nRecordId, string Mode, string TemplateId, string Remarks = "")
         {
@@ -51,45 +50,19 @@ namespace Liabrary
             {
                 return false;
             }
-            bool lSent = false;
-            string cStatus;
             try
             {
                 string cUrl = string.Format(Setting("SmsGatewayUrl", "http://127.0.0.1:8025/sms?to={0}&text={1}"), Uri.EscapeDataString(cMobNo), Uri.EscapeDataString(cMsg));
                 using (WebClient client = new WebClient())
                 {
-                    cStatus = await client.DownloadStringTaskAsync(new Uri(cUrl));
+                    await client.DownloadStringTaskAsync(new Uri(cUrl));
                 }
-                lSent = true;
-            }
-            catch (Exception ex)
-            {
-                cStatus = ex.Message;
-            }
-            try
-            {
-                using (SqlConnection con = new SqlConnection(GlobalVars.connectionString))
-                using (SqlCommand cmd = new SqlCommand("Insert into " + GlobalVars.gCurDatabase + ".dbo.SMSLog (AccId,MobNo,Msg,Entry,Code,RecordId,Mode,TemplateId,Status,SendDate,UserId) values (@AccId,@MobNo,@Msg,@Entry,@Code,@RecordId,@Mode,@TemplateId,@Status,@SendDate,@UserId)", con))
-                {
-                    cmd.Parameters.AddWithValue("@AccId", nAccId);
-                    cmd.Parameters.AddWithValue("@MobNo", cMobNo);
-                    cmd.Parameters.AddWithValue("@Msg", cMsg);
-                    cmd.Parameters.AddWithValue("@Entry", Extension.Tostring(Entry));
-                    cmd.Parameters.AddWithValue("@Code", Extension.Tostring(Code));
-                    cmd.Parameters.AddWithValue("@RecordId", nRecordId);
-                    cmd.Parameters.AddWithValue("@Mode", Extension.Tostring(Mode));
-                    cmd.Parameters.AddWithValue("@TemplateId", Extension.Tostring(TemplateId));
-                    cmd.Parameters.AddWithValue("@Status", Extension.Tostring(cStatus).Length > 200 ? cStatus.Substring(0, 200) : Extension.Tostring(cStatus));
-                    cmd.Parameters.AddWithValue("@SendDate", DateTime.Now);
-                    cmd.Parameters.AddWithValue("@UserId", GlobalVars.gnUserID);
-                    await con.OpenAsync();
-                    await cmd.ExecuteNonQueryAsync();
-                }
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
-            return lSent;
         }
     }
 }

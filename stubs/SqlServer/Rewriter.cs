@@ -308,6 +308,8 @@ namespace SqlServerStandIn
                 if (x.Is("with") && nx != null && nx.K == TK.LP && i + 2 < to && t[i + 2].IsAny("nolock", "readuncommitted", "rowlock", "updlock", "holdlock", "readpast", "tablock"))
                 { i = Lexer.Match(t, i + 1); continue; }
                 if (x.K == TK.LP && nx != null && nx.IsAny("nolock", "readuncommitted") && i + 2 < to && t[i + 2].K == TK.RP) { i += 2; continue; }
+                // A column alias written as a string ("expr AS 'Name'") is a name: no collation after it.
+                if (x.K == TK.Str && i > from && t[i - 1].Is("as")) { o.Add(new Tok(TK.QIdent, Tok.Quote(x.V), x.V)); continue; }
                 if (x.K == TK.Str)
                 {
                     string d = Values.NormalizeDateLiteral(x.V);

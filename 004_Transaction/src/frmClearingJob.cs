@@ -930,6 +930,18 @@ namespace Transaction
             }
         }
 
+        private async void frmSaleChlnMst_DeleteAfter_Click(object sender, CancelEventArgs e)
+        {
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
+            {
+                return;
+            }
+
+            await Task.Run(() => SaleChlnmstService.Delete(Liabrary.Extension.ToInt32(SaleChlnmst.SaleChlnId)));
+
+            FillViewTable();
+        }
+
         #endregion EditDeleteBefore
 
         #region OnLeavingEvent
@@ -2019,6 +2031,7 @@ namespace Transaction
             this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_EditBefore_Click);
             this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
             this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_DeleteBefore_Click);
+            this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_DeleteAfter_Click);
             this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
             this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
             this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_Print_Click);

@@ -363,6 +363,27 @@ namespace Tests
             Assert.Equal(2, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
             Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
             mdi.Close();
+            // The job invoice register (menu RepClearingBillExp) shows the bill, its head in a column of its own.
+            DataTable tblRep = ShowReport("RepClearingBillSum", "RepClearingBillExp");
+            DataRow drBill = tblRep.Rows.Cast<DataRow>().Single(r => Extension.ToInt32(r["SaleId"]) == Extension.ToInt32(tbl.Rows[0]["SaleId"]));
+            Assert.Equal(1000, Extension.ToDouble(drBill["COTTON_SHIRT_"]), 2);
+        }
+
+        /// <summary>Opens the report as the MDI menu does, presses Show and gives back the rows the grid is bound to.</summary>
+        private static DataTable ShowReport(string report, string menu)
+        {
+            Form mdi = Mdi();
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Reports." + report, null, null, menu);
+            Settle();
+            Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == report);
+            Field<Button>(frm, "btnShow").PerformClick();
+            Settle();
+            object source = Field<Xceed.Grid.GridControl>(frm, "gridControl1").DataSource;
+            DataTable tbl = source is DataView ? ((DataView)source).ToTable() : source as DataTable;
+            mdi.Close();
+            Assert.True(tbl != null, "no rows: " + string.Join(" | ", ReportFixture.Messages));
+            return tbl;
         }
 
         [Fact]
@@ -494,6 +515,36 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Opens the import screen as the MDI menu does and presses the button, answering its
+        /// question Yes and its file dialog with cFile; gives back what the answers saw.
+        /// </summary>
+        private static List<string> Import(Form mdi, string name, string menu, string button, string cFile)
+        {
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction." + name, null, null, menu);
+            Settle();
+            Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == name);
+            List<string> lstSeen = new List<string>();
+            // Looked at before each message is handled, so before the fixture's timer closes the question.
+            // The fixture's timer, which closes each message box, is held meanwhile: this test answers them.
+            List<Timer> lstHeld = RunningTimers();
+            lstHeld.ForEach(t => t.Stop());
+            DialogAnswerer answerer = new DialogAnswerer(() => AnswerDialogs(cFile, lstSeen));
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Field<Button>(frm, button).PerformClick();
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+                lstHeld.ForEach(t => t.Start());
+            }
+            Settle();
+            return lstSeen;
+        }
+
         [Fact]
         public void Import_reads_purchase_opening_bills_from_a_csv_file()
         {
@@ -514,27 +565,7 @@ namespace Tests
                 "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,IMPORT AGENT,11,A,20/03/2025,INV-11,18/03/2025,12500,2500,0",
                 "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,IMPORT AGENT,12,A,25/03/2025,INV-12,24/03/2025,8000,0,500" });
             Form mdi = Mdi();
-            ReportFixture.Messages.Clear();
-            BaseClass.OpenChildForm(mdi, "Transaction.frmImport", null, null, "mnuImport_Click");
-            Settle();
-            Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == "frmImport");
-            List<string> lstSeen = new List<string>();
-            // Looked at before each message is handled, so before the fixture's timer closes the question.
-            // The fixture's timer, which closes each message box, is held meanwhile: this test answers them.
-            List<Timer> lstHeld = RunningTimers();
-            lstHeld.ForEach(t => t.Stop());
-            DialogAnswerer answerer = new DialogAnswerer(() => AnswerDialogs(cFile, lstSeen));
-            Application.AddMessageFilter(answerer);
-            try
-            {
-                Field<Button>(frm, "btnPurcBillOp").PerformClick();
-            }
-            finally
-            {
-                Application.RemoveMessageFilter(answerer);
-                lstHeld.ForEach(t => t.Start());
-            }
-            Settle();
+            List<string> lstSeen = Import(mdi, "frmImport", "mnuImport_Click", "btnPurcBillOp", cFile);
             DataTable tbl = Rows("select InvNo, SerialNo, NetAmt, PrevRecAmt, Status from Y.PurcMst where Code = 'OPEN' order by SerialNo");
             Assert.True(tbl.Rows.Count == 2, "imported " + tbl.Rows.Count + ": " + string.Join(" | ", ReportFixture.Messages) + " seen " + string.Join(" | ", lstSeen));
             Assert.Equal("INV-11", Extension.Tostring(tbl.Rows[0]["InvNo"]));
@@ -542,6 +573,170 @@ namespace Tests
             Assert.Equal(2500, Extension.ToDouble(tbl.Rows[0]["PrevRecAmt"]));
             Assert.Equal(8000, Extension.ToDouble(tbl.Rows[1]["NetAmt"]));
             Assert.Contains(ReportFixture.Messages, m => m.Contains("Transferred successfully"));
+            mdi.Close();
+        }
+
+        /// <summary>
+        /// Transaction import, bank payments: the CSV in the columns the screen names (BookName,
+        /// AccName, VoucherChr, Voucher, Date, SlipNo, ChqBankName, ChqNo, ChqDate, ChqName, ClrDate,
+        /// Amount, Remarks) becomes one BankMst voucher a row, with its book and party made by
+        /// name, and one journal line from the party to the book. (No cheque bank: the screen
+        /// makes it in the common database, whose tables hold no ChqBankMst.)
+        /// </summary>
+        [Fact]
+        public void ImportTransaction_reads_bank_payments_from_a_csv_file()
+        {
+            if (Rows("select ScheduleId from Y.ScheduleMst where SubSchedule = 'BANK BALANCES'").Rows.Count == 0)
+            {
+                Rows("insert into Y.ScheduleMst (Schedule,SubSchedule) values ('CURRENT ASSETS','BANK BALANCES'); insert into Y.ScheduleMst (Schedule,SubSchedule) values ('CURRENT LIABILITIES','SUNDRY CREDITORS FOR GOODS')");
+            }
+            int nVoucher = 1000 + (int)(DateTime.Now.Ticks / 10000 % 100000) * 2;
+            string cFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bank-payment-" + DateTime.Now.Ticks + ".csv");
+            System.IO.File.WriteAllLines(cFile, new[] {
+                "BookName,AccName,VoucherChr,Voucher,Date,SlipNo,ChqBankName,ChqNo,ChqDate,ChqName,ClrDate,Amount,Remarks",
+                "IMPORT BANK,IMPORT CREDITOR,B," + nVoucher + ",25/06/2025,,,445566,24/06/2025,IMPORT CREDITOR,,4500,rent june",
+                "IMPORT BANK,IMPORT CREDITOR,B," + (nVoucher + 1) + ",26/06/2025,77,,0,,,,1200,rent july" });
+            Form mdi = Mdi();
+            List<string> lstSeen = Import(mdi, "frmImportTransaction", "mnuImportTransaction", "btnBankPayment", cFile);
+            DataTable tbl = Rows("select B.BankId, B.Voucher, B.SlipNo, B.Date, B.Amount, B.ChqNo, B.Remarks, A.AccName, K.AccName BookName, J.DrAcId, J.CrAcId, J.Amount JAmount" +
+                " from Y.BankMst B left join C.AccMst A on A.AccId = B.AccId left join C.AccMst K on K.AccId = B.BookId" +
+                " left join Y.JournalMst J on J.RecordId = B.BankId and J.Entry = 'BANK'" +
+                " where B.Entry = 'BANK' and B.Mode = 'BVP' and B.VoucherChr = 'B' and B.Voucher in (@p0,@p1) order by B.Voucher", nVoucher, nVoucher + 1);
+            Assert.True(tbl.Rows.Count == 2, "imported " + tbl.Rows.Count + ": " + string.Join(" | ", ReportFixture.Messages) + " seen " + string.Join(" | ", lstSeen));
+            Assert.Contains(ReportFixture.Messages, m => m.Contains("Bank Payment Transaction Transferred successfully"));
+            DataRow dr = tbl.Rows[0];
+            Assert.Equal(4500, Extension.ToDouble(dr["Amount"]));
+            Assert.Equal("IMPORT CREDITOR", Extension.Tostring(dr["AccName"]));
+            Assert.Equal("IMPORT BANK", Extension.Tostring(dr["BookName"]));
+            Assert.Equal(445566, Extension.ToInt32(dr["ChqNo"]));
+            Assert.Equal("RENT JUNE", Extension.Tostring(dr["Remarks"]));
+            Assert.Equal(new DateTime(2025, 6, 25), Extension.ToDateTime(dr["Date"]).Date);
+            // No slip number: the voucher's own number.
+            Assert.Equal(nVoucher, Extension.ToInt32(dr["SlipNo"]));
+            Assert.Equal(77, Extension.ToInt32(tbl.Rows[1]["SlipNo"]));
+            Assert.Equal(1200, Extension.ToDouble(tbl.Rows[1]["Amount"]));
+            // A payment goes from the party to the book (accounts are made in the common database).
+            int nAccId = Extension.ToInt32(Rows("select AccId from C.AccMst where AccName = 'IMPORT CREDITOR'").Rows[0]["AccId"]);
+            int nBookId = Extension.ToInt32(Rows("select AccId from C.AccMst where AccName = 'IMPORT BANK'").Rows[0]["AccId"]);
+            Assert.Equal(nAccId, Extension.ToInt32(dr["DrAcId"]));
+            Assert.Equal(nBookId, Extension.ToInt32(dr["CrAcId"]));
+            Assert.Equal(4500, Extension.ToDouble(dr["JAmount"]));
+            mdi.Close();
+        }
+
+        /// <summary>
+        /// Answers the screen's find list (frmSelectionList): types cFind into its find box, puts
+        /// the cursor on the row of nId and presses Enter there.
+        /// </summary>
+        private static void PickInList(string cFind, string cIdField, int nId, List<string> lstSeen)
+        {
+            foreach (Form frm in Application.OpenForms.OfType<frmSelectionList>().ToList())
+            {
+                if (lstSeen.Count > 0 || !frm.Visible) { continue; }
+                TextBox txtFind = Field<TextBox>(frm, "txtFind");
+                DataGridView grdList = Field<DataGridView>(frm, "grdList");
+                txtFind.Text = cFind;
+                DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Extension.ToInt32(((DataRowView)r.DataBoundItem)[cIdField]) == nId);
+                lstSeen.Add("rows " + grdList.Rows.Count + (row == null ? " without the record" : ""));
+                if (row == null)
+                {
+                    frm.Close();
+                    continue;
+                }
+                grdList.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(txtFind, new object[] { new KeyEventArgs(Keys.Return) });
+            }
+        }
+
+        /// <summary>Presses View (find) and picks the record nId in the list it shows.</summary>
+        private static void Find(frmNavigation frm, string cFind, int nId)
+        {
+            List<string> lstSeen = new List<string>();
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList(cFind, "SaleChlnId", nId, lstSeen));
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Click(frm, "btnView");
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+            }
+            Assert.True(nId == Extension.ToInt32(((Transaction.Models.SaleChlnMst.SaleChlnMst)frm.bindingSource.Current).SaleChlnId),
+                "not found: " + string.Join(" | ", lstSeen) + " " + string.Join(" | ", ReportFixture.Messages));
+        }
+
+        /// <summary>
+        /// The LR entry and the clearing job: a record of the year found through View (the list
+        /// with its find box), a field edited and saved, then the record deleted.
+        /// </summary>
+        [Theory]
+        [InlineData("frmLrMst", "LRCH", "mnuLrEntry", "txtWt", "Wt")]
+        [InlineData("frmClearingJob", "JOBC", "mnuJobDetail", "txtContainerNo", "ContainerNo")]
+        public void Entry_finds_edits_and_deletes_a_record(string name, string entry, string menu, string control, string column)
+        {
+            int nNo = 700000 + (int)(DateTime.Now.Ticks / 10000 % 100000);
+            string cRemarks = "FIND " + entry + " " + nNo;
+            string cFind;
+            if (entry == "LRCH")
+            {
+                // An LR dated before the others, so the screen opens on another one.
+                LrId(9003);
+                // Consignor and consignee from the screen's lists (the SALES accounts).
+                int nDAccId = Extension.ToInt32(Rows("select AccId from Y.AccMst where AccName = 'OTHER CONSIGNEE'").Rows[0]["AccId"]);
+                Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,ChlChr,ChlDt,HasteId,AccId,DAccId,Qty,Wt,NetAmt,Remarks) values ('LRCH','LRCH',@p0,'F','2025-04-02',1,@p1,@p1,5,120,900,@p2)", nNo, nDAccId, cRemarks);
+                cFind = nNo.ToString();
+            }
+            else
+            {
+                Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,InvNo,Mode,ChlDt,AccId,ContainerNo) values ('SCHL','JOBC',1,@p0,'Export','2025-12-20',3,'CONT-LAST')", nNo + 1);
+                Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,InvNo,Mode,ChlDt,AccId,ContainerNo,Remarks) values ('SCHL','JOBC',2,@p0,'Export','2025-04-02',3,'CONT-FIND',@p1)", nNo, cRemarks);
+                cFind = cRemarks;
+            }
+            int nId = Extension.ToInt32(Rows("select SaleChlnId from Y.SaleChlnMst where Remarks = @p0", cRemarks).Rows[0]["SaleChlnId"]);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, name, entry, menu);
+            Assert.NotEqual(nId, Extension.ToInt32(((Transaction.Models.SaleChlnMst.SaleChlnMst)frm.bindingSource.Current).SaleChlnId));
+            Find(frm, cFind, nId);
+            Assert.Equal(cRemarks, Field<Control>(frm, "txtRemarks").Text);
+
+            Click(frm, "btnEdit");
+            Assert.Equal(2, frm.nAddEditMode);
+            string cNew = entry == "LRCH" ? "310" : "CONT-EDITED";
+            Field<Control>(frm, control).Text = cNew;
+            Save(frm);
+            DataTable tbl = Rows("select " + column + " from Y.SaleChlnMst where SaleChlnId = @p0", nId);
+            Assert.Equal(cNew, entry == "LRCH" ? Extension.ToDouble(tbl.Rows[0][column]).ToString() : Extension.Tostring(tbl.Rows[0][column]));
+
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 100 && Rows("select SaleChlnId from Y.SaleChlnMst where SaleChlnId = @p0", nId).Rows.Count > 0; i++) { Settle(); }
+            Assert.Equal(0, Rows("select SaleChlnId from Y.SaleChlnMst where SaleChlnId = @p0", nId).Rows.Count);
+            mdi.Close();
+        }
+
+        /// <summary>
+        /// The clearing job checks its job number before the save: a number another Import job
+        /// has is refused with the screen's message, and nothing is saved.
+        /// </summary>
+        [Fact]
+        public void ClearingJob_refuses_a_job_number_already_used()
+        {
+            int nNo = 800000 + (int)(DateTime.Now.Ticks / 10000 % 100000);
+            Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,InvNo,Mode,ChlDt,AccId) values ('SCHL','JOBC',3,@p0,'Import','2025-06-02',3)", nNo);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmClearingJob", "JOBC", "mnuJobDetail");
+            Click(frm, "btnAdd");
+            ComboBox cboMode = Field<ComboBox>(frm, "cboMode");
+            cboMode.SelectedIndex = 0;
+            Field<Control>(frm, "txtChlDt").Text = "03/06/2025";
+            Field<Control>(frm, "txtInvNo").Text = nNo.ToString();
+            string cRemarks = "OTHER ENTRY DUP JOB " + nNo;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            ReportFixture.Messages.Clear();
+            Click(frm, "btnSave");
+            Assert.True(1 == frm.nAddEditMode, "saved with mode " + cboMode.Text);
+            Assert.Contains(ReportFixture.Messages, m => m.Contains("This number alreay Exists"));
+            Assert.Equal(0, Rows("select SaleChlnId from Y.SaleChlnMst where Remarks = @p0", cRemarks).Rows.Count);
             mdi.Close();
         }
     }

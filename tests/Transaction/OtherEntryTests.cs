@@ -728,6 +728,8 @@ namespace Tests
             Click(frm, "btnAdd");
             ComboBox cboMode = Field<ComboBox>(frm, "cboMode");
             cboMode.SelectedIndex = 0;
+            // Taken into the job as leaving the combo does.
+            cboMode.DataBindings["Text"].WriteValue();
             Field<Control>(frm, "txtChlDt").Text = "03/06/2025";
             Field<Control>(frm, "txtInvNo").Text = nNo.ToString();
             string cRemarks = "OTHER ENTRY DUP JOB " + nNo;

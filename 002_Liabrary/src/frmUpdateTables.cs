@@ -468,7 +468,7 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
-            {"TransportMst", "(TransportId int primary key IDENTITY(1,1) NOT NULL,TransportName nVarChar(100),AccId Int," + CondGenCols + ")","C", "Y"},
+            {"TransportMst", "(TransportId int primary key IDENTITY(1,1) NOT NULL,TransportName nVarChar(100),AccId Int," + CondGenCols + ")","B", "Y"},
             });
 
             tblNames.Add(new string[,] {
@@ -488,7 +488,7 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
-            {"ItemSubGrpMst", "(ItemSubGrpId int primary key IDENTITY(1,1) NOT NULL,ItemSubGrpName nVarChar(100)," + CondGenCols + ")","C", "Y"},
+            {"ItemSubGrpMst", "(ItemSubGrpId int primary key IDENTITY(1,1) NOT NULL,ItemSubGrpName nVarChar(100)," + CondGenCols + ")","B", "Y"},
             });
 
             tblNames.Add(new string[,] {
@@ -496,7 +496,7 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
-            {"ScreenMst", "(ScreenId int primary key IDENTITY(1,1) NOT NULL,ScreenName nVarChar(100)," + CondGenCols + ")","C", "Y"},
+            {"ScreenMst", "(ScreenId int primary key IDENTITY(1,1) NOT NULL,ScreenName nVarChar(100)," + CondGenCols + ")","B", "Y"},
             });
 
             tblNames.Add(new string[,] {
@@ -512,7 +512,7 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
-            {"ChqBankMst", "(ChqBankId int primary key IDENTITY(1,1) NOT NULL,ChqBankName nVarChar(100)," + CondGenCols + ")","C", "Y"},
+            {"ChqBankMst", "(ChqBankId int primary key IDENTITY(1,1) NOT NULL,ChqBankName nVarChar(100)," + CondGenCols + ")","B", "Y"},
             });
 
             tblNames.Add(new string[,] {

@@ -78,6 +78,7 @@ namespace Tests
         /// <summary>Closes each message box as it opens and keeps its text; other dialogs go to OnDialog.</summary>
         public static void CloseDialogs()
         {
+            if (ReportFixture.Hold) { return; }
             foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
             {
                 FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -18,6 +18,8 @@ namespace Tests
     {
         public static string ComDb, CurDb;
         public static List<string> Messages = new List<string>();
+        /// <summary>Set while a test answers the message boxes itself: the closers leave them.</summary>
+        public static bool Hold;
 
         public ReportFixture() : this("RepTestCom", "RepTest2526")
         {
@@ -61,6 +63,7 @@ namespace Tests
         /// <summary>Closes each message box as it opens and keeps its text.</summary>
         public static void CloseMessageBoxes()
         {
+            if (Hold) { return; }
             foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
             {
                 FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -482,40 +482,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// The WinForms timers running (Mono keeps them in the X11 driver's message queue of each
-        /// thread: XplatUIX11.MessageQueues, XEventQueue.timer_list).
-        /// </summary>
-        private static List<Timer> RunningTimers()
-        {
-            List<Timer> lst = new List<Timer>();
-            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
-            object driver = xplat == null ? null : xplat.GetField("driver", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Collect(driver, lst, 0);
-            return lst.Distinct().ToList();
-        }
-
-        private static void Collect(object obj, List<Timer> lst, int nDepth)
-        {
-            if (obj == null || nDepth > 2) { return; }
-            for (Type t = obj.GetType(); t != null && t != typeof(object); t = t.BaseType)
-            {
-                foreach (FieldInfo fi in t.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
-                {
-                    object val;
-                    try { val = fi.GetValue(fi.IsStatic ? null : obj); } catch (Exception) { continue; }
-                    if (val is System.Collections.IDictionary)
-                    {
-                        foreach (object v in ((System.Collections.IDictionary)val).Values) { Collect(v, lst, nDepth + 1); }
-                    }
-                    else if (val is System.Collections.IEnumerable && !(val is string))
-                    {
-                        try { lst.AddRange(((System.Collections.IEnumerable)val).OfType<Timer>().Where(x => x.Enabled)); } catch (InvalidOperationException) { }
-                    }
-                }
-            }
-        }
-
-        /// <summary>
         /// Opens the import screen as the MDI menu does and presses the button, answering its
         /// question Yes and its file dialog with cFile; gives back what the answers saw.
         /// </summary>
@@ -527,9 +493,8 @@ namespace Tests
             Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == name);
             List<string> lstSeen = new List<string>();
             // Looked at before each message is handled, so before the fixture's timer closes the question.
-            // The fixture's timer, which closes each message box, is held meanwhile: this test answers them.
-            List<Timer> lstHeld = RunningTimers();
-            lstHeld.ForEach(t => t.Stop());
+            // The fixtures' closers leave the message boxes meanwhile: this test answers them.
+            ReportFixture.Hold = true;
             DialogAnswerer answerer = new DialogAnswerer(() => AnswerDialogs(cFile, lstSeen));
             Application.AddMessageFilter(answerer);
             try
@@ -539,7 +504,7 @@ namespace Tests
             finally
             {
                 Application.RemoveMessageFilter(answerer);
-                lstHeld.ForEach(t => t.Start());
+                ReportFixture.Hold = false;
             }
             Settle();
             return lstSeen;

@@ -199,40 +199,6 @@ namespace Tests
             }
         }
 
-        /// <summary>
-        /// The WinForms timers running (Mono keeps them in the X11 driver's message queue of each
-        /// thread: XplatUIX11.MessageQueues, XEventQueue.timer_list).
-        /// </summary>
-        private static List<Timer> RunningTimers()
-        {
-            List<Timer> lst = new List<Timer>();
-            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
-            object driver = xplat == null ? null : xplat.GetField("driver", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Collect(driver, lst, 0);
-            return lst.Distinct().ToList();
-        }
-
-        private static void Collect(object obj, List<Timer> lst, int nDepth)
-        {
-            if (obj == null || nDepth > 2) { return; }
-            for (Type t = obj.GetType(); t != null && t != typeof(object); t = t.BaseType)
-            {
-                foreach (FieldInfo fi in t.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
-                {
-                    object val;
-                    try { val = fi.GetValue(fi.IsStatic ? null : obj); } catch (Exception) { continue; }
-                    if (val is System.Collections.IDictionary)
-                    {
-                        foreach (object v in ((System.Collections.IDictionary)val).Values) { Collect(v, lst, nDepth + 1); }
-                    }
-                    else if (val is System.Collections.IEnumerable && !(val is string))
-                    {
-                        try { lst.AddRange(((System.Collections.IEnumerable)val).OfType<Timer>().Where(x => x.Enabled)); } catch (InvalidOperationException) { }
-                    }
-                }
-            }
-        }
-
         [Fact]
         public void SaleMst_SavedWithSmsOn_SendsItsTextToTheGateway()
         {
@@ -242,8 +208,7 @@ namespace Tests
             // The party has a mobile number for this test only.
             BaseClass.ExecuteSQL("update " + y + "AccMst set MobNo = '" + MobNo + "' where AccId = 2");
             Form mdi = new Form { IsMdiContainer = true };
-            List<Timer> lstHeld = new List<Timer>();
-            MessageAnswerer answerer = new MessageAnswerer(AnswerSms);
+            DialogAnswerer answerer = new DialogAnswerer(AnswerSms);
             try
             {
                 mdi.Show();
@@ -282,13 +247,8 @@ namespace Tests
                 bsDet.EndEdit();
                 Application.DoEvents();
 
-                // The fixtures' timers, which close each message box, are held: this test answers them
-                // (only those: the caret's blink timer is Mono's own to stop).
-                lstHeld = RunningTimers().Where(t => typeof(Timer).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType))
-                                                   .Select(f => (Delegate)f.GetValue(t)).Where(d => d != null).SelectMany(d => d.GetInvocationList())
-                                                   .Any(d => d.Method.DeclaringType.Assembly == typeof(SaleSmsTests).Assembly)).ToList();
-                Assert.NotEmpty(lstHeld);
-                lstHeld.ForEach(t => t.Stop());
+                // The fixtures' closers leave the message boxes meanwhile: this test answers them.
+                ReportFixture.Hold = true;
                 Application.AddMessageFilter(answerer);
                 // The screen's save handler is async (it awaits the sending): waited for to its end.
                 System.Threading.SynchronizationContext oldContext = System.Threading.SynchronizationContext.Current;
@@ -316,22 +276,10 @@ namespace Tests
             finally
             {
                 Application.RemoveMessageFilter(answerer);
-                lstHeld.ForEach(t => t.Start());
+                ReportFixture.Hold = false;
                 mdi.Close();
                 BaseClass.ExecuteSQL("update " + y + "AccMst set MobNo = '' where AccId = 2");
             }
-        }
-    }
-
-    /// <summary>Runs an action before each message the loop handles (modal loops too).</summary>
-    internal class MessageAnswerer : IMessageFilter
-    {
-        private readonly Action action;
-        public MessageAnswerer(Action action) { this.action = action; }
-        public bool PreFilterMessage(ref Message m)
-        {
-            action();
-            return false;
         }
     }
 

@@ -26,7 +26,7 @@ namespace Tests
             GlobalVars.gComDatabase = ComDb; GlobalVars.gCurDatabase = CurDb; GlobalVars.gnCompId = 1;
             GlobalVars.gcCompName = "SALE TEST CO"; GlobalVars.gcCompState = "GUJARAT"; GlobalVars.gcAppTitle = "Sales";
             GlobalVars.FyStartDate = new DateTime(2025, 4, 1); GlobalVars.FyEndDate = new DateTime(2026, 3, 31);
-            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
+            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.FinYear = "2025-26"; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
             Timer tmr = new Timer { Interval = 100 };
             tmr.Tick += (s, e) => ReportFixture.CloseMessageBoxes();
             tmr.Start();
@@ -63,6 +63,12 @@ namespace Tests
     /// </summary>
     public class SaleTests : IClassFixture<SaleFixture>
     {
+        public SaleTests()
+        {
+            // The program's start (Program.Main) runs in en-GB: dates are typed day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        }
+
         private static T Field<T>(object frm, string name)
         {
             return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
@@ -115,6 +121,37 @@ namespace Tests
                 bsDet.EndEdit();
                 Application.DoEvents();
             }
+        }
+
+
+        private static void Settle()
+        {
+            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+        }
+
+        /// <summary>Opens the screen as the MDI menu does, with its questions switched off.</summary>
+        private static frmNavigation Open(Form mdi, string name, string entry, string menu)
+        {
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction." + name, entry, null, menu);
+            Application.DoEvents();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().Name == name);
+            frm.msgInsertAfterSave = false;
+            frm.msgDeleteAlert = false;
+            return frm;
+        }
+
+        private static DataTable Query(string sql, params object[] values)
+        {
+            List<SqlParameter> lst = new List<SqlParameter>();
+            for (int i = 0; i < values.Length; i++) { lst.Add(new SqlParameter("@p" + i, values[i])); }
+            return BaseClass.FillTable(sql.Replace("Y.", SaleFixture.CurDb + ".dbo.").Replace("C.", SaleFixture.ComDb + ".dbo."), lst);
+        }
+
+        private static T Current<T>(frmNavigation frm, string field)
+        {
+            object cur = frm.bindingSource.Current;
+            return (T)Convert.ChangeType(cur.GetType().GetProperty(field).GetValue(cur) ?? default(T), typeof(T));
         }
 
         private static DataTable Rows(string table)
@@ -178,6 +215,125 @@ namespace Tests
             Assert.Equal(2, Extension.ToInt32(adj["DrAcId"]));
             Assert.Equal(1473, Extension.ToDouble(adj["Amount"]), 2);
             Assert.Equal(1473, Extension.ToDouble(adj["BalAmt"]), 2);
+            mdi.Close();
+        }
+
+
+        /// <summary>
+        /// Presses the screen's Print: Preview is pressed in frmPrintOption when it opens, and the
+        /// print preview is closed once it has shown; gives back the previewed documents' names.
+        /// </summary>
+        private static List<string> PrintPreview(frmNavigation frm)
+        {
+            List<string> lstShown = new List<string>();
+            Timer tmr = new Timer { Interval = 50 };
+            tmr.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is frmPrintOption && f.Visible)
+                    {
+                        ((Button)f.Controls.Find("txtPreviev", true)[0]).PerformClick();
+                    }
+                    else if (f is PrintPreviewDialog && f.Visible)
+                    {
+                        lstShown.Add(((PrintPreviewDialog)f).Document.DocumentName);
+                        f.Close();
+                    }
+                }
+            };
+            tmr.Start();
+            Click(frm, "btnPrint");
+            Settle();
+            tmr.Dispose();
+            return lstShown;
+        }
+
+        [Fact]
+        public void SaleMst_FindEditPreviewDelete()
+        {
+            if (Query("select FormExcelId from C.FormExcel where cFormName = 'frmSaleMst'").Rows.Count == 0)
+            {
+                Query("insert into C.FormExcel (cFormName,MenuName,cFileName) values ('frmSaleMst','mnuSaleInvoice','SaleBill.xlsx')");
+            }
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            frmNavigation frm = Open(mdi, "frmSaleMst", "SALE", "mnuSaleInvoice");
+            Click(frm, "btnAdd");
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
+            Field<Control>(frm, "txtInvDt").Text = "07/05/2025";
+            Field<Control>(frm, "txtInvTime").Text = "09:15 AM";
+            EnterLines(frm, new[] { new object[] { 1, 2.0, 100.0 }, new object[] { 2, 3.0, 50.0 } });
+            // The blank line left after the last one is taken off, as the user deletes it.
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            bsDet.RemoveAt(bsDet.Count - 1);
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            int nSaleId = Current<int>(frm, "SaleId");
+            int nInvNo = Current<int>(frm, "InvNo");
+            Assert.True(nSaleId > 0);
+            // Found again: the first bill of the book, the next one after it, and the last (this one).
+            Click(frm, "btnFirst");
+            int[] aInvNos = Query("select InvNo from Y.SaleMst where Entry = 'SALE' and Code = 'SALE' order by InvNo").Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["InvNo"])).ToArray();
+            Assert.Equal(aInvNos.First(), Current<int>(frm, "InvNo"));
+            Click(frm, "btnNext");
+            Assert.Equal(aInvNos.Length > 1 ? aInvNos[1] : aInvNos[0], Current<int>(frm, "InvNo"));
+            Click(frm, "btnLast");
+            Assert.Equal(nSaleId, Current<int>(frm, "SaleId"));
+            Assert.Equal(nInvNo, Current<int>(frm, "InvNo"));
+            // Edited: the first line's rate raised from 100 to 120, recalculated by the screen.
+            Click(frm, "btnEdit");
+            Assert.Equal(2, frm.nAddEditMode);
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            grd.Rows[0].Cells["ColRate"].Value = 120.0;
+            grd.CurrentCell = grd.Rows[0].Cells["ColRate"];
+            frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
+            bsDet.EndEdit();
+            ReportFixture.Messages.Clear();
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            DataRow mst = Query("select * from Y.SaleMst where SaleId = @p0", nSaleId).Rows[0];
+            Assert.Equal(390, Extension.ToDouble(mst["TAmt"]), 2);
+            Assert.Equal(9.75, Extension.ToDouble(mst["TSGstAmt"]), 2);
+            Assert.Equal(409.5, Extension.ToDouble(mst["NetAmt"]), 2);
+            Assert.Equal(410, Extension.ToDouble(mst["FinalAmt"]), 2);
+            Assert.Equal(new[] { 240.0, 150.0 }, Query("select Amt from Y.SaleDet where SaleId = @p0 order by SrNo", nSaleId).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+            Assert.Equal(410, Extension.ToDouble(Query("select Amount from Y.JournalMst where Entry = 'SALE' and RecordId = @p0 and DrAcId = 2 and CrAcId = 1", nSaleId).Rows.Cast<DataRow>().Single()["Amount"]), 2);
+            Assert.Equal(410, Extension.ToDouble(Query("select Amount from Y.AdjBillMst where Entry = 'SALE' and RecordId = @p0", nSaleId).Rows.Cast<DataRow>().Single()["Amount"]), 2);
+            // Previewed through frmPrintOption: the print format of the screen, this bill's rows.
+            ReportFixture.Messages.Clear();
+            Assert.Equal(new[] { "SaleBill" }, PrintPreview(frm).ToArray());
+            Assert.Empty(ReportFixture.Messages);
+            // Deleted: the bill and its lines are gone.
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 20 && Query("select SaleId from Y.SaleMst where SaleId = @p0", nSaleId).Rows.Count > 0; i++) { Settle(); }
+            Assert.True(Query("select SaleId from Y.SaleMst where SaleId = @p0", nSaleId).Rows.Count == 0, string.Join(" | ", ReportFixture.Messages));
+            Assert.Empty(Query("select SaleDetId from Y.SaleDet where SaleId = @p0", nSaleId).Rows);
+            // Its journal and bill-balance rows go with it by the trigger Trg_SaleMst_JournalMst
+            // (ProjectClass), which the SQL Server stand-in does not make: not checked here.
+            mdi.Close();
+        }
+
+        [Fact]
+        public void SaleMst_NoPartyIsRefused()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            frmNavigation frm = Open(mdi, "frmSaleMst", "SALE", "mnuSaleInvoice");
+            Click(frm, "btnAdd");
+            int nBills = Query("select SaleId from Y.SaleMst").Rows.Count;
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedIndex = -1;
+            Field<Control>(frm, "txtInvDt").Text = "08/05/2025";
+            Field<Control>(frm, "txtInvTime").Text = "10:00 AM";
+            EnterLines(frm, new[] { new object[] { 1, 1.0, 10.0 } });
+            Click(frm, "btnSave");
+            Settle();
+            Assert.Equal(1, frm.nAddEditMode);
+            Assert.Contains("Customer or Book Must be enter \n Saving not possible", ReportFixture.Messages);
+            Assert.Equal(nBills, Query("select SaleId from Y.SaleMst").Rows.Count);
+            Click(frm, "btnCancel");
             mdi.Close();
         }
 

@@ -295,8 +295,8 @@ namespace Transaction
             }
 
             int nTop = 270;
-            // The add/less grid is placed at x 319, y 270. Its third argument evaluates to 113000.
-            BaseClass.CreateAddLessGrid(this, 319, nTop, 2000000 - 1887000);
+            // The add/less grid is placed at x 319, y 270, 113 high as on the other screens.
+            BaseClass.CreateAddLessGrid(this, 319, nTop, 113);
             grdAdLs = (AddLessGridView)Controls["grdAddLessGrid"];
 
             AdLsGridSetup();

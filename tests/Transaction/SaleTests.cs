@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
+
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
@@ -96,7 +97,7 @@ namespace Tests
                 bsDet.AddNew();
                 grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
                 grd.Rows[i].Cells["ColItemId"].Value = lines[i][0];
-                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Length == 0 ? null : new object[] { 0 });
+                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Select(p => p.DefaultValue).ToArray());
                 grd.Rows[i].Cells["ColRateApp"].Value = "Pcs";
                 if (typeIn)
                 {
@@ -152,6 +153,17 @@ namespace Tests
         {
             object cur = frm.bindingSource.Current;
             return (T)Convert.ChangeType(cur.GetType().GetProperty(field).GetValue(cur) ?? default(T), typeof(T));
+        }
+
+        /// <summary>Takes off the blank line left after the last one, as the user deletes it.</summary>
+        private static void DropBlankLine(frmNavigation frm)
+        {
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            object last = bsDet.Count > 0 ? bsDet[bsDet.Count - 1] : null;
+            if (last != null && Extension.ToInt32(last.GetType().GetProperty("ItemId").GetValue(last)) == 0)
+            {
+                bsDet.RemoveAt(bsDet.Count - 1);
+            }
         }
 
         private static DataTable Rows(string table)
@@ -265,9 +277,7 @@ namespace Tests
             Field<Control>(frm, "txtInvDt").Text = "07/05/2025";
             Field<Control>(frm, "txtInvTime").Text = "09:15 AM";
             EnterLines(frm, new[] { new object[] { 1, 2.0, 100.0 }, new object[] { 2, 3.0, 50.0 } });
-            // The blank line left after the last one is taken off, as the user deletes it.
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            bsDet.RemoveAt(bsDet.Count - 1);
+            DropBlankLine(frm);
             Click(frm, "btnSave");
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
             int nSaleId = Current<int>(frm, "SaleId");
@@ -289,7 +299,7 @@ namespace Tests
             grd.Rows[0].Cells["ColRate"].Value = 120.0;
             grd.CurrentCell = grd.Rows[0].Cells["ColRate"];
             frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
-            bsDet.EndEdit();
+            Field<BindingSource>(frm, "bindingSourceDet").EndEdit();
             ReportFixture.Messages.Clear();
             Click(frm, "btnSave");
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));

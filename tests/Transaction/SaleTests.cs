@@ -348,6 +348,45 @@ namespace Tests
         }
 
         [Fact]
+        public void SaleBrcdMst_SaveBillOfTwoLines()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            frmNavigation frm = Open(mdi, "frmSaleBrcdMst", "BSAL", "mnuSaleInvBarcode");
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboMode").Text = "Cash";
+            Field<Control>(frm, "txtInvDt").Text = "10/05/2025";
+            Field<Control>(frm, "txtInvTime").Text = "12:00 PM";
+            EnterLines(frm, new[] { new object[] { 1, 6.0, 100.0 }, new object[] { 2, 2.0, 25.0 } });
+            DropBlankLine(frm);
+            Click(frm, "btnSave");
+            Settle();
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            int nSaleId = Current<int>(frm, "SaleId");
+            DataRow mst = Query("select * from Y.SaleMst where SaleId = @p0", nSaleId).Rows[0];
+            DataRow[] det = Query("select * from Y.SaleDet where SaleId = @p0 order by SrNo", nSaleId).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal("SALE", Extension.Tostring(mst["Entry"]));
+            Assert.Equal("BSAL", Extension.Tostring(mst["Code"]));
+            Assert.Equal(new[] { 600.0, 50.0 }, det.Select(d => Extension.ToDouble(d["Amt"])).ToArray());
+            Assert.Equal(new[] { 15.0, 1.25 }, det.Select(d => Extension.ToDouble(d["SGstAmt"])).ToArray());
+            Assert.Equal(new[] { 630.0, 52.5 }, det.Select(d => Extension.ToDouble(d["GAmt"])).ToArray());
+            Assert.Equal(650, Extension.ToDouble(mst["TAmt"]), 2);
+            Assert.Equal(16.25, Extension.ToDouble(mst["TCGstAmt"]), 2);
+            Assert.Equal(682.5, Extension.ToDouble(mst["NetAmt"]), 2);
+            // A cash sale: the cash account is debited against the book, and the bill is open
+            // in the cash account's name.
+            int nCashAcId = Extension.ToInt32(Query("select AccId from Y.AccMst where AccName = 'CASH A/C'").Rows[0]["AccId"]);
+            Assert.Equal(nCashAcId, Extension.ToInt32(mst["AccId"]));
+            DataRow jrnl = Query("select DrAcId,CrAcId,Amount from Y.JournalMst where Entry = 'SALE' and Code = 'BSAL' and RecordId = @p0", nSaleId).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { nCashAcId, 1, 682.5 }, new object[] { Extension.ToInt32(jrnl["DrAcId"]), Extension.ToInt32(jrnl["CrAcId"]), Extension.ToDouble(jrnl["Amount"]) });
+            DataRow adj = Query("select Mode,DrAcId,Amount from Y.AdjBillMst where Entry = 'SALE' and Code = 'BSAL' and RecordId = @p0", nSaleId).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "RCPT", nCashAcId, 682.5 }, new object[] { Extension.Tostring(adj["Mode"]), Extension.ToInt32(adj["DrAcId"]), Extension.ToDouble(adj["Amount"]) });
+            mdi.Close();
+        }
+
+        [Fact]
         public void SaleChlnMst_SaveChallanOfTwoLines()
         {
             Form mdi = new Form { IsMdiContainer = true };

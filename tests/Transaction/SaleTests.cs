@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
+
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
@@ -26,7 +27,7 @@ namespace Tests
             GlobalVars.gComDatabase = ComDb; GlobalVars.gCurDatabase = CurDb; GlobalVars.gnCompId = 1;
             GlobalVars.gcCompName = "SALE TEST CO"; GlobalVars.gcCompState = "GUJARAT"; GlobalVars.gcAppTitle = "Sales";
             GlobalVars.FyStartDate = new DateTime(2025, 4, 1); GlobalVars.FyEndDate = new DateTime(2026, 3, 31);
-            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
+            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.FinYear = "2025-26"; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
             Timer tmr = new Timer { Interval = 100 };
             tmr.Tick += (s, e) => ReportFixture.CloseMessageBoxes();
             tmr.Start();
@@ -63,6 +64,12 @@ namespace Tests
     /// </summary>
     public class SaleTests : IClassFixture<SaleFixture>
     {
+        public SaleTests()
+        {
+            // The program's start (Program.Main) runs in en-GB: dates are typed day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        }
+
         private static T Field<T>(object frm, string name)
         {
             return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
@@ -90,7 +97,7 @@ namespace Tests
                 bsDet.AddNew();
                 grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
                 grd.Rows[i].Cells["ColItemId"].Value = lines[i][0];
-                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Length == 0 ? null : new object[] { 0 });
+                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Select(p => p.DefaultValue).ToArray());
                 grd.Rows[i].Cells["ColRateApp"].Value = "Pcs";
                 if (typeIn)
                 {
@@ -114,6 +121,48 @@ namespace Tests
                 }
                 bsDet.EndEdit();
                 Application.DoEvents();
+            }
+        }
+
+
+        private static void Settle()
+        {
+            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+        }
+
+        /// <summary>Opens the screen as the MDI menu does, with its questions switched off.</summary>
+        private static frmNavigation Open(Form mdi, string name, string entry, string menu)
+        {
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction." + name, entry, null, menu);
+            Application.DoEvents();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().Name == name);
+            frm.msgInsertAfterSave = false;
+            frm.msgDeleteAlert = false;
+            return frm;
+        }
+
+        private static DataTable Query(string sql, params object[] values)
+        {
+            List<SqlParameter> lst = new List<SqlParameter>();
+            for (int i = 0; i < values.Length; i++) { lst.Add(new SqlParameter("@p" + i, values[i])); }
+            return BaseClass.FillTable(sql.Replace("Y.", SaleFixture.CurDb + ".dbo.").Replace("C.", SaleFixture.ComDb + ".dbo."), lst);
+        }
+
+        private static T Current<T>(frmNavigation frm, string field)
+        {
+            object cur = frm.bindingSource.Current;
+            return (T)Convert.ChangeType(cur.GetType().GetProperty(field).GetValue(cur) ?? default(T), typeof(T));
+        }
+
+        /// <summary>Takes off the blank line left after the last one, as the user deletes it.</summary>
+        private static void DropBlankLine(frmNavigation frm)
+        {
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            object last = bsDet.Count > 0 ? bsDet[bsDet.Count - 1] : null;
+            if (last != null && Extension.ToInt32(last.GetType().GetProperty("ItemId").GetValue(last)) == 0)
+            {
+                bsDet.RemoveAt(bsDet.Count - 1);
             }
         }
 
@@ -178,6 +227,162 @@ namespace Tests
             Assert.Equal(2, Extension.ToInt32(adj["DrAcId"]));
             Assert.Equal(1473, Extension.ToDouble(adj["Amount"]), 2);
             Assert.Equal(1473, Extension.ToDouble(adj["BalAmt"]), 2);
+            mdi.Close();
+        }
+
+
+        /// <summary>
+        /// Presses the screen's Print: Preview is pressed in frmPrintOption when it opens, and the
+        /// print preview is closed once it has shown; gives back the previewed documents' names.
+        /// </summary>
+        private static List<string> PrintPreview(frmNavigation frm)
+        {
+            List<string> lstShown = new List<string>();
+            Timer tmr = new Timer { Interval = 50 };
+            tmr.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is frmPrintOption && f.Visible)
+                    {
+                        ((Button)f.Controls.Find("txtPreviev", true)[0]).PerformClick();
+                    }
+                    else if (f is PrintPreviewDialog && f.Visible)
+                    {
+                        lstShown.Add(((PrintPreviewDialog)f).Document.DocumentName);
+                        f.Close();
+                    }
+                }
+            };
+            tmr.Start();
+            Click(frm, "btnPrint");
+            Settle();
+            tmr.Dispose();
+            return lstShown;
+        }
+
+        [Fact]
+        public void SaleMst_FindEditPreviewDelete()
+        {
+            if (Query("select FormExcelId from C.FormExcel where cFormName = 'frmSaleMst'").Rows.Count == 0)
+            {
+                Query("insert into C.FormExcel (cFormName,MenuName,cFileName) values ('frmSaleMst','mnuSaleInvoice','SaleBill.xlsx')");
+            }
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            frmNavigation frm = Open(mdi, "frmSaleMst", "SALE", "mnuSaleInvoice");
+            Click(frm, "btnAdd");
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
+            Field<Control>(frm, "txtInvDt").Text = "07/05/2025";
+            Field<Control>(frm, "txtInvTime").Text = "09:15 AM";
+            EnterLines(frm, new[] { new object[] { 1, 2.0, 100.0 }, new object[] { 2, 3.0, 50.0 } });
+            DropBlankLine(frm);
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            int nSaleId = Current<int>(frm, "SaleId");
+            int nInvNo = Current<int>(frm, "InvNo");
+            Assert.True(nSaleId > 0);
+            // Found again: the first bill of the book, the next one after it, and the last (this one).
+            Click(frm, "btnFirst");
+            int[] aInvNos = Query("select InvNo from Y.SaleMst where Entry = 'SALE' and Code = 'SALE' order by InvNo").Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["InvNo"])).ToArray();
+            Assert.Equal(aInvNos.First(), Current<int>(frm, "InvNo"));
+            Click(frm, "btnNext");
+            Assert.Equal(aInvNos.Length > 1 ? aInvNos[1] : aInvNos[0], Current<int>(frm, "InvNo"));
+            Click(frm, "btnLast");
+            Assert.Equal(nSaleId, Current<int>(frm, "SaleId"));
+            Assert.Equal(nInvNo, Current<int>(frm, "InvNo"));
+            // Edited: the first line's rate raised from 100 to 120, recalculated by the screen.
+            Click(frm, "btnEdit");
+            Assert.Equal(2, frm.nAddEditMode);
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            grd.Rows[0].Cells["ColRate"].Value = 120.0;
+            grd.CurrentCell = grd.Rows[0].Cells["ColRate"];
+            frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
+            Field<BindingSource>(frm, "bindingSourceDet").EndEdit();
+            ReportFixture.Messages.Clear();
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            DataRow mst = Query("select * from Y.SaleMst where SaleId = @p0", nSaleId).Rows[0];
+            Assert.Equal(390, Extension.ToDouble(mst["TAmt"]), 2);
+            Assert.Equal(9.75, Extension.ToDouble(mst["TSGstAmt"]), 2);
+            Assert.Equal(409.5, Extension.ToDouble(mst["NetAmt"]), 2);
+            Assert.Equal(410, Extension.ToDouble(mst["FinalAmt"]), 2);
+            Assert.Equal(new[] { 240.0, 150.0 }, Query("select Amt from Y.SaleDet where SaleId = @p0 order by SrNo", nSaleId).Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+            Assert.Equal(410, Extension.ToDouble(Query("select Amount from Y.JournalMst where Entry = 'SALE' and RecordId = @p0 and DrAcId = 2 and CrAcId = 1", nSaleId).Rows.Cast<DataRow>().Single()["Amount"]), 2);
+            Assert.Equal(410, Extension.ToDouble(Query("select Amount from Y.AdjBillMst where Entry = 'SALE' and RecordId = @p0", nSaleId).Rows.Cast<DataRow>().Single()["Amount"]), 2);
+            // Previewed through frmPrintOption: the print format of the screen, this bill's rows.
+            ReportFixture.Messages.Clear();
+            Assert.Equal(new[] { "SaleBill" }, PrintPreview(frm).ToArray());
+            Assert.Empty(ReportFixture.Messages);
+            // Deleted: the bill and its lines are gone.
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 20 && Query("select SaleId from Y.SaleMst where SaleId = @p0", nSaleId).Rows.Count > 0; i++) { Settle(); }
+            Assert.True(Query("select SaleId from Y.SaleMst where SaleId = @p0", nSaleId).Rows.Count == 0, string.Join(" | ", ReportFixture.Messages));
+            Assert.Empty(Query("select SaleDetId from Y.SaleDet where SaleId = @p0", nSaleId).Rows);
+            // Its journal and bill-balance rows go with it by the trigger Trg_SaleMst_JournalMst
+            // (ProjectClass), which the SQL Server stand-in does not make: not checked here.
+            mdi.Close();
+        }
+
+        [Fact]
+        public void SaleMst_NoPartyIsRefused()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            frmNavigation frm = Open(mdi, "frmSaleMst", "SALE", "mnuSaleInvoice");
+            Click(frm, "btnAdd");
+            int nBills = Query("select SaleId from Y.SaleMst").Rows.Count;
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedIndex = -1;
+            Field<Control>(frm, "txtInvDt").Text = "08/05/2025";
+            Field<Control>(frm, "txtInvTime").Text = "10:00 AM";
+            EnterLines(frm, new[] { new object[] { 1, 1.0, 10.0 } });
+            Click(frm, "btnSave");
+            Settle();
+            Assert.Equal(1, frm.nAddEditMode);
+            Assert.Contains("Customer or Book Must be enter \n Saving not possible", ReportFixture.Messages);
+            Assert.Equal(nBills, Query("select SaleId from Y.SaleMst").Rows.Count);
+            Click(frm, "btnCancel");
+            mdi.Close();
+        }
+
+        [Fact]
+        public void SaleBrcdMst_SaveBillOfTwoLines()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            frmNavigation frm = Open(mdi, "frmSaleBrcdMst", "BSAL", "mnuSaleInvBarcode");
+            Click(frm, "btnAdd");
+            Assert.Equal(1, frm.nAddEditMode);
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboMode").Text = "Cash";
+            Field<Control>(frm, "txtInvDt").Text = "10/05/2025";
+            Field<Control>(frm, "txtInvTime").Text = "12:00 PM";
+            EnterLines(frm, new[] { new object[] { 1, 6.0, 100.0 }, new object[] { 2, 2.0, 25.0 } });
+            DropBlankLine(frm);
+            Click(frm, "btnSave");
+            Settle();
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            int nSaleId = Current<int>(frm, "SaleId");
+            DataRow mst = Query("select * from Y.SaleMst where SaleId = @p0", nSaleId).Rows[0];
+            DataRow[] det = Query("select * from Y.SaleDet where SaleId = @p0 order by SrNo", nSaleId).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal("SALE", Extension.Tostring(mst["Entry"]));
+            Assert.Equal("BSAL", Extension.Tostring(mst["Code"]));
+            Assert.Equal(new[] { 600.0, 50.0 }, det.Select(d => Extension.ToDouble(d["Amt"])).ToArray());
+            Assert.Equal(new[] { 15.0, 1.25 }, det.Select(d => Extension.ToDouble(d["SGstAmt"])).ToArray());
+            Assert.Equal(new[] { 630.0, 52.5 }, det.Select(d => Extension.ToDouble(d["GAmt"])).ToArray());
+            Assert.Equal(650, Extension.ToDouble(mst["TAmt"]), 2);
+            Assert.Equal(16.25, Extension.ToDouble(mst["TCGstAmt"]), 2);
+            Assert.Equal(682.5, Extension.ToDouble(mst["NetAmt"]), 2);
+            // A cash sale: the cash account is debited against the book, and the bill is open
+            // in the cash account's name.
+            int nCashAcId = Extension.ToInt32(Query("select AccId from Y.AccMst where AccName = 'CASH A/C'").Rows[0]["AccId"]);
+            Assert.Equal(nCashAcId, Extension.ToInt32(mst["AccId"]));
+            DataRow jrnl = Query("select DrAcId,CrAcId,Amount from Y.JournalMst where Entry = 'SALE' and Code = 'BSAL' and RecordId = @p0", nSaleId).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { nCashAcId, 1, 682.5 }, new object[] { Extension.ToInt32(jrnl["DrAcId"]), Extension.ToInt32(jrnl["CrAcId"]), Extension.ToDouble(jrnl["Amount"]) });
+            DataRow adj = Query("select Mode,DrAcId,Amount from Y.AdjBillMst where Entry = 'SALE' and Code = 'BSAL' and RecordId = @p0", nSaleId).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "RCPT", nCashAcId, 682.5 }, new object[] { Extension.Tostring(adj["Mode"]), Extension.ToInt32(adj["DrAcId"]), Extension.ToDouble(adj["Amount"]) });
             mdi.Close();
         }
 

@@ -710,7 +710,8 @@ namespace Liabrary
 
         /// <summary>
         /// Creates the add/less grid of an entry screen (named grdAddLessGrid): one row a slot
-        /// AdLsFld1 .. AdLsFld9, with its caption, sign (+/-), percent, amount, account and formula.
+        /// AdLsFld1 .. AdLsFld9, with its caption, sign (+/-), percent, amount, account, formula and
+        /// the decimals its amount is rounded to (ColRndOff).
         /// The amount cell's Tag names the slot's amount field (AdLsFld1Amt ...). Rows stay hidden
         /// until SetAddLessGridFromXML gives them a caption.
         /// </summary>
@@ -738,6 +739,7 @@ namespace Liabrary
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColAmount", HeaderText = "Amount", Width = 100, ValueType = typeof(double) });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColAccId", HeaderText = "AccId", Visible = false });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColFormula", HeaderText = "Formula", Visible = false });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColRndOff", HeaderText = "Decimals", Visible = false });
             grid.Columns["ColPerc"].DefaultCellStyle.Format = "0.00";
             grid.Columns["ColAmount"].DefaultCellStyle.Format = "0.00";
             grid.Columns["ColPerc"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;

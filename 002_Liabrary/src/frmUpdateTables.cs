@@ -378,7 +378,7 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
-            {"FormExcel", "(FormExcelId int primary key IDENTITY(1,1) NOT NULL,cFormName nVarChar(100),MenuName nVarChar(100),cFileName nVarChar(200),PrintRows Int,PrintCols Int," + CondGenCols + ")","M", "Y"},
+            {"FormExcel", "(FormExcelId int primary key IDENTITY(1,1) NOT NULL,cFormName nVarChar(100),MenuName nVarChar(100),cFileName nVarChar(200),PrintRows Int,PrintCols Int,DefCopy Int,DefPrinter nVarChar(100)," + CondGenCols + ")","M", "Y"},
             });
 
             tblNames.Add(new string[,] {

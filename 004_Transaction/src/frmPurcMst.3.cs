@@ -224,14 +224,14 @@ namespace Transaction
                 if (ob != null && MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Bluefield Soft", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 { txtSerialNo.Text = ""; }
             }
-            // A blank or zero serial on a new entry takes the next number from SerialMst for this
+            // A blank or zero serial on a new entry takes the next number from PurcMst for this
             // Entry and Code, and also per book when book-wise numbering is on.
             if (nAddEditMode == 1 && txtSerialNo.Text.ToInt32() == 0)
             {
                 string sqry = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 if (BookWise_InvNo == "Y")
                 { sqry += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString(); }
-                int nslno = BaseClass.GetMaxNumber("SerialMst", "SerialNo", sqry);
+                int nslno = BaseClass.GetMaxNumber("PurcMst", "SerialNo", sqry);
                 ((PurcMst)bindingSource.Current).SerialNo = nslno;
             }
             // Rows are renumbered 1..n in grid order, but only rows whose SrNo is already above

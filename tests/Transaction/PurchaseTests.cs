@@ -26,7 +26,7 @@ namespace Tests
             GlobalVars.gComDatabase = ComDb; GlobalVars.gCurDatabase = CurDb; GlobalVars.gnCompId = 1;
             GlobalVars.gcCompName = "PURC TEST CO"; GlobalVars.gcCompState = "GUJARAT"; GlobalVars.gcAppTitle = "Purchase";
             GlobalVars.FyStartDate = new DateTime(2025, 4, 1); GlobalVars.FyEndDate = new DateTime(2026, 3, 31);
-            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
+            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.FinYear = "2025-26"; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
             Timer tmr = new Timer { Interval = 100 };
             tmr.Tick += (s, e) => ReportFixture.CloseMessageBoxes();
             tmr.Start();
@@ -53,6 +53,11 @@ namespace Tests
             }
             BaseClass.ExecuteSQL("insert into " + y + "GstMst (GstName,SGstPer,CGstPer,IGstPer,FDate,TDate) values ('GST 5%',2.5,2.5,5,'2017-07-01','2099-03-31')");
             BaseClass.ExecuteSQL("insert into " + y + "ItemMst (ItemName,ItemCode,GstId) values ('COTTON FABRIC','CF',1); insert into " + y + "ItemMst (ItemName,ItemCode,GstId) values ('COTTON SHIRT','CS',1)");
+            // The general purchase's add/less rows (its tax lines on the gross amount) and a
+            // print format for the purchase invoice.
+            BaseClass.ExecuteSQL("insert into " + y + "AddlessMst (Module,Fld1Caption,Fld1AdLsSign,Fld1Perc,Fld1Formula,Fld1Visible,Fld2Caption,Fld2AdLsSign,Fld2Perc,Fld2Formula,Fld2Visible)" +
+                " values ('frmGenPurcMst','SGST','+',2.5,'#txtTGAmt#','Y','CGST','+',2.5,'#txtTGAmt#','Y')");
+            BaseClass.ExecuteSQL("insert into " + c + "FormExcel (cFormName,MenuName,cFileName) values ('frmPurcMst','mnuPurchaseInvoice','PurcBill.xlsx')");
             ReportFixture.Messages.Clear();
         }
     }
@@ -71,58 +76,145 @@ namespace Tests
         private static void Click(frmNavigation frm, string button)
         {
             ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();
-            Application.DoEvents();
+            Settle();
+        }
+
+        private static void Settle()
+        {
+            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+        }
+
+        private static DataRow[] Rows(string table, string idField, int nId)
+        {
+            return BaseClass.FillTable("select * from " + PurcFixture.CurDb + ".dbo." + table + " where " + idField + " = @Id order by 1",
+                new List<SqlParameter> { new SqlParameter("@Id", nId) }).Rows.Cast<DataRow>().ToArray();
+        }
+
+        private static int LastId(string table, string idField)
+        {
+            return Extension.ToInt32(BaseClass.FillTable("select max(" + idField + ") Id from " + PurcFixture.CurDb + ".dbo." + table, new List<SqlParameter>()).Rows[0]["Id"]);
+        }
+
+        /// <summary>The journal or bill rows the screen wrote for its record (RecordId, Entry).</summary>
+        private static DataRow[] Posted(string table, int nId, string cEntry)
+        {
+            return Rows(table, "RecordId", nId).Where(r => Extension.Tostring(r["Entry"]) == cEntry).ToArray();
+        }
+
+        /// <summary>Opens the screen as the MDI menu does, with its questions switched off.</summary>
+        private static frmNavigation Open(Form mdi, string cForm, string cEntry, string cMenu)
+        {
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, cForm, cEntry, null, cMenu);
+            Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().FullName == cForm);
+            frm.msgInsertAfterSave = false;
+            frm.msgDeleteAlert = false;
+            frm.lPrintAlert = false;
+            return frm;
+        }
+
+        private static Form Mdi()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            return mdi;
+        }
+
+        private static void Save(frmNavigation frm)
+        {
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, "not saved: " + string.Join(" | ", ReportFixture.Messages));
+        }
+
+        /// <summary>Starts a new record for the book and supplier on the dates named.</summary>
+        private static void Add(frmNavigation frm, params string[] dates)
+        {
+            Click(frm, "btnAdd");
+            Assert.True(frm.nAddEditMode == 1, string.Join(" | ", ReportFixture.Messages));
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
+            foreach (string cDate in dates)
+            {
+                Field<Control>(frm, cDate).Text = "05/05/2025";
+            }
+        }
+
+        /// <summary>
+        /// Enters each line as a user does: the item picked (the screen's cboGridItemUpdate fills
+        /// its rates and taxes), then quantity and rate typed into their cells, each worked out
+        /// by the screen's own grdPurc_CellValidated as the cell is left.
+        /// </summary>
+        private static void EnterLines(frmNavigation frm, object[][] lines)
+        {
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
+            MethodInfo itemUpdate = frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 0; i < lines.Length; i++)
+            {
+                // A line the screen started itself (a row of the list before the grid's new row)
+                // is filled; otherwise a line is added.
+                if (!(bsDet.Count > i && grd.Rows.Count > bsDet.Count)) { bsDet.AddNew(); }
+                Assert.True(grd.Rows.Count > i, "grid rows " + grd.Rows.Count + ", lines " + bsDet.Count);
+                grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
+                grd.Rows[i].Cells["ColItemId"].Value = lines[i][0];
+                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Select(p => Type.Missing).ToArray());
+                grd.Rows[i].Cells["ColRateApp"].Value = "Pcs";
+                TypeCell(grd, "ColPcs", i, Convert.ToString(lines[i][1]));
+                TypeCell(grd, "ColRate", i, Convert.ToString(lines[i][2]));
+                bsDet.EndEdit();
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
+        private static void TypeCell(DataGridView grd, string col, int row, string text)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[col, row];
+            grd.BeginEdit(true);
+            Assert.True(grd.EditingControl != null, "no edit in " + col + ": " + string.Join(" | ", ReportFixture.Messages));
+            grd.EditingControl.Text = text;
+            grd.NotifyCurrentCellDirty(true);
+            // Windows raises CellValidated while the cell is still in edit mode (the screens test
+            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
+            // and the event raised here in Windows' order before the cell is left.
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
+            grd.CurrentCell = grd["ColItemId", row];
+            Settle();
+        }
+
+        /// <summary>A purchase bill of two lines added and saved on frmPurcMst; gives its PurcId.</summary>
+        private static int SaveBill(frmNavigation frm, string cInvNo)
+        {
+            Add(frm, "txtSerialDt", "txtInvDt");
+            Field<Control>(frm, "txtInvNo").Text = cInvNo;
+            EnterLines(frm, new[] { new object[] { 1, 10.0, 100.0 }, new object[] { 2, 5.0, 80.5 } });
+            Save(frm);
+            return LastId("PurcMst", "PurcId");
+        }
+
+        /// <summary>The company is kept between runs, and the screen refuses a supplier bill number twice.</summary>
+        private static string NewInvNo()
+        {
+            return "P-" + (DateTime.Now.Ticks % 1000000000).ToString();
         }
 
         [Fact]
         public void PurcMst_SaveBillOfTwoLines()
         {
-            Form mdi = new Form { IsMdiContainer = true };
-            mdi.Show();
-            ReportFixture.Messages.Clear();
-            BaseClass.OpenChildForm(mdi, "Transaction.frmPurcMst", "PURC", null, "mnuPurchaseInvoice");
-            Application.DoEvents();
-            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().Name == "frmPurcMst");
-            frm.msgInsertAfterSave = false;
-            frm.msgDeleteAlert = false;
-            Click(frm, "btnAdd");
-            Assert.Equal(1, frm.nAddEditMode);
-            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
-            Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
-            // The company is kept between runs, and the screen refuses a supplier bill number twice.
-            Field<Control>(frm, "txtInvNo").Text = "P-" + (DateTime.Now.Ticks % 1000000000).ToString();
-            Field<Control>(frm, "txtSerialDt").Text = "05/05/2025";
-            Field<Control>(frm, "txtInvDt").Text = "05/05/2025";
-            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            MethodInfo cellValidated = frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance);
-            // Each line as a user enters it: the item picked (cboGridItemUpdate fills its rates and
-            // taxes), quantity and rate typed, then the line worked out by grdPurc_CellValidated.
-            object[][] lines = { new object[] { 1, 10.0, 100.0 }, new object[] { 2, 5.0, 80.5 } };
-            for (int i = 0; i < lines.Length; i++)
-            {
-                bsDet.AddNew();
-                Assert.True(grd.Rows.Count > i, "grid rows " + grd.Rows.Count + ", lines " + bsDet.Count + ", grid source " + grd.DataSource);
-                grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
-                grd.Rows[i].Cells["ColItemId"].Value = lines[i][0];
-                frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { 0 });
-                grd.Rows[i].Cells["ColRateApp"].Value = "Pcs";
-                grd.Rows[i].Cells["ColPcs"].Value = lines[i][1];
-                grd.Rows[i].Cells["ColRate"].Value = lines[i][2];
-                grd.CurrentCell = grd.Rows[i].Cells["ColRate"];
-                cellValidated.Invoke(frm, new object[] { null, null });
-                bsDet.EndEdit();
-                Application.DoEvents();
-            }
-            Click(frm, "btnSave");
-            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
-            Func<string, DataTable> rows = t => BaseClass.FillTable("select * from " + PurcFixture.CurDb + ".dbo." + t + " order by 1", new List<SqlParameter>());
-            DataRow mst = rows("PurcMst").Rows.Cast<DataRow>().Last();
-            int nPurcId = Extension.ToInt32(mst["PurcId"]);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurcId = SaveBill(frm, NewInvNo());
+            DataRow mst = Rows("PurcMst", "PurcId", nPurcId).Single();
             Assert.Equal("PURC", Extension.Tostring(mst["Entry"]));
             Assert.Equal(2, Extension.ToInt32(mst["AccId"]));
             Assert.Equal(1, Extension.ToInt32(mst["BookId"]));
-            DataRow[] det = rows("PurcDet").Rows.Cast<DataRow>().Where(r => Extension.ToInt32(r["PurcId"]) == nPurcId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
+            // The serial number is the next of the purchase bills of its Entry and Code.
+            Assert.Equal(1, BaseClass.FillTable("select PurcId from " + PurcFixture.CurDb + ".dbo.PurcMst where SerialNo = @No", new List<SqlParameter> { new SqlParameter("@No", mst["SerialNo"]) }).Rows.Count);
+            DataRow[] det = Rows("PurcDet", "PurcId", nPurcId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
             Assert.Equal(2, det.Length);
             Assert.Equal(1000, Extension.ToDouble(det[0]["Amt"]), 2);
             Assert.Equal(25, Extension.ToDouble(det[0]["SGstAmt"]), 2);
@@ -133,29 +225,212 @@ namespace Tests
             Assert.Equal(35.06, Extension.ToDouble(mst["TSGstAmt"]), 2);
             Assert.Equal(35.06, Extension.ToDouble(mst["TCGstAmt"]), 2);
             Assert.Equal(1472.62, Extension.ToDouble(mst["NetAmt"]), 2);
+            Assert.Equal(1473, Extension.ToDouble(mst["FinalAmt"]), 2);
+            // The book is debited and the supplier credited the final amount, the round off goes
+            // to its own account, and the bill is open for payment to the supplier.
+            DataRow[] jrnl = Posted("JournalMst", nPurcId, "PURC");
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 1 && Extension.ToInt32(r["CrAcId"]) == 2 && Extension.ToDouble(r["Amount"]) == 1473);
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["CrAcId"]) == 1 && Math.Abs(Extension.ToDouble(r["Amount"]) - 0.38) < 0.001);
+            DataRow adj = Posted("AdjBillMst", nPurcId, "PURC").Single();
+            Assert.Equal("PMNT", Extension.Tostring(adj["Mode"]));
+            Assert.Equal(2, Extension.ToInt32(adj["CrAcId"]));
+            Assert.Equal(1473, Extension.ToDouble(adj["BalAmt"]), 2);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void PurcMst_FindEditPreviewDelete()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurcId = SaveBill(frm, NewInvNo());
+            Func<int> current = () => Extension.ToInt32(frm.bindingSource.Current.GetType().GetProperty("PurcId").GetValue(frm.bindingSource.Current));
+
+            // Found again: the last bill by serial number, and by stepping on from the first.
+            Click(frm, "btnFirst");
+            Assert.NotEqual(0, current());
+            for (int i = 0; i < 100 && current() != nPurcId; i++) { Click(frm, "btnNext"); }
+            Assert.Equal(nPurcId, current());
+            Click(frm, "btnFirst");
+            Click(frm, "btnLast");
+            Assert.Equal(nPurcId, current());
+            Assert.Equal(1472.62, Extension.ToDouble(Field<Control>(frm, "txtNetAmt").Text), 2);
+
+            // A rate edited: the line and the bill worked out again and posted again.
+            Click(frm, "btnEdit");
+            Assert.Equal(2, frm.nAddEditMode);
+            TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColRate", 0, "110");
+            Save(frm);
+            DataRow mst = Rows("PurcMst", "PurcId", nPurcId).Single();
+            Assert.Equal(1100, Extension.ToDouble(Rows("PurcDet", "PurcId", nPurcId).Single(r => Extension.ToInt32(r["SrNo"]) == 1)["Amt"]), 2);
+            Assert.Equal(2, Rows("PurcDet", "PurcId", nPurcId).Length);
+            Assert.Equal(1502.5, Extension.ToDouble(mst["TAmt"]), 2);
+            Assert.Equal(37.56, Extension.ToDouble(mst["TSGstAmt"]), 2);
+            Assert.Equal(1577.62, Extension.ToDouble(mst["NetAmt"]), 2);
+            Assert.Equal(1578, Extension.ToDouble(mst["FinalAmt"]), 2);
+            Assert.Equal(1578, Extension.ToDouble(Posted("JournalMst", nPurcId, "PURC").Single(r => Extension.ToInt32(r["CrAcId"]) == 2)["Amount"]), 2);
+            Assert.Equal(1578, Extension.ToDouble(Posted("AdjBillMst", nPurcId, "PURC").Single()["Amount"]), 2);
+
+            // Print: the print format set for the screen, the range asked in frmPrintOption,
+            // answered Preview, and the bill shown in the preview.
+            List<string> seen = new List<string>();
+            Timer tmr = new Timer { Interval = 50 };
+            tmr.Tick += (s, e) => AnswerPrint(seen);
+            tmr.Start();
+            Click(frm, "btnPrint");
+            for (int i = 0; i < 50 && !seen.Contains("closed preview"); i++) { Settle(); }
+            tmr.Stop();
+            Assert.True(seen.Contains("closed preview"), string.Join(" | ", seen) + " | " + string.Join(" | ", ReportFixture.Messages));
+
+            // Deleted: the bill and its lines are gone.
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 100 && Rows("PurcMst", "PurcId", nPurcId).Length > 0; i++) { Settle(); }
+            Assert.Empty(Rows("PurcMst", "PurcId", nPurcId));
+            for (int i = 0; i < 20 && Rows("PurcDet", "PurcId", nPurcId).Length > 0; i++) { Settle(); }
+            Assert.Empty(Rows("PurcDet", "PurcId", nPurcId));
+            Settle();
+            Assert.NotEqual(nPurcId, current());
+            mdi.Close();
+        }
+
+        /// <summary>
+        /// Answers frmPrintOption with Preview for the bill's serial number, and closes the
+        /// print preview once it shows the bill's pages.
+        /// </summary>
+        private static void AnswerPrint(List<string> seen)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f is frmPrintOption && !seen.Contains("options"))
+                {
+                    seen.Add("options");
+                    seen.Add("range " + ((Control)f.Controls.Find("txtFInvNo", true)[0]).Text + "-" + ((Control)f.Controls.Find("txtTInvNo", true)[0]).Text);
+                    ((Button)f.Controls.Find("txtPreviev", true)[0]).PerformClick();
+                }
+                else if (f is PrintPreviewDialog && !seen.Contains("closed preview"))
+                {
+                    System.Drawing.Printing.PrintDocument doc = ((PrintPreviewDialog)f).Document;
+                    seen.Add("preview " + (doc == null ? "" : doc.DocumentName));
+                    seen.Add("closed preview");
+                    f.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void PurcMst_RefusesSupplierBillNumberTwice()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            string cInvNo = NewInvNo();
+            int nPurcId = SaveBill(frm, cInvNo);
+            ReportFixture.Messages.Clear();
+            Add(frm, "txtSerialDt", "txtInvDt");
+            Field<Control>(frm, "txtInvNo").Text = cInvNo;
+            EnterLines(frm, new[] { new object[] { 1, 2.0, 100.0 } });
+            Click(frm, "btnSave");
+            Assert.Equal(1, frm.nAddEditMode);
+            Assert.Contains("This invoice number already exists", ReportFixture.Messages);
+            Assert.Equal(nPurcId, LastId("PurcMst", "PurcId"));
+            Click(frm, "btnCancel");
             mdi.Close();
         }
 
         [Theory]
-        [InlineData("Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan")]
-        [InlineData("Transaction.frmPurcOrdMst", "PORD", "mnuPurchaseOrder")]
-        [InlineData("Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn")]
-        public void PurcScreen_OpensAndAdds(string cForm, string cEntry, string cMenu)
+        [InlineData("Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan", "PurcChlnMst", "PurcChlnDet", "PurcChlnId", "txtChlDt", "Amt")]
+        [InlineData("Transaction.frmPurcOrdMst", "PORD", "mnuPurchaseOrder", "PurcOrdMst", "PurcOrdDet", "PurcOrdId", "txtOrdDt", "Amount")]
+        public void PurcChlnOrd_SavesTwoLines(string cForm, string cEntry, string cMenu, string cMst, string cDet, string cId, string cDate, string cAmt)
         {
-            Form mdi = new Form { IsMdiContainer = true };
-            mdi.Show();
-            ReportFixture.Messages.Clear();
-            BaseClass.OpenChildForm(mdi, cForm, cEntry, null, cMenu);
-            Application.DoEvents();
-            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().FullName == cForm);
-            Click(frm, "btnAdd");
-            Assert.True(frm.nAddEditMode == 1, string.Join(" | ", ReportFixture.Messages));
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            bsDet.AddNew();
-            Application.DoEvents();
-            Assert.True(grd.Rows.Count > 0, cForm + " grid rows " + grd.Rows.Count + ", lines " + bsDet.Count + " list " + bsDet.List.GetType());
-            Click(frm, "btnCancel");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, cForm, cEntry, cMenu);
+            Add(frm, cEntry == "PCHL" ? new[] { "txtSerialDt", cDate } : new[] { cDate });
+            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
+            Save(frm);
+            int nId = LastId(cMst, cId);
+            DataRow mst = Rows(cMst, cId, nId).Single();
+            Assert.Equal(cEntry, Extension.Tostring(mst["Entry"]));
+            Assert.Equal(2, Extension.ToInt32(mst["AccId"]));
+            DataRow[] det = Rows(cDet, cId, nId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
+            Assert.Equal(2, det.Length);
+            Assert.Equal(new[] { 1, 2 }, det.Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+            Assert.Equal(480, Extension.ToDouble(det[0][cAmt]), 2);
+            Assert.Equal(12, Extension.ToDouble(det[0]["SGstAmt"]), 2);
+            Assert.Equal(504, Extension.ToDouble(det[0]["GAmt"]), 2);
+            Assert.Equal(150, Extension.ToDouble(det[1][cAmt]), 2);
+            Assert.Equal(3.75, Extension.ToDouble(det[1]["SGstAmt"]), 2);
+            Assert.Equal(630, Extension.ToDouble(mst["TAmt"]), 2);
+            Assert.Equal(661.5, Extension.ToDouble(mst["TGAmt"]), 2);
+            Assert.Equal(661.5, Extension.ToDouble(mst["NetAmt"]), 2);
+            mdi.Close();
+        }
+
+        [Theory]
+        [InlineData("PRTN", "mnuPurcReturn")]
+        [InlineData("DRNT", "mnuPurcDebitNote")]
+        public void PurcRtn_SavesTwoLinesAndPosts(string cCode, string cMenu)
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcRtnMst", cCode, cMenu);
+            Add(frm, "txtSerialDt", "txtDocDt");
+            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
+            Save(frm);
+            int nId = LastId("PurcRtnMst", "PurcRtnId");
+            DataRow mst = Rows("PurcRtnMst", "PurcRtnId", nId).Single();
+            Assert.Equal("PRTN", Extension.Tostring(mst["Entry"]));
+            Assert.Equal(cCode, Extension.Tostring(mst["Code"]));
+            DataRow[] det = Rows("PurcRtnDet", "PurcRtnId", nId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
+            Assert.Equal(2, det.Length);
+            Assert.Equal(480, Extension.ToDouble(det[0]["Amt"]), 2);
+            Assert.Equal(12, Extension.ToDouble(det[0]["SGstAmt"]), 2);
+            Assert.Equal(150, Extension.ToDouble(det[1]["Amt"]), 2);
+            Assert.Equal(3.75, Extension.ToDouble(det[1]["CGstAmt"]), 2);
+            Assert.Equal(630, Extension.ToDouble(mst["TAmt"]), 2);
+            Assert.Equal(15.75, Extension.ToDouble(mst["TSGstAmt"]), 2);
+            Assert.Equal(661.5, Extension.ToDouble(mst["NetAmt"]), 2);
+            Assert.Equal(662, Extension.ToDouble(mst["FinalAmt"]), 2);
+            // The supplier is debited the final amount against the book, the round off goes to
+            // its own account, and the return is open to be received from the supplier.
+            DataRow[] jrnl = Posted("JournalMst", nId, "PRTN");
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 2 && Extension.ToInt32(r["CrAcId"]) == 1 && Extension.ToDouble(r["Amount"]) == 662);
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 1 && Math.Abs(Extension.ToDouble(r["Amount"]) - 0.5) < 0.001);
+            DataRow adj = Posted("AdjBillMst", nId, "PRTN").Single();
+            Assert.Equal("RCPT", Extension.Tostring(adj["Mode"]));
+            Assert.Equal(2, Extension.ToInt32(adj["DrAcId"]));
+            Assert.Equal(662, Extension.ToDouble(adj["BalAmt"]), 2);
+            mdi.Close();
+        }
+
+        [Fact]
+        public void GenPurc_SavesBillWithTaxLines()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmGenPurcMst", "GPRC", "mnuGenPurchase");
+            // The screen set to post its GST to the tax accounts.
+            frm.lVatAcEffect = true;
+            Add(frm, "txtSerialDt", "txtInvDt");
+            Field<Control>(frm, "txtInvNo").Text = NewInvNo();
+            // The gross amount typed; the screen works out its add/less lines (SGST and CGST at
+            // 2.5% of the gross, as set for the screen), the net and the payable amount.
+            Field<Control>(frm, "txtTGAmt").Text = "1000";
+            frm.GetType().GetMethod("UpdateValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+            Save(frm);
+            int nId = LastId("PurcMst", "PurcId");
+            DataRow mst = Rows("PurcMst", "PurcId", nId).Single();
+            Assert.Equal("GPRC", Extension.Tostring(mst["Code"]));
+            Assert.Equal(1000, Extension.ToDouble(mst["TGAmt"]), 2);
+            Assert.Equal("SGST", Extension.Tostring(mst["AdLsFld1Caption"]));
+            Assert.Equal(25, Extension.ToDouble(mst["AdLsFld1Amt"]), 2);
+            Assert.Equal(25, Extension.ToDouble(mst["AdLsFld2Amt"]), 2);
+            Assert.Equal(1050, Extension.ToDouble(mst["NetAmt"]), 2);
+            Assert.Equal(1050, Extension.ToDouble(mst["PaybleAmt"]), 2);
+            DataRow[] jrnl = Posted("JournalMst", nId, Extension.Tostring(mst["Entry"]));
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 1 && Extension.ToInt32(r["CrAcId"]) == 2 && Extension.ToDouble(r["Amount"]) == 1050);
+            int nSGstAcId = Extension.ToInt32(BaseClass.FillTable("select AccId from " + PurcFixture.CurDb + ".dbo.AccMst where AccName = 'S-GST A/C'", new List<SqlParameter>()).Rows[0]["AccId"]);
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == nSGstAcId && Extension.ToInt32(r["CrAcId"]) == 1 && Extension.ToDouble(r["Amount"]) == 25);
+            Assert.Equal(2, jrnl.Count(r => Extension.ToInt32(r["CrAcId"]) == 1 && Extension.ToDouble(r["Amount"]) == 25));
+            DataRow adj = Posted("AdjBillMst", nId, Extension.Tostring(mst["Entry"])).Single();
+            Assert.Equal("PMNT", Extension.Tostring(adj["Mode"]));
+            Assert.Equal(1050, Extension.ToDouble(adj["BalAmt"]), 2);
             mdi.Close();
         }
     }

@@ -11,7 +11,7 @@ namespace Transaction.Models.PurcChlnMst
         /// </summary>
         public PurcChlnMst()
         {
-            PurcChlnDet = new HashSet<PurcChlnDet>();
+            PurcChlnDet = new List<PurcChlnDet>();
         }
 
         public int PurcChlnId { get; set; }

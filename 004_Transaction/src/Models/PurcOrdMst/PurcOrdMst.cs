@@ -10,7 +10,7 @@ namespace Transaction.Models.PurcOrdMst
     {
         public PurcOrdMst()
         {
-            PurcOrdDet = new HashSet<PurcOrdDet>();
+            PurcOrdDet = new List<PurcOrdDet>();
         }
 
         public int PurcOrdId { get; set; }

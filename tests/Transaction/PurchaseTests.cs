@@ -213,7 +213,7 @@ namespace Tests
             Assert.Equal(2, Extension.ToInt32(mst["AccId"]));
             Assert.Equal(1, Extension.ToInt32(mst["BookId"]));
             // The serial number is the next of the purchase bills of its Entry and Code.
-            Assert.Equal(1, BaseClass.FillTable("select PurcId from " + PurcFixture.CurDb + ".dbo.PurcMst where SerialNo = @No", new List<SqlParameter> { new SqlParameter("@No", mst["SerialNo"]) }).Rows.Count);
+            Assert.Equal(1, BaseClass.FillTable("select PurcId from " + PurcFixture.CurDb + ".dbo.PurcMst where Entry = 'PURC' and Code = 'PURC' and SerialNo = @No", new List<SqlParameter> { new SqlParameter("@No", mst["SerialNo"]) }).Rows.Count);
             DataRow[] det = Rows("PurcDet", "PurcId", nPurcId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
             Assert.Equal(2, det.Length);
             Assert.Equal(1000, Extension.ToDouble(det[0]["Amt"]), 2);
@@ -280,7 +280,9 @@ namespace Tests
             Click(frm, "btnPrint");
             for (int i = 0; i < 50 && !seen.Contains("closed preview"); i++) { Settle(); }
             tmr.Stop();
-            Assert.True(seen.Contains("closed preview"), string.Join(" | ", seen) + " | " + string.Join(" | ", ReportFixture.Messages));
+            int nSerialNo = Extension.ToInt32(mst["SerialNo"]);
+            Assert.Equal(new[] { "options", "range " + nSerialNo + "-" + nSerialNo, "preview PurcBill", "closed preview" }, seen.ToArray());
+            Assert.DoesNotContain(ReportFixture.Messages, m => m.StartsWith("Record Not Found") || m.StartsWith("Printing"));
 
             // Deleted: the bill and its lines are gone.
             Click(frm, "btnDelete");

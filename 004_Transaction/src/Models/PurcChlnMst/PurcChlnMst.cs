@@ -6,8 +6,7 @@ namespace Transaction.Models.PurcChlnMst
     public partial class PurcChlnMst
     {
         /// <summary>
-        /// A HashSet here, unlike the List used in the other headers, so adding the same line
-        /// object twice keeps one copy.
+        /// A List, as in the other headers, so the lines the detail grid adds are kept in it.
         /// </summary>
         public PurcChlnMst()
         {

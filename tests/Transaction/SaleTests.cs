@@ -424,5 +424,53 @@ namespace Tests
             Assert.Equal(662, Extension.ToDouble(mst["NetAmt"]), 2);
             mdi.Close();
         }
+
+        [Fact]
+        public void SaleRtnMst_SaveReturnOfTwoLines()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            frmNavigation frm = Open(mdi, "frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+            Click(frm, "btnAdd");
+            Assert.True(frm.nAddEditMode == 1, string.Join(" | ", ReportFixture.Messages));
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
+            Field<Control>(frm, "txtSerialDt").Text = "12/05/2025";
+            EnterLines(frm, new[] { new object[] { 1, 2.0, 100.0 }, new object[] { 2, 4.0, 50.0 } });
+            DropBlankLine(frm);
+            // Mono's grid drops the wrong row when the list item under its new row is taken off:
+            // shown again from the lines, as the screen's totals are read off the grid.
+            Field<BindingSource>(frm, "bindingSourceDet").ResetBindings(false);
+            // No bill is adjusted: the adjusted-bills grid is left without its blank new row, as
+            // the screen's own btnAdjust leaves it (Save walks its rows setting CurrentCell, and
+            // Mono's grid adds a row when its new row is entered, which .NET does not).
+            Field<DataGridView>(frm, "grdAdjBill").AllowUserToAddRows = false;
+            Click(frm, "btnSave");
+            Settle();
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            int nRtnId = Current<int>(frm, "SaleRtnId");
+            DataRow mst = Query("select * from Y.SaleRtnMst where SaleRtnId = @p0", nRtnId).Rows[0];
+            DataRow[] det = Query("select * from Y.SaleRtnDet where SaleRtnId = @p0 order by SrNo", nRtnId).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal("SRTN", Extension.Tostring(mst["Entry"]));
+            Assert.Equal(2, Extension.ToInt32(mst["AccId"]));
+            Assert.Equal(new[] { 1, 2 }, det.Select(d => Extension.ToInt32(d["ItemId"])).ToArray());
+            Assert.Equal(new[] { 2.0, 4.0 }, det.Select(d => Extension.ToDouble(d["Pcs"])).ToArray());
+            Assert.Equal(new[] { 200.0, 200.0 }, det.Select(d => Extension.ToDouble(d["Amt"])).ToArray());
+            Assert.Equal(new[] { 5.0, 5.0 }, det.Select(d => Extension.ToDouble(d["SGstAmt"])).ToArray());
+            Assert.Equal(400, Extension.ToDouble(mst["TAmt"]), 2);
+            Assert.Equal(10, Extension.ToDouble(mst["TSGstAmt"]), 2);
+            Assert.Equal(10, Extension.ToDouble(mst["TCGstAmt"]), 2);
+            Assert.Equal(420, Extension.ToDouble(mst["NetAmt"]), 2);
+            Assert.Equal(420, Extension.ToDouble(mst["FinalAmt"]), 2);
+            // The book is debited the final amount against the party.
+            DataRow[] jrnl = Query("select * from Y.JournalMst where Entry = 'SRTN' and RecordId = @p0", nRtnId).Rows.Cast<DataRow>().ToArray();
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 1 && Extension.ToInt32(r["CrAcId"]) == 2 && Extension.ToDouble(r["Amount"]) == 420);
+            DataRow adj = Query("select Mode,DrAcId,CrAcId,Amount from Y.AdjBillMst where Entry = 'SRTN' and RecordId = @p0", nRtnId).Rows.Cast<DataRow>().Single();
+            // The return is open to be paid to the party.
+            Assert.Equal("PMNT", Extension.Tostring(adj["Mode"]));
+            Assert.Equal(2, Extension.ToInt32(adj["CrAcId"]));
+            Assert.Equal(420, Extension.ToDouble(adj["Amount"]), 2);
+            mdi.Close();
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace Transaction.Models.SaleRtnMst
     {
         public SaleRtnDet()
         {
-            SaleRtnSubDet = new HashSet<SaleRtnSubDet>();
+            SaleRtnSubDet = new List<SaleRtnSubDet>();
         }
 
         public int SaleRtnDetId { get; set; }

@@ -10,8 +10,8 @@ namespace Transaction.Models.SaleRtnMst
     {
         public SaleRtnMst()
         {
-            SaleRtnAdjDet = new HashSet<SaleRtnAdjDet>();
-            SaleRtnDet = new HashSet<SaleRtnDet>();
+            SaleRtnAdjDet = new List<SaleRtnAdjDet>();
+            SaleRtnDet = new List<SaleRtnDet>();
         }
 
         public int SaleRtnId { get; set; }

@@ -472,5 +472,82 @@ namespace Tests
             Assert.Equal(420, Extension.ToDouble(adj["Amount"]), 2);
             mdi.Close();
         }
+
+        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
+        private static void TypeCell(DataGridView grd, string col, int row, string text)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[col, row];
+            grd.BeginEdit(true);
+            Assert.True(grd.EditingControl != null, "no edit in " + col + ": " + string.Join(" | ", ReportFixture.Messages));
+            grd.EditingControl.Text = text;
+            grd.NotifyCurrentCellDirty(true);
+            // Windows raises CellValidated while the cell is still in edit mode (the screen tests
+            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
+            // and the event raised here in Windows' order before the cell is left.
+            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
+            grd.CurrentCell = grd["ColBillDate", row];
+            Settle();
+        }
+
+        [Fact]
+        public void SaleRcptMst_SaveReceiptAgainstBill()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            // The party's bill, saved on frmSaleMst under a number no other sale bill holds.
+            int nInvNo = Extension.ToInt32(Query("select isnull(max(VouNo),0) VouNo from Y.AdjBillMst where Entry = 'SALE'").Rows[0]["VouNo"]) + 1;
+            frmNavigation bill = Open(mdi, "frmSaleMst", "SALE", "mnuSaleInvoice");
+            Click(bill, "btnAdd");
+            Field<ComboBox>(bill, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(bill, "cboAccId").SelectedValue = 2;
+            Field<Control>(bill, "txtInvNo").Text = nInvNo.ToString();
+            Field<Control>(bill, "txtInvDt").Text = "14/05/2025";
+            Field<Control>(bill, "txtInvTime").Text = "10:00 AM";
+            EnterLines(bill, new[] { new object[] { 1, 5.0, 100.0 } });
+            Click(bill, "btnSave");
+            Assert.True(bill.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            int nSaleId = Current<int>(bill, "SaleId");
+            DataRow bil = Query("select AdjBillId,VouNo,Amount from Y.AdjBillMst where Entry = 'SALE' and RecordId = @p0", nSaleId).Rows[0];
+            Assert.Equal(525, Extension.ToDouble(bil["Amount"]), 2);
+            bill.Close();
+            int nCashAcId = BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND");
+
+            // The receipt: the bill found by its number, the cash book picked, the amount typed
+            // (the screen writes the cash voucher and its journal as the amount is entered).
+            frmNavigation frm = Open(mdi, "frmSaleRcptMst", "RCPT", "mnuSaleRcptMst");
+            Click(frm, "btnAdd");
+            Assert.True(frm.nAddEditMode == 1, string.Join(" | ", ReportFixture.Messages));
+            Field<Control>(frm, "txtSerialDt").Text = "15/05/2025";
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            TypeCell(grd, "ColBillNo", 0, Extension.Tostring(bil["VouNo"]));
+            Assert.Equal(525, Extension.ToDouble(grd["ColNetOsAmt", 0].Value), 2);
+            grd["ColBookId", 0].Value = nCashAcId;
+            TypeCell(grd, "ColAdjAmt", 0, "300");
+            Click(frm, "btnSave");
+            Settle();
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            int nRcptId = Current<int>(frm, "SaleRcptId");
+            DataRow mst = Query("select * from Y.SaleRcptMst where SaleRcptId = @p0", nRcptId).Rows[0];
+            DataRow rd = Query("select * from Y.SaleRcptDet where SaleRcptId = @p0", nRcptId).Rows.Cast<DataRow>().Single();
+            Assert.Equal("RCPT", Extension.Tostring(mst["Entry"]));
+            Assert.Equal(nSaleId, Extension.ToInt32(rd["SaleId"]));
+            Assert.Equal(2, Extension.ToInt32(rd["AccId"]));
+            Assert.Equal(nCashAcId, Extension.ToInt32(rd["BookId"]));
+            Assert.Equal(300, Extension.ToDouble(rd["AdjAmt"]), 2);
+            Assert.Equal(Extension.ToInt32(bil["AdjBillId"]), Extension.ToInt32(rd["AdjBillId"]));
+            // A cash receipt voucher of the amount against the bill, and its journal: the cash
+            // book debited, the party credited.
+            DataRow bank = Query("select b.BankId,b.Entry,b.Mode,b.Amount,b.AccId,b.BookId,d.AdjBillId from Y.BankMst b join Y.BankDet d on d.BankId = b.BankId where d.BankDetId = @p0", Extension.ToInt32(rd["BankDetId"])).Rows[0];
+            Assert.Equal("CASH", Extension.Tostring(bank["Entry"]));
+            Assert.Equal("CVR", Extension.Tostring(bank["Mode"]));
+            Assert.Equal(300, Extension.ToDouble(bank["Amount"]), 2);
+            Assert.Equal(new[] { 2, nCashAcId, Extension.ToInt32(bil["AdjBillId"]) }, new[] { Extension.ToInt32(bank["AccId"]), Extension.ToInt32(bank["BookId"]), Extension.ToInt32(bank["AdjBillId"]) });
+            DataRow[] jrnl = Query("select * from Y.JournalMst where Entry = 'CASH' and RecordId = @p0", Extension.ToInt32(bank["BankId"])).Rows.Cast<DataRow>().ToArray();
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == nCashAcId && Extension.ToInt32(r["CrAcId"]) == 2 && Extension.ToDouble(r["Amount"]) == 300);
+            mdi.Close();
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace Transaction.Models.SaleRcptMst
     {
         public SaleRcptMst()
         {
-            SaleRcptDet = new HashSet<SaleRcptDet>();
+            SaleRcptDet = new List<SaleRcptDet>();
         }
 
         public int SaleRcptId { get; set; }

@@ -582,7 +582,7 @@ namespace Liabrary
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(740, 501);
+            this.ClientSize = new System.Drawing.Size(740, 526);
             this.Controls.Add(this.btnUploadonWeb);
             this.Controls.Add(this.btnUnusedAccount);
             this.Controls.Add(this.cboApplyTcs);

@@ -544,7 +544,7 @@ namespace Liabrary
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(780, 500);
+            this.ClientSize = new System.Drawing.Size(780, 525);
             this.Controls.Add(this.grdBankDet);
             this.Controls.Add(this.txtRemarks);
             this.Controls.Add(this.txtChqName);

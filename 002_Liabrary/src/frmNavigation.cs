@@ -159,7 +159,7 @@ namespace Liabrary
                 new ToolStripSeparator(), this.btnAdd, this.btnEdit, this.btnSave, this.btnCancel, this.btnDelete,
                 this.btnView, this.btnPrint, this.btnDetail, new ToolStripSeparator(), this.btnExit });
             this.bindingNavigator.BindingSource = this.bindingSource;
-            this.bindingNavigator.Dock = DockStyle.Top;
+            this.bindingNavigator.Dock = DockStyle.Bottom;
             this.bindingNavigator.Name = "bindingNavigator";
             this.bindingNavigator.TabStop = true;
             this.bindingNavigator.Font = new Font("Verdana", 9.75F, FontStyle.Bold);

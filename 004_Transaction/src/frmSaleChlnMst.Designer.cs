@@ -2096,7 +2096,7 @@ namespace Transaction
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(903, 540);
+            this.ClientSize = new System.Drawing.Size(903, 565);
             this.Controls.Add(this.txtContainerSealNo);
             this.Controls.Add(this.zalverioLabel16);
             this.Controls.Add(this.txtContainerNo);

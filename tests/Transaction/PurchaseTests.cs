@@ -402,6 +402,50 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// A return and a challan of two lines saved, found again (First, Last) with their header
+        /// shown, a rate edited and saved (line and totals worked out again), then deleted.
+        /// </summary>
+        [Theory]
+        [InlineData("Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn", "PurcRtnMst", "PurcRtnDet", "PurcRtnId", "txtDocDt")]
+        [InlineData("Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan", "PurcChlnMst", "PurcChlnDet", "PurcChlnId", "txtChlDt")]
+        public void PurcRtnChln_FindEditDelete(string cForm, string cEntry, string cMenu, string cMst, string cDet, string cId, string cDate)
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, cForm, cEntry, cMenu);
+            Add(frm, "txtSerialDt", cDate);
+            // The serial number offered as the user enters its box.
+            Field<Control>(frm, "txtSerialNo").Focus();
+            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
+            Save(frm);
+            int nId = LastId(cMst, cId);
+            Func<int> current = () => Extension.ToInt32(frm.bindingSource.Current.GetType().GetProperty(cId).GetValue(frm.bindingSource.Current));
+
+            Click(frm, "btnFirst");
+            Assert.NotEqual(0, current());
+            Click(frm, "btnLast");
+            Assert.Equal(nId, current());
+            Assert.Equal("05/05/2025", Field<Control>(frm, "txtSerialDt").Text);
+            Assert.Equal(1, Extension.ToInt32(Field<ComboBox>(frm, "cboBookId").SelectedValue));
+
+            Click(frm, "btnEdit");
+            Assert.Equal(2, frm.nAddEditMode);
+            TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColRate", 0, "130");
+            Save(frm);
+            DataRow[] det = Rows(cDet, cId, nId);
+            Assert.Equal(2, det.Length);
+            Assert.Equal(520, Extension.ToDouble(det.Single(r => Extension.ToInt32(r["SrNo"]) == 1)["Amt"]), 2);
+            DataRow mst = Rows(cMst, cId, nId).Single();
+            Assert.Equal(670, Extension.ToDouble(mst["TAmt"]), 2);
+            Assert.Equal(703.5, Extension.ToDouble(mst["NetAmt"]), 2);
+
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 100 && Rows(cMst, cId, nId).Length > 0; i++) { Settle(); }
+            Assert.Empty(Rows(cMst, cId, nId));
+            Assert.Empty(Rows(cDet, cId, nId));
+            mdi.Close();
+        }
+
         [Fact]
         public void GenPurc_SavesBillWithTaxLines()
         {

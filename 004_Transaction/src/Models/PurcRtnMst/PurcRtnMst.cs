@@ -10,7 +10,7 @@ namespace Transaction.Models.PurcRtnMst
     {
         public PurcRtnMst()
         {
-            PurcRtnAdjDet = new HashSet<PurcRtnAdjDet>();
+            PurcRtnAdjDet = new List<PurcRtnAdjDet>();
             PurcRtnDet = new List<PurcRtnDet>();
         }
 

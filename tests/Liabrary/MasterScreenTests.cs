@@ -459,7 +459,8 @@ namespace Tests
                     }
                     else if (f is PrintPreviewDialog && f.Visible)
                     {
-                        seen.Add("preview " + ((PrintPreviewDialog)f).Document.DocumentName);
+                        // Kept once: the timer may tick again before the closed dialog is gone.
+                        if (!seen.Any(x => x.StartsWith("preview"))) { seen.Add("preview " + ((PrintPreviewDialog)f).Document.DocumentName); }
                         f.Close();
                     }
                 }

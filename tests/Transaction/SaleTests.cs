@@ -238,18 +238,21 @@ namespace Tests
         private static List<string> PrintPreview(frmNavigation frm)
         {
             List<string> lstShown = new List<string>();
+            bool lPressed = false;
             Timer tmr = new Timer { Interval = 50 };
             tmr.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f is frmPrintOption && f.Visible)
+                    if (f is frmPrintOption && f.Visible && !lPressed)
                     {
+                        lPressed = true;
                         ((Button)f.Controls.Find("txtPreviev", true)[0]).PerformClick();
                     }
                     else if (f is PrintPreviewDialog && f.Visible)
                     {
-                        lstShown.Add(((PrintPreviewDialog)f).Document.DocumentName);
+                        // Kept once: the timer may tick again before the closed dialog is gone.
+                        if (lstShown.Count == 0) { lstShown.Add(((PrintPreviewDialog)f).Document.DocumentName); }
                         f.Close();
                     }
                 }

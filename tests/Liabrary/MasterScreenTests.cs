@@ -470,7 +470,8 @@ namespace Tests
             Click(frm, "btnPrint");
             tmr.Stop();
             Assert.Equal(new[] { "option " + voucher + "-" + voucher + " copies 2 book " + nBook, "preview CashReceipt" }, seen);
-            Assert.Empty(ReportFixture.Messages);
+            // Mono's preview says "No printers are installed." on a machine with none, once a preview has run in the process.
+            Assert.Empty(ReportFixture.Messages.Where(m => m != "No printers are installed."));
             mdi.Close();
         }
     }

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.Screen;
 
 namespace Tests
 {
@@ -18,17 +19,6 @@ namespace Tests
     /// </summary>
     public class NavigationTests : IClassFixture<ReportFixture>
     {
-        private static T Field<T>(object frm, string name)
-        {
-            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
-        }
-
-        private static void Click(frmNavigation frm, string button)
-        {
-            ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();
-            Application.DoEvents();
-        }
-
         private static DataTable Rows(string name)
         {
             return BaseClass.FillTable("select AcGrpId, AcGrpName, MobNo, CrLimit from " + ReportFixture.ComDb + ".dbo.AcGrpMst where AcGrpName = @Name",

@@ -14,6 +14,7 @@ using Liabrary;
 using Microsoft.CSharp;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static Tests.Screen;
 
 // The screens share Mono's Windows Forms: one test at a time.
 
@@ -123,11 +124,6 @@ namespace Tests
 
     public class OutsideTests : IClassFixture<OutsideFixture>
     {
-        private static T Field<T>(object frm, string name)
-        {
-            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
-
         [Fact]
         public void TransferMobileAppData_uploads_the_accounts_to_the_mobile_apps_company()
         {

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.Screen;
 
 namespace Tests
 {
@@ -51,29 +52,6 @@ namespace Tests
             {
                 Rows("insert into Y.HasteMst (HasteName) values ('SURAT BRANCH'); insert into Y.HasteMst (HasteName) values ('MUMBAI BRANCH')");
             }
-        }
-
-        private static T Field<T>(object frm, string name)
-        {
-            Type t = frm.GetType();
-            while (t != null)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (fi != null) { return (T)fi.GetValue(frm); }
-                t = t.BaseType;
-            }
-            throw new ArgumentException(name);
-        }
-
-        private static void Click(frmNavigation frm, string button)
-        {
-            ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();
-            Settle();
-        }
-
-        private static void Settle()
-        {
-            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
         }
 
         private static DataTable Rows(string sql, params object[] values)

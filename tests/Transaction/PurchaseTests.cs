@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.Screen;
 
 namespace Tests
 {
@@ -68,22 +69,6 @@ namespace Tests
     /// </summary>
     public class PurchaseTests : IClassFixture<PurcFixture>
     {
-        private static T Field<T>(object frm, string name)
-        {
-            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
-        }
-
-        private static void Click(frmNavigation frm, string button)
-        {
-            ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();
-            Settle();
-        }
-
-        private static void Settle()
-        {
-            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
-        }
-
         private static DataRow[] Rows(string table, string idField, int nId)
         {
             return BaseClass.FillTable("select * from " + PurcFixture.CurDb + ".dbo." + table + " where " + idField + " = @Id order by 1",

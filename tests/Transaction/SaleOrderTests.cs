@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.Screen;
 
 namespace Tests
 {
@@ -18,17 +19,6 @@ namespace Tests
     /// </summary>
     public class SaleOrderTests : IClassFixture<SaleFixture>
     {
-        private static T Field<T>(object frm, string name)
-        {
-            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
-        }
-
-        private static void Click(frmNavigation frm, string button)
-        {
-            ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();
-            Application.DoEvents();
-        }
-
         /// <summary>
         /// Types a value into a cell of the grid and leaves it, which raises the grid's own
         /// CellValidated (the screen's line calculation).
@@ -180,11 +170,6 @@ namespace Tests
     public class SaleSmsTests : IClassFixture<SaleFixture>
     {
         private const string MobNo = "9876500077";
-
-        private static T Field<T>(object frm, string name)
-        {
-            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
-        }
 
         /// <summary>Answers "Send SMS ?" Yes; other message boxes are kept and closed, as the fixture does.</summary>
         private static void AnswerSms()

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
+using static Tests.Screen;
 
 namespace Tests
 {
@@ -70,17 +71,6 @@ namespace Tests
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
         }
 
-        private static T Field<T>(object frm, string name)
-        {
-            return (T)frm.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
-        }
-
-        private static void Click(frmNavigation frm, string button)
-        {
-            ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();
-            Application.DoEvents();
-        }
-
         /// <summary>
         /// Enters each line as a user does: the item picked (the screen's cboGridItemUpdate fills
         /// its rates and taxes), quantity and rate typed, then the line recalculated by the screen's
@@ -124,11 +114,6 @@ namespace Tests
             }
         }
 
-
-        private static void Settle()
-        {
-            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
-        }
 
         /// <summary>Opens the screen as the MDI menu does, with its questions switched off.</summary>
         private static frmNavigation Open(Form mdi, string name, string entry, string menu)

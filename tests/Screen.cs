@@ -27,10 +27,30 @@ namespace Tests
             for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
         }
 
+        /// <summary>A main window for the screens, as frmMDI is.</summary>
+        public static Form Mdi()
+        {
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            return mdi;
+        }
+
         public static void Click(frmNavigation frm, string button)
         {
             ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();
             Settle();
+        }
+    }
+
+    /// <summary>Runs an action before each message the loop handles (modal loops too).</summary>
+    internal class DialogAnswerer : IMessageFilter
+    {
+        private readonly Action action;
+        public DialogAnswerer(Action action) { this.action = action; }
+        public bool PreFilterMessage(ref Message m)
+        {
+            action();
+            return false;
         }
     }
 }

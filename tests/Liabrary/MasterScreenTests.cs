@@ -65,13 +65,6 @@ namespace Tests
             return frm;
         }
 
-        private static Form Mdi()
-        {
-            Form mdi = new Form { IsMdiContainer = true };
-            mdi.Show();
-            return mdi;
-        }
-
         /// <summary>Saves and fails with the messages the screen showed when it stays in entry.</summary>
         private static void Save(frmNavigation frm)
         {

@@ -131,13 +131,6 @@ namespace Tests
             return (T)bsDet.AddNew();
         }
 
-        private static Form Mdi()
-        {
-            Form mdi = new Form { IsMdiContainer = true };
-            mdi.Show();
-            return mdi;
-        }
-
         [Fact]
         public void LrEntry_saves_an_LR()
         {
@@ -683,18 +676,6 @@ namespace Tests
             Assert.Contains(ReportFixture.Messages, m => m.Contains("This number alreay Exists"));
             Assert.Equal(0, Rows("select SaleChlnId from Y.SaleChlnMst where Remarks = @p0", cRemarks).Rows.Count);
             mdi.Close();
-        }
-    }
-
-    /// <summary>Runs an action before each message the loop handles (modal loops too).</summary>
-    internal class DialogAnswerer : IMessageFilter
-    {
-        private readonly Action action;
-        public DialogAnswerer(Action action) { this.action = action; }
-        public bool PreFilterMessage(ref Message m)
-        {
-            action();
-            return false;
         }
     }
 }

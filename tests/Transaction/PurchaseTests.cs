@@ -99,13 +99,6 @@ namespace Tests
             return frm;
         }
 
-        private static Form Mdi()
-        {
-            Form mdi = new Form { IsMdiContainer = true };
-            mdi.Show();
-            return mdi;
-        }
-
         private static void Save(frmNavigation frm)
         {
             Click(frm, "btnSave");

@@ -80,7 +80,7 @@ namespace Tests
         /// Opens the report as the MDI menu does, presses Show and gives back the rows the grid is
         /// bound to (the grand total row last) and the messages shown meanwhile.
         /// </summary>
-        private static DataTable Show(string report, string menu)
+        internal static DataTable Show(string report, string menu)
         {
             Form mdi = new Form { IsMdiContainer = true };
             mdi.Show();
@@ -142,7 +142,7 @@ namespace Tests
         }
 
         /// <summary>The grand total row and the others, told apart by the "Grand Total" text SetGrandTotalRow writes.</summary>
-        private static DataRow[] Split(DataTable tbl, out DataRow drTotal)
+        internal static DataRow[] Split(DataTable tbl, out DataRow drTotal)
         {
             Func<DataRow, bool> isTotal = r => r.ItemArray.Any(v => Extension.Tostring(v) == "Grand Total");
             drTotal = tbl.Rows.Cast<DataRow>().Single(isTotal);

@@ -24,6 +24,8 @@ namespace Tests
             Assert.Equal("REPORT TEST CO", dt.Rows[0]["CompName"]);
             Assert.Equal(1500.0, Extension.ToDouble(BaseClass.FillTable("select TAmt from " + ReportFixture.CurDb + ".dbo.SaleMst where InvNo = @InvNo",
                 new List<SqlParameter> { new SqlParameter("@InvNo", 1) }).Rows[0]["TAmt"]));
+            BaseClass.ExecuteSQL("begin transaction; update " + ReportFixture.CurDb + ".dbo.SaleMst set TAmt = 1 where InvNo = 1; rollback transaction");
+            Assert.Equal(1500.0, Extension.ToDouble(BaseClass.FillTable("select TAmt from " + ReportFixture.CurDb + ".dbo.SaleMst where InvNo = 1", null).Rows[0]["TAmt"]));
             ReportFixture.Messages.Clear();
             BaseClass.ExecuteSQL("update " + ReportFixture.CurDb + ".dbo.NoSuchTable set x = 1");
             Assert.Contains(ReportFixture.Messages, m => m.Contains("NoSuchTable"));

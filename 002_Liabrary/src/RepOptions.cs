@@ -268,6 +268,7 @@ namespace Liabrary
                 {
                     if (!dt.Columns.Contains(fld[0])) { continue; }
                     double nSum = dv.Cast<DataRowView>().Sum(r => Extension.ToDouble(r[fld[0]]));
+                    if (fld[1] == "Avg" && dv.Count > 0) { nSum = nSum / dv.Count; }
                     if (dt.Columns[fld[0]].DataType == typeof(string))
                     {
                         drTotal[fld[0]] = nSum.ToString(fld.Length > 2 && fld[2] != "" ? fld[2] : "0.00");

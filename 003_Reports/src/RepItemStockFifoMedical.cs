@@ -330,7 +330,7 @@ namespace Reports
                 MyRow[ "PrtnFPcs" ] = persons.PrtnFPcs;
                 MyRow[ "BalPcs" ] = persons.BalPcs;
                 MyRow[ "AdjPcs" ] = persons.AdjPcs;
-                MyRow[ "OpNetPcs" ] = persons.OpPcs;
+                MyRow[ "OpNetPcs" ] = persons.OpNetPcs;
                 MyRow[ "PNetPcs" ] = persons.PNetPcs;
                 MyRow[ "PFNetPcs" ] = persons.PFNetPcs;
                 MyRow[ "SrtnNetPcs" ] = persons.SrtnNetPcs;

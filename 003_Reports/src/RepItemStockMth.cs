@@ -162,7 +162,7 @@ namespace Reports
             int nFirstIndex = 0;
             using (DataTable dtOpenStock = new DataTable())
             {
-                strSql = " select isnull(sum(ItemMst.OpPcs),0) OpPcs,isnull(sum(ItemMst.OpBox),0) OpCase,isnull(sum(ItemMst.OpCase),0) OpBox from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.ItemMst " +
+                strSql = " select isnull(sum(ItemMst.OpPcs),0) OpPcs,isnull(sum(ItemMst.OpCase),0) OpCase,isnull(sum(ItemMst.OpBox),0) OpBox from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.ItemMst " +
                     " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.ItemGrpMst on ItemGrpMst.ItemGrpId = ItemMst.ItemGrpId " +
                     " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.ProdTypeMst on ProdTypeMst.ProdTypeId = ItemMst.ProdTypeId " +
                     " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.VatMst on VatMst.VatId = ItemMst.VatId" + strJoinCondn;

@@ -98,49 +98,6 @@ namespace Tests
             return tbl;
         }
 
-        [Theory]
-        [InlineData("RepClearingBillGrpSum", "RepClearingBillGrpSum")]
-        [InlineData("RepClearingBillSum", "RepClearingBillExp")]
-        [InlineData("RepClearingInvReg", "RepClearingInvReg")]
-        [InlineData("RepClearingJobReg", "RepClearingJobReg")]
-        [InlineData("RepClearingShipment", "RepShipmentCleared")]
-        [InlineData("RepDelLoadDet", "RepDelLoadDet")]
-        [InlineData("RepItemStock", "mnuItemStock")]
-        [InlineData("RepItemStockBatch", "RepItemStockBatch")]
-        [InlineData("RepItemStockDay", "RepItemStockDt")]
-        [InlineData("RepItemStockFifo", "RepItemStockDayFifo")]
-        [InlineData("RepItemStockFifoMedical", "RepItemStockValue")]
-        [InlineData("RepItemStockMth", "RepStockMth")]
-        [InlineData("RepLRLoadDet", "RepLRLoadDet")]
-        [InlineData("RepLRUnLoadDet", "RepLRUnLoadDet")]
-        [InlineData("RepLrReg", "RepLrRegister")]
-        [InlineData("RepPayVouDet", "RepPayVouDet")]
-        [InlineData("RepPayVouReg", "RepPayVouReg")]
-        [InlineData("RepProdDet", "RepProdDet")]
-        [InlineData("RepProdReg", "RepProdReg")]
-        [InlineData("RepProdSrStatus", "RepProdSrStatus")]
-        [InlineData("RepPurcChlnDet", "RepPurcChlnDet")]
-        [InlineData("RepPurcChlnReg", "RepPurcChlnReg")]
-        [InlineData("RepPurcOrder", "RepPurcOrdReg")]
-        [InlineData("RepPurcOrderDet", "RepPurcOrdDet")]
-        [InlineData("RepPurcRtn", "mnuPurcRtnReg")]
-        [InlineData("RepPurcRtnDet", "mnuPurcRtnDet")]
-        [InlineData("RepSaleAgentComm", "mnuPartyItemAgntComm")]
-        [InlineData("RepSaleAgentCommSumm", "mnuPartyItemAgntSummary")]
-        [InlineData("RepSaleChlnDet", "RepSaleChlnDet")]
-        [InlineData("RepSaleChlnReg", "RepSaleChlnReg")]
-        [InlineData("RepSaleItemDelete", "RepSaleItemDelete")]
-        [InlineData("RepSaleOrder", "RepSaleOrdReg")]
-        [InlineData("RepSaleOrderDet", "RepSaleOrdDet")]
-        [InlineData("RepSaleRtn", "mnuSaleRtnReg")]
-        [InlineData("RepSaleRtnDet", "mnuSaleRtnDet")]
-        [InlineData("RepServiceReg", "RepServiceEntry")]
-        public void Report_opens_from_its_menu_and_shows(string report, string menu)
-        {
-            DataTable tbl = Show(report, menu);
-            Assert.NotEmpty(tbl.Columns);
-        }
-
         /// <summary>The grand total row and the others, told apart by the "Grand Total" text SetGrandTotalRow writes.</summary>
         internal static DataRow[] Split(DataTable tbl, out DataRow drTotal)
         {

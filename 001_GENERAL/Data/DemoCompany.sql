@@ -508,6 +508,15 @@ IF NOT EXISTS (SELECT LotId FROM CurrDb.LotMst WHERE LotId = 1) INSERT INTO Curr
 IF NOT EXISTS (SELECT LotId FROM CurrDb.LotMst WHERE LotId = 2) INSERT INTO CurrDb.LotMst (LotId,LotNo) VALUES (2,'LOT-002')
 SET IDENTITY_INSERT CurrDb.LotMst OFF
 GO
+-- The godowns (screens) the stock is kept in.
+SET IDENTITY_INSERT MainDb.ScreenMst ON
+IF NOT EXISTS (SELECT ScreenId FROM MainDb.ScreenMst WHERE ScreenId = 1) INSERT INTO MainDb.ScreenMst (ScreenId,ScreenName) VALUES (1,'MAIN GODOWN')
+SET IDENTITY_INSERT MainDb.ScreenMst OFF
+GO
+SET IDENTITY_INSERT CurrDb.ScreenMst ON
+IF NOT EXISTS (SELECT ScreenId FROM CurrDb.ScreenMst WHERE ScreenId = 1) INSERT INTO CurrDb.ScreenMst (ScreenId,ScreenName) VALUES (1,'MAIN GODOWN')
+SET IDENTITY_INSERT CurrDb.ScreenMst OFF
+GO
 SET IDENTITY_INSERT CurrDb.PrefixMst ON
 IF NOT EXISTS (SELECT PrefixId FROM CurrDb.PrefixMst WHERE PrefixId = 1) INSERT INTO CurrDb.PrefixMst (PrefixId,PrefixName) VALUES (1,'DT')
 IF NOT EXISTS (SELECT PrefixId FROM CurrDb.PrefixMst WHERE PrefixId = 2) INSERT INTO CurrDb.PrefixMst (PrefixId,PrefixName) VALUES (2,'EXP')

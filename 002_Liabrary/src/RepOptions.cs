@@ -10,12 +10,12 @@ using System.Xml;
 namespace Liabrary
 {
     /// <summary>
-    /// Base of every report screen: the options panel (splitContainer1.Panel1) with Show, Preview,
-    /// Excel, Settings, Save Settings and Help, the saved styles in cboStyle, and the grid
-    /// (gridControl1) in Panel2. The report fills SumRowFieldNames ({field, "Sum", format}) and
-    /// TitleRows ({text, font, size, colour, "", weight}) on each Show; SetGrandTotalRow adds the
-    /// totals row and clears both lists for the next Show. A style is the column layout and title
-    /// saved as XML in UserRepXml under the report's name.
+    /// Base of every report screen: Show, Preview, Excel, Settings, Save Settings and Help in a strip
+    /// above the options panel (splitContainer1.Panel1, where each report lays out its options), the
+    /// saved styles in cboStyle, and the grid (gridControl1) in Panel2. The report fills
+    /// SumRowFieldNames ({field, "Sum", format}) and TitleRows ({text, font, size, colour, "", weight})
+    /// on each Show; SetGrandTotalRow adds the totals row and clears both lists for the next Show. A
+    /// style is the column layout and title saved as XML in UserRepXml under the report's name.
     /// </summary>
     public class RepOptions : BaseForm
     {
@@ -28,6 +28,7 @@ namespace Liabrary
 
         protected System.ComponentModel.IContainer components = null;
         protected SplitContainer splitContainer1;
+        protected Panel pnlButtons;
         protected Xceed.Grid.GridControl gridControl1;
         protected Xceed.Grid.DataRow dataRowTemplate1;
         protected Xceed.Grid.VisualGridElementStyle visualGridElementStyle1;
@@ -64,6 +65,7 @@ namespace Liabrary
         {
             this.components = new System.ComponentModel.Container();
             this.splitContainer1 = new SplitContainer();
+            this.pnlButtons = new Panel();
             this.gridControl1 = new Xceed.Grid.GridControl();
             this.dataRowTemplate1 = new Xceed.Grid.DataRow();
             this.visualGridElementStyle1 = new Xceed.Grid.VisualGridElementStyle();
@@ -116,13 +118,14 @@ namespace Liabrary
             this.gridControl1.ReadOnly = true;
             this.splitContainer1.Dock = DockStyle.Fill;
             this.splitContainer1.Orientation = Orientation.Horizontal;
+            this.splitContainer1.FixedPanel = FixedPanel.Panel1;
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Panel1.Controls.Add(this.btnShow);
-            this.splitContainer1.Panel1.Controls.Add(this.btnPreview);
-            this.splitContainer1.Panel1.Controls.Add(this.btnExcel);
-            this.splitContainer1.Panel1.Controls.Add(this.btnSettings);
-            this.splitContainer1.Panel1.Controls.Add(this.btnSaveSettings);
-            this.splitContainer1.Panel1.Controls.Add(this.btnHelp);
+            this.pnlButtons.Controls.Add(this.btnShow);
+            this.pnlButtons.Controls.Add(this.btnPreview);
+            this.pnlButtons.Controls.Add(this.btnExcel);
+            this.pnlButtons.Controls.Add(this.btnSettings);
+            this.pnlButtons.Controls.Add(this.btnSaveSettings);
+            this.pnlButtons.Controls.Add(this.btnHelp);
             this.splitContainer1.Panel1.Controls.Add(this.chkPrintAddress);
             this.splitContainer1.Panel1.Controls.Add(this.chkSummary);
             this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel5);
@@ -131,7 +134,11 @@ namespace Liabrary
             this.splitContainer1.Size = new Size(1078, 600);
             this.splitContainer1.SplitterDistance = 150;
             this.ClientSize = new Size(1078, 600);
+            this.pnlButtons.Dock = DockStyle.Top;
+            this.pnlButtons.Height = 44;
+            this.pnlButtons.Name = "pnlButtons";
             this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.pnlButtons);
             this.Name = "RepOptions";
             this.KeyPreview = true;
             this.splitContainer1.Panel1.ResumeLayout(false);

@@ -553,13 +553,33 @@ namespace Xceed.Grid
             m_Filling = filling;
         }
 
-        /// <summary>The view has a row for each line; with no columns it can hold none.</summary>
+        /// <summary>
+        /// The view has a row for each line; with no columns it can hold none. Each row is as high as
+        /// its font needs: Mono draws no text in a cell too low for it.
+        /// </summary>
         private void SetRowCount()
         {
             m_View.Rows.Clear();
+            Font font = Font;
+            foreach (VisualGridElementStyle style in DataRowTemplateStyles)
+            {
+                if (style.Font != null && style.Font.Height > font.Height)
+                {
+                    font = style.Font;
+                }
+            }
+            m_View.RowTemplate.Height = Math.Max(22, font.Height + 6);
             if (m_View.Columns.Count > 0 && m_Lines.Count > 0)
             {
                 m_View.RowCount = m_Lines.Count;
+                for (int i = 0; i < m_Lines.Count; i++)
+                {
+                    Font rowFont = m_Lines[i].Row is DataRow || m_Lines[i].Row == null ? null : m_Lines[i].Row.Font;
+                    if (rowFont != null && rowFont.Height + 6 > m_View.RowTemplate.Height)
+                    {
+                        m_View.Rows[i].Height = rowFont.Height + 6;
+                    }
+                }
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -180,10 +181,9 @@ namespace Liabrary
         public void FillComboFromXml(bool lKeepStyle = false)
         {
             string cStyle = cboStyle.Text;
-            using (DataTable dt = new DataTable())
+            string SQuery = "select distinct isnull(UserRepXml.RepStyle,'') RepStyle from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(UserRepXml.RepName,'') = @RepName And isnull(UserRepXml.CompId,0) = @CompId order by isnull(UserRepXml.RepStyle,'')";
+            using (DataTable dt = BaseClass.FillTable(SQuery, new List<SqlParameter> { new SqlParameter("@RepName", this.Name), new SqlParameter("@CompId", GlobalVars.gnCompId) }))
             {
-                string SQuery = "select distinct isnull(UserRepXml.RepStyle,'') RepStyle from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(UserRepXml.RepName,'') = " + BaseClass.v2c(this.Name, "C") + " And isnull(UserRepXml.CompId,0) = " + GlobalVars.gnCompId.ToString() + " order by isnull(UserRepXml.RepStyle,'')";
-                BaseClass.FillTable(dt, SQuery);
                 cboStyle.Items.Clear();
                 foreach (DataRow dr in dt.Rows)
                 {
@@ -200,10 +200,9 @@ namespace Liabrary
         {
             string strXml = "";
             if (cboStyle.Text.Trim() == "") { return null; }
-            using (DataTable dt = new DataTable())
+            string SQuery = "select isnull(UserRepXml.XmlText,'') XmlText from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(UserRepXml.RepName,'') = @RepName And isnull(UserRepXml.RepStyle,'') = @RepStyle And isnull(UserRepXml.CompId,0) = @CompId";
+            using (DataTable dt = BaseClass.FillTable(SQuery, new List<SqlParameter> { new SqlParameter("@RepName", this.Name), new SqlParameter("@RepStyle", cboStyle.Text.Trim()), new SqlParameter("@CompId", GlobalVars.gnCompId) }))
             {
-                string SQuery = "select isnull(UserRepXml.XmlText,'') XmlText from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(UserRepXml.RepName,'') = " + BaseClass.v2c(this.Name, "C") + " And isnull(UserRepXml.RepStyle,'') = " + BaseClass.v2c(cboStyle.Text.Trim(), "C") + " And isnull(UserRepXml.CompId,0) = " + GlobalVars.gnCompId.ToString();
-                BaseClass.FillTable(dt, SQuery);
                 if (dt.Rows.Count > 0) { strXml = Extension.Tostring(dt.Rows[0]["XmlText"]).Trim(); }
             }
             if (strXml == "") { return null; }
@@ -359,8 +358,10 @@ namespace Liabrary
                 el.SetAttribute("Index", col.VisibleIndex.ToString());
                 root.AppendChild(el);
             }
-            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(RepName,'') = " + BaseClass.v2c(this.Name, "C") + " And isnull(RepStyle,'') = " + BaseClass.v2c(cStyle, "C") + " And isnull(CompId,0) = " + GlobalVars.gnCompId.ToString());
-            BaseClass.ExecuteSQL("Insert into " + GlobalVars.gComDatabase + ".dbo.UserRepXml (RepName,RepStyle,XmlText,UserId,CompId) values (" + BaseClass.v2c(this.Name, "C") + "," + BaseClass.v2c(cStyle, "C") + "," + BaseClass.v2c(doc.OuterXml, "C") + "," + GlobalVars.gnUserID.ToString() + "," + GlobalVars.gnCompId.ToString() + ")");
+            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(RepName,'') = @RepName And isnull(RepStyle,'') = @RepStyle And isnull(CompId,0) = @CompId",
+                new List<SqlParameter> { new SqlParameter("@RepName", this.Name), new SqlParameter("@RepStyle", cStyle), new SqlParameter("@CompId", GlobalVars.gnCompId) });
+            BaseClass.ExecuteSQL("Insert into " + GlobalVars.gComDatabase + ".dbo.UserRepXml (RepName,RepStyle,XmlText,UserId,CompId) values (@RepName,@RepStyle,@XmlText,@UserId,@CompId)",
+                new List<SqlParameter> { new SqlParameter("@RepName", this.Name), new SqlParameter("@RepStyle", cStyle), new SqlParameter("@XmlText", doc.OuterXml), new SqlParameter("@UserId", GlobalVars.gnUserID), new SqlParameter("@CompId", GlobalVars.gnCompId) });
             FillComboFromXml(true);
         }
 

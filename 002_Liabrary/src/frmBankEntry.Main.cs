@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
@@ -109,10 +110,9 @@ namespace Liabrary
         private void FillLists()
         {
             string cAccType = cEntry == "CASH" ? "CASH" : "BANK";
-            DataTable dtBook = new DataTable();
             string Sql = "select AM.AccName, AM.AccId, isnull(AM.AccCode,'') Code, isnull(AM.CurBal,0) CurBal, isnull(AM.CurCrDr,'') CurCrDr, isnull(AM.BookChr,'') BookChr " +
-                         "from " + GlobalVars.gCurDatabase + ".dbo.AccMst AM where isnull(AM.AccType,'') = " + BaseClass.v2c(cAccType, "C") + " order by AM.AccName";
-            BaseClass.FillTable(dtBook, Sql);
+                         "from " + GlobalVars.gCurDatabase + ".dbo.AccMst AM where isnull(AM.AccType,'') = @AccType order by AM.AccName";
+            DataTable dtBook = BaseClass.FillTable(Sql, new List<SqlParameter> { new SqlParameter("@AccType", cAccType) });
             cboBookId.DataSource = dtBook;
             cboBookId.DisplayMember = "AccName";
             cboBookId.ValueMember = "AccId";
@@ -159,11 +159,10 @@ namespace Liabrary
                           "From " + GlobalVars.gCurDatabase + ".dbo.BankMst " +
                           " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = BankMst.BookId " +
                           " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AccMst on AccMst.AccId = BankMst.AccId " +
-                          " where isnull(BankMst.Entry,'') = " + BaseClass.v2c(cEntry, "C") + " And isnull(BankMst.Mode,'') = " + BaseClass.v2c(cMode, "C") + cCanUser +
+                          " where isnull(BankMst.Entry,'') = @Entry And isnull(BankMst.Mode,'') = @Mode" + cCanUser +
                           " Order By isnull(BankMst.Voucher,0),isnull(BankMst.VoucherChr,'')";
 
-            TblBankMst = new DataTable();
-            BaseClass.FillTable(TblBankMst, sSQL);
+            TblBankMst = BaseClass.FillTable(sSQL, new List<SqlParameter> { new SqlParameter("@Entry", cEntry), new SqlParameter("@Mode", cMode) });
             TblBankMst.Columns.Add("RecordNo", typeof(int));
             for (int i = 0; i < TblBankMst.Rows.Count; i++)
             {
@@ -323,10 +322,10 @@ namespace Liabrary
                 else if (cView != "")
                 {
                     // Any other tag is a condition on BankMst: the first voucher meeting it.
-                    using (DataTable dt = new DataTable())
+                    using (DataTable dt = BaseClass.FillTable("Select isnull(BankMst.BankId,0) BankId From " + GlobalVars.gCurDatabase + ".dbo.BankMst Where isnull(BankMst.Entry,'') = @Entry" +
+                            " And isnull(BankMst.Mode,'') = @Mode " + ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring() + " Order By isnull(BankMst.Voucher,0)",
+                            new List<SqlParameter> { new SqlParameter("@Entry", cEntry), new SqlParameter("@Mode", cMode) }))
                     {
-                        BaseClass.FillTable(dt, "Select isnull(BankMst.BankId,0) BankId From " + GlobalVars.gCurDatabase + ".dbo.BankMst Where isnull(BankMst.Entry,'') = " + BaseClass.v2c(cEntry, "C") +
-                            " And isnull(BankMst.Mode,'') = " + BaseClass.v2c(cMode, "C") + " " + ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring() + " Order By isnull(BankMst.Voucher,0)");
                         if (dt.Rows.Count > 0)
                         {
                             nSearchId = dt.Rows[0]["BankId"].ToInt32();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -189,14 +190,17 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             if (txtInvChr.Focused == true && txtInvNo.Text.ToInt32() > 0)
             {
-                string cWhereStr = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") +
-                    " And isnull(InvNo,0) = " + txtInvNo.Text.ToInt32().ToString() + " And isnull(InvChr,'') = " + BaseClass.v2c(txtInvChr.Text.Tostring().Trim(), "C") +
-                    " And isnull(SaleId,0) <> " + ((SaleMst)bindingSource.Current).SaleId.ToInt32().ToString();
+                string cSql = "Select top 1 InvNo from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where InvNo = @InvNo And isnull(Entry,'') = @Entry And isnull(Code,'') = @Code" +
+                    " And isnull(InvNo,0) = @InvNo And isnull(InvChr,'') = @InvChr" +
+                    " And isnull(SaleId,0) <> @SaleId";
+                List<SqlParameter> parameters = new List<SqlParameter> { new SqlParameter("@InvNo", txtInvNo.Text.ToInt32()), new SqlParameter("@Entry", Entry), new SqlParameter("@Code", Code),
+                    new SqlParameter("@InvChr", txtInvChr.Text.Tostring().Trim()), new SqlParameter("@SaleId", ((SaleMst)bindingSource.Current).SaleId.ToInt32()) };
                 if (BookWise_InvNo == "Y")
                 {
-                    cWhereStr += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
+                    cSql += " And isnull(BookId,0) = @BookId";
+                    parameters.Add(new SqlParameter("@BookId", cboBookId.SelectedValue.ToInt32()));
                 }
-                if (BaseClass.FindByPrimKey("SaleMst", "InvNo", txtInvNo.Text.ToInt32(), GlobalVars.gCurDatabase, cWhereStr) != null)
+                if (BaseClass.FillTable(cSql, parameters).Rows.Count > 0)
                 {
                     MessageBox.Show("This number alreay Exists", "Harbor Ledger");
                     e.Cancel = true;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.SaleMst;
@@ -22,6 +23,7 @@ namespace Transaction
             // Default selection is the inclusive invoice-number range; a missing InvNo counts as
             // 0.
             string STR = " where isnull(SaleMst.InvNo,0) between " + nFInvNo  + " And " + nTInvNo + "";
+            List<SqlParameter> parameters = new List<SqlParameter>();
 
             // A bill-number list replaces the range entirely and also drops the party filter in
             // the else branch.
@@ -67,13 +69,16 @@ namespace Transaction
                 {
                     // The date part of InvDt is compared, so the time of day does not exclude
                     // invoices on the end date.
-                    STR = STR + " And convert(date,SaleMst.InvDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " And " + BaseClass.v2c(TDate.Tostring(), "D");
+                    STR = STR + " And convert(date,SaleMst.InvDt,106) between @FDate And @TDate";
+                    parameters.Add(new SqlParameter("@FDate", FDate.ToDateTime()));
+                    parameters.Add(new SqlParameter("@TDate", TDate.ToDateTime()));
                 }
             }
 
             // Always appended. InvChr, Entry, Code and TaxType must match exactly, so the default
             // empty cTaxType matches only invoices with no tax type.
-            STR = STR + " And isnull(SaleMst.InvChr,'') = " + BaseClass.v2c(cInvChr, "C") + " And isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(SaleMst.TaxType,'') = " + BaseClass.v2c(cTaxType, "C") + "";
+            STR = STR + " And isnull(SaleMst.InvChr,'') = @InvChr And isnull(SaleMst.Entry,'') = @Entry And isnull(SaleMst.Code,'') = @Code And isnull(SaleMst.TaxType,'') = @TaxType";
+            parameters.AddRange(new List<SqlParameter> { new SqlParameter("@InvChr", cInvChr.Tostring()), new SqlParameter("@Entry", Entry), new SqlParameter("@Code", Code), new SqlParameter("@TaxType", cTaxType.Tostring()) });
 
             // STR1 holds per-rate value columns and STR2 holds zero placeholder columns for their
             // totals. Both end in a comma because more select items follow.
@@ -150,8 +155,6 @@ namespace Transaction
                                         + "isnull(SaleMst." + cTag + "Amt,0) as " + cTag + "Amt";
                 }
             }
-
-            DataTable DT = new DataTable();
 
             // Company details are repeated as constant values on every line so the report can
             // print them from any row.
@@ -313,7 +316,7 @@ namespace Transaction
 
             // Rows come back ordered by invoice number, invoice character and line serial, which
             // is the order the report prints.
-            BaseClass.FillTable(DT, strSQL);
+            DataTable DT = BaseClass.FillTable(strSQL, parameters);
 
             // The company's new GST number is shown only on invoices dated on or after its
             // effective date. InvDt comes back as text in dd-mm-yyyy form and is parsed here.

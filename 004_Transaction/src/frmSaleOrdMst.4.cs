@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
@@ -394,28 +395,26 @@ namespace Transaction
                         if (sTagCons.Substring(sTagCons.Trim().Length - 1) == ")")
                         {
                             sTagCons = sTagCons.Remove(sTagCons.Trim().Length - 1);
-                            sTagCons = sTagCons + " And isnull(SaleOrdMst.Code,'') = " + BaseClass.v2c(this.Code, "C") + ")";
+                            sTagCons = sTagCons + " And isnull(SaleOrdMst.Code,'') = @Code)";
                         }
 
                     }
 
-                    using (DataTable dt = new DataTable())
+                    string sBrCode = "";
+                    // The branch filter is added only when a branch is set, so a zero branch
+                    // searches all branches.
+                    if (Liabrary.GlobalVars.gnBranchId > 0)
                     {
-                        string sBrCode = "";
-                        // The branch filter is added only when a branch is set, so a zero branch
-                        // searches all branches.
-                        if (Liabrary.GlobalVars.gnBranchId > 0)
-                        {
-                            sBrCode = sBrCode + " And isnull(SaleOrdMst.BranchId,0) = " + Liabrary.GlobalVars.gnBranchId.ToInt32().ToString();
-                        }
+                        sBrCode = sBrCode + " And isnull(SaleOrdMst.BranchId,0) = " + Liabrary.GlobalVars.gnBranchId.ToInt32().ToString();
+                    }
 
 
 
-                        // Takes the lowest order number that matches, since rows are sorted by
-                        // OrdNo and the first row is used.
-                        string sqry = "Select isnull(SaleOrdMst.SaleOrdId,0) SaleOrdId From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleOrdMst Where 1 = 1  And isnull(SaleOrdMst.Code,'') = " + BaseClass.v2c(this.Code, "C") + sBrCode + sTagCons + " Order By isnull(SaleOrdMst.OrdNo,0)";
-                        BaseClass.FillTable(dt, sqry);
-
+                    // Takes the lowest order number that matches, since rows are sorted by
+                    // OrdNo and the first row is used.
+                    string sqry = "Select isnull(SaleOrdMst.SaleOrdId,0) SaleOrdId From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleOrdMst Where 1 = 1  And isnull(SaleOrdMst.Code,'') = @Code " + sBrCode + sTagCons + " Order By isnull(SaleOrdMst.OrdNo,0)";
+                    using (DataTable dt = BaseClass.FillTable(sqry, new List<SqlParameter> { new SqlParameter("@Code", this.Code) }))
+                    {
                         // With no match, nSearchId keeps its previous value.
                         if (dt.Rows.Count > 0)
                         {
@@ -477,7 +476,6 @@ namespace Transaction
             List<string> lstFldName = new List<string>();
             BaseClass.GetGSTString(ref cGSTFieldName, ref cGSTFieldAmt, ref lstFldName, "SaleOrdDet");
 
-            DataTable dtDataSource = new DataTable();
             // Company values are embedded as quoted literals and passed through SqlText first, so
             // a quote in a name or address cannot end the string early.
             string cQry = "Select isnull(SaleOrdMst.SaleOrdId,0) SaleOrdId, " +
@@ -568,10 +566,10 @@ namespace Transaction
                           "From " + GlobalVars.gCurDatabase + ".dbo.SaleOrdDet SumDet               " +
                           "left join " + GlobalVars.gCurDatabase + ".dbo.SaleOrdMst on SaleOrdMst.SaleOrdId = SumDet.SaleOrdId              " +
                           "where SumDet.SaleOrdId = SaleOrdMst.SaleOrdId group by SumDet.SaleOrdId)              " +
-                          "SumDet on SumDet.SaleOrdId = SaleOrdMst.SaleOrdId where isnull(SaleOrdMst.OrdNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() +
-                          " And isnull(SaleOrdMst.Entry,'') = " + Entry.v2c("C") + " And isnull(SaleOrdMst.Code,'') = " + Code.v2c("C") +
+                          "SumDet on SumDet.SaleOrdId = SaleOrdMst.SaleOrdId where isnull(SaleOrdMst.OrdNo,0) between @FOrdNo And @TOrdNo" +
+                          " And isnull(SaleOrdMst.Entry,'') = @Entry And isnull(SaleOrdMst.Code,'') = @Code" +
                           " order by isnull(SaleOrdMst.OrdNo,0),isnull(SaleOrdMst.OrdChr,''),isnull(SaleOrdDet.SrNo,0) ";
-            BaseClass.FillTable(dtDataSource, cQry);
+            DataTable dtDataSource = BaseClass.FillTable(cQry, new List<SqlParameter> { new SqlParameter("@FOrdNo", nFInvNo), new SqlParameter("@TOrdNo", nTInvNo), new SqlParameter("@Entry", Entry), new SqlParameter("@Code", Code) });
 
             // Each order id that appears in the printed rows is listed once, so the per-item GST
             // sums are worked out once per order and not once per detail row.

@@ -456,7 +456,6 @@ namespace SqlServerStandIn
                 case 0x22:
                     {
                         Int(); if (t != 0x22) Take(5);
-                        int tl = Byte(); if (tl != 0x10 && tl != 0) { }
                         int len = Int();
                         if (len == -1) return DBNull.Value;
                         byte[] data = Take(len);

@@ -159,16 +159,16 @@ namespace Transaction
             // Company details are repeated as constant values on every line so the report can
             // print them from any row.
             string strSQL = "Select isnull(SaleMst.SaleId,0) SaleId, "
-                + "'" + GlobalVars.gcCompName + "' as CompanyName,'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd3 + "' as CompAdd3,"
-                + "'" + GlobalVars.gcCompCity + "' as CompCity,'" + GlobalVars.gcCompState + "' as CompState,'" + GlobalVars.gcCompRemarks + "' as CompRemarks,'" + GlobalVars.gcCompCaption + "' as CompCaption,"
-                + "'" + GlobalVars.gcCompMobNo + "' as CompMobNo,'" + GlobalVars.gcCompCountry + "' as CompCountry,'" + GlobalVars.gcCompBankName + "' as CompBankName,'" + GlobalVars.gcCompBankBranch + "' as CompBankBranch,"
-                + "'" + GlobalVars.gcCompBankAcNo + "' as CompBankAcNo,'" + GlobalVars.gcCompBankIFSC + "' as CompBankIFSC,'" + GlobalVars.gcCompPhoneNo + "' as CompPhone,'" + GlobalVars.gcCompCstNo + "' as CompCstNo, "
-                + "convert(varchar(10),'" + (GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString()) + "',3) as CompCstDt,'" + GlobalVars.gcCompEmail + "' as CompeMail,'" + GlobalVars.gcCompGstNo + "' as CompGstNo, "
-                + "convert(varchar(10),'" + (GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString()) + "',3) as CompGstDt,'" + GlobalVars.gcCompNewGstNo + "' as NewCompGstNo, "
-                + "'" + GlobalVars.gcCompPinCode + "' as CompPinCode," + GlobalVars.FinYear + "as FinYear, '" + (GlobalVars.FyStartDate.Date).ToString("yyyy") + "-" + (GlobalVars.FyEndDate.Date).ToString("yyyy") + "' as InvYear,'"
-                + "" + (GlobalVars.FyStartDate.Date).ToString("yy") + "' as FinStart, '" + (GlobalVars.FyEndDate.Date).ToString("yy") + "' as EinStart, '" + (GlobalVars.FyStartDate.Date).ToString("yy") + "' as FStart, '" + (GlobalVars.FyEndDate.Date).ToString("yy") + "' as EStart,  "
-                + "convert(varchar(10),'" + (GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString()) + "',3) as NewCompGstDt,'" + GlobalVars.gcCompExFileNo + "' as CompExFileNo,'" + GlobalVars.gcCompExIECNo + "' as CompExIECNo,"
-                + "'" + GlobalVars.gcCompExRCMCNo + "' as CompExRCMCNo,'" + GlobalVars.gcCompPAN + "' as CompPAN,'" + GlobalVars.gcCompPinCode + "' as CompPinCode, "
+                + "@CompName as CompanyName,@CompAdd1 as CompAdd1,@CompAdd2 as CompAdd2,@CompAdd3 as CompAdd3,"
+                + "@CompCity as CompCity,@CompState as CompState,@CompRemarks as CompRemarks,@CompCaption as CompCaption,"
+                + "@CompMobNo as CompMobNo,@CompCountry as CompCountry,@CompBankName as CompBankName,@CompBankBranch as CompBankBranch,"
+                + "@CompBankAcNo as CompBankAcNo,@CompBankIFSC as CompBankIFSC,@CompPhone as CompPhone,@CompCstNo as CompCstNo, "
+                + "convert(varchar(10),@CompCstDt,3) as CompCstDt,@CompeMail as CompeMail,@CompGstNo as CompGstNo, "
+                + "convert(varchar(10),@CompGstDt,3) as CompGstDt,@NewCompGstNo as NewCompGstNo, "
+                + "@CompPinCode as CompPinCode," + GlobalVars.FinYear + "as FinYear, @InvYear as InvYear,"
+                + "@FinStart as FinStart, @EinStart as EinStart, @FinStart as FStart, @EinStart as EStart,  "
+                + "convert(varchar(10),@NewCompGstDt,3) as NewCompGstDt,@CompExFileNo as CompExFileNo,@CompExIECNo as CompExIECNo,"
+                + "@CompExRCMCNo as CompExRCMCNo,@CompPAN as CompPAN,@CompPinCode as CompPinCode, "
                 + "( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompLogo, "
                 + "( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompStamp, "
                 + "( select isnull(CIN,'') From  "+GlobalVars.gComDatabase+".dbo.CompMst where compMst.CompId = "+GlobalVars.gnCompId+") as CompCIN, "
@@ -313,6 +313,19 @@ namespace Transaction
                 + "              left join "+GlobalVars.gCurDatabase+".dbo.SaleMst on SaleMst.SaleId = SumDet.SaleId"
                 + "             where SumDet.SaleId = SaleMst.SaleId group by SumDet.SaleId)"
                 + "             SumDet on SumDet.SaleId = SaleMst.SaleId" + STR + " order by isnull(SaleMst.InvNo,0),isnull(SaleMst.InvChr,''),isnull(SaleDet.SrNo,0) ";
+
+            parameters.AddRange(new List<SqlParameter> { new SqlParameter("@CompName", GlobalVars.gcCompName.Tostring()), new SqlParameter("@CompAdd1", GlobalVars.gcCompAdd1.Tostring()),
+                new SqlParameter("@CompAdd2", GlobalVars.gcCompAdd2.Tostring()), new SqlParameter("@CompAdd3", GlobalVars.gcCompAdd3.Tostring()), new SqlParameter("@CompCity", GlobalVars.gcCompCity.Tostring()),
+                new SqlParameter("@CompState", GlobalVars.gcCompState.Tostring()), new SqlParameter("@CompRemarks", GlobalVars.gcCompRemarks.Tostring()), new SqlParameter("@CompCaption", GlobalVars.gcCompCaption.Tostring()),
+                new SqlParameter("@CompMobNo", GlobalVars.gcCompMobNo.Tostring()), new SqlParameter("@CompCountry", GlobalVars.gcCompCountry.Tostring()), new SqlParameter("@CompBankName", GlobalVars.gcCompBankName.Tostring()),
+                new SqlParameter("@CompBankBranch", GlobalVars.gcCompBankBranch.Tostring()), new SqlParameter("@CompBankAcNo", GlobalVars.gcCompBankAcNo.Tostring()), new SqlParameter("@CompBankIFSC", GlobalVars.gcCompBankIFSC.Tostring()),
+                new SqlParameter("@CompPhone", GlobalVars.gcCompPhoneNo.Tostring()), new SqlParameter("@CompCstNo", GlobalVars.gcCompCstNo.Tostring()), new SqlParameter("@CompCstDt", GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString()),
+                new SqlParameter("@CompeMail", GlobalVars.gcCompEmail.Tostring()), new SqlParameter("@CompGstNo", GlobalVars.gcCompGstNo.Tostring()), new SqlParameter("@CompGstDt", GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString()),
+                new SqlParameter("@NewCompGstNo", GlobalVars.gcCompNewGstNo.Tostring()), new SqlParameter("@CompPinCode", GlobalVars.gcCompPinCode.Tostring()),
+                new SqlParameter("@InvYear", (GlobalVars.FyStartDate.Date).ToString("yyyy") + "-" + (GlobalVars.FyEndDate.Date).ToString("yyyy")),
+                new SqlParameter("@FinStart", (GlobalVars.FyStartDate.Date).ToString("yy")), new SqlParameter("@EinStart", (GlobalVars.FyEndDate.Date).ToString("yy")),
+                new SqlParameter("@NewCompGstDt", GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString()), new SqlParameter("@CompExFileNo", GlobalVars.gcCompExFileNo.Tostring()),
+                new SqlParameter("@CompExIECNo", GlobalVars.gcCompExIECNo.Tostring()), new SqlParameter("@CompExRCMCNo", GlobalVars.gcCompExRCMCNo.Tostring()), new SqlParameter("@CompPAN", GlobalVars.gcCompPAN.Tostring()) });
 
             // Rows come back ordered by invoice number, invoice character and line serial, which
             // is the order the report prints.

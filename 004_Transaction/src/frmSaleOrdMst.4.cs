@@ -461,14 +461,6 @@ namespace Transaction
             CallPrint(sender);
         }
 
-        private static string SqlText(object value)
-        {
-            // Doubling each single quote lets a value sit inside a T-SQL string literal. For
-            // example, O'Neil becomes O''Neil. A null value goes through the Tostring extension
-            // first.
-            return value.Tostring().Replace("'", "''");
-        }
-
         private DataTable GetPrintTable(int nFInvNo, int nTInvNo, string cInvChr)
         {
             string cGSTFieldName = "";
@@ -476,37 +468,37 @@ namespace Transaction
             List<string> lstFldName = new List<string>();
             BaseClass.GetGSTString(ref cGSTFieldName, ref cGSTFieldAmt, ref lstFldName, "SaleOrdDet");
 
-            // Company values are embedded as quoted literals and passed through SqlText first, so
-            // a quote in a name or address cannot end the string early.
+            // Company values are passed as parameters, so a quote in a name or address cannot end
+            // the string early.
             string cQry = "Select isnull(SaleOrdMst.SaleOrdId,0) SaleOrdId, " +
-                          "'" + SqlText(GlobalVars.gcCompName) + "' as CompanyName," +
-                          "'" + SqlText(GlobalVars.gcCompAdd1) + "' as CompAdd1," +
-                          "'" + SqlText(GlobalVars.gcCompAdd2) + "' as CompAdd2," +
-                          "'" + SqlText(GlobalVars.gcCompAdd3) + "' as CompAdd3," +
-                          "'" + SqlText(GlobalVars.gcCompCity) + "' as CompCity," +
-                          "'" + SqlText(GlobalVars.gcCompState) + "' as CompState," +
-                          "'" + SqlText(GlobalVars.gcCompRemarks) + "' as CompRemarks," +
-                          "'" + SqlText(GlobalVars.gcCompCaption) + "' as CompCaption," +
-                          "'" + SqlText(GlobalVars.gcCompCountry) + "' as CompCountry," +
-                          "'" + SqlText(GlobalVars.gcCompBankName) + "' as CompBankName," +
-                          "'" + SqlText(GlobalVars.gcCompBankBranch) + "' as CompBankBranch," +
-                          "'" + SqlText(GlobalVars.gcCompBankAcNo) + "' as CompBankAcNo," +
-                          "'" + SqlText(GlobalVars.gcCompBankIFSC) + "' as CompBankIFSC," +
-                          "'" + SqlText(GlobalVars.gcCompPhoneNo) + "' as CompPhone," +
-                          "'" + SqlText(GlobalVars.gcCompCstNo) + "' as CompCstNo, " +
+                          "@CompanyName as CompanyName," +
+                          "@CompAdd1 as CompAdd1," +
+                          "@CompAdd2 as CompAdd2," +
+                          "@CompAdd3 as CompAdd3," +
+                          "@CompCity as CompCity," +
+                          "@CompState as CompState," +
+                          "@CompRemarks as CompRemarks," +
+                          "@CompCaption as CompCaption," +
+                          "@CompCountry as CompCountry," +
+                          "@CompBankName as CompBankName," +
+                          "@CompBankBranch as CompBankBranch," +
+                          "@CompBankAcNo as CompBankAcNo," +
+                          "@CompBankIFSC as CompBankIFSC," +
+                          "@CompPhone as CompPhone," +
+                          "@CompCstNo as CompCstNo, " +
 
-                          "convert(varchar(10),'" + GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString() + "',3) as CompCstDt," +
-                          "'" + SqlText(GlobalVars.gcCompGstNo) + "' as CompGstNo, " +
-                          "convert(varchar(10),'" + GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString() + "',3) as CompGstDt," +
-                          "'" + SqlText(GlobalVars.gcCompNewGstNo) + "' as NewCompGstNo, " +
-                          "'" + SqlText(GlobalVars.gcCompPinCode) + "' as CompPinCode," +
+                          "convert(varchar(10),@CompCstDt,3) as CompCstDt," +
+                          "@CompGstNo as CompGstNo, " +
+                          "convert(varchar(10),@CompGstDt,3) as CompGstDt," +
+                          "@NewCompGstNo as NewCompGstNo, " +
+                          "@CompPinCode as CompPinCode," +
 
-                          GlobalVars.FinYear + "as FinYear, '" + GlobalVars.FyStartDate.Date.ToString("yyyy") + "-" + GlobalVars.FyEndDate.Date.ToString("yyyy") + "' as InvYear," +
-                          "'" + GlobalVars.FyStartDate.Date.ToString("yy") + "' as FinStart, '" + GlobalVars.FyEndDate.Date.ToString("yy") + "' as EinStart, " +
-                          "'" + GlobalVars.FyStartDate.Date.ToString("yy") + "' as FStart, '" + GlobalVars.FyEndDate.Date.ToString("yy") + "' as EStart, " +
+                          GlobalVars.FinYear + "as FinYear, @InvYear as InvYear," +
+                          "@FinStart as FinStart, @EinStart as EinStart, " +
+                          "@FinStart as FStart, @EinStart as EStart, " +
 
-                          "convert(varchar(10),'" + GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString() + "',3) as NewCompGstDt," +
-                          "'" + SqlText(GlobalVars.gcCompPAN) + "' as CompPAN," +
+                          "convert(varchar(10),@NewCompGstDt,3) as NewCompGstDt," +
+                          "@CompPAN as CompPAN," +
                           "isnull(UserMst.UserName,'') UserName, " +
                           "( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() +
                           ") as CompLogo, " +
@@ -569,7 +561,17 @@ namespace Transaction
                           "SumDet on SumDet.SaleOrdId = SaleOrdMst.SaleOrdId where isnull(SaleOrdMst.OrdNo,0) between @FOrdNo And @TOrdNo" +
                           " And isnull(SaleOrdMst.Entry,'') = @Entry And isnull(SaleOrdMst.Code,'') = @Code" +
                           " order by isnull(SaleOrdMst.OrdNo,0),isnull(SaleOrdMst.OrdChr,''),isnull(SaleOrdDet.SrNo,0) ";
-            DataTable dtDataSource = BaseClass.FillTable(cQry, new List<SqlParameter> { new SqlParameter("@FOrdNo", nFInvNo), new SqlParameter("@TOrdNo", nTInvNo), new SqlParameter("@Entry", Entry), new SqlParameter("@Code", Code) });
+            List<SqlParameter> parameters = new List<SqlParameter> { new SqlParameter("@FOrdNo", nFInvNo), new SqlParameter("@TOrdNo", nTInvNo), new SqlParameter("@Entry", Entry), new SqlParameter("@Code", Code),
+                new SqlParameter("@CompanyName", GlobalVars.gcCompName.Tostring()), new SqlParameter("@CompAdd1", GlobalVars.gcCompAdd1.Tostring()), new SqlParameter("@CompAdd2", GlobalVars.gcCompAdd2.Tostring()),
+                new SqlParameter("@CompAdd3", GlobalVars.gcCompAdd3.Tostring()), new SqlParameter("@CompCity", GlobalVars.gcCompCity.Tostring()), new SqlParameter("@CompState", GlobalVars.gcCompState.Tostring()),
+                new SqlParameter("@CompRemarks", GlobalVars.gcCompRemarks.Tostring()), new SqlParameter("@CompCaption", GlobalVars.gcCompCaption.Tostring()), new SqlParameter("@CompCountry", GlobalVars.gcCompCountry.Tostring()),
+                new SqlParameter("@CompBankName", GlobalVars.gcCompBankName.Tostring()), new SqlParameter("@CompBankBranch", GlobalVars.gcCompBankBranch.Tostring()), new SqlParameter("@CompBankAcNo", GlobalVars.gcCompBankAcNo.Tostring()),
+                new SqlParameter("@CompBankIFSC", GlobalVars.gcCompBankIFSC.Tostring()), new SqlParameter("@CompPhone", GlobalVars.gcCompPhoneNo.Tostring()), new SqlParameter("@CompCstNo", GlobalVars.gcCompCstNo.Tostring()),
+                new SqlParameter("@CompGstNo", GlobalVars.gcCompGstNo.Tostring()), new SqlParameter("@NewCompGstNo", GlobalVars.gcCompNewGstNo.Tostring()), new SqlParameter("@CompPinCode", GlobalVars.gcCompPinCode.Tostring()),
+                new SqlParameter("@CompPAN", GlobalVars.gcCompPAN.Tostring()), new SqlParameter("@CompCstDt", GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString()), new SqlParameter("@CompGstDt", GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString()),
+                new SqlParameter("@NewCompGstDt", GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString()), new SqlParameter("@InvYear", GlobalVars.FyStartDate.Date.ToString("yyyy") + "-" + GlobalVars.FyEndDate.Date.ToString("yyyy")), new SqlParameter("@FinStart", GlobalVars.FyStartDate.Date.ToString("yy")),
+                new SqlParameter("@EinStart", GlobalVars.FyEndDate.Date.ToString("yy")) };
+            DataTable dtDataSource = BaseClass.FillTable(cQry, parameters);
 
             // Each order id that appears in the printed rows is listed once, so the per-item GST
             // sums are worked out once per order and not once per detail row.

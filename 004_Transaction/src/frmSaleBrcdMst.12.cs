@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.SaleMst;
@@ -22,6 +23,7 @@ namespace Transaction
             // Default selection is the inclusive invoice-number range; a missing InvNo counts as
             // 0.
             string STR = " where isnull(SaleMst.InvNo,0) between " + nFInvNo  + " And " + nTInvNo + "";
+            List<SqlParameter> parameters = new List<SqlParameter>();
 
             // A bill-number list replaces the range entirely and also drops the party filter in
             // the else branch.
@@ -67,13 +69,16 @@ namespace Transaction
                 {
                     // The date part of InvDt is compared, so the time of day does not exclude
                     // invoices on the end date.
-                    STR = STR + " And convert(date,SaleMst.InvDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " And " + BaseClass.v2c(TDate.Tostring(), "D");
+                    STR = STR + " And convert(date,SaleMst.InvDt,106) between @FDate And @TDate";
+                    parameters.Add(new SqlParameter("@FDate", FDate.ToDateTime()));
+                    parameters.Add(new SqlParameter("@TDate", TDate.ToDateTime()));
                 }
             }
 
             // Always appended. InvChr, Entry, Code and TaxType must match exactly, so the default
             // empty cTaxType matches only invoices with no tax type.
-            STR = STR + " And isnull(SaleMst.InvChr,'') = " + BaseClass.v2c(cInvChr, "C") + " And isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(SaleMst.TaxType,'') = " + BaseClass.v2c(cTaxType, "C") + "";
+            STR = STR + " And isnull(SaleMst.InvChr,'') = @InvChr And isnull(SaleMst.Entry,'') = @Entry And isnull(SaleMst.Code,'') = @Code And isnull(SaleMst.TaxType,'') = @TaxType";
+            parameters.AddRange(new List<SqlParameter> { new SqlParameter("@InvChr", cInvChr.Tostring()), new SqlParameter("@Entry", Entry), new SqlParameter("@Code", Code), new SqlParameter("@TaxType", cTaxType.Tostring()) });
 
             // STR1 holds per-rate value columns and STR2 holds zero placeholder columns for their
             // totals. Both end in a comma because more select items follow.
@@ -151,21 +156,19 @@ namespace Transaction
                 }
             }
 
-            DataTable DT = new DataTable();
-
             // Company details are repeated as constant values on every line so the report can
             // print them from any row.
             string strSQL = "Select isnull(SaleMst.SaleId,0) SaleId, "
-                + "'" + GlobalVars.gcCompName + "' as CompanyName,'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd3 + "' as CompAdd3,"
-                + "'" + GlobalVars.gcCompCity + "' as CompCity,'" + GlobalVars.gcCompState + "' as CompState,'" + GlobalVars.gcCompRemarks + "' as CompRemarks,'" + GlobalVars.gcCompCaption + "' as CompCaption,"
-                + "'" + GlobalVars.gcCompMobNo + "' as CompMobNo,'" + GlobalVars.gcCompCountry + "' as CompCountry,'" + GlobalVars.gcCompBankName + "' as CompBankName,'" + GlobalVars.gcCompBankBranch + "' as CompBankBranch,"
-                + "'" + GlobalVars.gcCompBankAcNo + "' as CompBankAcNo,'" + GlobalVars.gcCompBankIFSC + "' as CompBankIFSC,'" + GlobalVars.gcCompPhoneNo + "' as CompPhone,'" + GlobalVars.gcCompCstNo + "' as CompCstNo, "
-                + "convert(varchar(10),'" + (GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString()) + "',3) as CompCstDt,'" + GlobalVars.gcCompEmail + "' as CompeMail,'" + GlobalVars.gcCompGstNo + "' as CompGstNo, "
-                + "convert(varchar(10),'" + (GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString()) + "',3) as CompGstDt,'" + GlobalVars.gcCompNewGstNo + "' as NewCompGstNo, "
-                + "'" + GlobalVars.gcCompPinCode + "' as CompPinCode," + GlobalVars.FinYear + "as FinYear, '" + (GlobalVars.FyStartDate.Date).ToString("yyyy") + "-" + (GlobalVars.FyEndDate.Date).ToString("yyyy") + "' as InvYear,'"
-                + "" + (GlobalVars.FyStartDate.Date).ToString("yy") + "' as FinStart, '" + (GlobalVars.FyEndDate.Date).ToString("yy") + "' as EinStart, '" + (GlobalVars.FyStartDate.Date).ToString("yy") + "' as FStart, '" + (GlobalVars.FyEndDate.Date).ToString("yy") + "' as EStart,  "
-                + "convert(varchar(10),'" + (GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString()) + "',3) as NewCompGstDt,'" + GlobalVars.gcCompExFileNo + "' as CompExFileNo,'" + GlobalVars.gcCompExIECNo + "' as CompExIECNo,"
-                + "'" + GlobalVars.gcCompExRCMCNo + "' as CompExRCMCNo,'" + GlobalVars.gcCompPAN + "' as CompPAN,'" + GlobalVars.gcCompPinCode + "' as CompPinCode, "
+                + "@CompName as CompanyName,@CompAdd1 as CompAdd1,@CompAdd2 as CompAdd2,@CompAdd3 as CompAdd3,"
+                + "@CompCity as CompCity,@CompState as CompState,@CompRemarks as CompRemarks,@CompCaption as CompCaption,"
+                + "@CompMobNo as CompMobNo,@CompCountry as CompCountry,@CompBankName as CompBankName,@CompBankBranch as CompBankBranch,"
+                + "@CompBankAcNo as CompBankAcNo,@CompBankIFSC as CompBankIFSC,@CompPhone as CompPhone,@CompCstNo as CompCstNo, "
+                + "convert(varchar(10),@CompCstDt,3) as CompCstDt,@CompeMail as CompeMail,@CompGstNo as CompGstNo, "
+                + "convert(varchar(10),@CompGstDt,3) as CompGstDt,@NewCompGstNo as NewCompGstNo, "
+                + "@CompPinCode as CompPinCode," + GlobalVars.FinYear + "as FinYear, @InvYear as InvYear,"
+                + "@FinStart as FinStart, @EinStart as EinStart, @FinStart as FStart, @EinStart as EStart,  "
+                + "convert(varchar(10),@NewCompGstDt,3) as NewCompGstDt,@CompExFileNo as CompExFileNo,@CompExIECNo as CompExIECNo,"
+                + "@CompExRCMCNo as CompExRCMCNo,@CompPAN as CompPAN,@CompPinCode as CompPinCode, "
                 + "( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompLogo, "
                 + "( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompStamp, "
                 + "( select isnull(CIN,'') From  "+GlobalVars.gComDatabase+".dbo.CompMst where compMst.CompId = "+GlobalVars.gnCompId+") as CompCIN, "
@@ -311,9 +314,22 @@ namespace Transaction
                 + "             where SumDet.SaleId = SaleMst.SaleId group by SumDet.SaleId)"
                 + "             SumDet on SumDet.SaleId = SaleMst.SaleId" + STR + " order by isnull(SaleMst.InvNo,0),isnull(SaleMst.InvChr,''),isnull(SaleDet.SrNo,0) ";
 
+            parameters.AddRange(new List<SqlParameter> { new SqlParameter("@CompName", GlobalVars.gcCompName.Tostring()), new SqlParameter("@CompAdd1", GlobalVars.gcCompAdd1.Tostring()),
+                new SqlParameter("@CompAdd2", GlobalVars.gcCompAdd2.Tostring()), new SqlParameter("@CompAdd3", GlobalVars.gcCompAdd3.Tostring()), new SqlParameter("@CompCity", GlobalVars.gcCompCity.Tostring()),
+                new SqlParameter("@CompState", GlobalVars.gcCompState.Tostring()), new SqlParameter("@CompRemarks", GlobalVars.gcCompRemarks.Tostring()), new SqlParameter("@CompCaption", GlobalVars.gcCompCaption.Tostring()),
+                new SqlParameter("@CompMobNo", GlobalVars.gcCompMobNo.Tostring()), new SqlParameter("@CompCountry", GlobalVars.gcCompCountry.Tostring()), new SqlParameter("@CompBankName", GlobalVars.gcCompBankName.Tostring()),
+                new SqlParameter("@CompBankBranch", GlobalVars.gcCompBankBranch.Tostring()), new SqlParameter("@CompBankAcNo", GlobalVars.gcCompBankAcNo.Tostring()), new SqlParameter("@CompBankIFSC", GlobalVars.gcCompBankIFSC.Tostring()),
+                new SqlParameter("@CompPhone", GlobalVars.gcCompPhoneNo.Tostring()), new SqlParameter("@CompCstNo", GlobalVars.gcCompCstNo.Tostring()), new SqlParameter("@CompCstDt", GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString()),
+                new SqlParameter("@CompeMail", GlobalVars.gcCompEmail.Tostring()), new SqlParameter("@CompGstNo", GlobalVars.gcCompGstNo.Tostring()), new SqlParameter("@CompGstDt", GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString()),
+                new SqlParameter("@NewCompGstNo", GlobalVars.gcCompNewGstNo.Tostring()), new SqlParameter("@CompPinCode", GlobalVars.gcCompPinCode.Tostring()),
+                new SqlParameter("@InvYear", (GlobalVars.FyStartDate.Date).ToString("yyyy") + "-" + (GlobalVars.FyEndDate.Date).ToString("yyyy")),
+                new SqlParameter("@FinStart", (GlobalVars.FyStartDate.Date).ToString("yy")), new SqlParameter("@EinStart", (GlobalVars.FyEndDate.Date).ToString("yy")),
+                new SqlParameter("@NewCompGstDt", GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString()), new SqlParameter("@CompExFileNo", GlobalVars.gcCompExFileNo.Tostring()),
+                new SqlParameter("@CompExIECNo", GlobalVars.gcCompExIECNo.Tostring()), new SqlParameter("@CompExRCMCNo", GlobalVars.gcCompExRCMCNo.Tostring()), new SqlParameter("@CompPAN", GlobalVars.gcCompPAN.Tostring()) });
+
             // Rows come back ordered by invoice number, invoice character and line serial, which
             // is the order the report prints.
-            BaseClass.FillTable(DT, strSQL);
+            DataTable DT = BaseClass.FillTable(strSQL, parameters);
 
             // The company's new GST number is shown only on invoices dated on or after its
             // effective date. InvDt comes back as text in dd-mm-yyyy form and is parsed here.

@@ -44,10 +44,17 @@ namespace SqlServerStandIn
             if (!string.Equals(CurrentDatabase, loginDb, StringComparison.OrdinalIgnoreCase) && Databases.Exists(loginDb)) Open(loginDb);
         }
 
+        /// <summary>
+        /// SQLite attaches no database inside a transaction: those the batch names (Db.dbo.Table) are
+        /// attached first, then others up to SQLite's limit for a transaction begun from the client.
+        /// </summary>
         public long BeginTransaction()
         {
             if (InTransaction) throw new SqlError(50000, 16, "The SQL Server stand-in does not nest transactions.");
-            foreach (string db in Databases.All())
+            List<string> named = toks == null ? new List<string>() : toks.Where((x, i) => i + 1 < toks.Count && toks[i + 1].IsOp(".") && Databases.CanonicalName(x.V) != null)
+                .Select(x => Databases.CanonicalName(x.V)).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+            MakeRoom(named);
+            foreach (string db in named.Concat(Databases.All()))
             {
                 if (attached.Count >= 9) break;
                 Attach(db);
@@ -67,6 +74,17 @@ namespace SqlServerStandIn
         {
             if (!InTransaction) throw new SqlError(3903, 16, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
             Exec("ROLLBACK"); InTransaction = false; return tranId;
+        }
+
+        /// <summary>Detaches the databases not needed now when the needed ones would pass SQLite's limit of ten.</summary>
+        void MakeRoom(ICollection<string> needed)
+        {
+            if (InTransaction || attached.Count + needed.Count(d => !attached.Contains(d)) <= 9) return;
+            foreach (string db in attached.Where(d => !needed.Contains(d, StringComparer.OrdinalIgnoreCase)).ToList())
+            {
+                Exec("DETACH DATABASE " + Tok.Quote(db));
+                attached.Remove(db);
+            }
         }
 
         void Attach(string db)
@@ -557,6 +575,7 @@ namespace SqlServerStandIn
 
         StatementResult RunSql(string sql, Rewriter rw, string kind, bool send)
         {
+            MakeRoom(rw.NeededDatabases);
             foreach (string db in rw.NeededDatabases) Attach(db);
             if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1") Console.WriteLine("SQL> " + sql);
             var res = new StatementResult { CurCmd = CurCmd(kind) };

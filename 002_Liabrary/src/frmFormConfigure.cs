@@ -47,7 +47,7 @@ namespace Liabrary
             // Only controls whose type name matches one of these entries get a row. Each matching
             // control adds one row, in list order, so recno always equals the index of the row
             // just added.
-            var controls = (Form.ControlCollection)frm.Controls;
+            var controls = frm.Controls;
             var exceptions = new List<string>();
             exceptions.Add("TextBox");
             exceptions.Add("Label");

@@ -559,6 +559,7 @@ namespace Liabrary
                     case Keys.PageDown: Move(2); return true;
                     case Keys.Control | Keys.End: Move(3); return true;
                     case Keys.Escape: Close(); return true;
+                    case Keys.Control | Keys.F12: using (frmFormConfigure frm = new frmFormConfigure(this.Name, this)) { frm.ShowDialog(this); } BaseClass.SetFormFromXML(this.Name, this); return true;
                 }
             }
             else if (keyData == Keys.Escape)

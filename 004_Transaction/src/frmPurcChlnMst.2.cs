@@ -62,6 +62,7 @@ namespace Transaction
             // not act on a stale row during rebinding.
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
+            bindingSourceSubDet.DataSource = null;
             bindingSource.DataSource = PurcChlnmst;
             bindingNavigator.BindingSource = bindingSource;
             // Binding the detail source to the master source with a DataMember makes the detail

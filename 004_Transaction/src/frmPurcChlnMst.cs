@@ -242,6 +242,7 @@ namespace Transaction
             //========Bind Navigator
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
+            bindingSourceSubDet.DataSource = null;
             bindingSource.DataSource = PurcChlnmst;
             this.bindingNavigator.BindingSource = this.bindingSource;
 

@@ -236,6 +236,7 @@ namespace Transaction
             // points at a row of the old bill.
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
+            bindingSourceSubDet.DataSource = null;
             bindingSource.DataSource = Purcmst;
             bindingNavigator.BindingSource = bindingSource;
             // The detail source is chained to the master source through the PurcDet member. The

@@ -447,6 +447,7 @@ namespace Transaction
             bindingSourceDet.Position = -1;
             bindingSourceSubDet.Position = -1;
             bindingSourceProdDet.Position = -1;
+            bindingSourceProdDet.DataSource = null;
             bindingSource.DataSource = PurcRtnmst;
             bindingNavigator.BindingSource = bindingSource;
             bindingSourceDet.DataSource = bindingSource;

@@ -345,6 +345,7 @@ namespace Transaction
             // The order matters. The master source is bound first. The detail and adjustment
             // sources then chain off it through the PurcRtnDet and PurcRtnAdjDet members, so they
             // follow the current master record.
+            bindingSourceProdDet.DataSource = null;
             bindingSource.DataSource = PurcRtnmst;
             bindingNavigator.BindingSource = bindingSource;
 

@@ -302,6 +302,7 @@ namespace Transaction
             // is on.
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
+            bindingSourceSubDet.DataSource = null;
             bindingSource.DataSource = Salemst;
             bindingNavigator.BindingSource = bindingSource;
 
@@ -526,6 +527,7 @@ namespace Transaction
 
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
+            bindingSourceSubDet.DataSource = null;
             bindingSource.DataSource = Salemst;
             bindingNavigator.BindingSource = bindingSource;
 

@@ -259,6 +259,7 @@ namespace Transaction
             // carried over to the new data.
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
+            bindingSourceSubDet.DataSource = null;
             bindingSource.DataSource = SaleChlnmst;
             bindingNavigator.BindingSource = bindingSource;
             bindingSourceDet.DataSource = bindingSource;

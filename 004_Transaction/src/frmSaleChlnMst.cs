@@ -224,6 +224,7 @@ namespace Transaction
             // Master, detail and sub-detail are chained through their sources, so moving the
             // master position re-filters the item lines, and moving an item line re-filters its
             // serial rows.
+            bindingSourceSubDet.DataSource = null;
             bindingSource.DataSource = SaleChlnmst;
             bindingNavigator.BindingSource = bindingSource;
             bindingSourceDet.DataSource = bindingSource;

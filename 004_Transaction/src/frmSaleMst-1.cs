@@ -309,6 +309,7 @@ namespace Transaction
             // the header through the "SaleDet" member, so the grid always shows the lines of the
             // current header.
             bindingSource.Position = -1; bindingSourceDet.Position = -1;
+            bindingSourceSubDet.DataSource = null;
             bindingSource.DataSource = Salemst;
             bindingNavigator.BindingSource = bindingSource;
             bindingSourceDet.DataSource = bindingSource;

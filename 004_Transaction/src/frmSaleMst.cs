@@ -212,10 +212,11 @@ namespace Transaction
                 return;
             }
 
-            // Positions are reset before rebinding so the old current rows do not carry over to
-            // the new invoice.
+            // Positions are reset and the sub-detail list let go before rebinding so the old
+            // current rows do not carry over to the new invoice.
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
+            bindingSourceSubDet.DataSource = null;
             bindingSource.DataSource = Salemst;
             bindingNavigator.BindingSource = bindingSource;
             bindingSourceDet.DataSource = bindingSource;

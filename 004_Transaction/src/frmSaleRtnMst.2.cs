@@ -431,6 +431,7 @@ namespace Transaction
             bindingSourceSubDet.Position = -1;
             bindingSourceProdDet.Position = -1;
 
+            bindingSourceProdDet.DataSource = null;
             bindingSource.DataSource = SaleRtnmst;
             bindingNavigator.BindingSource = bindingSource;
 

@@ -301,6 +301,7 @@ namespace Transaction
             bindingSourceDet.Position = -1;
             bindingSourceSubDet.Position = -1;
 
+            bindingSourceProdDet.DataSource = null;
             bindingSource.DataSource = SaleRtnmst;
             bindingNavigator.BindingSource = this.bindingSource;
             // Detail and adjusted-bill sources are chained to bindingSource through DataMember.

@@ -399,6 +399,14 @@ namespace Tests
             int nId = LastId(cMst, cId);
             Func<int> current = () => Extension.ToInt32(frm.bindingSource.Current.GetType().GetProperty(cId).GetValue(frm.bindingSource.Current));
 
+            // A screen opened afresh finds it too, with its header and its two lines only.
+            Form mdiFresh = Mdi();
+            frmNavigation frmFresh = Open(mdiFresh, cForm, cEntry, cMenu);
+            Click(frmFresh, "btnLast");
+            Assert.Equal("05/05/2025", Field<Control>(frmFresh, "txtSerialDt").Text);
+            Assert.Equal(2, Field<BindingSource>(frmFresh, "bindingSourceDet").Count);
+            mdiFresh.Close();
+
             Click(frm, "btnFirst");
             Assert.NotEqual(0, current());
             Click(frm, "btnLast");

@@ -260,6 +260,8 @@ namespace Tests
             mdi.Show();
             frmNavigation frm = Open(mdi, "frmSaleMst", "SALE", "mnuSaleInvoice");
             Click(frm, "btnAdd");
+            // The new bill starts with the screen's defaults (status, mode).
+            Assert.Equal("P", Current<string>(frm, "Status"));
             Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
             Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
             Field<Control>(frm, "txtInvDt").Text = "07/05/2025";

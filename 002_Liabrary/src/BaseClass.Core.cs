@@ -1127,6 +1127,26 @@ namespace Liabrary
             return cMsg;
         }
 
+        /// <summary>
+        /// The company's details and the year's strings as the print tables select them (@CompName,
+        /// @CompAdd1 ... @FinStart, @EinStart): one parameter each, so a quote in a value cannot end the SQL.
+        /// </summary>
+        public static List<SqlParameter> CompanyParameters()
+        {
+            return new List<SqlParameter> { new SqlParameter("@CompName", GlobalVars.gcCompName.Tostring()), new SqlParameter("@CompAdd1", GlobalVars.gcCompAdd1.Tostring()),
+                new SqlParameter("@CompAdd2", GlobalVars.gcCompAdd2.Tostring()), new SqlParameter("@CompAdd3", GlobalVars.gcCompAdd3.Tostring()), new SqlParameter("@CompCity", GlobalVars.gcCompCity.Tostring()),
+                new SqlParameter("@CompState", GlobalVars.gcCompState.Tostring()), new SqlParameter("@CompRemarks", GlobalVars.gcCompRemarks.Tostring()), new SqlParameter("@CompCaption", GlobalVars.gcCompCaption.Tostring()),
+                new SqlParameter("@CompMobNo", GlobalVars.gcCompMobNo.Tostring()), new SqlParameter("@CompCountry", GlobalVars.gcCompCountry.Tostring()), new SqlParameter("@CompBankName", GlobalVars.gcCompBankName.Tostring()),
+                new SqlParameter("@CompBankBranch", GlobalVars.gcCompBankBranch.Tostring()), new SqlParameter("@CompBankAcNo", GlobalVars.gcCompBankAcNo.Tostring()), new SqlParameter("@CompBankIFSC", GlobalVars.gcCompBankIFSC.Tostring()),
+                new SqlParameter("@CompPhone", GlobalVars.gcCompPhoneNo.Tostring()), new SqlParameter("@CompCstNo", GlobalVars.gcCompCstNo.Tostring()), new SqlParameter("@CompCstDt", GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString()),
+                new SqlParameter("@CompeMail", GlobalVars.gcCompEmail.Tostring()), new SqlParameter("@CompGstNo", GlobalVars.gcCompGstNo.Tostring()), new SqlParameter("@CompGstDt", GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString()),
+                new SqlParameter("@NewCompGstNo", GlobalVars.gcCompNewGstNo.Tostring()), new SqlParameter("@CompPinCode", GlobalVars.gcCompPinCode.Tostring()),
+                new SqlParameter("@InvYear", GlobalVars.FyStartDate.Date.ToString("yyyy") + "-" + GlobalVars.FyEndDate.Date.ToString("yyyy")),
+                new SqlParameter("@FinStart", GlobalVars.FyStartDate.Date.ToString("yy")), new SqlParameter("@EinStart", GlobalVars.FyEndDate.Date.ToString("yy")),
+                new SqlParameter("@NewCompGstDt", GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString()), new SqlParameter("@CompExFileNo", GlobalVars.gcCompExFileNo.Tostring()),
+                new SqlParameter("@CompExIECNo", GlobalVars.gcCompExIECNo.Tostring()), new SqlParameter("@CompExRCMCNo", GlobalVars.gcCompExRCMCNo.Tostring()), new SqlParameter("@CompPAN", GlobalVars.gcCompPAN.Tostring()) };
+        }
+
         /// <summary>The bill number as it goes into a PDF's file name: entry, then character and number.</summary>
         public static string PDF_BillNoChr(string Entry, string BillNo, string BillChr)
         {

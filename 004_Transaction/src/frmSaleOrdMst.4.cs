@@ -471,7 +471,7 @@ namespace Transaction
             // Company values are passed as parameters, so a quote in a name or address cannot end
             // the string early.
             string cQry = "Select isnull(SaleOrdMst.SaleOrdId,0) SaleOrdId, " +
-                          "@CompanyName as CompanyName," +
+                          "@CompName as CompanyName," +
                           "@CompAdd1 as CompAdd1," +
                           "@CompAdd2 as CompAdd2," +
                           "@CompAdd3 as CompAdd3," +
@@ -561,16 +561,8 @@ namespace Transaction
                           "SumDet on SumDet.SaleOrdId = SaleOrdMst.SaleOrdId where isnull(SaleOrdMst.OrdNo,0) between @FOrdNo And @TOrdNo" +
                           " And isnull(SaleOrdMst.Entry,'') = @Entry And isnull(SaleOrdMst.Code,'') = @Code" +
                           " order by isnull(SaleOrdMst.OrdNo,0),isnull(SaleOrdMst.OrdChr,''),isnull(SaleOrdDet.SrNo,0) ";
-            List<SqlParameter> parameters = new List<SqlParameter> { new SqlParameter("@FOrdNo", nFInvNo), new SqlParameter("@TOrdNo", nTInvNo), new SqlParameter("@Entry", Entry), new SqlParameter("@Code", Code),
-                new SqlParameter("@CompanyName", GlobalVars.gcCompName.Tostring()), new SqlParameter("@CompAdd1", GlobalVars.gcCompAdd1.Tostring()), new SqlParameter("@CompAdd2", GlobalVars.gcCompAdd2.Tostring()),
-                new SqlParameter("@CompAdd3", GlobalVars.gcCompAdd3.Tostring()), new SqlParameter("@CompCity", GlobalVars.gcCompCity.Tostring()), new SqlParameter("@CompState", GlobalVars.gcCompState.Tostring()),
-                new SqlParameter("@CompRemarks", GlobalVars.gcCompRemarks.Tostring()), new SqlParameter("@CompCaption", GlobalVars.gcCompCaption.Tostring()), new SqlParameter("@CompCountry", GlobalVars.gcCompCountry.Tostring()),
-                new SqlParameter("@CompBankName", GlobalVars.gcCompBankName.Tostring()), new SqlParameter("@CompBankBranch", GlobalVars.gcCompBankBranch.Tostring()), new SqlParameter("@CompBankAcNo", GlobalVars.gcCompBankAcNo.Tostring()),
-                new SqlParameter("@CompBankIFSC", GlobalVars.gcCompBankIFSC.Tostring()), new SqlParameter("@CompPhone", GlobalVars.gcCompPhoneNo.Tostring()), new SqlParameter("@CompCstNo", GlobalVars.gcCompCstNo.Tostring()),
-                new SqlParameter("@CompGstNo", GlobalVars.gcCompGstNo.Tostring()), new SqlParameter("@NewCompGstNo", GlobalVars.gcCompNewGstNo.Tostring()), new SqlParameter("@CompPinCode", GlobalVars.gcCompPinCode.Tostring()),
-                new SqlParameter("@CompPAN", GlobalVars.gcCompPAN.Tostring()), new SqlParameter("@CompCstDt", GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString()), new SqlParameter("@CompGstDt", GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString()),
-                new SqlParameter("@NewCompGstDt", GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString()), new SqlParameter("@InvYear", GlobalVars.FyStartDate.Date.ToString("yyyy") + "-" + GlobalVars.FyEndDate.Date.ToString("yyyy")), new SqlParameter("@FinStart", GlobalVars.FyStartDate.Date.ToString("yy")),
-                new SqlParameter("@EinStart", GlobalVars.FyEndDate.Date.ToString("yy")) };
+            List<SqlParameter> parameters = new List<SqlParameter> { new SqlParameter("@FOrdNo", nFInvNo), new SqlParameter("@TOrdNo", nTInvNo), new SqlParameter("@Entry", Entry), new SqlParameter("@Code", Code) };
+            parameters.AddRange(BaseClass.CompanyParameters());
             DataTable dtDataSource = BaseClass.FillTable(cQry, parameters);
 
             // Each order id that appears in the printed rows is listed once, so the per-item GST

@@ -98,6 +98,12 @@ namespace Tests
             return tbl;
         }
 
+        /// <summary>The one row whose column shows the value.</summary>
+        internal static DataRow Line(DataRow[] rows, string col, object val)
+        {
+            return rows.Single(r => Extension.Tostring(r[col]) == Extension.Tostring(val));
+        }
+
         /// <summary>The grand total row and the others, told apart by the "Grand Total" text SetGrandTotalRow writes.</summary>
         internal static DataRow[] Split(DataTable tbl, out DataRow drTotal)
         {

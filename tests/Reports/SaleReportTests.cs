@@ -47,18 +47,13 @@ namespace Tests
 
     public class SaleReportTests : IClassFixture<SaleReportFixture>
     {
-        static DataRow Line(DataRow[] rows, string col, object val)
-        {
-            return rows.Single(r => Extension.Tostring(r[col]) == Extension.Tostring(val));
-        }
-
         [Fact]
         public void AgentComm_gives_the_commission_a_piece_and_counts_the_bill_amount_once()
         {
             DataRow drTotal;
             DataRow[] rows = ReportTests.Split(ReportTests.Show("RepSaleAgentComm", "mnuPartyItemAgntComm"), out drTotal);
             Assert.Equal(2, rows.Length);
-            DataRow dr = Line(rows, "ItemName", "COTTON FABRIC");
+            DataRow dr = ReportTests.Line(rows, "ItemName", "COTTON FABRIC");
             Assert.Equal("RAMESH AGENT", Extension.Tostring(dr["CommAgentName"]));
             Assert.Equal(15, Extension.ToDouble(dr["CommAmt"]), 2);
             Assert.Equal(1590, rows.Sum(r => Extension.ToDouble(r["NetAmt"])), 2);
@@ -73,7 +68,7 @@ namespace Tests
             DataRow drTotal;
             DataRow[] rows = ReportTests.Split(ReportTests.Show("RepSaleAgentCommSumm", "mnuPartyItemAgntSummary"), out drTotal);
             Assert.Equal(2, rows.Length);
-            Assert.Equal(15, Extension.ToDouble(Line(rows, "ItemName", "COTTON FABRIC")["CommAmt"]), 2);
+            Assert.Equal(15, Extension.ToDouble(ReportTests.Line(rows, "ItemName", "COTTON FABRIC")["CommAmt"]), 2);
             Assert.Equal(15, Extension.ToDouble(drTotal["CommAmt"]), 2);
             Assert.Equal(15, Extension.ToDouble(drTotal["Pcs"]), 3);
             Assert.Equal(1500, Extension.ToDouble(drTotal["Amt"]), 2);
@@ -85,7 +80,7 @@ namespace Tests
             DataRow drTotal;
             DataRow[] rows = ReportTests.Split(ReportTests.Show("RepSaleChlnReg", "RepSaleChlnReg"), out drTotal);
             Assert.Equal(2, rows.Length);
-            DataRow dr = Line(rows, "ChlNo", 1);
+            DataRow dr = ReportTests.Line(rows, "ChlNo", 1);
             Assert.Equal(12, Extension.ToDouble(dr["Pcs"]), 3);
             Assert.Equal(1272, Extension.ToDouble(dr["BillAmt"]), 2);
             Assert.Equal(17, Extension.ToDouble(drTotal["Pcs"]), 3);
@@ -126,7 +121,7 @@ namespace Tests
             DataRow drTotal;
             DataRow[] rows = ReportTests.Split(ReportTests.Show("RepSaleItemDelete", "RepSaleItemDelete"), out drTotal);
             Assert.Equal(2, rows.Length);
-            Assert.Equal("COTTON FABRIC", Extension.Tostring(Line(rows, "InvNo", 3)["ItemName"]));
+            Assert.Equal("COTTON FABRIC", Extension.Tostring(ReportTests.Line(rows, "InvNo", 3)["ItemName"]));
             Assert.Equal(9, Extension.ToDouble(drTotal["Pcs"]), 3);
             Assert.Equal(1, Extension.ToDouble(drTotal["PCase"]), 3);
         }
@@ -149,7 +144,7 @@ namespace Tests
             DataRow drTotal;
             DataRow[] rows = ReportTests.Split(ReportTests.Show("RepSaleRtnDet", "mnuSaleRtnDet"), out drTotal);
             Assert.Equal(2, rows.Length);
-            Assert.Equal(4, Extension.ToDouble(Line(rows, "ItemName", "COTTON FABRIC")["CommAmt"]), 2);
+            Assert.Equal(4, Extension.ToDouble(ReportTests.Line(rows, "ItemName", "COTTON FABRIC")["CommAmt"]), 2);
             Assert.Equal(318, rows.Sum(r => Extension.ToDouble(r["NetAmt"])), 2);
             Assert.Equal(300, Extension.ToDouble(drTotal["Amt"]), 2);
             Assert.Equal(318, Extension.ToDouble(drTotal["NetAmt"]), 2);

@@ -36,11 +36,6 @@ namespace Tests
 
     public class StockReportTests : IClassFixture<StockReportFixture>
     {
-        static DataRow Row(DataRow[] rows, string column, string value)
-        {
-            return rows.Single(r => Extension.Tostring(r[column]) == value);
-        }
-
         static double Val(DataRow dr, string column)
         {
             return Extension.ToDouble(dr[column]);
@@ -52,7 +47,7 @@ namespace Tests
             DataRow drTotal;
             DataRow[] rows = ReportTests.Split(ReportTests.Show("RepItemStock", "mnuItemStock"), out drTotal);
             Assert.Equal(2, rows.Length);
-            DataRow drCF = Row(rows, "ItemName", "COTTON FABRIC"), drCS = Row(rows, "ItemName", "COTTON SHIRT");
+            DataRow drCF = ReportTests.Line(rows, "ItemName", "COTTON FABRIC"), drCS = ReportTests.Line(rows, "ItemName", "COTTON SHIRT");
             Assert.Equal(22, Val(drCF, "BalPcs"), 3);
             Assert.Equal(2, Val(drCF, "BalCase"), 3);
             Assert.Equal(880, Val(drCF, "PRateValue"), 2);
@@ -68,7 +63,7 @@ namespace Tests
             DataRow drTotal;
             DataRow[] rows = ReportTests.Split(ReportTests.Show("RepItemStockBatch", "RepItemStockBatch"), out drTotal);
             Assert.Equal(2, rows.Length);
-            DataRow drCF = Row(rows, "ItemName", "COTTON FABRIC"), drCS = Row(rows, "ItemName", "COTTON SHIRT");
+            DataRow drCF = ReportTests.Line(rows, "ItemName", "COTTON FABRIC"), drCS = ReportTests.Line(rows, "ItemName", "COTTON SHIRT");
             Assert.Equal(32, Val(drCF, "PPcs"), 3);
             Assert.Equal(1280, Val(drCF, "PAmt"), 2);
             Assert.Equal(880, Val(drCF, "StockAmt"), 2);
@@ -118,7 +113,7 @@ namespace Tests
             DataRow drTotal;
             DataRow[] rows = ReportTests.Split(ReportTests.Show("RepItemStockFifoMedical", "RepItemStockValue"), out drTotal);
             Assert.Equal(2, rows.Length);
-            DataRow drCF = Row(rows, "ItemName", "COTTON FABRIC"), drCS = Row(rows, "ItemName", "COTTON SHIRT");
+            DataRow drCF = ReportTests.Line(rows, "ItemName", "COTTON FABRIC"), drCS = ReportTests.Line(rows, "ItemName", "COTTON SHIRT");
             Assert.Equal(40, Val(drCF, "PGRate"), 2);
             Assert.Equal(22, Val(drCF, "BalPcs"), 3);
             Assert.Equal(880, Val(drCF, "StockAmt"), 2);
@@ -136,7 +131,7 @@ namespace Tests
             DataRow drTotal;
             DataRow[] rows = ReportTests.Split(ReportTests.Show("RepItemStockMth", "RepStockMth"), out drTotal);
             Assert.Equal(3, rows.Length);
-            DataRow drApr = Row(rows, "MthName", "01-April"), drJun = Row(rows, "MthName", "03-June");
+            DataRow drApr = ReportTests.Line(rows, "MthName", "01-April"), drJun = ReportTests.Line(rows, "MthName", "03-June");
             Assert.Equal(1, Val(drApr, "OpCase"), 3);
             Assert.Equal(0, Val(drApr, "OpBox"), 3);
             Assert.Equal(6, Val(drApr, "BalCase"), 3);

@@ -68,3 +68,9 @@ CREATE TABLE IF NOT EXISTS coldstksummst (
   LotNo VARCHAR(50), ItemName VARCHAR(200), PartyLot VARCHAR(100), Vakkal VARCHAR(100), ChlNoChr VARCHAR(50), Qty INT,
   Weight DOUBLE, OutQty INT, OutWeight DOUBLE, BalQty INT, BalWeight DOUBLE, InwGridRemarks VARCHAR(200)
 );
+
+-- The demo company (001_GENERAL/Data/DemoCompany.sql: CompMst.ExRCMCNo, its databases DemoCom and Demo2526)
+-- as the mobile app knows it, so that frmTransferMobileAppData finds it.
+INSERT INTO compmst (entryemail, compname, compyeardbname, compmaindb)
+SELECT 'mobile@demotraders.example', 'DEMO TRADERS PVT LTD', 'Demo2526', 'DemoCom' FROM DUAL
+WHERE NOT EXISTS (SELECT 1 FROM compmst WHERE entryemail = 'mobile@demotraders.example' AND compyeardbname = 'Demo2526');

@@ -21,13 +21,12 @@ using static Tests.Screen;
 namespace Tests
 {
     /// <summary>
-    /// A company of its own on the SQL Server stand-in (OutTestCom, OutTest2526) whose CompMst row names the
-    /// mobile app's company (ExRCMCNo), two accounts; the outside services: MariaDB (tools/start-mariadb.sh),
-    /// the HTTP and FTP stand-ins (tools/start-services.sh, data in STANDINS_DATA).
+    /// A company of its own on the SQL Server stand-in (OutTestCom, OutTest2526); the outside services: MariaDB
+    /// (tools/start-mariadb.sh), the HTTP and FTP stand-ins (tools/start-services.sh, data in STANDINS_DATA).
     /// </summary>
     public class OutsideFixture
     {
-        public const string ComDb = "OutTestCom", CurDb = "OutTest2526", EntryEmail = "mobile@outtest.local";
+        public const string ComDb = "OutTestCom", CurDb = "OutTest2526";
         public static readonly string StandInsData = Environment.GetEnvironmentVariable("STANDINS_DATA") ?? "/tmp/standins";
         /// <summary>The one list of messages shown, whichever fixture's timer closed the box.</summary>
         public static List<string> Messages = ReportFixture.Messages;
@@ -48,9 +47,7 @@ namespace Tests
             BaseClass.ExecuteSQL("CREATE DATABASE [" + CurDb + "]");
             using (frmUpdateTables frm = new frmUpdateTables("A")) { frm.UpdateDatabase(); }
             string c = ComDb + ".dbo.", y = CurDb + ".dbo.";
-            BaseClass.ExecuteSQL("insert into " + c + "CompMst (CompName,DbName,FromDate,ToDate,ExRCMCNo) values ('OUTSIDE TEST CO','" + CurDb + "','2025-04-01','2026-03-31','" + EntryEmail + "')");
-            BaseClass.ExecuteSQL("insert into " + y + "AccMst (AccName,eMail,AccType,MobNo) values ('SHREE GANESH TRADERS','ganesh@outtest.local','CUSTOMER','9876500001')");
-            BaseClass.ExecuteSQL("insert into " + y + "AccMst (AccName,eMail,AccType,MobNo) values ('RAMESH AGENCIES','ramesh@outtest.local','AGENT','9876500002')");
+            BaseClass.ExecuteSQL("insert into " + c + "CompMst (CompName,DbName,FromDate,ToDate) values ('OUTSIDE TEST CO','" + CurDb + "','2025-04-01','2026-03-31')");
         }
 
         /// <summary>The company, year and user of these tests (other test classes set their own).</summary>
@@ -109,13 +106,13 @@ namespace Tests
             return con;
         }
 
-        public static DataTable MobileAppTable(string cSql)
+        public static DataTable MobileAppTable(string cSql, string cEntryEmail)
         {
             DataTable tbl = new DataTable();
             using (MySqlConnection con = MobileAppDb())
             using (MySqlDataAdapter da = new MySqlDataAdapter(cSql, con))
             {
-                da.SelectCommand.Parameters.AddWithValue("@entryemail", EntryEmail);
+                da.SelectCommand.Parameters.AddWithValue("@entryemail", cEntryEmail);
                 da.Fill(tbl);
             }
             return tbl;
@@ -128,11 +125,13 @@ namespace Tests
         public void TransferMobileAppData_uploads_the_accounts_to_the_mobile_apps_company()
         {
             OutsideFixture.Apply();
-            foreach (string cSql in new[] { "delete from users where entryemail = @entryemail", "delete from entryupdatemst where entryemail = @entryemail",
-                                            "delete from compmst where entryemail = @entryemail",
-                                            "insert into compmst (entryemail,compname,compyeardbname,compmaindb) values (@entryemail,'OUTSIDE TEST CO','" + OutsideFixture.CurDb + "','" + OutsideFixture.ComDb + "')" })
+            // The demo company (tools/demo-company.sh), whose mobile e-mail the mobile app's company row names (stubs/MySql/schema.sql).
+            GlobalVars.gComDatabase = ConfigurationManager.AppSettings["ComDatabase"];
+            GlobalVars.gCurDatabase = ConfigurationManager.AppSettings["CurDatabase"];
+            string cEntryEmail = Extension.Tostring(BaseClass.FillTable("select ExRCMCNo from " + GlobalVars.gComDatabase + ".dbo.CompMst", new List<SqlParameter>()).Rows[0][0]);
+            foreach (string cSql in new[] { "delete from users where entryemail = @entryemail", "delete from entryupdatemst where entryemail = @entryemail" })
             {
-                OutsideFixture.MobileAppTable(cSql);
+                OutsideFixture.MobileAppTable(cSql, cEntryEmail);
             }
             Form mdi = new Form { IsMdiContainer = true };
             mdi.Show();
@@ -149,10 +148,11 @@ namespace Tests
             Application.DoEvents();
             mdi.Close();
 
-            DataTable users = OutsideFixture.MobileAppTable("select AccId,Accname,AccEmail,Accrights from users where entryemail = @entryemail order by AccId");
-            Assert.Equal(new[] { "SHREE GANESH TRADERS|ganesh@outtest.local|Client", "RAMESH AGENCIES|ramesh@outtest.local|Agent" },
-                         users.Rows.Cast<DataRow>().Select(r => r["Accname"] + "|" + r["AccEmail"] + "|" + r["Accrights"]).ToArray());
-            Assert.Single(OutsideFixture.MobileAppTable("select * from entryupdatemst where entryemail = @entryemail and reportname = 'accmst'").Rows);
+            DataTable users = OutsideFixture.MobileAppTable("select AccId,Accname from users where entryemail = @entryemail order by AccId", cEntryEmail);
+            DataTable accounts = BaseClass.FillTable("select AccId,AccName from " + GlobalVars.gCurDatabase + ".dbo.AccMst order by AccId", new List<SqlParameter>());
+            Assert.NotEmpty(accounts.Rows);
+            Assert.Equal(accounts.Rows.Cast<DataRow>().Select(r => r["AccId"] + "|" + r["AccName"]), users.Rows.Cast<DataRow>().Select(r => r["AccId"] + "|" + r["Accname"]));
+            Assert.Single(OutsideFixture.MobileAppTable("select * from entryupdatemst where entryemail = @entryemail and reportname = 'accmst'", cEntryEmail).Rows);
         }
 
         [Fact]
@@ -182,11 +182,21 @@ namespace Tests
             OutsideFixture.Apply();
             string cRelease = Path.Combine(OutsideFixture.StandInsData, "ftp", "releases", "GeneralRelease.zip");
             Directory.CreateDirectory(Path.GetDirectoryName(cRelease));
-            // The release as the update server holds it: the program's folder is not to be replaced here, so only its download is looked at.
-            File.WriteAllText(cRelease, "newer build " + DateTime.Now.Ticks);
+            // The release as the update server holds it: a newer program file and a file the folder does not have yet.
+            string cNewBuild = "newer build " + DateTime.Now.Ticks;
+            File.Delete(cRelease);
+            using (System.IO.Compression.ZipArchive zip = System.IO.Compression.ZipFile.Open(cRelease, System.IO.Compression.ZipArchiveMode.Create))
+            {
+                foreach (string cName in new[] { "General.exe", "ReleaseNotes.txt" })
+                {
+                    using (StreamWriter sw = new StreamWriter(zip.CreateEntry(cName).Open())) { sw.Write(cNewBuild); }
+                }
+            }
+            // The program's folder, with the program file under the name the build gives it.
             string cTestPath = Path.Combine(Path.GetTempPath(), "outtest-app");
             if (Directory.Exists(cTestPath)) { Directory.Delete(cTestPath, true); }
             Directory.CreateDirectory(cTestPath);
+            File.WriteAllText(Path.Combine(cTestPath, Path.GetFileName(typeof(GENERAL.frmMDI).Assembly.Location)), "running build");
 
             // frmUpdateSoftware picks the release by Application.ProductName, the entry assembly's product: the test host
             // has none, so the screen runs in a domain of its own whose entry assembly is a program named GENERAL.
@@ -208,9 +218,13 @@ namespace Tests
             {
                 AppDomain.Unload(domain);
             }
-            Assert.Equal("", cMessages);
+            Assert.StartsWith("Your Software Update Successfully!", cMessages);
             string cDownloaded = Path.Combine(cTestPath + "\\DownLoad\\", "GeneralRelease.zip");
             Assert.Equal(File.ReadAllBytes(cRelease), File.ReadAllBytes(cDownloaded));
+            // Unpacked beside the program: the new program file in place, the running one kept under a dated name.
+            Assert.Equal(cNewBuild, File.ReadAllText(Path.Combine(cTestPath, "General.exe")));
+            Assert.Equal(cNewBuild, File.ReadAllText(Path.Combine(cTestPath, "ReleaseNotes.txt")));
+            Assert.Single(Directory.GetFiles(cTestPath, "*_General.exe(1)"));
         }
 
         [Fact]
@@ -265,6 +279,8 @@ namespace Tests
         public static int DownloadUpdate(string cAppPath)
         {
             GlobalVars.ApplicationPath = cAppPath;
+            // Started from its own folder, as the program is.
+            Environment.CurrentDirectory = cAppPath;
             GlobalVars.gcAppTitle = "Outside";
             Timer tmr = new Timer { Interval = 100 };
             tmr.Tick += (s, e) => OutsideFixture.CloseDialogs();

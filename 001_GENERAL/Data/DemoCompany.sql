@@ -597,3 +597,47 @@ IF NOT EXISTS (SELECT ItemId FROM CurrDb.ItemMst WHERE ItemId = 5) INSERT INTO C
 IF NOT EXISTS (SELECT ItemId FROM CurrDb.ItemMst WHERE ItemId = 6) INSERT INTO CurrDb.ItemMst (ItemId,ItemName,ItemCode,HsnCode,UQC,ItemGrpId,ItemSubGrpId,CommodityId,UnitId,GstId,PcsPerBox,PurchRate,SaleRate,WSaleRate,Mrp,TaxFree) VALUES (6,'NOTEBOOK 200 PAGES','STN002','4820','PCS',3,3,2,1,4,24,35.0,45.0,42.0,55.0,'N')
 SET IDENTITY_INSERT CurrDb.ItemMst OFF
 GO
+-- Print formats: one for each screen and menu whose Print asks FormExcel for its formats (BaseClass.GetPrintFileName).
+-- PrintExcelFile prints the screen's print table plainly under the format's name (the file itself is not read);
+-- receipts print two copies (DefCopy), the party's and the office's.
+SET IDENTITY_INSERT MainDb.FormExcel ON
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 1) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (1,'frmSaleMst','mnuSaleInvoice','SaleBill.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 2) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (2,'frmSaleMst','mnuEstSaleMst','EstimateBill.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 3) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (3,'frmSaleBrcdMst','mnuSaleInvBarcode','BarcodeSaleBill.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 4) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (4,'frmSaleChlnMst','mnuSaleChallan','SaleChallan.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 5) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (5,'frmSaleChlnMst','mnuSaleChln','SaleChallan.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 6) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (6,'frmSaleOrdMst','mnuSaleOrder','SaleOrder.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 7) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (7,'frmSaleOrdMst','mnuSaleOrdOpen','SaleOrder.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 8) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (8,'frmSaleRtnMst','mnuSaleReturn','SaleReturn.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 9) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (9,'frmSaleRtnMst','mnuSrtnBillOp','SaleReturn.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 10) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (10,'frmSaleRtnMst','mnuSaleCreditNote','SaleCreditNote.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 11) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (11,'frmSaleRcptMst','mnuSaleRcptMst','SaleReceipt.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 12) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (12,'frmPurcMst','mnuPurchaseInvoice','PurcBill.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 13) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (13,'frmPurcMst','mnuPurcProdSrOp','PurcBill.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 14) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (14,'frmPurcChlnMst','mnuPurchaseChallan','PurcChallan.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 15) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (15,'frmPurcChlnMst','mnuPurcChlnOpn','PurcChallan.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 16) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (16,'frmPurcOrdMst','mnuPurchaseOrder','PurcOrder.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 17) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (17,'frmPurcOrdMst','mnuPurcOrdOpn','PurcOrder.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 18) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (18,'frmPurcRtnMst','mnuPurcReturn','PurcReturn.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 19) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (19,'frmPurcRtnMst','mnuPurcDebitNote','PurcDebitNote.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 20) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (20,'frmBankEntry','mnuCashPayment','CashPayment.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 21) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName,DefCopy) VALUES (21,'frmBankEntry','mnuCashReceive','CashReceipt.xlsx',2)
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 22) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (22,'frmBankEntry','mnuBankPayment','BankPayment.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 23) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName,DefCopy) VALUES (23,'frmBankEntry','mnuBankReceive','BankReceipt.xlsx',2)
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 24) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (24,'frmJvEntry','mnuJournalEntry','Journal.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 25) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (25,'frmJvEntry','mnuCreditNote','CreditNote.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 26) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (26,'frmJvEntry','mnuDebitNote','DebitNote.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 27) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (27,'frmJvEntryDet','mnuJvEntryDet','JournalDetail.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 28) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (28,'frmAccount','accountToolStripMenuItem','Account.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 29) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (29,'frmBranchIssue','mnuBranchIssue','BranchIssue.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 30) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (30,'frmBranchRec','mnuBranchRec','BranchReceipt.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 31) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (31,'frmClearingJob','mnuJobDetail','JobDetail.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 32) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (32,'frmClearingInvoice','mnuJobInvoice','JobInvoice.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 33) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (33,'frmInsuranceEntry','mnuInsuranceEntry','Insurance.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 34) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (34,'frmLrMst','mnuLrEntry','LorryReceipt.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 35) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (35,'frmLRLoadMst','mnuLRLoad','LRLoading.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 36) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (36,'frmLRUnLoadMst','mnuLRUnLoad','LRUnloading.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 37) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (37,'frmLrSaleMst','mnuLRInvoice','LRInvoice.xlsx')
+IF NOT EXISTS (SELECT FormExcelId FROM MainDb.FormExcel WHERE FormExcelId = 38) INSERT INTO MainDb.FormExcel (FormExcelId,cFormName,MenuName,cFileName) VALUES (38,'frmLrPayVouMst','mnuPaymentVoucher','PaymentVoucher.xlsx')
+SET IDENTITY_INSERT MainDb.FormExcel OFF
+GO

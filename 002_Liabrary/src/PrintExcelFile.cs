@@ -44,11 +44,10 @@ namespace Liabrary
                 int nLine = 0;
                 Font font = new Font(FontFamily.GenericMonospace, 9F);
                 doc.DocumentName = cTitle;
-                doc.BeginPrint += (s, e) => nLine = 0;
-                doc.PrintPage += (s, e) =>
+                Func<Graphics, Rectangle, bool> drawPage = (g, bounds) =>
                 {
-                    float y = e.MarginBounds.Top;
-                    float nHeight = font.GetHeight(e.Graphics);
+                    float y = bounds.Top;
+                    float nHeight = font.GetHeight(g);
                     while (nLine < lstLines.Count)
                     {
                         string cLine = lstLines[nLine++];
@@ -56,18 +55,28 @@ namespace Liabrary
                         {
                             break;
                         }
-                        e.Graphics.DrawString(cLine, font, Brushes.Black, e.MarginBounds.Left, y);
+                        g.DrawString(cLine, font, Brushes.Black, bounds.Left, y);
                         y += nHeight;
-                        if (y + nHeight > e.MarginBounds.Bottom)
+                        if (y + nHeight > bounds.Bottom)
                         {
                             break;
                         }
                     }
-                    e.HasMorePages = nLine < lstLines.Count;
+                    return nLine < lstLines.Count;
                 };
+                doc.BeginPrint += (s, e) => nLine = 0;
+                doc.PrintPage += (s, e) => e.HasMorePages = drawPage(e.Graphics, e.MarginBounds);
                 try
                 {
-                    if (Preview)
+                    if (Preview && PrinterSettings.InstalledPrinters.Count == 0)
+                    {
+                        // Without a printer the print system refuses a preview too: the pages are drawn on images.
+                        using (Xceed.Grid.Reporting.PagePreviewDialog dlg = new Xceed.Grid.Reporting.PagePreviewDialog(doc, false, drawPage))
+                        {
+                            dlg.ShowDialog();
+                        }
+                    }
+                    else if (Preview)
                     {
                         using (PrintPreviewDialog dlg = new PrintPreviewDialog())
                         {

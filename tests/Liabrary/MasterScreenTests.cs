@@ -391,10 +391,7 @@ namespace Tests
         public void BankEntry_CashReceipt_PrintOption_PreviewsTheVoucher()
         {
             int nBook = AccId("LIB CASH BOOK"), nParty = AccId("LIB PARTY");
-            if (Rows("select FormExcelId from C.FormExcel where cFormName = 'frmBankEntry' and MenuName = 'mnuCashReceive'").Rows.Count == 0)
-            {
-                Rows("insert into C.FormExcel (cFormName,MenuName,cFileName,DefCopy) values ('frmBankEntry','mnuCashReceive','CashReceipt.xlsx',2)");
-            }
+            PrintTests.LoadPrintFormats(ReportFixture.ComDb);
             string remarks = Unique("CASH RECEIVED");
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmBankEntry", "CVR", "mnuCashReceive");

@@ -58,7 +58,7 @@ namespace Tests
             // print format for the purchase invoice.
             BaseClass.ExecuteSQL("insert into " + y + "AddlessMst (Module,Fld1Caption,Fld1AdLsSign,Fld1Perc,Fld1Formula,Fld1Visible,Fld2Caption,Fld2AdLsSign,Fld2Perc,Fld2Formula,Fld2Visible)" +
                 " values ('frmGenPurcMst','SGST','+',2.5,'#txtTGAmt#','Y','CGST','+',2.5,'#txtTGAmt#','Y')");
-            BaseClass.ExecuteSQL("insert into " + c + "FormExcel (cFormName,MenuName,cFileName) values ('frmPurcMst','mnuPurchaseInvoice','PurcBill.xlsx')");
+            PrintTests.LoadPrintFormats(ComDb);
             ReportFixture.Messages.Clear();
         }
     }

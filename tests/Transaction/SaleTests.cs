@@ -252,10 +252,7 @@ namespace Tests
         [Fact]
         public void SaleMst_FindEditPreviewDelete()
         {
-            if (Query("select FormExcelId from C.FormExcel where cFormName = 'frmSaleMst'").Rows.Count == 0)
-            {
-                Query("insert into C.FormExcel (cFormName,MenuName,cFileName) values ('frmSaleMst','mnuSaleInvoice','SaleBill.xlsx')");
-            }
+            PrintTests.LoadPrintFormats(SaleFixture.ComDb);
             Form mdi = new Form { IsMdiContainer = true };
             mdi.Show();
             frmNavigation frm = Open(mdi, "frmSaleMst", "SALE", "mnuSaleInvoice");

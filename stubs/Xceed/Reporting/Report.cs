@@ -1,6 +1,7 @@
 // Stand-in for Xceed Grid for WinForms, written from the project's callers (the vendor's grid is not
 // served by NuGet): the report of a grid. It prints and previews the grid's lines plainly through
-// System.Drawing.Printing (title text rows, column titles on every page, data, group and total rows),
+// System.Drawing.Printing (title text rows, column titles on every page, data, group and total rows,
+// each column at its width in the grid, the columns beyond a page's width on the pages that follow),
 // and exports them as CSV or as an HTML table (which Excel opens).
 using System;
 using System.Collections.Generic;
@@ -19,6 +20,7 @@ namespace Xceed.Grid.Reporting
         private readonly GridControl m_Grid;
         private int m_NextLine;
         private int m_PageNumber;
+        private int m_Band;
         private List<Column> m_Columns;
         private float[] m_Widths;
 
@@ -28,14 +30,24 @@ namespace Xceed.Grid.Reporting
         }
 
         /// <summary>
-        /// Shows the report in a print preview window. Where no printer is installed (the print system then
-        /// refuses even a preview) the pages are drawn on A4-sized images in a plain window.
+        /// Shows the report in a print preview window; where no printer is installed, in a PagePreviewDialog
+        /// (the pages drawn on images).
         /// </summary>
         public void PrintPreview()
         {
             if (PrinterSettings.InstalledPrinters.Count == 0)
             {
-                ShowImagePreview();
+                using (PrintDocument document = new PrintDocument())
+                {
+                    m_Columns = m_Grid.VisibleColumns;
+                    m_NextLine = 0;
+                    m_PageNumber = 0;
+                    m_Band = 0;
+                    using (PagePreviewDialog dialog = new PagePreviewDialog(document, Landscape(827 - 200), DrawPage))
+                    {
+                        dialog.ShowDialog();
+                    }
+                }
                 return;
             }
             using (PrintDocument document = CreateDocument())
@@ -58,70 +70,6 @@ namespace Xceed.Grid.Reporting
             using (PrintDocument document = CreateDocument())
             {
                 document.Print();
-            }
-        }
-
-        /// <summary>The pages drawn on images of A4 at 100 dots an inch (the print units), margins of an inch.</summary>
-        internal List<Bitmap> RenderPages()
-        {
-            m_Columns = m_Grid.VisibleColumns;
-            float total = m_Columns.Sum(c => (float)Math.Max(c.Width, 20));
-            bool landscape = total > 827 - 200;
-            Size page = landscape ? new Size(1169, 827) : new Size(827, 1169);
-            Rectangle margins = new Rectangle(100, 100, page.Width - 200, page.Height - 200);
-            List<Bitmap> pages = new List<Bitmap>();
-            m_NextLine = 0;
-            m_PageNumber = 0;
-            bool more = true;
-            while (more)
-            {
-                Bitmap bitmap = new Bitmap(page.Width, page.Height);
-                bitmap.SetResolution(100, 100);
-                using (Graphics g = Graphics.FromImage(bitmap))
-                {
-                    g.Clear(Color.White);
-                    g.PageUnit = GraphicsUnit.Display;
-                    more = DrawPage(g, margins);
-                }
-                pages.Add(bitmap);
-            }
-            return pages;
-        }
-
-        private void ShowImagePreview()
-        {
-            List<Bitmap> pages = RenderPages();
-            int current = 0;
-            using (Form form = new Form())
-            {
-                form.Text = "Print preview";
-                form.Size = new Size(900, 700);
-                form.WindowState = FormWindowState.Maximized;
-                Panel panel = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
-                PictureBox picture = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(10, 10) };
-                panel.Controls.Add(picture);
-                ToolStrip tools = new ToolStrip();
-                ToolStripButton previous = new ToolStripButton("<");
-                ToolStripButton next = new ToolStripButton(">");
-                ToolStripLabel label = new ToolStripLabel();
-                ToolStripButton close = new ToolStripButton("Close");
-                tools.Items.AddRange(new ToolStripItem[] { previous, label, next, new ToolStripSeparator(), close });
-                Action show = () =>
-                {
-                    picture.Image = pages[current];
-                    label.Text = "Page " + (current + 1) + " of " + pages.Count;
-                };
-                previous.Click += (s, e) => { if (current > 0) { current--; show(); } };
-                next.Click += (s, e) => { if (current < pages.Count - 1) { current++; show(); } };
-                close.Click += (s, e) => form.Close();
-                form.Controls.Add(panel);
-                form.Controls.Add(tools);
-                show();
-                form.ShowDialog();
-            }
-            foreach (Bitmap page in pages)
-            {
-                page.Dispose();
             }
         }
 
@@ -189,17 +137,23 @@ namespace Xceed.Grid.Reporting
         {
             PrintDocument document = new PrintDocument();
             m_Columns = m_Grid.VisibleColumns;
-            float total = m_Columns.Sum(c => (float)Math.Max(c.Width, 20));
             Rectangle portrait = document.DefaultPageSettings.Bounds;
             Margins margins = document.DefaultPageSettings.Margins;
-            document.DefaultPageSettings.Landscape = total > portrait.Width - margins.Left - margins.Right;
+            document.DefaultPageSettings.Landscape = Landscape(portrait.Width - margins.Left - margins.Right);
             document.BeginPrint += (s, e) =>
             {
                 m_NextLine = 0;
                 m_PageNumber = 0;
+                m_Band = 0;
             };
             document.PrintPage += Document_PrintPage;
             return document;
+        }
+
+        /// <summary>Landscape when the columns at their widths are wider than a portrait page.</summary>
+        private bool Landscape(float portraitWidth)
+        {
+            return m_Columns.Sum(c => (float)Math.Max(c.Width, 20)) > portraitWidth;
         }
 
         private void Document_PrintPage(object sender, PrintPageEventArgs e)
@@ -207,7 +161,11 @@ namespace Xceed.Grid.Reporting
             e.HasMorePages = DrawPage(e.Graphics, e.MarginBounds);
         }
 
-        /// <summary>Draws the next page; true while lines are left for another page.</summary>
+        /// <summary>
+        /// Draws the next page: the lines that fit, in the columns that fit the page's width at their widths
+        /// in the grid; the columns that do not fit follow on the next pages with the same lines. True while
+        /// lines or columns are left for another page.
+        /// </summary>
         private bool DrawPage(Graphics g, Rectangle bounds)
         {
             Font font = m_Grid.Font;
@@ -215,11 +173,22 @@ namespace Xceed.Grid.Reporting
             float y = bounds.Top;
             m_PageNumber++;
 
-            float total = m_Columns.Sum(c => (float)Math.Max(c.Width, 20));
-            float scale = total > bounds.Width ? bounds.Width / total : 1f;
-            m_Widths = m_Columns.Select(c => Math.Max(c.Width, 20) * scale).ToArray();
+            m_Widths = m_Columns.Select(c => (float)Math.Min(Math.Max(c.Width, 20), bounds.Width)).ToArray();
+            List<int> starts = new List<int> { 0 };
+            float width = 0;
+            for (int i = 0; i < m_Widths.Length; i++)
+            {
+                if (width + m_Widths[i] > bounds.Width && width > 0)
+                {
+                    starts.Add(i);
+                    width = 0;
+                }
+                width += m_Widths[i];
+            }
+            int first = starts[m_Band];
+            int[] band = Enumerable.Range(first, (m_Band + 1 < starts.Count ? starts[m_Band + 1] : m_Columns.Count) - first).ToArray();
 
-            if (m_PageNumber == 1)
+            if (m_NextLine == 0)
             {
                 foreach (TextRow title in m_Grid.FixedHeaderRows.OfType<TextRow>().Where(r => r.Visible))
                 {
@@ -239,13 +208,16 @@ namespace Xceed.Grid.Reporting
 
             string[] titles = m_Columns.Select(c => c.Title).ToArray();
             bool expandHeader = m_Grid.ReportStyle.ColumnManagerRow.RowHeightExpansion == RowHeightExpansion.Enabled;
-            y += DrawLine(g, titles, bold, bounds.Left, y, expandHeader, Color.Gainsboro, true);
+            float headerHeight = MeasureLine(g, titles, bold, expandHeader);
+            DrawLine(g, band, band.Select(i => titles[i]).ToArray(), bold, bounds.Left, y, headerHeight, expandHeader, Color.Gainsboro, true);
+            y += headerHeight;
 
             bool expand = m_Grid.ReportStyle.RowHeightExpansion == RowHeightExpansion.Enabled;
             float footer = font.GetHeight(g) + 4;
-            while (m_NextLine < m_Grid.Lines.Count)
+            int next = m_NextLine;
+            while (next < m_Grid.Lines.Count)
             {
-                GridControl.DisplayLine line = m_Grid.Lines[m_NextLine];
+                GridControl.DisplayLine line = m_Grid.Lines[next];
                 string[] texts = m_Columns.Select((c, i) => m_Grid.GetText(line, c, i == 0)).ToArray();
                 bool isData = line.Row is DataRow;
                 Font lineFont = isData ? font : (line.Row.Font ?? bold);
@@ -255,9 +227,9 @@ namespace Xceed.Grid.Reporting
                     break;
                 }
                 Color back = isData ? Color.Empty : line.Row.BackColor;
-                DrawLine(g, texts, lineFont, bounds.Left, y, expand, back, !(line.Row is TextRow));
+                DrawLine(g, band, band.Select(i => m_Grid.GetText(line, m_Columns[i], i == first)).ToArray(), lineFont, bounds.Left, y, height, expand, back, !(line.Row is TextRow));
                 y += height;
-                m_NextLine++;
+                next++;
             }
 
             using (StringFormat format = new StringFormat { Alignment = StringAlignment.Far })
@@ -265,9 +237,17 @@ namespace Xceed.Grid.Reporting
                 g.DrawString("Page " + m_PageNumber, font, Brushes.Black, new RectangleF(bounds.Left, bounds.Bottom - footer + 4, bounds.Width, footer), format);
             }
             bold.Dispose();
+            if (m_Band + 1 < starts.Count)
+            {
+                m_Band++;
+                return true;
+            }
+            m_Band = 0;
+            m_NextLine = next;
             return m_NextLine < m_Grid.Lines.Count;
         }
 
+        /// <summary>The height of a line: one text line, or with expansion the tallest cell at its column's width.</summary>
         private float MeasureLine(Graphics g, string[] texts, Font font, bool expand)
         {
             float lineHeight = font.GetHeight(g) + 4;
@@ -284,10 +264,10 @@ namespace Xceed.Grid.Reporting
             return height;
         }
 
-        private float DrawLine(Graphics g, string[] texts, Font font, float x, float y, bool expand, Color back, bool cellBorders)
+        /// <summary>Draws a line's cells in the given columns (the texts in the same order).</summary>
+        private void DrawLine(Graphics g, int[] columns, string[] texts, Font font, float x, float y, float height, bool expand, Color back, bool cellBorders)
         {
-            float height = MeasureLine(g, texts, font, expand);
-            float total = m_Widths.Sum();
+            float total = columns.Sum(i => m_Widths[i]);
             if (!back.IsEmpty)
             {
                 using (Brush brush = new SolidBrush(back))
@@ -296,8 +276,9 @@ namespace Xceed.Grid.Reporting
                 }
             }
             float left = x;
-            for (int i = 0; i < texts.Length; i++)
+            for (int n = 0; n < columns.Length; n++)
             {
+                int i = columns[n];
                 RectangleF cell = new RectangleF(left, y, m_Widths[i], height);
                 left += m_Widths[i];
                 using (StringFormat format = new StringFormat())
@@ -307,7 +288,7 @@ namespace Xceed.Grid.Reporting
                     {
                         format.FormatFlags = StringFormatFlags.NoWrap;
                     }
-                    if (!cellBorders && i == 0)
+                    if (!cellBorders && n == 0)
                     {
                         cell.Width = total;
                     }
@@ -316,18 +297,17 @@ namespace Xceed.Grid.Reporting
                         format.Alignment = StringAlignment.Far;
                     }
                     RectangleF inner = new RectangleF(cell.X + 2, cell.Y + 2, cell.Width - 4, cell.Height - 4);
-                    g.DrawString(texts[i], font, Brushes.Black, inner, format);
+                    g.DrawString(texts[n], font, Brushes.Black, inner, format);
                 }
                 if (cellBorders)
                 {
                     g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
                 }
-                if (!cellBorders && i == 0)
+                if (!cellBorders && n == 0)
                 {
                     break;
                 }
             }
-            return height;
         }
     }
 }

@@ -7,7 +7,7 @@ using Microsoft.Data.Sqlite;
 
 namespace SqlServerStandIn
 {
-    public class Engine : IDisposable
+    public partial class Engine : IDisposable
     {
         SqliteConnection conn;
         public string CurrentDatabase { get; private set; }
@@ -299,6 +299,7 @@ namespace SqlServerStandIn
                     if (k1 == "table") { Simple(CreateTable(t), "create"); return; }
                     if (k1 == "index" || k1 == "unique" || k1 == "clustered" || k1 == "nonclustered") { CreateIndex(t); return; }
                     if (k1 == "view") { CreateView(t); return; }
+                    if (k1 == "trigger") { CreateTrigger(t); return; }
                     throw Unsupported("CREATE " + k1.ToUpperInvariant());
                 case "alter":
                     if (k1 == "view") { DropView(t[2]); CreateView(t); return; }
@@ -307,7 +308,8 @@ namespace SqlServerStandIn
                 case "drop":
                     if (k1 == "database") { Databases.Drop(t[2].V); return; }
                     if (k1 == "index") { DropIndex(t); return; }
-                    if (k1 == "table" || k1 == "view" || k1 == "trigger") { Simple(t, "drop"); return; }
+                    if (k1 == "trigger") { DropTrigger(t); return; }
+                    if (k1 == "table" || k1 == "view") { Simple(t, "drop"); return; }
                     throw Unsupported("DROP " + k1.ToUpperInvariant());
                 case "truncate":
                     if (k1 == "table") { var d = new List<Tok> { new Tok(TK.Ident, "delete"), new Tok(TK.Ident, "from") }; d.AddRange(t.Skip(2)); Simple(d, "delete"); return; }
@@ -591,17 +593,19 @@ namespace SqlServerStandIn
                         if (r.FieldCount > 0)
                         {
                             var decl = Typing.DeclTypes(r);
+                            var converts = new HashSet<int>();
                             if (kind == "select" && decl.Any(d => d == null))
                             {
-                                var derived = new ExprTypes(conn).Columns(sql);
+                                var et = new ExprTypes(conn);
+                                var derived = et.Columns(sql);
                                 if (derived != null && derived.Length == decl.Length)
-                                    for (int i = 0; i < decl.Length; i++) decl[i] = decl[i] ?? derived[i];
+                                    for (int i = 0; i < decl.Length; i++) { if (decl[i] == null && et.Converts.Contains(i)) converts.Add(i); decl[i] = decl[i] ?? derived[i]; }
                             }
                             res.Rows = new List<object[]>();
                             while (r.Read())
                             {
                                 var row = new object[r.FieldCount];
-                                for (int i = 0; i < row.Length; i++) row[i] = r.IsDBNull(i) ? null : r.GetValue(i);
+                                for (int i = 0; i < row.Length; i++) row[i] = r.IsDBNull(i) ? null : converts.Contains(i) ? Values.ToKind(r.GetValue(i), decl[i]) : r.GetValue(i);
                                 res.Rows.Add(row);
                             }
                             res.Columns = Typing.Columns(r, res.Rows, decl);

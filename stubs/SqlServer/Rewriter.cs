@@ -183,6 +183,9 @@ namespace SqlServerStandIn
         // A view keeps to its own database: names of that database are written without one.
         public string ViewDatabase;
 
+        // A trigger's body: + stays SQLite's (the bodies add numbers), as tsql_add is not in the other connections.
+        public bool NumbersOnly;
+
         public Rewriter(Engine engine) { this.engine = engine; }
 
         List<Tok> WithNoCase(Tok x)
@@ -198,7 +201,7 @@ namespace SqlServerStandIn
             RemoveTop(t);
             Pivot(t);
             var outp = Pass(t, 0, t.Count);
-            outp = AddPass(outp);
+            if (!NumbersOnly) outp = AddPass(outp);
             return Lexer.Join(outp);
         }
 
@@ -411,7 +414,7 @@ namespace SqlServerStandIn
         static string TypeCode(string col) => "case " + col + " when 'table' then 'U' when 'view' then 'V' when 'index' then 'IX' when 'trigger' then 'TR' else '' end";
 
         // the objects of a database without SQLite's own tables
-        static string Master(string s) => "(select rowid as rowid, type, name, tbl_name from " + s + ".sqlite_master where name not like 'sqlite^_%' escape '^')";
+        static string Master(string s) => "(select rowid as rowid, type, name, tbl_name from " + s + ".sqlite_master where name not like 'sqlite^_%' escape '^' and name <> '" + Engine.NestTable + "')";
 
         List<Tok> SysView(string s, string name, Tok after)
         {

@@ -17,6 +17,11 @@ namespace SqlServerStandIn
 
         public ExprTypes(SqliteConnection conn) { this.conn = conn; }
 
+        // The columns of the outer SELECT that are isnull/coalesce of a number or date with a text after it: SQL Server
+        // converts the text to the first's type (isnull(IntCol, '') gives 0), SQLite leaves it text.
+        public readonly HashSet<int> Converts = new HashSet<int>();
+        bool mixed;
+
         class Source { public string Alias; public List<KeyValuePair<string, string>> Cols; }
         class Scope { public List<Source> Sources = new List<Source>(); public Scope Parent; }
 
@@ -142,7 +147,9 @@ namespace SqlServerStandIn
                     else if (n >= 2 && item[n - 1].IsName && (item[n - 2].K == TK.RP || item[n - 2].K == TK.Num || item[n - 2].K == TK.Str || item[n - 2].IsName || item[n - 2].Is("end") || item[n - 2].Is("null")))
                     { name = item[n - 1].V; e = item.GetRange(0, n - 1); }
                     else if (n >= 1 && item[n - 1].IsName) name = item[n - 1].V;
+                    mixed = false;
                     string k = Expr(e, scope);
+                    if (mixed && depth == 1) Converts.Add(res.Count);
                     res.Add(new KeyValuePair<string, string>(name ?? "", k));
                 }
                 return res;
@@ -343,11 +350,18 @@ namespace SqlServerStandIn
                 if (l == null || r == null) return null;
                 return l == "nvarchar" && r == "nvarchar" ? "nvarchar" : Top(new[] { l, r });
             }
-            if (n == "coalesce") return Top(args.Select(x => Expr(x, scope)));
+            if (n == "coalesce")
+            {
+                var kinds = args.Select(x => Expr(x, scope)).ToList();
+                string top = Top(kinds);
+                if (top != null && top != "nvarchar" && top != "varbinary" && kinds.Contains("nvarchar")) mixed = true;
+                return top;
+            }
             if (FirstArgFunctions.Contains(n) && args.Count > 0)
             {
                 string k = Expr(args[0], scope);
                 if (k == "null" && (n == "ifnull" || n == "isnull") && args.Count > 1) return Expr(args[1], scope);
+                if ((n == "ifnull" || n == "isnull") && args.Count > 1 && k != null && k != "nvarchar" && k != "varbinary" && Expr(args[1], scope) == "nvarchar") mixed = true;
                 return k;
             }
             return null;

@@ -85,6 +85,25 @@ namespace SqlServerStandIn
             return null;
         }
 
+        // A text value in a column of another type, converted as SQL Server converts it ('' is 0, or 1900-01-01).
+        public static object ToKind(object v, string kind)
+        {
+            if (!(v is string s)) return v;
+            switch (kind)
+            {
+                case "int":
+                case "bigint":
+                case "bit":
+                    if (s.Trim() == "") return 0L;
+                    if (long.TryParse(s.Trim(), NumberStyles.Integer, Inv, out long l)) return l;
+                    throw new SqlError(245, 16, "Conversion failed when converting the nvarchar value '" + s + "' to data type " + kind + ".");
+                case "float": return s.Trim() == "" ? 0.0 : (double)ToDecimal(s);
+                case "decimal": return (double)ToDecimal(s);
+                case "datetime": return FormatDate(s.Trim() == "" ? new DateTime(1900, 1, 1) : ToDateTime(s));
+            }
+            return v;
+        }
+
         // A SQLite parameter value for a TDS parameter value.
         public static object ToSqlite(object v)
         {

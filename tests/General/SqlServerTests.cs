@@ -32,6 +32,17 @@ namespace Tests
         }
 
         [Fact]
+        public void Isnull_of_an_int_column_with_a_text_gives_an_int_as_SQL_Server()
+        {
+            // frmJvEntry's read of a voucher's cheque (isnull(BankMst.ChqNo,'')) for a line without a bank row.
+            DataTable dt = BaseClass.FillTable("select top 1 isnull(BankMst.ChqNo,'') ChqNo, isnull(BankMst.ChqName,'') ChqName from " + ReportFixture.CurDb + ".dbo.SaleMst " +
+                "left join " + ReportFixture.CurDb + ".dbo.BankMst on BankMst.BankId = SaleMst.SaleId and 1 = 0", null);
+            Assert.Equal(typeof(int), dt.Columns["ChqNo"].DataType);
+            Assert.Equal(0, dt.Rows[0]["ChqNo"]);
+            Assert.Equal("", dt.Rows[0]["ChqName"]);
+        }
+
+        [Fact]
         public void An_EF_context_saves_a_row_that_FillTable_reads()
         {
             using (Transaction.Models.SaleOrdMst.SaleOrdMstContext db = new Transaction.Models.SaleOrdMst.SaleOrdMstContext(GlobalVars.connectionString))

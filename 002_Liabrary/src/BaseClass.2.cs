@@ -198,6 +198,7 @@ namespace Liabrary
                     int nAdjId = Extension.ToInt32(tbl.Rows[0]["AdjBillId"]);
                     strIns = "Update  " + Database + ".dbo.AdjBillMst set VouNo = " + VouNo.ToString() + ", VouChr = " + v2c(VouChr, "C") + ",Date = " + v2c(Extension.Tostring(Date), "D") +
                             ",DrAcId = " + DrAcId.ToString() + ",CrAcId = " + CrAcId.ToString() + ",Amount = " + Amount.ToString() + ",AmountUSD = " + AmountUSD.ToString() + ",Remarks = " + v2c(Remarks, "C") +
+                            ",BalAmt = isnull(BalAmt,0) + " + Amount.ToString() + " - isnull(Amount,0)" +
                             ",Status = " + v2c(Status, "C") + ",cType = " + v2c(cType, "C") + ",BillNoChr = " + v2c(BillNoChr, "C") + ",FormName = " + v2c(FormName, "C") +
                             ",ItemId = " + v2c(Extension.Tostring(nItemId), "N") + ",Pcs = " + Pcs.ToString() + ",Qty = " + Qty.ToString() + ",Mtr = " + Mtr.ToString() + ",Wt = " + Wt.ToString() +
                             ",Cheese = " + Cheese.ToString() + ",TGAmt = " + nTGAmt.ToString() + ",TGAmtUSD = " + nTGAmtUSD.ToString() + ",ExRate = " + nExRate.ToString() + ",CurrencyId = " + v2c(currencyId.ToString(), "N") +

@@ -99,7 +99,11 @@ namespace Liabrary
             if (Project != null)
             {
                 RunStep("views", Project.CreateViews);
+                // ProjectClass makes its triggers and indexes in the database the connection is on: the year database.
+                string cConnection = GlobalVars.connectionString;
+                GlobalVars.connectionString = new System.Data.SqlClient.SqlConnectionStringBuilder(cConnection) { InitialCatalog = GlobalVars.gCurDatabase }.ConnectionString;
                 RunStep("triggers and indexes", Project.CreateTriggers);
+                GlobalVars.connectionString = cConnection;
                 RunStep("stored procedures", Project.CreateStoredProcs);
                 RunStep("records", Project.InsertRecords);
             }

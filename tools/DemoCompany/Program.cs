@@ -89,6 +89,20 @@ namespace DemoCompany
             {
                 return Fail(lstFailed);
             }
+
+            // ProjectClass's history triggers follow the company's firm type, which the seed brings: update once more with it.
+            GlobalVars.gCompFirmType = Extension.Tostring(BaseClass.FillTable("Select CompFirmType from " + GlobalVars.gComDatabase + ".dbo.CompMst Where CompId = @CompId",
+                new List<SqlParameter> { new SqlParameter("@CompId", GlobalVars.gnCompId) }).Rows[0]["CompFirmType"]);
+            tmrClose.Start();
+            using (frmUpdateTables frm = new frmUpdateTables("A"))
+            {
+                lstFailed.AddRange(frm.UpdateDatabase());
+            }
+            tmrClose.Stop();
+            if (lstFailed.Count > 0)
+            {
+                return Fail(lstFailed);
+            }
             Console.WriteLine("Demo company ready: " + nBatches.ToString() + " seed batches loaded into " + GlobalVars.gComDatabase + " and " + GlobalVars.gCurDatabase + ".");
             return 0;
         }

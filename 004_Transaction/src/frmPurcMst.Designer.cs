@@ -229,12 +229,11 @@ namespace Transaction
             // 
             // zalverioLabel1
             // 
-            this.zalverioLabel1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel1.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel1.AutoSize = true;
             this.zalverioLabel1.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel1.Location = new System.Drawing.Point(24, 7);
+            this.zalverioLabel1.Location = new System.Drawing.Point(37, 9);
             this.zalverioLabel1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel1.Name = "zalverioLabel1";
             this.zalverioLabel1.Size = new System.Drawing.Size(60, 17);
@@ -243,31 +242,29 @@ namespace Transaction
             // 
             // txtSerialNo
             // 
-            this.txtSerialNo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtSerialNo.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtSerialNo.Location = new System.Drawing.Point(1089, 5);
+            this.txtSerialNo.Location = new System.Drawing.Point(668, 3);
             this.txtSerialNo.Margin = new System.Windows.Forms.Padding(4);
             this.txtSerialNo.MaxLength = 6;
             this.txtSerialNo.Name = "txtSerialNo";
-            this.txtSerialNo.Size = new System.Drawing.Size(116, 29);
+            this.txtSerialNo.Size = new System.Drawing.Size(62, 27);
             this.txtSerialNo.TabIndex = 7;
             this.txtSerialNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtSerialNo.ToolTip = "";
             // 
             // zalverioLabel5
             // 
-            this.zalverioLabel5.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel5.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel5.AutoSize = true;
             this.zalverioLabel5.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel5.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel5.Location = new System.Drawing.Point(993, 9);
+            this.zalverioLabel5.Location = new System.Drawing.Point(601, 9);
             this.zalverioLabel5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel5.Name = "zalverioLabel5";
             this.zalverioLabel5.Size = new System.Drawing.Size(86, 17);
@@ -276,11 +273,11 @@ namespace Transaction
             // 
             // zalverioLabel6
             // 
-            this.zalverioLabel6.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.zalverioLabel6.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel6.AutoSize = true;
             this.zalverioLabel6.BackColor = Color.Transparent;
             this.zalverioLabel6.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel6.Location = new Point(795, 95);
+            this.zalverioLabel6.Location = new Point(623, 99);
             this.zalverioLabel6.Name = "zalverioLabel6";
             this.zalverioLabel6.Size = new Size(49, 13);
             this.zalverioLabel6.TabIndex = 68;
@@ -294,40 +291,38 @@ namespace Transaction
             this.txtInvDt.DisplayFormat = "dd/MM/yyyy";
             this.txtInvDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
-            this.txtInvDt.Location = new System.Drawing.Point(1095, 37);
+            this.txtInvDt.Location = new System.Drawing.Point(830, 33);
             this.txtInvDt.Margin = new System.Windows.Forms.Padding(4);
             this.txtInvDt.Mask = "00/00/0000";
             this.txtInvDt.Mendatory = true;
             this.txtInvDt.Name = "txtInvDt";
-            this.txtInvDt.Size = new System.Drawing.Size(116, 29);
+            this.txtInvDt.Size = new System.Drawing.Size(110, 28);
             this.txtInvDt.TabIndex = 12;
             // 
             // txtRemarks
             // 
-            this.txtRemarks.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtRemarks.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtRemarks.Location = new System.Drawing.Point(624, 575);
+            this.txtRemarks.Location = new System.Drawing.Point(88, 426);
             this.txtRemarks.Margin = new System.Windows.Forms.Padding(4);
             this.txtRemarks.MaxLength = 100;
             this.txtRemarks.Name = "txtRemarks";
-            this.txtRemarks.Size = new System.Drawing.Size(369, 29);
+            this.txtRemarks.Size = new System.Drawing.Size(427, 27);
             this.txtRemarks.TabIndex = 26;
             this.txtRemarks.ToolTip = "";
             // 
             // zalverioLabel3
             // 
-            this.zalverioLabel3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel3.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zalverioLabel3.AutoSize = true;
             this.zalverioLabel3.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel3.Location = new System.Drawing.Point(544, 580);
+            this.zalverioLabel3.Location = new System.Drawing.Point(25, 432);
             this.zalverioLabel3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel3.Name = "zalverioLabel3";
             this.zalverioLabel3.Size = new System.Drawing.Size(80, 17);
@@ -340,9 +335,7 @@ namespace Transaction
             dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle1.Format = "N2";
             this.grdPurc.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.grdPurc.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdPurc.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.grdPurc.BackgroundColor = System.Drawing.Color.White;
             this.grdPurc.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -360,7 +353,7 @@ namespace Transaction
             this.grdPurc.EnableHeadersVisualStyles = false;
             this.grdPurc.FooterTotal = false;
             this.grdPurc.GridColor = System.Drawing.Color.Blue;
-            this.grdPurc.Location = new System.Drawing.Point(12, 143);
+            this.grdPurc.Location = new System.Drawing.Point(5, 125);
             this.grdPurc.Margin = new System.Windows.Forms.Padding(4);
             this.grdPurc.Method_For_List = "";
             this.grdPurc.Method_For_SubList = "";
@@ -382,7 +375,7 @@ namespace Transaction
             this.grdPurc.RowsDefaultCellStyle = dataGridViewCellStyle4;
             this.grdPurc.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Consolas", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.grdPurc.SelectionList_Width = 0;
-            this.grdPurc.Size = new System.Drawing.Size(1193, 141);
+            this.grdPurc.Size = new System.Drawing.Size(940, 90);
             this.grdPurc.TabIndex = 17;
             this.grdPurc.TabOnEnterKey = true;
             this.grdPurc.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -455,9 +448,9 @@ namespace Transaction
             this.cboAgentId.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.cboAgentId.FormattingEnabled = true;
             this.cboAgentId.FormName_WithDll = "Liabrary.frmAgentMst";
-            this.cboAgentId.Location = new Point(78, 88);
+            this.cboAgentId.Location = new Point(82, 63);
             this.cboAgentId.Name = "cboAgentId";
-            this.cboAgentId.Size = new Size(252, 26);
+            this.cboAgentId.Size = new Size(250, 29);
             this.cboAgentId.SQLQuery.Add("select  AccName as AgentName,  AccId AgentId");
             this.cboAgentId.SQLQuery.Add("from CurrDb.AccMst");
             this.cboAgentId.SQLQuery.Add("where AccType = 'AGENT'");
@@ -470,7 +463,7 @@ namespace Transaction
             this.zalverioLabel4.AutoSize = true;
             this.zalverioLabel4.BackColor = Color.Transparent;
             this.zalverioLabel4.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel4.Location = new Point(25, 93);
+            this.zalverioLabel4.Location = new Point(35, 69);
             this.zalverioLabel4.Name = "zalverioLabel4";
             this.zalverioLabel4.Size = new Size(49, 13);
             this.zalverioLabel4.TabIndex = 14;
@@ -478,11 +471,11 @@ namespace Transaction
             // 
             // zalverioLabel7
             // 
-            this.zalverioLabel7.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.zalverioLabel7.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel7.AutoSize = true;
             this.zalverioLabel7.BackColor = Color.Transparent;
             this.zalverioLabel7.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel7.Location = new Point(801, 38);
+            this.zalverioLabel7.Location = new Point(790, 9);
             this.zalverioLabel7.Name = "zalverioLabel7";
             this.zalverioLabel7.Size = new Size(43, 13);
             this.zalverioLabel7.TabIndex = 7;
@@ -490,7 +483,7 @@ namespace Transaction
             // 
             // txtSerialDt
             // 
-            this.txtSerialDt.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.txtSerialDt.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.txtSerialDt.BackColor = Color.White;
             this.txtSerialDt.CurrentDateTime = true;
             this.txtSerialDt.DataType = enumDataType.Date;
@@ -498,11 +491,11 @@ namespace Transaction
             this.txtSerialDt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtSerialDt.FYValidating = true;
             this.txtSerialDt.InsertKeyMode = InsertKeyMode.Overwrite;
-            this.txtSerialDt.Location = new Point(847, 31);
+            this.txtSerialDt.Location = new Point(830, 3);
             this.txtSerialDt.Mask = "00/00/0000";
             this.txtSerialDt.Mendatory = true;
             this.txtSerialDt.Name = "txtSerialDt";
-            this.txtSerialDt.Size = new Size(91, 25);
+            this.txtSerialDt.Size = new Size(110, 28);
             this.txtSerialDt.TabIndex = 7;
             // 
             // txtInvNo
@@ -513,11 +506,11 @@ namespace Transaction
             this.txtInvNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtInvNo.DisplayFormat = "N0";
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtInvNo.Location = new System.Drawing.Point(905, 35);
+            this.txtInvNo.Location = new System.Drawing.Point(668, 33);
             this.txtInvNo.Margin = new System.Windows.Forms.Padding(4);
             this.txtInvNo.MaxLength = 20;
             this.txtInvNo.Name = "txtInvNo";
-            this.txtInvNo.Size = new System.Drawing.Size(85, 29);
+            this.txtInvNo.Size = new System.Drawing.Size(100, 27);
             this.txtInvNo.TabIndex = 10;
             this.txtInvNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtInvNo.ToolTip = "";
@@ -531,16 +524,16 @@ namespace Transaction
             this.zalverioLabel8.AutoSize = true;
             this.zalverioLabel8.BackColor = Color.Transparent;
             this.zalverioLabel8.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel8.Location = new Point(662, 271);
+            this.zalverioLabel8.Location = new Point(570, 368);
             this.zalverioLabel8.Name = "zalverioLabel8";
             // 
             // zalverioLabel9
             // 
-            this.zalverioLabel9.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.zalverioLabel9.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel9.AutoSize = true;
             this.zalverioLabel9.BackColor = Color.Transparent;
             this.zalverioLabel9.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel9.Location = new Point(617, 37);
+            this.zalverioLabel9.Location = new Point(355, 99);
             this.zalverioLabel9.Name = "zalverioLabel9";
             this.zalverioLabel9.Size = new Size(50, 13);
             this.zalverioLabel9.TabIndex = 16;
@@ -548,7 +541,7 @@ namespace Transaction
             // 
             // cboMode
             // 
-            this.cboMode.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.cboMode.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.cboMode.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cboMode.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboMode.BackColor = Color.White;
@@ -564,9 +557,9 @@ namespace Transaction
                 "Credit",
                 "Cash"
             });
-            this.cboMode.Location = new Point(670, 31);
+            this.cboMode.Location = new Point(402, 93);
             this.cboMode.Name = "cboMode";
-            this.cboMode.Size = new Size(91, 26);
+            this.cboMode.Size = new Size(120, 29);
             this.cboMode.TabIndex = 8;
             this.cboMode.ValueMember = "Mode";
             // 
@@ -583,9 +576,9 @@ namespace Transaction
             this.cboBookId.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.cboBookId.FormattingEnabled = true;
             this.cboBookId.FormName_WithDll = "Liabrary.frmAccount";
-            this.cboBookId.Location = new Point(78, 2);
+            this.cboBookId.Location = new Point(82, 3);
             this.cboBookId.Name = "cboBookId";
-            this.cboBookId.Size = new Size(252, 26);
+            this.cboBookId.Size = new Size(250, 29);
             this.cboBookId.SQLQuery.Add("select  AM.AccName as BookName,AM.AccId as BookId,");
             this.cboBookId.SQLQuery.Add("isnull(AM.CurBal,0) CurBal, isnull(Am.CurCrDr,'') CurCrDr,");
             this.cboBookId.SQLQuery.Add("isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.TaxType,'') TaxType,");
@@ -608,10 +601,10 @@ namespace Transaction
             this.txtNetAmt.DataType = enumDataType.Normal;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtNetAmt.Location = new Point(863, 431);
+            this.txtNetAmt.Location = new Point(850, 392);
             this.txtNetAmt.MaxLength = 6;
             this.txtNetAmt.Name = "txtNetAmt";
-            this.txtNetAmt.Size = new Size(80, 25);
+            this.txtNetAmt.Size = new Size(90, 27);
             this.txtNetAmt.TabIndex = 32;
             this.txtNetAmt.TextAlign = HorizontalAlignment.Right;
             this.txtNetAmt.ToolTip = "";
@@ -622,7 +615,7 @@ namespace Transaction
             this.zalverioLabel16.AutoSize = true;
             this.zalverioLabel16.BackColor = Color.Transparent;
             this.zalverioLabel16.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel16.Location = new Point(794, 437);
+            this.zalverioLabel16.Location = new Point(788, 398);
             this.zalverioLabel16.Name = "zalverioLabel16";
             this.zalverioLabel16.Size = new Size(66, 13);
             this.zalverioLabel16.TabIndex = 31;
@@ -634,7 +627,7 @@ namespace Transaction
             this.zalverioLabel11.AutoSize = true;
             this.zalverioLabel11.BackColor = Color.Transparent;
             this.zalverioLabel11.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel11.Location = new Point(17, 322);
+            this.zalverioLabel11.Location = new Point(19, 252);
             this.zalverioLabel11.Name = "zalverioLabel11";
             this.zalverioLabel11.Size = new Size(72, 13);
             this.zalverioLabel11.TabIndex = 37;
@@ -642,12 +635,12 @@ namespace Transaction
             // 
             // zalverioLabel17
             // 
-			this.zalverioLabel17.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+			this.zalverioLabel17.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			this.zalverioLabel17.AutoSize = true;
 			this.zalverioLabel17.BackColor = Color.Transparent;
 			this.zalverioLabel17.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.zalverioLabel17.ForeColor = Color.Red;
-			this.zalverioLabel17.Location = new Point(410, 618);
+			this.zalverioLabel17.Location = new Point(252, 342);
 			this.zalverioLabel17.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel17.Name = "zalverioLabel17";
 			this.zalverioLabel17.Size = new Size(50, 17);
@@ -656,11 +649,11 @@ namespace Transaction
             // 
             // zalverioLabel18
             // 
-			this.zalverioLabel18.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			this.zalverioLabel18.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 			this.zalverioLabel18.AutoSize = true;
 			this.zalverioLabel18.BackColor = Color.Transparent;
 			this.zalverioLabel18.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel18.Location = new Point(787, 118);
+			this.zalverioLabel18.Location = new Point(618, 39);
 			this.zalverioLabel18.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel18.Name = "zalverioLabel18";
 			this.zalverioLabel18.Size = new Size(65, 17);
@@ -669,7 +662,7 @@ namespace Transaction
             // 
             // cboTaxType
             // 
-            this.cboTaxType.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.cboTaxType.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.cboTaxType.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cboTaxType.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = Color.White;
@@ -691,19 +684,19 @@ namespace Transaction
                 "TAX",
                 "RETAIL"
             });
-            this.cboTaxType.Location = new Point(670, 3);
+            this.cboTaxType.Location = new Point(402, 3);
             this.cboTaxType.Name = "cboTaxType";
-            this.cboTaxType.Size = new Size(91, 26);
+            this.cboTaxType.Size = new Size(120, 29);
             this.cboTaxType.TabIndex = 5;
             this.cboTaxType.ValueMember = "TaxType";
             // 
             // zalverioLabel19
             // 
-            this.zalverioLabel19.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.zalverioLabel19.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel19.AutoSize = true;
             this.zalverioLabel19.BackColor = Color.Transparent;
             this.zalverioLabel19.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel19.Location = new Point(598, 8);
+            this.zalverioLabel19.Location = new Point(340, 9);
             this.zalverioLabel19.Name = "zalverioLabel19";
             this.zalverioLabel19.Size = new Size(67, 13);
             this.zalverioLabel19.TabIndex = 44;
@@ -711,11 +704,11 @@ namespace Transaction
             // 
             // zalverioLabel20
             // 
-			this.zalverioLabel20.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			this.zalverioLabel20.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 			this.zalverioLabel20.AutoSize = true;
 			this.zalverioLabel20.BackColor = Color.Transparent;
 			this.zalverioLabel20.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel20.Location = new Point(778, 82);
+			this.zalverioLabel20.Location = new Point(609, 69);
 			this.zalverioLabel20.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel20.Name = "zalverioLabel20";
 			this.zalverioLabel20.Size = new Size(74, 17);
@@ -724,18 +717,18 @@ namespace Transaction
             // 
             // txtDueDate
             // 
-            this.txtDueDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtDueDate.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtDueDate.BackColor = System.Drawing.Color.White;
             this.txtDueDate.DataType = Liabrary.enumDataType.Date;
             this.txtDueDate.DisplayFormat = "dd/MM/yyyy";
             this.txtDueDate.Enabled = false;
             this.txtDueDate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDueDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
-            this.txtDueDate.Location = new System.Drawing.Point(273, 373);
+            this.txtDueDate.Location = new System.Drawing.Point(140, 336);
             this.txtDueDate.Margin = new System.Windows.Forms.Padding(4);
             this.txtDueDate.Mask = "00/00/0000";
             this.txtDueDate.Name = "txtDueDate";
-            this.txtDueDate.Size = new System.Drawing.Size(117, 29);
+            this.txtDueDate.Size = new System.Drawing.Size(106, 28);
             this.txtDueDate.TabIndex = 24;
             // 
             // zalverioLabel21
@@ -744,7 +737,7 @@ namespace Transaction
             this.zalverioLabel21.AutoSize = true;
             this.zalverioLabel21.BackColor = Color.Transparent;
             this.zalverioLabel21.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel21.Location = new Point(167, 322);
+            this.zalverioLabel21.Location = new Point(251, 252);
             this.zalverioLabel21.Name = "zalverioLabel21";
             this.zalverioLabel21.Size = new Size(52, 13);
             this.zalverioLabel21.TabIndex = 70;
@@ -768,15 +761,15 @@ namespace Transaction
                 "P",
                 "C"
             });
-            this.cboStatus.Location = new Point(227, 317);
+            this.cboStatus.Location = new Point(300, 246);
             this.cboStatus.Name = "cboStatus";
-            this.cboStatus.Size = new Size(42, 26);
+            this.cboStatus.Size = new Size(50, 29);
             this.cboStatus.TabIndex = 21;
             this.cboStatus.ValueMember = "Status";
             // 
             // txtFormNo
             // 
-            this.txtFormNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtFormNo.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtFormNo.BackColor = System.Drawing.Color.White;
             this.txtFormNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFormNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -784,22 +777,22 @@ namespace Transaction
             this.txtFormNo.DisplayFormat = "N0";
             this.txtFormNo.Enabled = false;
             this.txtFormNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtFormNo.Location = new System.Drawing.Point(423, 620);
+            this.txtFormNo.Location = new System.Drawing.Point(362, 366);
             this.txtFormNo.Margin = new System.Windows.Forms.Padding(4);
             this.txtFormNo.MaxLength = 2;
             this.txtFormNo.Name = "txtFormNo";
-            this.txtFormNo.Size = new System.Drawing.Size(30, 29);
+            this.txtFormNo.Size = new System.Drawing.Size(40, 28);
             this.txtFormNo.TabIndex = 38;
             this.txtFormNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtFormNo.ToolTip = "";
             // 
             // zalverioLabel22
             // 
-			this.zalverioLabel22.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			this.zalverioLabel22.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 			this.zalverioLabel22.AutoSize = true;
 			this.zalverioLabel22.BackColor = Color.Transparent;
 			this.zalverioLabel22.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel22.Location = new Point(994, 78);
+			this.zalverioLabel22.Location = new Point(765, 69);
 			this.zalverioLabel22.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel22.Name = "zalverioLabel22";
 			this.zalverioLabel22.Size = new Size(84, 17);
@@ -815,10 +808,10 @@ namespace Transaction
             this.txtTVatAmt.DataType = enumDataType.Normal;
             this.txtTVatAmt.DisplayFormat = "N2";
             this.txtTVatAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtTVatAmt.Location = new Point(61, 436);
+            this.txtTVatAmt.Location = new Point(88, 456);
             this.txtTVatAmt.MaxLength = 6;
             this.txtTVatAmt.Name = "txtTVatAmt";
-            this.txtTVatAmt.Size = new Size(84, 25);
+            this.txtTVatAmt.Size = new Size(90, 27);
             this.txtTVatAmt.TabIndex = 54;
             this.txtTVatAmt.TextAlign = HorizontalAlignment.Right;
             this.txtTVatAmt.ToolTip = "";
@@ -829,7 +822,7 @@ namespace Transaction
             this.zalverioLabel24.AutoSize = true;
             this.zalverioLabel24.BackColor = Color.Transparent;
             this.zalverioLabel24.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel24.Location = new Point(10, 442);
+            this.zalverioLabel24.Location = new Point(48, 462);
             this.zalverioLabel24.Name = "zalverioLabel24";
             this.zalverioLabel24.Size = new Size(43, 13);
             this.zalverioLabel24.TabIndex = 53;
@@ -844,23 +837,22 @@ namespace Transaction
             this.txtTCessAmt.DataType = enumDataType.Normal;
             this.txtTCessAmt.DisplayFormat = "N2";
             this.txtTCessAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtTCessAmt.Location = new Point(148, 436);
+            this.txtTCessAmt.Location = new Point(182, 456);
             this.txtTCessAmt.MaxLength = 6;
             this.txtTCessAmt.Name = "txtTCessAmt";
-            this.txtTCessAmt.Size = new Size(78, 25);
+            this.txtTCessAmt.Size = new Size(90, 27);
             this.txtTCessAmt.TabIndex = 56;
             this.txtTCessAmt.TextAlign = HorizontalAlignment.Right;
             this.txtTCessAmt.ToolTip = "";
             // 
             // zalverioLabel10
             // 
-            this.zalverioLabel10.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                            | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel10.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zalverioLabel10.AutoSize = true;
             this.zalverioLabel10.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel10.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
-            this.zalverioLabel10.Location = new System.Drawing.Point(798, 376);
+            this.zalverioLabel10.Location = new System.Drawing.Point(381, 492);
             this.zalverioLabel10.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel10.Name = "zalverioLabel10";
             this.zalverioLabel10.Size = new System.Drawing.Size(88, 20);
@@ -869,7 +861,7 @@ namespace Transaction
             // 
             // txtDueDays
             // 
-            this.txtDueDays.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtDueDays.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtDueDays.BackColor = System.Drawing.Color.White;
             this.txtDueDays.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDueDays.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -877,19 +869,18 @@ namespace Transaction
             this.txtDueDays.DisplayFormat = "N0";
             this.txtDueDays.Enabled = false;
             this.txtDueDays.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtDueDays.Location = new System.Drawing.Point(114, 373);
+            this.txtDueDays.Location = new System.Drawing.Point(88, 336);
             this.txtDueDays.Margin = new System.Windows.Forms.Padding(4);
             this.txtDueDays.MaxLength = 6;
             this.txtDueDays.Name = "txtDueDays";
-            this.txtDueDays.Size = new System.Drawing.Size(48, 29);
+            this.txtDueDays.Size = new System.Drawing.Size(48, 27);
             this.txtDueDays.TabIndex = 23;
             this.txtDueDays.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDueDays.ToolTip = "";
             // 
             // txtTGAmt
             // 
-            this.txtTGAmt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                         | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTGAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -897,24 +888,23 @@ namespace Transaction
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                         ((byte)(0)));
-            this.txtTGAmt.Location = new System.Drawing.Point(607, 327);
+            this.txtTGAmt.Location = new System.Drawing.Point(850, 362);
             this.txtTGAmt.Margin = new System.Windows.Forms.Padding(4);
             this.txtTGAmt.MaxLength = 6;
             this.txtTGAmt.Name = "txtTGAmt";
-            this.txtTGAmt.Size = new System.Drawing.Size(97, 29);
+            this.txtTGAmt.Size = new System.Drawing.Size(90, 27);
             this.txtTGAmt.TabIndex = 72;
             this.txtTGAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTGAmt.ToolTip = "";
             // 
             // zalverioLabel14
             // 
-            this.zalverioLabel14.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                            | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel14.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.zalverioLabel14.AutoSize = true;
             this.zalverioLabel14.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel14.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
-            this.zalverioLabel14.Location = new System.Drawing.Point(362, 584);
+            this.zalverioLabel14.Location = new System.Drawing.Point(540, 458);
             this.zalverioLabel14.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel14.Name = "zalverioLabel14";
             this.zalverioLabel14.Size = new System.Drawing.Size(91, 17);
@@ -923,7 +913,7 @@ namespace Transaction
             // 
             // cboFromOrdChl
             // 
-            this.cboFromOrdChl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.cboFromOrdChl.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.cboFromOrdChl.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cboFromOrdChl.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = Color.White;
@@ -939,19 +929,19 @@ namespace Transaction
                 "Direct",
                 "Bill"
             });
-            this.cboFromOrdChl.Location = new Point(847, 89);
+            this.cboFromOrdChl.Location = new Point(668, 93);
             this.cboFromOrdChl.Name = "cboFromOrdChl";
-            this.cboFromOrdChl.Size = new Size(91, 26);
+            this.cboFromOrdChl.Size = new Size(100, 29);
             this.cboFromOrdChl.TabIndex = 15;
             this.cboFromOrdChl.ValueMember = "FromOrdChl";
             // 
             // zalverioLabel15
             // 
-			this.zalverioLabel15.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+			this.zalverioLabel15.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			this.zalverioLabel15.AutoSize = true;
 			this.zalverioLabel15.BackColor = Color.Transparent;
 			this.zalverioLabel15.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel15.Location = new Point(348, 372);
+			this.zalverioLabel15.Location = new Point(320, 492);
 			this.zalverioLabel15.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel15.Name = "zalverioLabel15";
 			this.zalverioLabel15.Size = new Size(71, 17);
@@ -960,7 +950,7 @@ namespace Transaction
             // 
             // cboRdUrd
             // 
-            this.cboRdUrd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboRdUrd.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.cboRdUrd.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboRdUrd.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRdUrd.BackColor = System.Drawing.Color.White;
@@ -983,17 +973,16 @@ namespace Transaction
             "OTHERS",
             "RD",
             "URD"});
-            this.cboRdUrd.Location = new System.Drawing.Point(744, 376);
+            this.cboRdUrd.Location = new System.Drawing.Point(162, 246);
             this.cboRdUrd.Margin = new System.Windows.Forms.Padding(4);
             this.cboRdUrd.Name = "cboRdUrd";
-            this.cboRdUrd.Size = new System.Drawing.Size(122, 30);
+            this.cboRdUrd.Size = new System.Drawing.Size(70, 29);
             this.cboRdUrd.TabIndex = 26;
             this.cboRdUrd.ValueMember = "RdUrd";
             // 
             // cboLocalOgs
             // 
-            this.cboLocalOgs.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                             | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboLocalOgs.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.cboLocalOgs.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = System.Drawing.Color.White;
@@ -1006,17 +995,16 @@ namespace Transaction
                                                             ((byte)(0)));
             this.cboLocalOgs.FormattingEnabled = true;
             this.cboLocalOgs.Items.AddRange(new object[] {"Local", "Ogs"});
-            this.cboLocalOgs.Location = new System.Drawing.Point(116, 392);
+            this.cboLocalOgs.Location = new System.Drawing.Point(88, 246);
             this.cboLocalOgs.Margin = new System.Windows.Forms.Padding(4);
             this.cboLocalOgs.Name = "cboLocalOgs";
-            this.cboLocalOgs.Size = new System.Drawing.Size(88, 30);
+            this.cboLocalOgs.Size = new System.Drawing.Size(70, 29);
             this.cboLocalOgs.TabIndex = 21;
             this.cboLocalOgs.ValueMember = "LocalOgs";
             // 
             // cboTransportId
             // 
-            this.cboTransportId.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                               | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboTransportId.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.cboTransportId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
@@ -1029,10 +1017,10 @@ namespace Transaction
                                                                ((byte)(0)));
             this.cboTransportId.FormattingEnabled = true;
             this.cboTransportId.FormName_WithDll = "Liabrary.frmTransport";
-            this.cboTransportId.Location = new System.Drawing.Point(116, 359);
+            this.cboTransportId.Location = new System.Drawing.Point(88, 276);
             this.cboTransportId.Margin = new System.Windows.Forms.Padding(4);
             this.cboTransportId.Name = "cboTransportId";
-            this.cboTransportId.Size = new System.Drawing.Size(228, 30);
+            this.cboTransportId.Size = new System.Drawing.Size(200, 29);
             this.cboTransportId.SQLQuery.Add("select  TransportName,  TransportId ");
             this.cboTransportId.SQLQuery.Add("from CurrDb.TransportMst");
             this.cboTransportId.SQLQuery.Add("order by TransportName");
@@ -1041,7 +1029,7 @@ namespace Transaction
             // 
             // cboCreditAccId
             // 
-            this.cboCreditAccId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboCreditAccId.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.cboCreditAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboCreditAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCreditAccId.BackColor = System.Drawing.Color.White;
@@ -1054,10 +1042,10 @@ namespace Transaction
             this.cboCreditAccId.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCreditAccId.FormattingEnabled = true;
             this.cboCreditAccId.FormName_WithDll = "Liabrary.frmAccount";
-            this.cboCreditAccId.Location = new System.Drawing.Point(114, 495);
+            this.cboCreditAccId.Location = new System.Drawing.Point(292, 306);
             this.cboCreditAccId.Margin = new System.Windows.Forms.Padding(4);
             this.cboCreditAccId.Name = "cboCreditAccId";
-            this.cboCreditAccId.Size = new System.Drawing.Size(275, 30);
+            this.cboCreditAccId.Size = new System.Drawing.Size(220, 29);
             this.cboCreditAccId.SQLQuery.Add("select  AM.AccName as CreditName,  AM.BlockNo,AM.Street,AM.LandMark,CM.CityName,");
             this.cboCreditAccId.SQLQuery.Add("isnull(AM.GstNo,'') GstNo,AM.AccId as CreditAccId,isnull(AM.DueDays,0) DueDays");
             this.cboCreditAccId.SQLQuery.Add("from CurrDb.AccMst AM");
@@ -1071,11 +1059,11 @@ namespace Transaction
             // 
             // zalverioLabel26
             // 
-			this.zalverioLabel26.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.zalverioLabel26.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.zalverioLabel26.AutoSize = true;
 			this.zalverioLabel26.BackColor = Color.Transparent;
 			this.zalverioLabel26.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel26.Location = new Point(410, 656);
+			this.zalverioLabel26.Location = new Point(520, 516);
 			this.zalverioLabel26.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel26.Name = "zalverioLabel26";
 			this.zalverioLabel26.Size = new Size(148, 20);
@@ -1084,8 +1072,7 @@ namespace Transaction
             // 
             // txtLrNo
             // 
-            this.txtLrNo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtLrNo.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -1093,21 +1080,21 @@ namespace Transaction
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                         ((byte)(0)));
-            this.txtLrNo.Location = new System.Drawing.Point(116, 327);
+            this.txtLrNo.Location = new System.Drawing.Point(292, 276);
             this.txtLrNo.Margin = new System.Windows.Forms.Padding(4);
             this.txtLrNo.MaxLength = 50;
             this.txtLrNo.Name = "txtLrNo";
-            this.txtLrNo.Size = new System.Drawing.Size(228, 29);
+            this.txtLrNo.Size = new System.Drawing.Size(110, 27);
             this.txtLrNo.TabIndex = 18;
             this.txtLrNo.ToolTip = "";
             // 
             // zalverioLabel25
             // 
-			this.zalverioLabel25.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.zalverioLabel25.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.zalverioLabel25.AutoSize = true;
 			this.zalverioLabel25.BackColor = Color.Transparent;
 			this.zalverioLabel25.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel25.Location = new Point(599, 657);
+			this.zalverioLabel25.Location = new Point(669, 516);
 			this.zalverioLabel25.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel25.Name = "zalverioLabel25";
 			this.zalverioLabel25.Size = new Size(56, 20);
@@ -1116,11 +1103,11 @@ namespace Transaction
             // 
             // zalverioLabel35
             // 
-			this.zalverioLabel35.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.zalverioLabel35.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.zalverioLabel35.AutoSize = true;
 			this.zalverioLabel35.BackColor = Color.Transparent;
 			this.zalverioLabel35.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel35.Location = new Point(676, 656);
+			this.zalverioLabel35.Location = new Point(553, 486);
 			this.zalverioLabel35.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel35.Name = "zalverioLabel35";
 			this.zalverioLabel35.Size = new Size(82, 20);
@@ -1129,30 +1116,28 @@ namespace Transaction
             // 
             // txtLrDt
             // 
-            this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtLrDt.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtLrDt.BackColor = System.Drawing.Color.White;
             this.txtLrDt.DataType = Liabrary.enumDataType.Date;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                         ((byte)(0)));
             this.txtLrDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
-            this.txtLrDt.Location = new System.Drawing.Point(426, 327);
+            this.txtLrDt.Location = new System.Drawing.Point(406, 276);
             this.txtLrDt.Margin = new System.Windows.Forms.Padding(4);
             this.txtLrDt.Mask = "00/00/0000";
             this.txtLrDt.Name = "txtLrDt";
-            this.txtLrDt.Size = new System.Drawing.Size(89, 29);
+            this.txtLrDt.Size = new System.Drawing.Size(106, 28);
             this.txtLrDt.TabIndex = 18;
             // 
             // zalverioLabel36
             // 
-            this.zalverioLabel36.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                                                                            | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel36.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel36.AutoSize = true;
             this.zalverioLabel36.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel36.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
-            this.zalverioLabel36.Location = new System.Drawing.Point(426, 82);
+            this.zalverioLabel36.Location = new System.Drawing.Point(352, 69);
             this.zalverioLabel36.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel36.Name = "zalverioLabel36";
             this.zalverioLabel36.Size = new System.Drawing.Size(62, 17);
@@ -1161,8 +1146,7 @@ namespace Transaction
             // 
             // TextCurBal
             // 
-            this.TextCurBal.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                                                                           | System.Windows.Forms.AnchorStyles.Right)));
+            this.TextCurBal.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -1170,11 +1154,11 @@ namespace Transaction
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                            ((byte)(0)));
-            this.TextCurBal.Location = new System.Drawing.Point(501, 76);
+            this.TextCurBal.Location = new System.Drawing.Point(402, 63);
             this.TextCurBal.Margin = new System.Windows.Forms.Padding(4);
             this.TextCurBal.MaxLength = 6;
             this.TextCurBal.Name = "TextCurBal";
-            this.TextCurBal.Size = new System.Drawing.Size(122, 29);
+            this.TextCurBal.Size = new System.Drawing.Size(120, 27);
             this.TextCurBal.TabIndex = 85;
             this.TextCurBal.ToolTip = "";
             // 
@@ -1268,10 +1252,10 @@ namespace Transaction
             this.cboAreaId.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAreaId.FormattingEnabled = true;
             this.cboAreaId.FormName_WithDll = "Liabrary.frmAreaMst";
-            this.cboAreaId.Location = new System.Drawing.Point(104, 36);
+            this.cboAreaId.Location = new System.Drawing.Point(82, 93);
             this.cboAreaId.Margin = new System.Windows.Forms.Padding(4);
             this.cboAreaId.Name = "cboAreaId";
-            this.cboAreaId.Size = new System.Drawing.Size(354, 30);
+            this.cboAreaId.Size = new System.Drawing.Size(250, 29);
             this.cboAreaId.SQLQuery.Add("select  AreaName as AreaName,  AreaId AreaId");
             this.cboAreaId.SQLQuery.Add("from CurrDb.AreaMst");
             this.cboAreaId.SQLQuery.Add("order by AreaName");
@@ -1280,11 +1264,11 @@ namespace Transaction
             // 
             // zalverioLabel37
             // 
-			this.zalverioLabel37.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.zalverioLabel37.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.zalverioLabel37.AutoSize = true;
 			this.zalverioLabel37.BackColor = Color.Transparent;
 			this.zalverioLabel37.Font = new Font("Verdana", 8.75f);
-			this.zalverioLabel37.Location = new Point(972, 654);
+			this.zalverioLabel37.Location = new Point(766, 518);
 			this.zalverioLabel37.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel37.Name = "zalverioLabel37";
 			this.zalverioLabel37.Size = new Size(108, 18);
@@ -1293,12 +1277,11 @@ namespace Transaction
             // 
             // zalverioLabel2
             // 
-            this.zalverioLabel2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel2.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel2.AutoSize = true;
             this.zalverioLabel2.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel2.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel2.Location = new System.Drawing.Point(7, 38);
+            this.zalverioLabel2.Location = new System.Drawing.Point(22, 39);
             this.zalverioLabel2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel2.Name = "zalverioLabel2";
             this.zalverioLabel2.Size = new System.Drawing.Size(76, 17);
@@ -1307,8 +1290,7 @@ namespace Transaction
             // 
             // cboAccId
             // 
-            this.cboAccId.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboAccId.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.cboAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
@@ -1320,10 +1302,10 @@ namespace Transaction
             this.cboAccId.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
             this.cboAccId.FormName_WithDll = "Liabrary.frmAccount";
-            this.cboAccId.Location = new System.Drawing.Point(85, 36);
+            this.cboAccId.Location = new System.Drawing.Point(82, 33);
             this.cboAccId.Margin = new System.Windows.Forms.Padding(4);
             this.cboAccId.Name = "cboAccId";
-            this.cboAccId.Size = new System.Drawing.Size(323, 30);
+            this.cboAccId.Size = new System.Drawing.Size(250, 29);
             this.cboAccId.SQLQuery.Add("select  AM.AccName,  AM.BlockNo,AM.Street,AM.LandMark,CM.CityName,isnull(AM.NewGstNo,\'" +
         "\') NewGstNo,");
             this.cboAccId.SQLQuery.Add("isnull(AgentMst.AccName,\'\') AgentName,isnull(CategoryMst.CategoryName,\'\') Category,");
@@ -1367,11 +1349,11 @@ namespace Transaction
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.TextAddress.Location = new Point(331, 31);
+            this.TextAddress.Location = new Point(340, 33);
             this.TextAddress.MaxLength = 10;
             this.TextAddress.Multiline = true;
             this.TextAddress.Name = "TextAddress";
-            this.TextAddress.Size = new Size(273, 34);
+            this.TextAddress.Size = new Size(262, 28);
             this.TextAddress.TabIndex = 40;
             this.TextAddress.TabStop = false;
             this.TextAddress.ToolTip = "";
@@ -1403,27 +1385,27 @@ namespace Transaction
             this.txtSerialChr.Size = new System.Drawing.Size(27, 25);
             this.txtSerialChr.TabIndex = 9;
             this.txtSerialChr.ToolTip = "";
-            this.txtSerialChr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtSerialChr.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtSerialChr.Location = new System.Drawing.Point(574, 35);
+            this.txtSerialChr.Location = new System.Drawing.Point(734, 3);
             this.txtSerialChr.MaxLength = 3;
             this.txtSerialChr.Name = "txtSerialChr";
-            this.txtSerialChr.Size = new System.Drawing.Size(42, 25);
+            this.txtSerialChr.Size = new System.Drawing.Size(34, 27);
             this.txtSerialChr.TabIndex = 102;
             this.txtSerialChr.ToolTip = "";
             // 
             // zalverioLabel12
             // 
-			this.zalverioLabel12.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			this.zalverioLabel12.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 			this.zalverioLabel12.AutoSize = true;
 			this.zalverioLabel12.BackColor = Color.Transparent;
 			this.zalverioLabel12.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel12.Location = new Point(609, 116);
+			this.zalverioLabel12.Location = new Point(790, 39);
 			this.zalverioLabel12.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel12.Name = "zalverioLabel12";
 			this.zalverioLabel12.Size = new Size(52, 17);
@@ -1439,11 +1421,12 @@ namespace Transaction
             this.txtOrdDt.Enabled = false;
             this.txtOrdDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
-            this.txtOrdDt.Location = new System.Drawing.Point(1094, 130);
+            this.txtOrdDt.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.txtOrdDt.Location = new System.Drawing.Point(408, 396);
             this.txtOrdDt.Margin = new System.Windows.Forms.Padding(4);
             this.txtOrdDt.Mask = "00/00/0000";
             this.txtOrdDt.Name = "txtOrdDt";
-            this.txtOrdDt.Size = new System.Drawing.Size(116, 29);
+            this.txtOrdDt.Size = new System.Drawing.Size(106, 28);
             this.txtOrdDt.TabIndex = 19;
             // 
             // txtOrdNo
@@ -1455,11 +1438,12 @@ namespace Transaction
             this.txtOrdNo.DisplayFormat = "";
             this.txtOrdNo.Enabled = false;
             this.txtOrdNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtOrdNo.Location = new System.Drawing.Point(905, 127);
+            this.txtOrdNo.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.txtOrdNo.Location = new System.Drawing.Point(304, 396);
             this.txtOrdNo.Margin = new System.Windows.Forms.Padding(4);
             this.txtOrdNo.MaxLength = 30;
             this.txtOrdNo.Name = "txtOrdNo";
-            this.txtOrdNo.Size = new System.Drawing.Size(116, 29);
+            this.txtOrdNo.Size = new System.Drawing.Size(100, 28);
             this.txtOrdNo.TabIndex = 18;
             this.txtOrdNo.ToolTip = "";
             // 
@@ -1468,7 +1452,8 @@ namespace Transaction
 			this.zalverioLabel38.AutoSize = true;
 			this.zalverioLabel38.BackColor = Color.Transparent;
 			this.zalverioLabel38.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel38.Location = new Point(588, 619);
+			this.zalverioLabel38.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.zalverioLabel38.Location = new Point(358, 252);
 			this.zalverioLabel38.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel38.Name = "zalverioLabel38";
 			this.zalverioLabel38.Size = new Size(70, 17);
@@ -1477,11 +1462,11 @@ namespace Transaction
             // 
             // zalverioLabel39
             // 
-			this.zalverioLabel39.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+			this.zalverioLabel39.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			this.zalverioLabel39.AutoSize = true;
 			this.zalverioLabel39.BackColor = Color.Transparent;
 			this.zalverioLabel39.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel39.Location = new Point(24, 660);
+			this.zalverioLabel39.Location = new Point(98, 522);
 			this.zalverioLabel39.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel39.Name = "zalverioLabel39";
 			this.zalverioLabel39.Size = new Size(74, 17);
@@ -1496,11 +1481,12 @@ namespace Transaction
             this.txtChlDt.Enabled = false;
             this.txtChlDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
-            this.txtChlDt.Location = new System.Drawing.Point(1095, 97);
+            this.txtChlDt.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.txtChlDt.Location = new System.Drawing.Point(192, 396);
             this.txtChlDt.Margin = new System.Windows.Forms.Padding(4);
             this.txtChlDt.Mask = "00/00/0000";
             this.txtChlDt.Name = "txtChlDt";
-            this.txtChlDt.Size = new System.Drawing.Size(116, 29);
+            this.txtChlDt.Size = new System.Drawing.Size(106, 28);
             this.txtChlDt.TabIndex = 17;
             // 
             // txtChlNo
@@ -1512,21 +1498,22 @@ namespace Transaction
             this.txtChlNo.DisplayFormat = "";
             this.txtChlNo.Enabled = false;
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtChlNo.Location = new System.Drawing.Point(905, 96);
+            this.txtChlNo.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.txtChlNo.Location = new System.Drawing.Point(88, 396);
             this.txtChlNo.Margin = new System.Windows.Forms.Padding(4);
             this.txtChlNo.MaxLength = 30;
             this.txtChlNo.Name = "txtChlNo";
-            this.txtChlNo.Size = new System.Drawing.Size(116, 29);
+            this.txtChlNo.Size = new System.Drawing.Size(100, 28);
             this.txtChlNo.TabIndex = 16;
             this.txtChlNo.ToolTip = "";
             // 
             // zalverioLabel40
             // 
-			this.zalverioLabel40.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+			this.zalverioLabel40.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			this.zalverioLabel40.AutoSize = true;
 			this.zalverioLabel40.BackColor = Color.Transparent;
 			this.zalverioLabel40.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel40.Location = new Point(234, 661);
+			this.zalverioLabel40.Location = new Point(48, 372);
 			this.zalverioLabel40.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel40.Name = "zalverioLabel40";
 			this.zalverioLabel40.Size = new Size(52, 17);
@@ -1539,7 +1526,7 @@ namespace Transaction
             this.zalverioLabel45.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel45.Enabled = false;
             this.zalverioLabel45.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel45.Location = new System.Drawing.Point(394, 173);
+            this.zalverioLabel45.Location = new System.Drawing.Point(781, 99);
             this.zalverioLabel45.Margin = new Padding(4, 0, 4, 0);
             this.zalverioLabel45.Name = "zalverioLabel45";
             this.zalverioLabel45.Size = new System.Drawing.Size(61, 17);
@@ -1560,10 +1547,10 @@ namespace Transaction
             this.cboDriverId.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboDriverId.FormattingEnabled = true;
             this.cboDriverId.FormName_WithDll = "Liabrary.frmDriverMst";
-            this.cboDriverId.Location = new System.Drawing.Point(473, 164);
+            this.cboDriverId.Location = new System.Drawing.Point(830, 93);
             this.cboDriverId.Margin = new Padding(4);
             this.cboDriverId.Name = "cboDriverId";
-            this.cboDriverId.Size = new System.Drawing.Size(293, 30);
+            this.cboDriverId.Size = new System.Drawing.Size(110, 29);
             this.cboDriverId.SQLQuery.Add("select  DriverName, isnull(MobNo,'') MobNo, DriverId ");
             this.cboDriverId.SQLQuery.Add("from CurrDb.DriverMst");
             this.cboDriverId.SQLQuery.Add("order by DriverName");
@@ -1584,10 +1571,11 @@ namespace Transaction
 			this.cboVehicleId.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.cboVehicleId.FormattingEnabled = true;
 			this.cboVehicleId.FormName_WithDll = "Liabrary.frmVehicleMst";
-			this.cboVehicleId.Location = new Point(75, 584);
+			this.cboVehicleId.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.cboVehicleId.Location = new Point(88, 306);
 			this.cboVehicleId.Margin = new Padding(4);
 			this.cboVehicleId.Name = "cboVehicleId";
-			this.cboVehicleId.Size = new Size(263, 30);
+			this.cboVehicleId.Size = new Size(200, 29);
 			this.cboVehicleId.SQLQuery.Add("select  isnull(VehicleNumber,'') VehicleNumber, isnull(VehicleMst.DriverId,0) DriverId, VehicleId ");
 			this.cboVehicleId.SQLQuery.Add("from CurrDb.VehicleMst");
 			this.cboVehicleId.SQLQuery.Add("order by VehicleNumber");
@@ -1597,13 +1585,13 @@ namespace Transaction
             // zalverioLabel42
             // 
             this.zalverioLabel42.Font = new System.Drawing.Font("Verdana", 8.25F, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel42.Location = new System.Drawing.Point(221, 626);
+            this.zalverioLabel42.Location = new System.Drawing.Point(200, 372);
             this.zalverioLabel42.Margin = new Padding(4, 0, 4, 0);
             this.zalverioLabel42.Name = "zalverioLabel42";
             this.zalverioLabel42.Size = new System.Drawing.Size(66, 17);
             this.zalverioLabel42.TabIndex = 132;
             this.zalverioLabel42.Text = "E.Date :";
-            this.zalverioLabel42.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel42.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zalverioLabel42.AutoSize = true;
             this.zalverioLabel42.BackColor = System.Drawing.Color.Transparent;
             // 
@@ -1614,7 +1602,8 @@ namespace Transaction
             this.zalverioLabel28.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
             this.zalverioLabel28.ForeColor = System.Drawing.Color.Blue;
-            this.zalverioLabel28.Location = new System.Drawing.Point(8, 34);
+            this.zalverioLabel28.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.zalverioLabel28.Location = new System.Drawing.Point(168, 492);
             this.zalverioLabel28.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel28.Name = "zalverioLabel28";
             this.zalverioLabel28.Size = new System.Drawing.Size(54, 17);
@@ -1623,8 +1612,7 @@ namespace Transaction
             // 
             // txtTDisc2Amt
             // 
-            this.txtTDisc2Amt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                             | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTDisc2Amt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.txtTDisc2Amt.BackColor = System.Drawing.Color.White;
             this.txtTDisc2Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDisc2Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -1632,11 +1620,11 @@ namespace Transaction
             this.txtTDisc2Amt.DisplayFormat = "N2";
             this.txtTDisc2Amt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                              ((byte)(0)));
-            this.txtTDisc2Amt.Location = new System.Drawing.Point(462, 578);
+            this.txtTDisc2Amt.Location = new System.Drawing.Point(610, 452);
             this.txtTDisc2Amt.Margin = new System.Windows.Forms.Padding(4);
             this.txtTDisc2Amt.MaxLength = 6;
             this.txtTDisc2Amt.Name = "txtTDisc2Amt";
-            this.txtTDisc2Amt.Size = new System.Drawing.Size(77, 29);
+            this.txtTDisc2Amt.Size = new System.Drawing.Size(90, 27);
             this.txtTDisc2Amt.TabIndex = 132;
             this.txtTDisc2Amt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTDisc2Amt.ToolTip = "";
@@ -1647,7 +1635,7 @@ namespace Transaction
             this.zalverioLabel43.AutoSize = true;
             this.zalverioLabel43.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel43.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel43.Location = new System.Drawing.Point(631, 484);
+            this.zalverioLabel43.Location = new System.Drawing.Point(10, 519);
             this.zalverioLabel43.Margin = new Padding(4, 0, 4, 0);
             this.zalverioLabel43.Name = "zalverioLabel43";
             this.zalverioLabel43.Size = new System.Drawing.Size(112, 20);
@@ -1699,10 +1687,10 @@ namespace Transaction
             this.txtTAmt.DataType = enumDataType.Normal;
             this.txtTAmt.DisplayFormat = "N2";
             this.txtTAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtTAmt.Location = new Point(709, 265);
+            this.txtTAmt.Location = new Point(610, 362);
             this.txtTAmt.MaxLength = 6;
             this.txtTAmt.Name = "txtTAmt";
-            this.txtTAmt.Size = new Size(82, 25);
+            this.txtTAmt.Size = new Size(90, 27);
             this.txtTAmt.TabIndex = 24;
             this.txtTAmt.TextAlign = HorizontalAlignment.Right;
             this.txtTAmt.ToolTip = "";
@@ -1716,21 +1704,21 @@ namespace Transaction
             this.txtTDisc1Amt.DataType = enumDataType.Normal;
             this.txtTDisc1Amt.DisplayFormat = "N2";
             this.txtTDisc1Amt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtTDisc1Amt.Location = new Point(870, 295);
+            this.txtTDisc1Amt.Location = new Point(610, 422);
             this.txtTDisc1Amt.MaxLength = 6;
             this.txtTDisc1Amt.Name = "txtTDisc1Amt";
-            this.txtTDisc1Amt.Size = new Size(74, 25);
+            this.txtTDisc1Amt.Size = new Size(90, 27);
             this.txtTDisc1Amt.TabIndex = 62;
             this.txtTDisc1Amt.TextAlign = HorizontalAlignment.Right;
             this.txtTDisc1Amt.ToolTip = "";
             // 
             // zalverioLabel13
             // 
-            this.zalverioLabel13.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.zalverioLabel13.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.zalverioLabel13.AutoSize = true;
             this.zalverioLabel13.BackColor = Color.Transparent;
             this.zalverioLabel13.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel13.Location = new Point(270, 299);
+            this.zalverioLabel13.Location = new Point(790, 368);
             this.zalverioLabel13.Name = "zalverioLabel13";
             this.zalverioLabel13.Size = new Size(63, 13);
             this.zalverioLabel13.TabIndex = 23;
@@ -1745,10 +1733,10 @@ namespace Transaction
             this.txtTDiscAmt.DataType = enumDataType.Normal;
             this.txtTDiscAmt.DisplayFormat = "N2";
             this.txtTDiscAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtTDiscAmt.Location = new Point(870, 265);
+            this.txtTDiscAmt.Location = new Point(610, 392);
             this.txtTDiscAmt.MaxLength = 6;
             this.txtTDiscAmt.Name = "txtTDiscAmt";
-            this.txtTDiscAmt.Size = new Size(73, 25);
+            this.txtTDiscAmt.Size = new Size(90, 27);
             this.txtTDiscAmt.TabIndex = 52;
             this.txtTDiscAmt.TextAlign = HorizontalAlignment.Right;
             this.txtTDiscAmt.ToolTip = "";
@@ -1759,7 +1747,7 @@ namespace Transaction
             this.zalverioLabel23.AutoSize = true;
             this.zalverioLabel23.BackColor = Color.Transparent;
             this.zalverioLabel23.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel23.Location = new Point(807, 276);
+            this.zalverioLabel23.Location = new Point(556, 398);
             this.zalverioLabel23.Name = "zalverioLabel23";
             this.zalverioLabel23.Size = new Size(58, 13);
             this.zalverioLabel23.TabIndex = 51;
@@ -1771,7 +1759,7 @@ namespace Transaction
             this.zalverioLabel27.AutoSize = true;
             this.zalverioLabel27.BackColor = Color.Transparent;
             this.zalverioLabel27.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel27.Location = new Point(792, 301);
+            this.zalverioLabel27.Location = new Point(540, 428);
             this.zalverioLabel27.Name = "zalverioLabel27";
             this.zalverioLabel27.Size = new Size(74, 13);
             this.zalverioLabel27.TabIndex = 61;
@@ -1784,7 +1772,8 @@ namespace Transaction
             this.zalverioLabel29.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
             this.zalverioLabel29.ForeColor = System.Drawing.Color.Blue;
-            this.zalverioLabel29.Location = new System.Drawing.Point(8, 63);
+            this.zalverioLabel29.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.zalverioLabel29.Location = new System.Drawing.Point(217, 492);
             this.zalverioLabel29.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel29.Name = "zalverioLabel29";
             this.zalverioLabel29.Size = new System.Drawing.Size(54, 17);
@@ -1800,11 +1789,11 @@ namespace Transaction
             this.txtEDate.Enabled = false;
             this.txtEDate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtEDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
-            this.txtEDate.Location = new System.Drawing.Point(288, 620);
+            this.txtEDate.Location = new System.Drawing.Point(250, 366);
             this.txtEDate.Margin = new Padding(4);
             this.txtEDate.Mask = "00/00/0000";
             this.txtEDate.Name = "txtEDate";
-            this.txtEDate.Size = new System.Drawing.Size(108, 29);
+            this.txtEDate.Size = new System.Drawing.Size(106, 28);
             this.txtEDate.TabIndex = 37;
             // 
             // zalverioLabel41
@@ -1812,7 +1801,7 @@ namespace Transaction
 			this.zalverioLabel41.AutoSize = true;
 			this.zalverioLabel41.BackColor = Color.Transparent;
 			this.zalverioLabel41.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel41.Location = new Point(14, 79);
+			this.zalverioLabel41.Location = new Point(26, 99);
 			this.zalverioLabel41.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel41.Name = "zalverioLabel41";
 			this.zalverioLabel41.Size = new Size(72, 17);
@@ -1828,27 +1817,27 @@ namespace Transaction
             this.txtFDate.Enabled = false;
             this.txtFDate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
-            this.txtFDate.Location = new System.Drawing.Point(170, 620);
+            this.txtFDate.Location = new System.Drawing.Point(88, 366);
             this.txtFDate.Margin = new Padding(4);
             this.txtFDate.Mask = "00/00/0000";
             this.txtFDate.Name = "txtFDate";
-            this.txtFDate.Size = new System.Drawing.Size(108, 29);
+            this.txtFDate.Size = new System.Drawing.Size(106, 28);
             this.txtFDate.TabIndex = 37;
             // 
             // txteBillNo
             // 
-			this.txteBillNo.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			this.txteBillNo.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 			this.txteBillNo.BackColor = Color.White;
 			this.txteBillNo.Charactercasing = CharacterCasing.Upper;
 			this.txteBillNo.CharacterCasing = CharacterCasing.Upper;
 			this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
 			this.txteBillNo.DisplayFormat = "";
 			this.txteBillNo.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.txteBillNo.Location = new Point(861, 75);
+			this.txteBillNo.Location = new Point(668, 63);
 			this.txteBillNo.Margin = new Padding(4);
 			this.txteBillNo.MaxLength = 20;
 			this.txteBillNo.Name = "txteBillNo";
-			this.txteBillNo.Size = new Size(107, 27);
+			this.txteBillNo.Size = new Size(92, 27);
 			this.txteBillNo.TabIndex = 12;
 			this.txteBillNo.ToolTip = "";
             // 
@@ -1859,7 +1848,8 @@ namespace Transaction
             this.zalverioLabel33.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
             this.zalverioLabel33.ForeColor = System.Drawing.Color.Red;
-            this.zalverioLabel33.Location = new System.Drawing.Point(186, 13);
+            this.zalverioLabel33.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.zalverioLabel33.Location = new System.Drawing.Point(85, 492);
             this.zalverioLabel33.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel33.Name = "zalverioLabel33";
             this.zalverioLabel33.Size = new System.Drawing.Size(40, 17);
@@ -1873,7 +1863,8 @@ namespace Transaction
             this.zalverioLabel32.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
             this.zalverioLabel32.ForeColor = System.Drawing.Color.Red;
-            this.zalverioLabel32.Location = new System.Drawing.Point(86, 13);
+            this.zalverioLabel32.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.zalverioLabel32.Location = new System.Drawing.Point(34, 492);
             this.zalverioLabel32.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel32.Name = "zalverioLabel32";
             this.zalverioLabel32.Size = new System.Drawing.Size(55, 17);
@@ -1882,18 +1873,18 @@ namespace Transaction
             // 
             // txteBillDt
             // 
-			this.txteBillDt.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			this.txteBillDt.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 			this.txteBillDt.BackColor = Color.White;
 			this.txteBillDt.DataType = Liabrary.enumDataType.Date;
 			this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
 			this.txteBillDt.Enabled = false;
 			this.txteBillDt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.txteBillDt.InsertKeyMode = InsertKeyMode.Overwrite;
-			this.txteBillDt.Location = new Point(1089, 72);
+			this.txteBillDt.Location = new Point(830, 63);
 			this.txteBillDt.Margin = new Padding(4);
 			this.txteBillDt.Mask = "00/00/0000";
 			this.txteBillDt.Name = "txteBillDt";
-			this.txteBillDt.Size = new Size(116, 29);
+			this.txteBillDt.Size = new Size(110, 28);
 			this.txteBillDt.TabIndex = 13;
             // 
             // txtTSGstAmt
@@ -1906,11 +1897,11 @@ namespace Transaction
             this.txtTSGstAmt.DisplayFormat = "N2";
             this.txtTSGstAmt.Enabled = false;
             this.txtTSGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtTSGstAmt.Location = new System.Drawing.Point(831, 582);
+            this.txtTSGstAmt.Location = new System.Drawing.Point(292, 336);
             this.txtTSGstAmt.Margin = new Padding(4);
             this.txtTSGstAmt.MaxLength = 9;
             this.txtTSGstAmt.Name = "txtTSGstAmt";
-            this.txtTSGstAmt.Size = new System.Drawing.Size(122, 29);
+            this.txtTSGstAmt.Size = new System.Drawing.Size(72, 28);
             this.txtTSGstAmt.TabIndex = 172;
             this.txtTSGstAmt.TabStop = false;
             this.txtTSGstAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -1923,7 +1914,8 @@ namespace Transaction
             this.zalverioLabel30.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
             this.zalverioLabel30.ForeColor = System.Drawing.Color.Blue;
-            this.zalverioLabel30.Location = new System.Drawing.Point(6, 93);
+            this.zalverioLabel30.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.zalverioLabel30.Location = new System.Drawing.Point(266, 492);
             this.zalverioLabel30.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel30.Name = "zalverioLabel30";
             this.zalverioLabel30.Size = new System.Drawing.Size(54, 17);
@@ -1940,11 +1932,11 @@ namespace Transaction
             this.txtTCGstAmt.DisplayFormat = "N2";
             this.txtTCGstAmt.Enabled = false;
             this.txtTCGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtTCGstAmt.Location = new System.Drawing.Point(831, 548);
+            this.txtTCGstAmt.Location = new System.Drawing.Point(368, 336);
             this.txtTCGstAmt.Margin = new Padding(4);
             this.txtTCGstAmt.MaxLength = 9;
             this.txtTCGstAmt.Name = "txtTCGstAmt";
-            this.txtTCGstAmt.Size = new System.Drawing.Size(121, 29);
+            this.txtTCGstAmt.Size = new System.Drawing.Size(72, 28);
             this.txtTCGstAmt.TabIndex = 174;
             this.txtTCGstAmt.TabStop = false;
             this.txtTCGstAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -1957,7 +1949,8 @@ namespace Transaction
             this.zalverioLabel31.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
             this.zalverioLabel31.ForeColor = System.Drawing.Color.Red;
-            this.zalverioLabel31.Location = new System.Drawing.Point(26, 13);
+            this.zalverioLabel31.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.zalverioLabel31.Location = new System.Drawing.Point(10, 492);
             this.zalverioLabel31.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel31.Name = "zalverioLabel31";
             this.zalverioLabel31.Size = new System.Drawing.Size(26, 17);
@@ -1974,11 +1967,11 @@ namespace Transaction
             this.txtTIGstAmt.DisplayFormat = "N2";
             this.txtTIGstAmt.Enabled = false;
             this.txtTIGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtTIGstAmt.Location = new System.Drawing.Point(665, 581);
+            this.txtTIGstAmt.Location = new System.Drawing.Point(444, 336);
             this.txtTIGstAmt.Margin = new Padding(4);
             this.txtTIGstAmt.MaxLength = 9;
             this.txtTIGstAmt.Name = "txtTIGstAmt";
-            this.txtTIGstAmt.Size = new System.Drawing.Size(122, 29);
+            this.txtTIGstAmt.Size = new System.Drawing.Size(71, 28);
             this.txtTIGstAmt.TabIndex = 176;
             this.txtTIGstAmt.TabStop = false;
             this.txtTIGstAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -1991,7 +1984,8 @@ namespace Transaction
             this.zalverioLabel34.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
             this.zalverioLabel34.ForeColor = System.Drawing.Color.Red;
-            this.zalverioLabel34.Location = new System.Drawing.Point(267, 13);
+            this.zalverioLabel34.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.zalverioLabel34.Location = new System.Drawing.Point(122, 492);
             this.zalverioLabel34.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel34.Name = "zalverioLabel34";
             this.zalverioLabel34.Size = new System.Drawing.Size(52, 17);
@@ -2034,7 +2028,8 @@ namespace Transaction
 			this.txtIsRcm.DataType = Liabrary.enumDataType.Normal;
 			this.txtIsRcm.DisplayFormat = "";
 			this.txtIsRcm.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.txtIsRcm.Location = new Point(666, 615);
+			this.txtIsRcm.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.txtIsRcm.Location = new Point(409, 246);
 			this.txtIsRcm.Margin = new Padding(4);
 			this.txtIsRcm.MaxLength = 1;
 			this.txtIsRcm.Name = "txtIsRcm";
@@ -2047,7 +2042,8 @@ namespace Transaction
 			this.zalverioLabel44.AutoSize = true;
 			this.zalverioLabel44.BackColor = Color.Transparent;
 			this.zalverioLabel44.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel44.Location = new Point(5, 590);
+			this.zalverioLabel44.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.zalverioLabel44.Location = new Point(37, 312);
 			this.zalverioLabel44.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel44.Name = "zalverioLabel44";
 			this.zalverioLabel44.Size = new Size(61, 17);
@@ -2074,7 +2070,7 @@ namespace Transaction
             // 
             // txtFinalAmt
             // 
-			this.txtFinalAmt.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.txtFinalAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.txtFinalAmt.BackColor = Color.White;
 			this.txtFinalAmt.Charactercasing = CharacterCasing.Upper;
 			this.txtFinalAmt.CharacterCasing = CharacterCasing.Upper;
@@ -2082,58 +2078,58 @@ namespace Transaction
 			this.txtFinalAmt.DisplayFormat = "N2";
 			this.txtFinalAmt.Enabled = false;
 			this.txtFinalAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			this.txtFinalAmt.Location = new Point(1080, 613);
+			this.txtFinalAmt.Location = new Point(850, 452);
 			this.txtFinalAmt.Margin = new Padding(4);
 			this.txtFinalAmt.MaxLength = 6;
 			this.txtFinalAmt.Name = "txtFinalAmt";
-			this.txtFinalAmt.Size = new Size(133, 29);
+			this.txtFinalAmt.Size = new Size(90, 28);
 			this.txtFinalAmt.TabIndex = 254;
 			this.txtFinalAmt.TextAlign = HorizontalAlignment.Right;
 			this.txtFinalAmt.ToolTip = "";
             // 
             // txtTCSAmt
             // 
-			this.txtTCSAmt.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.txtTCSAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.txtTCSAmt.BackColor = Color.White;
 			this.txtTCSAmt.Charactercasing = CharacterCasing.Upper;
 			this.txtTCSAmt.CharacterCasing = CharacterCasing.Upper;
 			this.txtTCSAmt.DataType = Liabrary.enumDataType.NumericOnly;
 			this.txtTCSAmt.DisplayFormat = "N2";
 			this.txtTCSAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			this.txtTCSAmt.Location = new Point(836, 612);
+			this.txtTCSAmt.Location = new Point(850, 422);
 			this.txtTCSAmt.Margin = new Padding(4);
 			this.txtTCSAmt.MaxLength = 6;
 			this.txtTCSAmt.Name = "txtTCSAmt";
-			this.txtTCSAmt.Size = new Size(134, 29);
+			this.txtTCSAmt.Size = new Size(90, 27);
 			this.txtTCSAmt.TabIndex = 30;
 			this.txtTCSAmt.TextAlign = HorizontalAlignment.Right;
 			this.txtTCSAmt.ToolTip = "";
             // 
             // txtTCSPer
             // 
-			this.txtTCSPer.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.txtTCSPer.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.txtTCSPer.BackColor = Color.White;
 			this.txtTCSPer.Charactercasing = CharacterCasing.Upper;
 			this.txtTCSPer.CharacterCasing = CharacterCasing.Upper;
 			this.txtTCSPer.DataType = Liabrary.enumDataType.NumericOnly;
 			this.txtTCSPer.DisplayFormat = "N3";
 			this.txtTCSPer.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			this.txtTCSPer.Location = new Point(759, 612);
+			this.txtTCSPer.Location = new Point(807, 422);
 			this.txtTCSPer.Margin = new Padding(4);
 			this.txtTCSPer.MaxLength = 6;
 			this.txtTCSPer.Name = "txtTCSPer";
-			this.txtTCSPer.Size = new Size(72, 29);
+			this.txtTCSPer.Size = new Size(40, 27);
 			this.txtTCSPer.TabIndex = 29;
 			this.txtTCSPer.TextAlign = HorizontalAlignment.Right;
 			this.txtTCSPer.ToolTip = "";
             // 
             // zalverioLabel48
             // 
-			this.zalverioLabel48.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.zalverioLabel48.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.zalverioLabel48.AutoSize = true;
 			this.zalverioLabel48.BackColor = Color.Transparent;
 			this.zalverioLabel48.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel48.Location = new Point(708, 617);
+			this.zalverioLabel48.Location = new Point(772, 428);
 			this.zalverioLabel48.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel48.Name = "zalverioLabel48";
 			this.zalverioLabel48.Size = new Size(51, 20);
@@ -2152,11 +2148,11 @@ namespace Transaction
             // 
             // zalverioLabel47
             // 
-			this.zalverioLabel47.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.zalverioLabel47.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.zalverioLabel47.AutoSize = true;
 			this.zalverioLabel47.BackColor = Color.Transparent;
 			this.zalverioLabel47.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.zalverioLabel47.Location = new Point(995, 618);
+			this.zalverioLabel47.Location = new Point(787, 458);
 			this.zalverioLabel47.Margin = new Padding(4, 0, 4, 0);
 			this.zalverioLabel47.Name = "zalverioLabel47";
 			this.zalverioLabel47.Size = new Size(79, 17);
@@ -2165,104 +2161,104 @@ namespace Transaction
             // 
             // txtTDSAmt
             // 
-			this.txtTDSAmt.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.txtTDSAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.txtTDSAmt.BackColor = Color.White;
 			this.txtTDSAmt.Charactercasing = CharacterCasing.Upper;
 			this.txtTDSAmt.CharacterCasing = CharacterCasing.Upper;
 			this.txtTDSAmt.DataType = Liabrary.enumDataType.NumericOnly;
 			this.txtTDSAmt.DisplayFormat = "N2";
 			this.txtTDSAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			this.txtTDSAmt.Location = new Point(838, 650);
+			this.txtTDSAmt.Location = new Point(850, 482);
 			this.txtTDSAmt.Margin = new Padding(4);
 			this.txtTDSAmt.MaxLength = 6;
 			this.txtTDSAmt.Name = "txtTDSAmt";
-			this.txtTDSAmt.Size = new Size(133, 29);
+			this.txtTDSAmt.Size = new Size(90, 27);
 			this.txtTDSAmt.TabIndex = 33;
 			this.txtTDSAmt.TextAlign = HorizontalAlignment.Right;
 			this.txtTDSAmt.ToolTip = "";
             // 
             // txtTDSPer
             // 
-			this.txtTDSPer.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.txtTDSPer.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.txtTDSPer.BackColor = Color.White;
 			this.txtTDSPer.Charactercasing = CharacterCasing.Upper;
 			this.txtTDSPer.CharacterCasing = CharacterCasing.Upper;
 			this.txtTDSPer.DataType = Liabrary.enumDataType.NumericOnly;
 			this.txtTDSPer.DisplayFormat = "N2";
 			this.txtTDSPer.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			this.txtTDSPer.Location = new Point(759, 650);
+			this.txtTDSPer.Location = new Point(610, 482);
 			this.txtTDSPer.Margin = new Padding(4);
 			this.txtTDSPer.MaxLength = 6;
 			this.txtTDSPer.Name = "txtTDSPer";
-			this.txtTDSPer.Size = new Size(72, 29);
+			this.txtTDSPer.Size = new Size(50, 27);
 			this.txtTDSPer.TabIndex = 32;
 			this.txtTDSPer.TextAlign = HorizontalAlignment.Right;
 			this.txtTDSPer.ToolTip = "";
             // 
             // zalverioLabel49
             // 
-            this.zalverioLabel49.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel49.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zalverioLabel49.AutoSize = true;
             this.zalverioLabel49.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel49.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel49.Location = new System.Drawing.Point(700, 656);
+            this.zalverioLabel49.Location = new System.Drawing.Point(163, 522);
             this.zalverioLabel49.Name = "zalverioLabel49";
             this.zalverioLabel49.Size = new System.Drawing.Size(55, 17);
             this.zalverioLabel49.Text = "TDS % :";
             // 
             // zalverioLabel50
             // 
-            this.zalverioLabel50.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel50.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.zalverioLabel50.AutoSize = true;
             this.zalverioLabel50.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel50.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel50.Location = new System.Drawing.Point(600, 656);
+            this.zalverioLabel50.Location = new System.Drawing.Point(785, 488);
             this.zalverioLabel50.Name = "zalverioLabel50";
             this.zalverioLabel50.Size = new System.Drawing.Size(100, 17);
             this.zalverioLabel50.Text = "TDS Amt. :";
             // 
             // txtTdsOnNetAmt
             // 
-			this.txtTdsOnNetAmt.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.txtTdsOnNetAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.txtTdsOnNetAmt.BackColor = Color.White;
 			this.txtTdsOnNetAmt.Charactercasing = CharacterCasing.Upper;
 			this.txtTdsOnNetAmt.CharacterCasing = CharacterCasing.Upper;
 			this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Normal;
 			this.txtTdsOnNetAmt.DisplayFormat = "";
 			this.txtTdsOnNetAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			this.txtTdsOnNetAmt.Location = new Point(559, 651);
+			this.txtTdsOnNetAmt.Location = new Point(629, 512);
 			this.txtTdsOnNetAmt.Margin = new Padding(4);
 			this.txtTdsOnNetAmt.MaxLength = 1;
 			this.txtTdsOnNetAmt.Name = "txtTdsOnNetAmt";
-			this.txtTdsOnNetAmt.Size = new Size(36, 29);
+			this.txtTdsOnNetAmt.Size = new Size(36, 27);
 			this.txtTdsOnNetAmt.TabIndex = 30;
 			this.txtTdsOnNetAmt.ToolTip = "";
             // 
             // zalverioLabel51
             // 
-            this.zalverioLabel51.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel51.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zalverioLabel51.AutoSize = true;
             this.zalverioLabel51.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel51.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel51.Location = new System.Drawing.Point(420, 656);
+            this.zalverioLabel51.Location = new System.Drawing.Point(218, 522);
             this.zalverioLabel51.Name = "zalverioLabel51";
             this.zalverioLabel51.Size = new System.Drawing.Size(135, 17);
             this.zalverioLabel51.Text = "TDS On Net Amt :";
             // 
             // txtPaybleAmt
             // 
-			this.txtPaybleAmt.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
+			this.txtPaybleAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.txtPaybleAmt.BackColor = Color.White;
 			this.txtPaybleAmt.Charactercasing = CharacterCasing.Upper;
 			this.txtPaybleAmt.CharacterCasing = CharacterCasing.Upper;
 			this.txtPaybleAmt.DataType = Liabrary.enumDataType.NumericOnly;
 			this.txtPaybleAmt.DisplayFormat = "N2";
 			this.txtPaybleAmt.Font = new Font("Consolas", 10.8f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			this.txtPaybleAmt.Location = new Point(1081, 649);
+			this.txtPaybleAmt.Location = new Point(850, 512);
 			this.txtPaybleAmt.Margin = new Padding(4);
 			this.txtPaybleAmt.MaxLength = 6;
 			this.txtPaybleAmt.Name = "txtPaybleAmt";
-			this.txtPaybleAmt.Size = new Size(133, 29);
+			this.txtPaybleAmt.Size = new Size(90, 27);
 			this.txtPaybleAmt.TabIndex = 200;
 			this.txtPaybleAmt.TabStop = false;
 			this.txtPaybleAmt.TextAlign = HorizontalAlignment.Right;
@@ -2270,11 +2266,11 @@ namespace Transaction
             // 
             // zalverioLabel52
             // 
-            this.zalverioLabel52.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel52.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zalverioLabel52.AutoSize = true;
             this.zalverioLabel52.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel52.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel52.Location = new System.Drawing.Point(985, 656);
+            this.zalverioLabel52.Location = new System.Drawing.Point(327, 522);
             this.zalverioLabel52.Name = "zalverioLabel52";
             this.zalverioLabel52.Size = new System.Drawing.Size(95, 17);
             this.zalverioLabel52.Text = "Payable Amt :";
@@ -3277,6 +3273,7 @@ namespace Transaction
             this.txtTGAmt.TextChanged += new EventHandler(this.txtTGAmt_TextChanged);
             this.zalverioLabel42.Click += new EventHandler(this.zalverioLabel42_Click);
             this.zalverioLabel45.Click += new EventHandler(this.zalverioLabel45_Click);
+            this.ClientSize = new System.Drawing.Size(950, 590);
             this.EntityName = "PurcMst";
             this.Name = "frmPurcMst";
             this.Text = "Purchase Invoice";

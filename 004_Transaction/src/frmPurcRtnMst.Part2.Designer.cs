@@ -301,9 +301,9 @@ namespace Transaction
             this.cboAgentId.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.cboAgentId.FormattingEnabled = true;
             this.cboAgentId.FormName_WithDll = "Liabrary.frmAgentMst";
-            this.cboAgentId.Location = new Point(78, 88);
+            this.cboAgentId.Location = new Point(85, 106);
             this.cboAgentId.Name = "cboAgentId";
-            this.cboAgentId.Size = new Size(252, 26);
+            this.cboAgentId.Size = new Size(323, 26);
             this.cboAgentId.SQLQuery.Add("select  AccName as AgentName,  AccId AgentId");
             this.cboAgentId.SQLQuery.Add("from CurrDb.AccMst");
             this.cboAgentId.SQLQuery.Add("where AccType = 'AGENT'");
@@ -315,25 +315,25 @@ namespace Transaction
             this.zalverioLabel4.AutoSize = true;
             this.zalverioLabel4.BackColor = Color.Transparent;
             this.zalverioLabel4.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel4.Location = new Point(25, 93);
+            this.zalverioLabel4.Location = new Point(25, 113);
             this.zalverioLabel4.Name = "zalverioLabel4";
             this.zalverioLabel4.Size = new Size(49, 13);
             this.zalverioLabel4.TabIndex = 14;
             this.zalverioLabel4.Text = "Agent :";
 
             // zalverioLabel7
-            this.zalverioLabel7.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.zalverioLabel7.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel7.AutoSize = true;
             this.zalverioLabel7.BackColor = Color.Transparent;
             this.zalverioLabel7.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel7.Location = new Point(801, 38);
+            this.zalverioLabel7.Location = new Point(1035, 43);
             this.zalverioLabel7.Name = "zalverioLabel7";
             this.zalverioLabel7.Size = new Size(43, 13);
             this.zalverioLabel7.TabIndex = 7;
             this.zalverioLabel7.Text = "&Date :";
 
             // txtSerialDt
-            this.txtSerialDt.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.txtSerialDt.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.txtSerialDt.BackColor = Color.White;
             this.txtSerialDt.CurrentDateTime = true;
             this.txtSerialDt.DataType = enumDataType.Date;
@@ -341,27 +341,27 @@ namespace Transaction
             this.txtSerialDt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtSerialDt.FYValidating = true;
             this.txtSerialDt.InsertKeyMode = InsertKeyMode.Overwrite;
-            this.txtSerialDt.Location = new Point(847, 31);
+            this.txtSerialDt.Location = new Point(1089, 36);
             this.txtSerialDt.Mask = "00/00/0000";
             this.txtSerialDt.Mendatory = true;
             this.txtSerialDt.Name = "txtSerialDt";
-            this.txtSerialDt.Size = new Size(91, 25);
+            this.txtSerialDt.Size = new Size(116, 25);
             this.txtSerialDt.TabIndex = 7;
             this.txtSerialDt.Validated += new EventHandler(this.txtSerialDt_Validated);
 
             // zalverioLabel9
-            this.zalverioLabel9.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.zalverioLabel9.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel9.AutoSize = true;
             this.zalverioLabel9.BackColor = Color.Transparent;
             this.zalverioLabel9.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel9.Location = new Point(617, 37);
+            this.zalverioLabel9.Location = new Point(756, 43);
             this.zalverioLabel9.Name = "zalverioLabel9";
             this.zalverioLabel9.Size = new Size(50, 13);
             this.zalverioLabel9.TabIndex = 16;
             this.zalverioLabel9.Text = "Mode  :";
 
             // cboMode
-            this.cboMode.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.cboMode.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.cboMode.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cboMode.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboMode.BackColor = Color.White;
@@ -377,9 +377,9 @@ namespace Transaction
                 "Credit",
                 "Cash"
             });
-            this.cboMode.Location = new Point(670, 31);
+            this.cboMode.Location = new Point(815, 36);
             this.cboMode.Name = "cboMode";
-            this.cboMode.Size = new Size(91, 26);
+            this.cboMode.Size = new Size(110, 26);
             this.cboMode.TabIndex = 8;
             this.cboMode.ValueMember = "Mode";
             this.cboMode.Validated += new EventHandler(this.cboMode_Validated);
@@ -396,16 +396,16 @@ namespace Transaction
             this.cboBookId.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.cboBookId.FormattingEnabled = true;
             this.cboBookId.FormName_WithDll = "Liabrary.frmAccount";
-            this.cboBookId.Location = new Point(78, 2);
+            this.cboBookId.Location = new Point(85, 2);
             this.cboBookId.Name = "cboBookId";
-            this.cboBookId.Size = new Size(252, 26);
+            this.cboBookId.Size = new Size(323, 26);
             this.cboBookId.SQLQuery.Add("select  AM.AccName as BookName,AM.AccId as BookId,");
             this.cboBookId.SQLQuery.Add("isnull(AM.CurBal,0) CurBal, isnull(Am.CurCrDr,'') CurCrDr,");
+            this.cboBookId.SQLQuery.Add("isnull(AM.IsDnd,'') IsDnd,isnull(AM.BookChr,'') BookChr,isnull(AM.RdUrd,'') RdUrd,");
             this.cboBookId.SQLQuery.Add("isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.TaxType,'') TaxType,");
             this.cboBookId.SQLQuery.Add("AM.ApplyTcs as ApplyTcs");
             this.cboBookId.SQLQuery.Add("from CurrDb.AccMst AM");
-            this.cboBookId.SQLQuery.Add("where ");
-            this.cboBookId.SQLQuery.Add("AM.AccType Not In('SALES','PURCHASE','AGENT','TRANSPORT','WEAVER','MILL','JOBBER','CASH')");
+            this.cboBookId.SQLQuery.Add("where AM.AccType = 'PUR RET BOOK'");
             this.cboBookId.SQLQuery.Add("order by AM.AccName");
             this.cboBookId.TabIndex = 1;
             this.cboBookId.Tag = "PURCHASE RETURN BOOK";
@@ -413,17 +413,17 @@ namespace Transaction
             this.cboBookId.Validated += new EventHandler(this.cboBookId_Validated);
 
             // txtTAmt
-            this.txtTAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.txtTAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtTAmt.BackColor = Color.White;
             this.txtTAmt.Charactercasing = CharacterCasing.Upper;
             this.txtTAmt.CharacterCasing = CharacterCasing.Upper;
             this.txtTAmt.DataType = enumDataType.Normal;
             this.txtTAmt.DisplayFormat = "N2";
             this.txtTAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtTAmt.Location = new Point(709, 265);
+            this.txtTAmt.Location = new Point(545, 404);
             this.txtTAmt.MaxLength = 6;
             this.txtTAmt.Name = "txtTAmt";
-            this.txtTAmt.Size = new Size(82, 25);
+            this.txtTAmt.Size = new Size(110, 25);
             this.txtTAmt.TabIndex = 24;
             this.txtTAmt.TextAlign = HorizontalAlignment.Right;
             this.txtTAmt.ToolTip = "";
@@ -433,34 +433,34 @@ namespace Transaction
             this.zalverioLabel13.AutoSize = true;
             this.zalverioLabel13.BackColor = Color.Transparent;
             this.zalverioLabel13.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel13.Location = new Point(270, 299);
+            this.zalverioLabel13.Location = new Point(531, 333);
             this.zalverioLabel13.Name = "zalverioLabel13";
             this.zalverioLabel13.Size = new Size(63, 13);
             this.zalverioLabel13.TabIndex = 23;
             this.zalverioLabel13.Text = "Grs.Amt.:";
 
             // txtNetAmt
-            this.txtNetAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.txtNetAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtNetAmt.BackColor = Color.White;
             this.txtNetAmt.Charactercasing = CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = CharacterCasing.Upper;
             this.txtNetAmt.DataType = enumDataType.Normal;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtNetAmt.Location = new Point(863, 431);
+            this.txtNetAmt.Location = new Point(545, 506);
             this.txtNetAmt.MaxLength = 6;
             this.txtNetAmt.Name = "txtNetAmt";
-            this.txtNetAmt.Size = new Size(80, 25);
+            this.txtNetAmt.Size = new Size(110, 25);
             this.txtNetAmt.TabIndex = 32;
             this.txtNetAmt.TextAlign = HorizontalAlignment.Right;
             this.txtNetAmt.ToolTip = "";
 
             // zalverioLabel16
-            this.zalverioLabel16.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.zalverioLabel16.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zalverioLabel16.AutoSize = true;
             this.zalverioLabel16.BackColor = Color.Transparent;
             this.zalverioLabel16.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel16.Location = new Point(794, 437);
+            this.zalverioLabel16.Location = new Point(465, 512);
             this.zalverioLabel16.Name = "zalverioLabel16";
             this.zalverioLabel16.Size = new Size(66, 13);
             this.zalverioLabel16.TabIndex = 31;
@@ -471,7 +471,7 @@ namespace Transaction
             this.zalverioLabel11.AutoSize = true;
             this.zalverioLabel11.BackColor = Color.Transparent;
             this.zalverioLabel11.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel11.Location = new Point(17, 322);
+            this.zalverioLabel11.Location = new Point(28, 398);
             this.zalverioLabel11.Name = "zalverioLabel11";
             this.zalverioLabel11.Size = new Size(72, 13);
             this.zalverioLabel11.TabIndex = 37;
@@ -482,7 +482,7 @@ namespace Transaction
             this.lblTransport.AutoSize = true;
             this.lblTransport.BackColor = Color.Transparent;
             this.lblTransport.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lblTransport.Location = new Point(18, 295);
+            this.lblTransport.Location = new Point(31, 365);
             this.lblTransport.Name = "lblTransport";
             this.lblTransport.Size = new Size(70, 13);
             this.lblTransport.TabIndex = 36;
@@ -496,17 +496,17 @@ namespace Transaction
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.TextAddress.Location = new Point(331, 31);
+            this.TextAddress.Location = new Point(416, 36);
             this.TextAddress.MaxLength = 10;
             this.TextAddress.Multiline = true;
             this.TextAddress.Name = "TextAddress";
-            this.TextAddress.Size = new Size(273, 34);
+            this.TextAddress.Size = new Size(330, 30);
             this.TextAddress.TabIndex = 40;
             this.TextAddress.TabStop = false;
             this.TextAddress.ToolTip = "";
 
             // cboTaxType
-            this.cboTaxType.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.cboTaxType.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.cboTaxType.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cboTaxType.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = Color.White;
@@ -528,45 +528,45 @@ namespace Transaction
                 "TAX",
                 "RETAIL"
             });
-            this.cboTaxType.Location = new Point(670, 3);
+            this.cboTaxType.Location = new Point(720, 2);
             this.cboTaxType.Name = "cboTaxType";
-            this.cboTaxType.Size = new Size(91, 26);
+            this.cboTaxType.Size = new Size(130, 26);
             this.cboTaxType.TabIndex = 5;
             this.cboTaxType.ValueMember = "TaxType";
 
             // zalverioLabel19
-            this.zalverioLabel19.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.zalverioLabel19.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel19.AutoSize = true;
             this.zalverioLabel19.BackColor = Color.Transparent;
             this.zalverioLabel19.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel19.Location = new Point(598, 8);
+            this.zalverioLabel19.Location = new Point(640, 9);
             this.zalverioLabel19.Name = "zalverioLabel19";
             this.zalverioLabel19.Size = new Size(67, 13);
             this.zalverioLabel19.TabIndex = 44;
             this.zalverioLabel19.Text = "TaxType  :";
 
             // txtTDiscAmt
-            this.txtTDiscAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.txtTDiscAmt.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtTDiscAmt.BackColor = Color.White;
             this.txtTDiscAmt.Charactercasing = CharacterCasing.Upper;
             this.txtTDiscAmt.CharacterCasing = CharacterCasing.Upper;
             this.txtTDiscAmt.DataType = enumDataType.Normal;
             this.txtTDiscAmt.DisplayFormat = "N2";
             this.txtTDiscAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtTDiscAmt.Location = new Point(870, 265);
+            this.txtTDiscAmt.Location = new Point(545, 438);
             this.txtTDiscAmt.MaxLength = 6;
             this.txtTDiscAmt.Name = "txtTDiscAmt";
-            this.txtTDiscAmt.Size = new Size(73, 25);
+            this.txtTDiscAmt.Size = new Size(110, 25);
             this.txtTDiscAmt.TabIndex = 52;
             this.txtTDiscAmt.TextAlign = HorizontalAlignment.Right;
             this.txtTDiscAmt.ToolTip = "";
 
             // zalverioLabel23
-            this.zalverioLabel23.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.zalverioLabel23.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zalverioLabel23.AutoSize = true;
             this.zalverioLabel23.BackColor = Color.Transparent;
             this.zalverioLabel23.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel23.Location = new Point(807, 276);
+            this.zalverioLabel23.Location = new Point(476, 444);
             this.zalverioLabel23.Name = "zalverioLabel23";
             this.zalverioLabel23.Size = new Size(58, 13);
             this.zalverioLabel23.TabIndex = 51;
@@ -580,10 +580,10 @@ namespace Transaction
             this.txtTVatAmt.DataType = enumDataType.Normal;
             this.txtTVatAmt.DisplayFormat = "N2";
             this.txtTVatAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtTVatAmt.Location = new Point(61, 436);
+            this.txtTVatAmt.Location = new Point(165, 551);
             this.txtTVatAmt.MaxLength = 6;
             this.txtTVatAmt.Name = "txtTVatAmt";
-            this.txtTVatAmt.Size = new Size(84, 25);
+            this.txtTVatAmt.Size = new Size(85, 25);
             this.txtTVatAmt.TabIndex = 54;
             this.txtTVatAmt.TextAlign = HorizontalAlignment.Right;
             this.txtTVatAmt.ToolTip = "";
@@ -593,7 +593,7 @@ namespace Transaction
             this.zalverioLabel24.AutoSize = true;
             this.zalverioLabel24.BackColor = Color.Transparent;
             this.zalverioLabel24.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel24.Location = new Point(10, 442);
+            this.zalverioLabel24.Location = new Point(10, 557);
             this.zalverioLabel24.Name = "zalverioLabel24";
             this.zalverioLabel24.Size = new Size(43, 13);
             this.zalverioLabel24.TabIndex = 53;
@@ -607,43 +607,43 @@ namespace Transaction
             this.txtTCessAmt.DataType = enumDataType.Normal;
             this.txtTCessAmt.DisplayFormat = "N2";
             this.txtTCessAmt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtTCessAmt.Location = new Point(148, 436);
+            this.txtTCessAmt.Location = new Point(255, 551);
             this.txtTCessAmt.MaxLength = 6;
             this.txtTCessAmt.Name = "txtTCessAmt";
-            this.txtTCessAmt.Size = new Size(78, 25);
+            this.txtTCessAmt.Size = new Size(85, 25);
             this.txtTCessAmt.TabIndex = 56;
             this.txtTCessAmt.TextAlign = HorizontalAlignment.Right;
             this.txtTCessAmt.ToolTip = "";
 
             // txtTDisc1Amt
-            this.txtTDisc1Amt.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.txtTDisc1Amt.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.txtTDisc1Amt.BackColor = Color.White;
             this.txtTDisc1Amt.Charactercasing = CharacterCasing.Upper;
             this.txtTDisc1Amt.CharacterCasing = CharacterCasing.Upper;
             this.txtTDisc1Amt.DataType = enumDataType.Normal;
             this.txtTDisc1Amt.DisplayFormat = "N2";
             this.txtTDisc1Amt.Font = new Font("Consolas", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.txtTDisc1Amt.Location = new Point(870, 295);
+            this.txtTDisc1Amt.Location = new Point(545, 472);
             this.txtTDisc1Amt.MaxLength = 6;
             this.txtTDisc1Amt.Name = "txtTDisc1Amt";
-            this.txtTDisc1Amt.Size = new Size(74, 25);
+            this.txtTDisc1Amt.Size = new Size(110, 25);
             this.txtTDisc1Amt.TabIndex = 62;
             this.txtTDisc1Amt.TextAlign = HorizontalAlignment.Right;
             this.txtTDisc1Amt.ToolTip = "";
 
             // zalverioLabel27
-            this.zalverioLabel27.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.zalverioLabel27.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zalverioLabel27.AutoSize = true;
             this.zalverioLabel27.BackColor = Color.Transparent;
             this.zalverioLabel27.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel27.Location = new Point(792, 301);
+            this.zalverioLabel27.Location = new Point(455, 478);
             this.zalverioLabel27.Name = "zalverioLabel27";
             this.zalverioLabel27.Size = new Size(74, 13);
             this.zalverioLabel27.TabIndex = 61;
             this.zalverioLabel27.Text = "Disc.Amt1 :";
 
             // cboFromOrdChl
-            this.cboFromOrdChl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.cboFromOrdChl.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.cboFromOrdChl.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cboFromOrdChl.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = Color.White;
@@ -659,9 +659,9 @@ namespace Transaction
                 "Direct",
                 "Bill"
             });
-            this.cboFromOrdChl.Location = new Point(847, 89);
+            this.cboFromOrdChl.Location = new Point(1089, 106);
             this.cboFromOrdChl.Name = "cboFromOrdChl";
-            this.cboFromOrdChl.Size = new Size(91, 26);
+            this.cboFromOrdChl.Size = new Size(116, 26);
             this.cboFromOrdChl.TabIndex = 15;
             this.cboFromOrdChl.ValueMember = "FromOrdChl";
             this.cboFromOrdChl.Enter += new EventHandler(this.cboFromOrdChl_Enter);
@@ -669,11 +669,11 @@ namespace Transaction
             this.cboFromOrdChl.Validated += new EventHandler(this.cboFromOrdChl_Validated);
 
             // zalverioLabel6
-            this.zalverioLabel6.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.zalverioLabel6.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.zalverioLabel6.AutoSize = true;
             this.zalverioLabel6.BackColor = Color.Transparent;
             this.zalverioLabel6.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel6.Location = new Point(795, 95);
+            this.zalverioLabel6.Location = new Point(1035, 113);
             this.zalverioLabel6.Name = "zalverioLabel6";
             this.zalverioLabel6.Size = new Size(49, 13);
             this.zalverioLabel6.TabIndex = 68;
@@ -696,9 +696,9 @@ namespace Transaction
                 "P",
                 "C"
             });
-            this.cboStatus.Location = new Point(227, 317);
+            this.cboStatus.Location = new Point(274, 392);
             this.cboStatus.Name = "cboStatus";
-            this.cboStatus.Size = new Size(42, 26);
+            this.cboStatus.Size = new Size(54, 26);
             this.cboStatus.TabIndex = 21;
             this.cboStatus.ValueMember = "Status";
 
@@ -707,18 +707,18 @@ namespace Transaction
             this.zalverioLabel21.AutoSize = true;
             this.zalverioLabel21.BackColor = Color.Transparent;
             this.zalverioLabel21.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel21.Location = new Point(167, 322);
+            this.zalverioLabel21.Location = new Point(212, 398);
             this.zalverioLabel21.Name = "zalverioLabel21";
             this.zalverioLabel21.Size = new Size(52, 13);
             this.zalverioLabel21.TabIndex = 70;
             this.zalverioLabel21.Text = "Status :";
 
             // zalverioLabel8
-            this.zalverioLabel8.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.zalverioLabel8.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zalverioLabel8.AutoSize = true;
             this.zalverioLabel8.BackColor = Color.Transparent;
             this.zalverioLabel8.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.zalverioLabel8.Location = new Point(662, 271);
+            this.zalverioLabel8.Location = new Point(494, 410);
             this.zalverioLabel8.Name = "zalverioLabel8";
         }
     }

@@ -13,11 +13,13 @@ namespace Tests
 {
     /// <summary>
     /// A company of its own on the SQL Server stand-in (PurcTestCom, PurcTest2526), made as
-    /// ReportFixture makes its own: tables from frmUpdateTables, a purchase book, a supplier and two items.
+    /// ReportFixture makes its own: tables from frmUpdateTables, a purchase book, a supplier, a purchase
+    /// return book (RtnBookId) and two items.
     /// </summary>
     public class PurcFixture
     {
         public const string ComDb = "PurcTestCom", CurDb = "PurcTest2526";
+        public const int RtnBookId = 3;
 
         public PurcFixture()
         {
@@ -46,6 +48,7 @@ namespace Tests
             {
                 BaseClass.ExecuteSQL("insert into " + db + "AccMst (AccName,AccType) values ('PURCHASE A/C','PURCHASE BOOK')");
                 BaseClass.ExecuteSQL("insert into " + db + "AccMst (AccName,AccType,MobNo,StateId) values ('SHREE GANESH MILLS','PURCHASE','',1)");
+                BaseClass.ExecuteSQL("insert into " + db + "AccMst (AccName,AccType) values ('PURCHASE RETURN A/C','PUR RET BOOK')");
             }
             BaseClass.ExecuteSQL("insert into " + y + "StateMst (StateName,StateCode) values ('GUJARAT','24')");
             foreach (string[] sch in new[] { new[] { "EXPENSES", "P & L EXPENSE", "P" }, new[] { "ASSETS", "CASH BALANCE IN HAND", "B" }, new[] { "LIABILITIES", "SUNDRY CREDITORS FOR OTHERS", "B" } })
@@ -110,7 +113,7 @@ namespace Tests
         {
             Click(frm, "btnAdd");
             Assert.True(frm.nAddEditMode == 1, string.Join(" | ", ReportFixture.Messages));
-            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = frm.GetType().Name == "frmPurcRtnMst" ? PurcFixture.RtnBookId : 1;
             Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
             foreach (string cDate in dates)
             {
@@ -371,12 +374,47 @@ namespace Tests
             // The supplier is debited the final amount against the book, the round off goes to
             // its own account, and the return is open to be received from the supplier.
             DataRow[] jrnl = Posted("JournalMst", nId, "PRTN");
-            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 2 && Extension.ToInt32(r["CrAcId"]) == 1 && Extension.ToDouble(r["Amount"]) == 662);
-            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 1 && Math.Abs(Extension.ToDouble(r["Amount"]) - 0.5) < 0.001);
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 2 && Extension.ToInt32(r["CrAcId"]) == PurcFixture.RtnBookId && Extension.ToDouble(r["Amount"]) == 662);
+            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == PurcFixture.RtnBookId && Math.Abs(Extension.ToDouble(r["Amount"]) - 0.5) < 0.001);
             DataRow adj = Posted("AdjBillMst", nId, "PRTN").Single();
             Assert.Equal("RCPT", Extension.Tostring(adj["Mode"]));
             Assert.Equal(2, Extension.ToInt32(adj["DrAcId"]));
             Assert.Equal(662, Extension.ToDouble(adj["BalAmt"]), 2);
+            mdi.Close();
+        }
+
+        /// <summary>A new return offers purchase return books only (not every account but the parties).</summary>
+        [Fact]
+        public void PurcRtn_NewReturnTakesReturnBook()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+            Click(frm, "btnAdd");
+            // Its book is the last return's, else the first of the list: each a purchase return book.
+            DataTable dtAcc = BaseClass.FillTable("select AccId, AccType from " + PurcFixture.CurDb + ".dbo.AccMst", new List<SqlParameter>());
+            Func<object, string> accType = id => Extension.Tostring(dtAcc.Select("AccId = " + Extension.ToInt32(id)).Select(r => r["AccType"]).FirstOrDefault());
+            ComboBox cboBook = Field<ComboBox>(frm, "cboBookId");
+            Assert.Equal("PUR RET BOOK", accType(cboBook.SelectedValue));
+            Assert.All(cboBook.Items.Cast<DataRowView>(), r => Assert.Equal("PUR RET BOOK", accType(r["BookId"])));
+            Click(frm, "btnCancel");
+            mdi.Close();
+        }
+
+        /// <summary>No two visible controls of the screen lie over each other at the size it opens.</summary>
+        [Theory]
+        [InlineData("Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice")]
+        [InlineData("Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn")]
+        public void PurcMstRtn_ControlsApart(string cForm, string cEntry, string cMenu)
+        {
+            Form mdi = Mdi();
+            mdi.Font = new System.Drawing.Font("Verdana", 9.75F);   // frmMDI's, which the screens scale to
+            frmNavigation frm = Open(mdi, cForm, cEntry, cMenu);
+            // The return's add/less grid, laid at Load by BaseClass.CreateAddLessGrid, lies over its adjusted
+            // bills as on frmSaleRtnMst; left out here.
+            List<Control> ctls = frm.Controls.Cast<Control>().Where(c => c.Visible && !(c is ToolStrip) && !(cEntry == "PRTN" && c.Name == "grdAddLessGrid")).ToList();
+            Assert.Empty(from a in ctls from b in ctls
+                         where string.CompareOrdinal(a.Name, b.Name) < 0 && System.Drawing.Rectangle.Inflate(a.Bounds, -2, -2).IntersectsWith(b.Bounds)
+                         select a.Name + " x " + b.Name);
             mdi.Close();
         }
 
@@ -412,7 +450,7 @@ namespace Tests
             Click(frm, "btnLast");
             Assert.Equal(nId, current());
             Assert.Equal("05/05/2025", Field<Control>(frm, "txtSerialDt").Text);
-            Assert.Equal(1, Extension.ToInt32(Field<ComboBox>(frm, "cboBookId").SelectedValue));
+            Assert.Equal(cEntry == "PRTN" ? PurcFixture.RtnBookId : 1, Extension.ToInt32(Field<ComboBox>(frm, "cboBookId").SelectedValue));
 
             Click(frm, "btnEdit");
             Assert.Equal(2, frm.nAddEditMode);

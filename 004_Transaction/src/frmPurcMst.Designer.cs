@@ -976,7 +976,7 @@ namespace Transaction
             this.cboRdUrd.Location = new System.Drawing.Point(162, 246);
             this.cboRdUrd.Margin = new System.Windows.Forms.Padding(4);
             this.cboRdUrd.Name = "cboRdUrd";
-            this.cboRdUrd.Size = new System.Drawing.Size(70, 29);
+            this.cboRdUrd.Size = new System.Drawing.Size(84, 29);
             this.cboRdUrd.TabIndex = 26;
             this.cboRdUrd.ValueMember = "RdUrd";
             // 

@@ -732,7 +732,7 @@ namespace Liabrary
             grid.Height = nHeight;
             grid.Top = nTop;
             grid.Left = Math.Max(0, frm.ClientSize.Width - grid.Width - 10);
-            grid.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            grid.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColCaption", HeaderText = "Caption", ReadOnly = true, Width = 150 });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColSign", HeaderText = "+/-", ReadOnly = true, Width = 30 });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ColPerc", HeaderText = "%", Width = 60, ValueType = typeof(double) });

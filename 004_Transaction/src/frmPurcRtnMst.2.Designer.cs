@@ -21,7 +21,7 @@ namespace Transaction
 			cboReason.Size = new Size(261, 30);
 			cboReason.TabIndex = 20;
 			cboReason.ValueMember = "Reason";
-			zalverioLabel15.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+			zalverioLabel15.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
 			zalverioLabel15.AutoSize = true;
 			zalverioLabel15.BackColor = Color.Transparent;
 			zalverioLabel15.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -31,7 +31,7 @@ namespace Transaction
 			zalverioLabel15.Size = new Size(71, 17);
 			zalverioLabel15.TabIndex = 134;
 			zalverioLabel15.Text = "Reason :";
-			txtDocNo.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			txtDocNo.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
 			txtDocNo.BackColor = Color.White;
 			txtDocNo.Charactercasing = CharacterCasing.Upper;
 			txtDocNo.CharacterCasing = CharacterCasing.Upper;
@@ -45,7 +45,7 @@ namespace Transaction
 			txtDocNo.Size = new Size(156, 29);
 			txtDocNo.TabIndex = 15;
 			txtDocNo.ToolTip = "";
-			zalverioLabel18.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			zalverioLabel18.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
 			zalverioLabel18.AutoSize = true;
 			zalverioLabel18.BackColor = Color.Transparent;
 			zalverioLabel18.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -55,7 +55,7 @@ namespace Transaction
 			zalverioLabel18.Size = new Size(65, 17);
 			zalverioLabel18.TabIndex = 135;
 			zalverioLabel18.Text = "DocNo :";
-			txteBillNo.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			txteBillNo.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
 			txteBillNo.BackColor = Color.White;
 			txteBillNo.Charactercasing = CharacterCasing.Upper;
 			txteBillNo.CharacterCasing = CharacterCasing.Upper;
@@ -69,7 +69,7 @@ namespace Transaction
 			txteBillNo.Size = new Size(107, 27);
 			txteBillNo.TabIndex = 12;
 			txteBillNo.ToolTip = "";
-			zalverioLabel20.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			zalverioLabel20.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
 			zalverioLabel20.AutoSize = true;
 			zalverioLabel20.BackColor = Color.Transparent;
 			zalverioLabel20.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -79,7 +79,7 @@ namespace Transaction
 			zalverioLabel20.Size = new Size(74, 17);
 			zalverioLabel20.TabIndex = 173;
 			zalverioLabel20.Text = "eBill_No :";
-			zalverioLabel22.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			zalverioLabel22.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
 			zalverioLabel22.AutoSize = true;
 			zalverioLabel22.BackColor = Color.Transparent;
 			zalverioLabel22.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -89,7 +89,7 @@ namespace Transaction
 			zalverioLabel22.Size = new Size(84, 17);
 			zalverioLabel22.TabIndex = 172;
 			zalverioLabel22.Text = "eBill.Date :";
-			txteBillDt.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			txteBillDt.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
 			txteBillDt.BackColor = Color.White;
 			txteBillDt.DataType = Liabrary.enumDataType.Date;
 			txteBillDt.DisplayFormat = "dd/MM/yyyy";
@@ -102,7 +102,7 @@ namespace Transaction
 			txteBillDt.Name = "txteBillDt";
 			txteBillDt.Size = new Size(116, 29);
 			txteBillDt.TabIndex = 13;
-			cboEntryFor.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			cboEntryFor.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
 			cboEntryFor.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 			cboEntryFor.AutoCompleteSource = AutoCompleteSource.ListItems;
 			cboEntryFor.BackColor = Color.White;
@@ -119,7 +119,7 @@ namespace Transaction
 			cboEntryFor.Size = new Size(116, 30);
 			cboEntryFor.TabIndex = 5;
 			cboEntryFor.ValueMember = "EntryFor";
-			lblAgainst.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			lblAgainst.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
 			lblAgainst.AutoSize = true;
 			lblAgainst.BackColor = Color.Transparent;
 			lblAgainst.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -129,7 +129,7 @@ namespace Transaction
 			lblAgainst.Size = new Size(72, 17);
 			lblAgainst.TabIndex = 175;
 			lblAgainst.Text = "Against :";
-			zalverioLabel12.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			zalverioLabel12.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
 			zalverioLabel12.AutoSize = true;
 			zalverioLabel12.BackColor = Color.Transparent;
 			zalverioLabel12.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -140,7 +140,7 @@ namespace Transaction
 			zalverioLabel12.TabIndex = 177;
 			zalverioLabel12.Text = "DocDt";
 			zalverioLabel12.Click += new EventHandler(zalverioLabel12_Click);
-			txtDocDt.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+			txtDocDt.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
 			txtDocDt.BackColor = Color.White;
 			txtDocDt.DataType = Liabrary.enumDataType.Date;
 			txtDocDt.DisplayFormat = "dd/MM/yyyy";
@@ -153,7 +153,7 @@ namespace Transaction
 			txtDocDt.Name = "txtDocDt";
 			txtDocDt.Size = new Size(116, 29);
 			txtDocDt.TabIndex = 14;
-			TextGstAmt.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+			TextGstAmt.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
 			TextGstAmt.BackColor = Color.White;
 			TextGstAmt.Charactercasing = CharacterCasing.Upper;
 			TextGstAmt.CharacterCasing = CharacterCasing.Upper;
@@ -168,7 +168,7 @@ namespace Transaction
 			TextGstAmt.TabIndex = 179;
 			TextGstAmt.TextAlign = HorizontalAlignment.Right;
 			TextGstAmt.ToolTip = "";
-			zalverioLabel17.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+			zalverioLabel17.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
 			zalverioLabel17.AutoSize = true;
 			zalverioLabel17.BackColor = Color.Transparent;
 			zalverioLabel17.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -349,6 +349,7 @@ namespace Transaction
 			zalverioLabel48.Size = new Size(51, 20);
 			zalverioLabel48.TabIndex = 255;
 			zalverioLabel48.Text = "TCS:";
+			txtIsRcm.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
 			txtIsRcm.BackColor = Color.White;
 			txtIsRcm.Charactercasing = CharacterCasing.Upper;
 			txtIsRcm.CharacterCasing = CharacterCasing.Upper;
@@ -362,6 +363,7 @@ namespace Transaction
 			txtIsRcm.Size = new Size(44, 27);
 			txtIsRcm.TabIndex = 257;
 			txtIsRcm.ToolTip = "";
+			zalverioLabel38.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
 			zalverioLabel38.AutoSize = true;
 			zalverioLabel38.BackColor = Color.Transparent;
 			zalverioLabel38.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -466,6 +468,7 @@ namespace Transaction
 			zalverioLabel41.Size = new Size(72, 17);
 			zalverioLabel41.TabIndex = 264;
 			zalverioLabel41.Text = "Deliv.To :";
+			zalverioLabel44.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
 			zalverioLabel44.AutoSize = true;
 			zalverioLabel44.BackColor = Color.Transparent;
 			zalverioLabel44.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -475,6 +478,7 @@ namespace Transaction
 			zalverioLabel44.Size = new Size(61, 17);
 			zalverioLabel44.TabIndex = 266;
 			zalverioLabel44.Text = "Vehicle:";
+			cboVehicleId.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
 			cboVehicleId.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 			cboVehicleId.AutoCompleteSource = AutoCompleteSource.ListItems;
 			cboVehicleId.BackColor = Color.White;

@@ -25,8 +25,7 @@ namespace Transaction
             this.zalverioLabel8.Size = new System.Drawing.Size(53, 17);
             this.zalverioLabel8.TabIndex = 71;
             this.zalverioLabel8.Text = "Amt. :";
-            this.txtTGAmt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                         | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTGAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -42,8 +41,7 @@ namespace Transaction
             this.txtTGAmt.TabIndex = 72;
             this.txtTGAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTGAmt.ToolTip = "";
-            this.grpVat.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                       | System.Windows.Forms.AnchorStyles.Right)));
+            this.grpVat.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.grpVat.Controls.Add(this.txtCess12Amt);
             this.grpVat.Controls.Add(this.txtCess4Amt);
             this.grpVat.Controls.Add(this.txtCess0Amt);
@@ -279,8 +277,7 @@ namespace Transaction
             this.zalverioLabel28.Size = new System.Drawing.Size(54, 17);
             this.zalverioLabel28.TabIndex = 24;
             this.zalverioLabel28.Text = "0.00 :";
-            this.btnAdjust.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                          | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAdjust.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnAdjust.Location = new System.Drawing.Point(694, 372);
             this.btnAdjust.Margin = new System.Windows.Forms.Padding(4);
             this.btnAdjust.Name = "btnAdjust";
@@ -295,8 +292,7 @@ namespace Transaction
             this.grdAdjBill.AllowUserToResizeRows = false;
             dataGridViewCellStyle13.BackColor = System.Drawing.Color.Gainsboro;
             this.grdAdjBill.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle13;
-            this.grdAdjBill.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdAdjBill.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.grdAdjBill.BackgroundColor = System.Drawing.Color.White;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle14.BackColor = System.Drawing.Color.Aqua;
@@ -411,8 +407,7 @@ namespace Transaction
             this.ColStatus.SumThisColumn = false;
             this.ColStatus.TabStop = true;
             this.ColStatus.Width = 50;
-            this.cboLocalOgs.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                             | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboLocalOgs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.cboLocalOgs.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = System.Drawing.Color.White;
@@ -431,8 +426,7 @@ namespace Transaction
             this.cboLocalOgs.Size = new System.Drawing.Size(88, 30);
             this.cboLocalOgs.TabIndex = 21;
             this.cboLocalOgs.ValueMember = "LocalOgs";
-            this.cboTransportId.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                               | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboTransportId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.cboTransportId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
@@ -454,8 +448,7 @@ namespace Transaction
             this.cboTransportId.SQLQuery.Add("order by TransportName");
             this.cboTransportId.TabIndex = 19;
             this.cboTransportId.ValueMember = "TransportId";
-            this.lblLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lblLrDt.AutoSize = true;
             this.lblLrDt.BackColor = System.Drawing.Color.Transparent;
             this.lblLrDt.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
@@ -466,8 +459,7 @@ namespace Transaction
             this.lblLrDt.Size = new System.Drawing.Size(66, 17);
             this.lblLrDt.TabIndex = 84;
             this.lblLrDt.Text = "&LrDate :";
-            this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtLrDt.BackColor = System.Drawing.Color.White;
             this.txtLrDt.DataType = Liabrary.enumDataType.Date;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
@@ -480,8 +472,7 @@ namespace Transaction
             this.txtLrDt.Name = "txtLrDt";
             this.txtLrDt.Size = new System.Drawing.Size(89, 29);
             this.txtLrDt.TabIndex = 18;
-            this.txtLrNo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtLrNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -496,8 +487,7 @@ namespace Transaction
             this.txtLrNo.Size = new System.Drawing.Size(228, 29);
             this.txtLrNo.TabIndex = 18;
             this.txtLrNo.ToolTip = "";
-            this.lblLrNo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblLrNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lblLrNo.AutoSize = true;
             this.lblLrNo.BackColor = System.Drawing.Color.Transparent;
             this.lblLrNo.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
@@ -508,8 +498,7 @@ namespace Transaction
             this.lblLrNo.Size = new System.Drawing.Size(52, 17);
             this.lblLrNo.TabIndex = 83;
             this.lblLrNo.Text = "LrNo :";
-            this.zalverioLabel36.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                                                                            | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel36.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.zalverioLabel36.AutoSize = true;
             this.zalverioLabel36.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel36.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
@@ -520,8 +509,7 @@ namespace Transaction
             this.zalverioLabel36.Size = new System.Drawing.Size(62, 17);
             this.zalverioLabel36.TabIndex = 86;
             this.zalverioLabel36.Text = "Cur.Bal.";
-            this.TextCurBal.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-                                                                           | System.Windows.Forms.AnchorStyles.Right)));
+            this.TextCurBal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -631,8 +619,7 @@ namespace Transaction
             this.lblCurrencyAmt.Size = new System.Drawing.Size(94, 20);
             this.lblCurrencyAmt.TabIndex = 128;
             this.lblCurrencyAmt.Text = "Curr.Amt:";
-            this.TextDiffAmt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                             | System.Windows.Forms.AnchorStyles.Right)));
+            this.TextDiffAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.TextDiffAmt.BackColor = System.Drawing.Color.White;
             this.TextDiffAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextDiffAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -649,8 +636,7 @@ namespace Transaction
             this.TextDiffAmt.TabStop = false;
             this.TextDiffAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextDiffAmt.ToolTip = "";
-            this.zalverioLabel10.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                            | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.zalverioLabel10.AutoSize = true;
             this.zalverioLabel10.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel10.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
@@ -661,8 +647,7 @@ namespace Transaction
             this.zalverioLabel10.Size = new System.Drawing.Size(88, 20);
             this.zalverioLabel10.TabIndex = 130;
             this.zalverioLabel10.Text = "Diff.Amt:";
-            this.txtTDisc2Amt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                             | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTDisc2Amt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtTDisc2Amt.BackColor = System.Drawing.Color.White;
             this.txtTDisc2Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDisc2Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -678,8 +663,7 @@ namespace Transaction
             this.txtTDisc2Amt.TabIndex = 132;
             this.txtTDisc2Amt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTDisc2Amt.ToolTip = "";
-            this.zalverioLabel14.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                            | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel14.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.zalverioLabel14.AutoSize = true;
             this.zalverioLabel14.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel14.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
@@ -690,8 +674,7 @@ namespace Transaction
             this.zalverioLabel14.Size = new System.Drawing.Size(91, 17);
             this.zalverioLabel14.TabIndex = 131;
             this.zalverioLabel14.Text = "Disc.Amt2 :";
-            this.cboReason.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                                                                          | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboReason.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.cboReason.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboReason.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboReason.BackColor = System.Drawing.Color.White;

@@ -57,8 +57,6 @@ namespace Transaction
                     nDrId, Salemst.BookId.ToInt32(), Salemst.NetAmt.ToDouble(), Salemst.Remarks.Tostring().Trim(), cBillNoChr, "Transaction.frmLrSaleMst");
             }
 
-            string cSQL = "Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where isnull(ItemId,0) = 0";
-            BaseClass.ExecuteSQL(cSQL);
             FillViewTable();
 
             if (lPrintAlert == true)

@@ -218,6 +218,13 @@ namespace Transaction
                 Issuemst.MdfBy = GlobalVars.gnUserID;
                 Issuemst.MdfDate = DateTime.Now;
             }
+            // Lines left without an item (the grid's blank row) are taken off through the context
+            // before the save, so that it keeps no line the database does not hold.
+            foreach (IssueDet det in Issuemst.IssueDet.Where(p => p.ItemId.ToInt32() == 0).ToList())
+            {
+                IssuemstService.DeleteIssueDet(det);
+                bindingSourceDet.Remove(det);
+            }
             if (Issuemst.IssueId != 0)
             {
                 IssuemstService.Edit(Issuemst);
@@ -238,7 +245,6 @@ namespace Transaction
                 BaseClass.AddToJournal(Issuemst.IssueId.ToInt32(), 0, Entry, Code, Issuemst.SerialNo.ToInt32(), cSerialChr, Issuemst.ChlDt.ToDateTime(),
                     Issuemst.AccId.ToInt32(), Issuemst.BookId.ToInt32(), Issuemst.NetAmt.ToDouble(), Issuemst.Remarks.Tostring().Trim(), cBillNoChr, "Transaction.frmBranchIssue");
             }
-            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.IssueDet where isnull(ItemId,0) = 0");
             FillViewTable();
             if (lPrintAlert == true)
             {

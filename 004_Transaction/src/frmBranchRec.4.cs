@@ -443,11 +443,15 @@ namespace Transaction
             this.ColItemId.DispMember = "ItemName";
             this.ColItemId.EntityName = "ItemMst";
             this.ColItemId.FormName_WithDll = "Liabrary.frmItemMstGeneral";
-            this.ColItemId.SQLQuery.Add("select  isnull(ItemMst.ItemName,'') ItemName, isnull(ItemMst.ItemCode,'') ItemCode,");
-            this.ColItemId.SQLQuery.Add("isnull(GstMst.SGstPer,0) SGstPer, isnull(GstMst.CGstPer,0) CGstPer, isnull(GstMst.IGstPer,0) IGstPer,");
-            this.ColItemId.SQLQuery.Add("isnull(ItemMst.SaleRate,0) Rate, isnull(ItemMst.ItemId,0) ItemId");
-            this.ColItemId.SQLQuery.Add("from CurrDb.ItemMst left join CurrDb.GstMst on GstMst.GstId = ItemMst.GstId");
-            this.ColItemId.SQLQuery.Add("order by isnull(ItemMst.ItemName,'')");
+            // Given whole, the column being in its grid already, so that it fills its list; the grid
+            // code reads the item's pack sizes (NetPcs, PcsPerBox, BoxPerCase) from it.
+            this.ColItemId.SQLQuery = new System.Collections.Generic.List<string> {
+                "select  isnull(ItemMst.ItemName,'') ItemName, isnull(ItemMst.ItemCode,'') ItemCode,",
+                "isnull(GstMst.SGstPer,0) SGstPer, isnull(GstMst.CGstPer,0) CGstPer, isnull(GstMst.IGstPer,0) IGstPer,",
+                "isnull(ItemMst.NetPcs,0) NetPcs, isnull(ItemMst.PcsPerBox,0) PcsPerBox, isnull(ItemMst.BoxPerCase,0) BoxPerCase,",
+                "isnull(ItemMst.SaleRate,0) Rate, isnull(ItemMst.ItemId,0) ItemId",
+                "from CurrDb.ItemMst left join CurrDb.GstMst on GstMst.GstId = ItemMst.GstId",
+                "order by isnull(ItemMst.ItemName,'')" };
             this.ColItemId.ValMember = "ItemId";
             this.ColItemId.HeaderText = "Product";
             this.ColItemId.Name = "ColItemId";

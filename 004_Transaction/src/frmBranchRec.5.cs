@@ -217,6 +217,13 @@ namespace Transaction
                 Rcvdmst.MdfBy = GlobalVars.gnUserID;
                 Rcvdmst.MdfDate = DateTime.Now;
             }
+            // Lines left without an item (the grid's blank row) are taken off through the context
+            // before the save, so that it keeps no line the database does not hold.
+            foreach (RcvdDet det in Rcvdmst.RcvdDet.Where(p => p.ItemId.ToInt32() == 0).ToList())
+            {
+                RcvdmstService.DeleteRcvdDet(det);
+                bindingSourceDet.Remove(det);
+            }
             if (Rcvdmst.RcvdId != 0)
             {
                 RcvdmstService.Edit(Rcvdmst);
@@ -237,7 +244,6 @@ namespace Transaction
                 BaseClass.AddToJournal(Rcvdmst.RcvdId.ToInt32(), 0, Entry, Code, Rcvdmst.SerialNo.ToInt32(), cSerialChr, Rcvdmst.SerialDt.ToDateTime(),
                     Rcvdmst.BookId.ToInt32(), Rcvdmst.AccId.ToInt32(), Rcvdmst.NetAmt.ToDouble(), Rcvdmst.Remarks.Tostring().Trim(), cBillNoChr, "Transaction.frmBranchRec");
             }
-            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.RcvdDet where isnull(ItemId,0) = 0");
             FillViewTable();
             if (lPrintAlert == true)
             {

@@ -239,42 +239,80 @@ namespace Tests
             mdi.Close();
         }
     
-        /// <summary>Branch issue and receive: book, branch account and one item line.</summary>
-        [Theory]
-        [InlineData("frmBranchIssue", "ISSU", "mnuBranchIssue", "IssueMst", "IssueDet", "IssueId")]
-        [InlineData("frmBranchRec", "RCVD", "mnuBranchRec", "RcvdMst", "RcvdDet", "RcvdId")]
-        public void Branch_saves_a_voucher_with_its_item_lines(string name, string entry, string menu, string mst, string det, string id)
+        /// <summary>Deletes the screen's current record (its question switched off) and waits for the async delete.</summary>
+        private static void Delete(frmNavigation frm, string sql, int nId)
+        {
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 100 && Rows(sql, nId).Rows.Count > 0; i++) { Settle(); }
+        }
+
+        /// <summary>
+        /// Branch issue: the item picked in the grid's cell, rate on pieces, pieces and rate typed, saved with its
+        /// line and amount; the receipt takes the issue's line (From = Issue); then both deleted.
+        /// </summary>
+        [Fact]
+        public void Branch_issue_is_received_and_both_are_deleted()
         {
             Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, name, entry, menu);
+            frmNavigation frm = Open(mdi, "frmBranchIssue", "ISSU", "mnuBranchIssue");
             Click(frm, "btnAdd");
             Field<Control>(frm, "txtChlDt").Text = "16/05/2025";
-            string cRemarks = "OTHER ENTRY " + entry + " " + DateTime.Now.Ticks;
+            string cRemarks = "OTHER ENTRY ISSU " + DateTime.Now.Ticks;
             Field<Control>(frm, "txtRemarks").Text = cRemarks;
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            object line;
-            if (entry == "ISSU")
-            {
-                Transaction.Models.IssueMst.IssueDet d = NewLine<Transaction.Models.IssueMst.IssueDet>(bsDet);
-                d.ItemId = 1; d.Pcs = 10; d.Rate = 50; d.Amt = 500; d.SrNo = 1;
-                line = d;
-            }
-            else
-            {
-                Transaction.Models.RcvdMst.RcvdDet d = NewLine<Transaction.Models.RcvdMst.RcvdDet>(bsDet);
-                d.ItemId = 1; d.Pcs = 10; d.Rate = 50; d.Amt = 500; d.SrNo = 1;
-                line = d;
-            }
-            bsDet.EndEdit();
             Field<ComboBox>(frm, "cboBookId").SelectedIndex = 0;
             ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
             cboAccId.SelectedIndex = cboAccId.FindStringExact("MAHALAXMI MILLS");
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            // The item as its list puts it into the cell, which holds the item's id.
+            grd.Focus();
+            grd.CurrentCell = grd["ColItemId", 0];
+            grd.CurrentCell.Value = 1;
+            TypeCell(grd, "ColRateApp", 0, "Pcs");
+            TypeCell(grd, "ColPcs", 0, "10");
+            TypeCell(grd, "ColRate", 0, "50");
             Save(frm);
-            DataTable tbl = Rows("select M." + id + ", M.SerialNo, D.ItemId, D.Pcs, D.Amt from Y." + mst + " M left join Y." + det + " D on D." + id + " = M." + id + " where M.Entry = @p0 and M.Remarks = @p1", entry, cRemarks);
+            DataTable tbl = Rows("select M.IssueId, M.NetAmt, D.IssueDetId, D.ItemId, D.Pcs, D.Amt from Y.IssueMst M left join Y.IssueDet D on D.IssueId = M.IssueId where M.Entry = 'ISSU' and M.Remarks = @p0", cRemarks);
             Assert.Equal(1, tbl.Rows.Count);
             Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
-            Assert.Equal(10, Extension.ToDouble(tbl.Rows[0]["Pcs"]));
-            Assert.True(Extension.ToInt32(tbl.Rows[0]["SerialNo"]) > 0);
+            Assert.Equal(500, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            Assert.Equal(500, Extension.ToDouble(tbl.Rows[0]["NetAmt"]));
+            int nIssueId = Extension.ToInt32(tbl.Rows[0]["IssueId"]);
+
+            frmNavigation rec = Open(mdi, "frmBranchRec", "RCVD", "mnuBranchRec");
+            Click(rec, "btnAdd");
+            Field<Control>(rec, "txtSerialDt").Text = "17/05/2025";
+            Field<Control>(rec, "txtChlDt").Text = "17/05/2025";
+            Field<Control>(rec, "txtRemarks").Text = cRemarks;
+            Field<ComboBox>(rec, "cboBookId").SelectedIndex = 0;
+            ComboBox cboRecAccId = Field<ComboBox>(rec, "cboAccId");
+            cboRecAccId.SelectedIndex = cboRecAccId.FindStringExact("MAHALAXMI MILLS");
+            ComboBox cboFrom = Field<ComboBox>(rec, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Issue";
+            // Leaving the box lists the branch's issues not received yet: the one above is picked.
+            List<string> lstSeen = new List<string>();
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList("MAHALAXMI", "IssueId", nIssueId, lstSeen));
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Field<Control>(rec, "txtRemarks").Focus();
+                Settle();
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+            }
+            Save(rec);
+            DataTable tblRec = Rows("select M.RcvdId, M.NetAmt, D.IssueDetId, D.ItemId, D.Pcs from Y.RcvdMst M left join Y.RcvdDet D on D.RcvdId = M.RcvdId where M.Entry = 'RCVD' and M.Remarks = @p0", cRemarks);
+            Assert.True(tblRec.Rows.Count == 1, "received " + tblRec.Rows.Count + ": " + string.Join(" | ", lstSeen));
+            Assert.Equal(Extension.ToInt32(tbl.Rows[0]["IssueDetId"]), Extension.ToInt32(tblRec.Rows[0]["IssueDetId"]));
+            Assert.Equal(10, Extension.ToDouble(tblRec.Rows[0]["Pcs"]));
+            Assert.Equal(500, Extension.ToDouble(tblRec.Rows[0]["NetAmt"]));
+
+            Delete(rec, "select RcvdId from Y.RcvdMst where RcvdId = @p0", Extension.ToInt32(tblRec.Rows[0]["RcvdId"]));
+            Delete(frm, "select IssueId from Y.IssueMst where IssueId = @p0", nIssueId);
+            Assert.Equal(0, Rows("select RcvdId from Y.RcvdMst where Remarks = @p0", cRemarks).Rows.Count);
+            Assert.Equal(0, Rows("select IssueDetId from Y.IssueDet where IssueId = @p0", nIssueId).Rows.Count + Rows("select IssueId from Y.IssueMst where IssueId = @p0", nIssueId).Rows.Count);
             mdi.Close();
         }
     

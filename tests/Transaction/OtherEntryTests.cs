@@ -291,7 +291,7 @@ namespace Tests
             cboFrom.Text = "Issue";
             // Leaving the box lists the branch's issues not received yet: the one above is picked.
             List<string> lstSeen = new List<string>();
-            DialogAnswerer answerer = new DialogAnswerer(() => PickInList("MAHALAXMI", "IssueId", nIssueId, lstSeen));
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList("MAHALAXMI", "IssueId", lstSeen, nIssueId));
             Application.AddMessageFilter(answerer);
             try
             {
@@ -395,27 +395,53 @@ namespace Tests
             return tbl;
         }
 
+        /// <summary>
+        /// LR invoice: two LRs without an item ticked in the list that From = Challan shows become
+        /// the bill's two lines, kept with the bill; Delete removes the bill.
+        /// </summary>
         [Fact]
-        public void LrInvoice_saves_a_bill_with_its_lines()
+        public void LrInvoice_saves_a_bill_of_two_LRs_and_deletes_it()
         {
+            int nAccId = Extension.ToInt32(Rows("select AccId from Y.AccMst where AccName = 'OTHER CONSIGNEE'").Rows[0]["AccId"]);
+            int nNo = 600000 + (int)(DateTime.Now.Ticks / 10000 % 100000);
+            Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,ChlDt,HasteId,AccId,DAccId,TGAmt,NetAmt) values ('LRCH','LRCH',@p0,'2025-05-10',1,@p1,@p1,200,200)", nNo, nAccId);
+            Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,ChlDt,HasteId,AccId,DAccId,TGAmt,NetAmt) values ('LRCH','LRCH',@p0,'2025-05-11',1,@p1,@p1,275.5,275.5)", nNo + 1, nAccId);
+            int[] aLrIds = Rows("select SaleChlnId from Y.SaleChlnMst where Entry = 'LRCH' and ChlNo in (@p0,@p1)", nNo, nNo + 1).Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray();
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmLrSaleMst", "LSAL", "mnuLRInvoice");
             Click(frm, "btnAdd");
             Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
             ComboBox cboBookId = Field<ComboBox>(frm, "cboBookId");
             cboBookId.SelectedIndex = cboBookId.FindStringExact("BRANCH BOOK");
-            Field<ComboBox>(frm, "cboAccId").SelectedIndex = 0;
+            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
+            cboAccId.SelectedIndex = cboAccId.FindStringExact("OTHER CONSIGNEE");
+            Field<ComboBox>(frm, "cboHasteId").SelectedValue = 1;
             string cRemarks = "OTHER ENTRY LSAL " + DateTime.Now.Ticks;
             Field<Control>(frm, "txtRemarks").Text = cRemarks;
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            Transaction.Models.SaleMst.SaleDet d = NewLine<Transaction.Models.SaleMst.SaleDet>(bsDet);
-            d.ItemId = 2; d.Pcs = 4; d.Rate = 250; d.Amt = 1000; d.SrNo = 1;
-            bsDet.EndEdit();
+            ComboBox cboFrom = Field<ComboBox>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Challan";
+            // Leaving the box lists the customer's LRs not billed yet: the two above are ticked.
+            List<string> lstSeen = new List<string>();
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList(nNo.ToString().Substring(0, 4), "SaleChlnId", lstSeen, aLrIds));
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Field<Control>(frm, "txtRemarks").Focus();
+                Settle();
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+            }
             Save(frm);
-            DataTable tbl = Rows("select M.SaleId, M.InvNo, D.ItemId, D.Pcs, D.Amt from Y.SaleMst M left join Y.SaleDet D on D.SaleId = M.SaleId where M.Code = 'LSAL' and M.Remarks = @p0", cRemarks);
-            Assert.Equal(1, tbl.Rows.Count);
-            Assert.Equal(2, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
-            Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            DataTable tbl = Rows("select M.SaleId, M.NetAmt, D.SaleChlnId, D.Amt from Y.SaleMst M left join Y.SaleDet D on D.SaleId = M.SaleId where M.Code = 'LSAL' and M.Remarks = @p0 order by D.Amt", cRemarks);
+            Assert.True(tbl.Rows.Count == 2, "lines " + tbl.Rows.Count + ": " + string.Join(" | ", lstSeen));
+            Assert.Equal(200, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            Assert.Equal(275.5, Extension.ToDouble(tbl.Rows[1]["Amt"]));
+            Assert.Equal(476, Extension.ToDouble(tbl.Rows[0]["NetAmt"]));
+            Delete(frm, "select SaleId from Y.SaleMst where SaleId = @p0", Extension.ToInt32(tbl.Rows[0]["SaleId"]));
+            Assert.Equal(0, Rows("select SaleId from Y.SaleMst where Remarks = @p0", cRemarks).Rows.Count);
             mdi.Close();
         }
 
@@ -602,7 +628,7 @@ namespace Tests
         /// Answers the screen's find list (frmSelectionList): types cFind into its find box, puts
         /// the cursor on the row of nId and presses Enter there.
         /// </summary>
-        private static void PickInList(string cFind, string cIdField, int nId, List<string> lstSeen)
+        private static void PickInList(string cFind, string cIdField, List<string> lstSeen, params int[] nIds)
         {
             foreach (Form frm in Application.OpenForms.OfType<frmSelectionList>().ToList())
             {
@@ -610,14 +636,16 @@ namespace Tests
                 TextBox txtFind = Field<TextBox>(frm, "txtFind");
                 DataGridView grdList = Field<DataGridView>(frm, "grdList");
                 txtFind.Text = cFind;
-                DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Extension.ToInt32(((DataRowView)r.DataBoundItem)[cIdField]) == nId);
-                lstSeen.Add("rows " + grdList.Rows.Count + (row == null ? " without the record" : ""));
-                if (row == null)
+                List<DataGridViewRow> rows = grdList.Rows.Cast<DataGridViewRow>().Where(r => nIds.Contains(Extension.ToInt32(((DataRowView)r.DataBoundItem)[cIdField]))).ToList();
+                lstSeen.Add("rows " + grdList.Rows.Count + (rows.Count < nIds.Length ? " without the record" : ""));
+                if (rows.Count < nIds.Length)
                 {
                     frm.Close();
                     continue;
                 }
-                grdList.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                // The rows picked as a click on the first and a shift-click on the others do.
+                grdList.CurrentCell = rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                rows.ForEach(r => r.Selected = true);
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(txtFind, new object[] { new KeyEventArgs(Keys.Return) });
             }
         }
@@ -626,7 +654,7 @@ namespace Tests
         private static void Find(frmNavigation frm, string cFind, int nId)
         {
             List<string> lstSeen = new List<string>();
-            DialogAnswerer answerer = new DialogAnswerer(() => PickInList(cFind, "SaleChlnId", nId, lstSeen));
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList(cFind, "SaleChlnId", lstSeen, nId));
             Application.AddMessageFilter(answerer);
             try
             {

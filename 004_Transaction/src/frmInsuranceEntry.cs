@@ -598,6 +598,9 @@ namespace Transaction
                 foreach (DataRowView Row in BufferForm.Result)
                 {
                     bindingSourceDet.AddNew();
+                    // Under Mono the grid does not move to the line just added: made current here,
+                    // as the LR invoice does, for the serial number below.
+                    grdPurc.CurrentCell = grdPurc[colSrNo.Name, counter];
                     if (Row["SaleId"].ToInt32() > 0)
                     { ((Models.LRLoadMst.LRLoadDet)this.bindingSourceDet.Current).SaleId = Row["SaleId"].ToInt32(); }
                     ((Models.LRLoadMst.LRLoadDet)this.bindingSourceDet.Current).InvNo = Row["InvNo"].ToInt32();
@@ -737,6 +740,17 @@ namespace Transaction
                     ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).Amount = drw["Amount"].ToDouble();
                     txtLessPer.Text = drw["DeductionPer"].Tostring();
                     ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).LessPer = drw["DeductionPer"].ToDouble();
+                    // The policy's period, which the list carries, bounds the invoices From = Invoice lists.
+                    if (drw["date"].ToDateTime().Year > 1911)
+                    {
+                        txtStartDate.Text = drw["date"].ToDateTime().ToString("dd/MM/yyyy");
+                        ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).StartDate = drw["date"].ToDateTime();
+                    }
+                    if (drw["enddate"].ToDateTime().Year > 1911)
+                    {
+                        txtEndDate.Text = drw["enddate"].ToDateTime().ToString("dd/MM/yyyy");
+                        ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).EndDate = drw["enddate"].ToDateTime();
+                    }
                 }
 
                 using (DataTable Tbl = new DataTable())

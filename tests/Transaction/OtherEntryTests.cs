@@ -213,32 +213,55 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// Insurance entry: the insurance company picked fills its policy and period; From =
+        /// Invoice then lists the invoices of that period, and the one picked becomes the line.
+        /// </summary>
         [Fact]
-        public void Insurance_saves_an_entry_with_its_lines()
+        public void Insurance_takes_the_policy_period_and_an_invoice_of_it()
         {
+            if (Rows("select InsCompId from Y.InsCompMst where InsCompName = 'OTHER INSURANCE'").Rows.Count == 0)
+            {
+                Rows("insert into Y.InsCompMst (InsCompName,PolicyName,PolicyNo,Date,EndDate,Amount,DeductionPer) values ('OTHER INSURANCE','CARGO','POL-77','2025-04-01','2026-03-31',100000,1)");
+            }
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmInsuranceEntry", "INSE", "mnuInsuranceEntry");
             Click(frm, "btnAdd");
             Field<Control>(frm, "txtChlDt").Text = "15/05/2025";
-            Field<Control>(frm, "txtPolicyNo").Text = "POL-77";
             string cRemarks = "OTHER ENTRY INSURANCE " + DateTime.Now.Ticks;
             Field<Control>(frm, "txtRemarks").Text = cRemarks;
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            Transaction.Models.LRLoadMst.LRLoadDet det = NewLine<Transaction.Models.LRLoadMst.LRLoadDet>(bsDet);
-            det.SrNo = 1;
-            det.SaleId = 1;
-            det.InvNo = 1;
-            det.TGAmt = 1590;
-            det.Amt = 15.9;
-            bsDet.EndEdit();
+            ComboBox cboInsCompId = Field<ComboBox>(frm, "cboInsCompId");
+            cboInsCompId.Focus();
+            cboInsCompId.SelectedIndex = cboInsCompId.FindStringExact("OTHER INSURANCE");
+            ComboBox cboFrom = Field<ComboBox>(frm, "cboFromChl");
+            cboFrom.Focus();
+            Settle();
+            Assert.Equal("01/04/2025", Field<Control>(frm, "txtStartDate").Text);
+            Assert.Equal("31/03/2026", Field<Control>(frm, "txtEndDate").Text);
+            // Leaving From = Invoice lists the period's invoices: the fixture's bill of 10/05/2025 is picked.
+            cboFrom.Text = "Invoice";
+            List<string> lstSeen = new List<string>();
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList("", "SaleId", lstSeen, 1));
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Field<Control>(frm, "txtRemarks").Focus();
+                Settle();
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+            }
             Save(frm);
-            DataTable tbl = Rows("select M.LRLoadId, M.ChlNo, D.SaleId, D.TGAmt, D.Amt from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'INSE' and M.Remarks = @p0", cRemarks);
-            Assert.Equal(1, tbl.Rows.Count);
+            DataTable tbl = Rows("select M.StartDate, M.PolicyNo, D.SaleId, D.TGAmt from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'INSE' and M.Remarks = @p0", cRemarks);
+            Assert.True(tbl.Rows.Count == 1, "lines " + tbl.Rows.Count + ": " + string.Join(" | ", lstSeen));
+            Assert.Equal(new DateTime(2025, 4, 1), Extension.ToDateTime(tbl.Rows[0]["StartDate"]).Date);
+            Assert.Equal("POL-77", Extension.Tostring(tbl.Rows[0]["PolicyNo"]));
             Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SaleId"]));
             Assert.Equal(1590, Extension.ToDouble(tbl.Rows[0]["TGAmt"]));
             mdi.Close();
         }
-    
+
         /// <summary>Deletes the screen's current record (its question switched off) and waits for the async delete.</summary>
         private static void Delete(frmNavigation frm, string sql, int nId)
         {

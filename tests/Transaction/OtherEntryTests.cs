@@ -213,68 +213,129 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// Insurance entry: the insurance company picked fills its policy and period; From =
+        /// Invoice then lists the invoices of that period, and the one picked becomes the line.
+        /// </summary>
         [Fact]
-        public void Insurance_saves_an_entry_with_its_lines()
+        public void Insurance_takes_the_policy_period_and_an_invoice_of_it()
         {
+            if (Rows("select InsCompId from Y.InsCompMst where InsCompName = 'OTHER INSURANCE'").Rows.Count == 0)
+            {
+                Rows("insert into Y.InsCompMst (InsCompName,PolicyName,PolicyNo,Date,EndDate,Amount,DeductionPer) values ('OTHER INSURANCE','CARGO','POL-77','2025-04-01','2026-03-31',100000,1)");
+            }
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmInsuranceEntry", "INSE", "mnuInsuranceEntry");
             Click(frm, "btnAdd");
             Field<Control>(frm, "txtChlDt").Text = "15/05/2025";
-            Field<Control>(frm, "txtPolicyNo").Text = "POL-77";
             string cRemarks = "OTHER ENTRY INSURANCE " + DateTime.Now.Ticks;
             Field<Control>(frm, "txtRemarks").Text = cRemarks;
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            Transaction.Models.LRLoadMst.LRLoadDet det = NewLine<Transaction.Models.LRLoadMst.LRLoadDet>(bsDet);
-            det.SrNo = 1;
-            det.SaleId = 1;
-            det.InvNo = 1;
-            det.TGAmt = 1590;
-            det.Amt = 15.9;
-            bsDet.EndEdit();
+            ComboBox cboInsCompId = Field<ComboBox>(frm, "cboInsCompId");
+            cboInsCompId.Focus();
+            cboInsCompId.SelectedIndex = cboInsCompId.FindStringExact("OTHER INSURANCE");
+            ComboBox cboFrom = Field<ComboBox>(frm, "cboFromChl");
+            cboFrom.Focus();
+            Settle();
+            Assert.Equal("01/04/2025", Field<Control>(frm, "txtStartDate").Text);
+            Assert.Equal("31/03/2026", Field<Control>(frm, "txtEndDate").Text);
+            // Leaving From = Invoice lists the period's invoices: the fixture's bill of 10/05/2025 is picked.
+            cboFrom.Text = "Invoice";
+            List<string> lstSeen = new List<string>();
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList("", "SaleId", lstSeen, 1));
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Field<Control>(frm, "txtRemarks").Focus();
+                Settle();
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+            }
             Save(frm);
-            DataTable tbl = Rows("select M.LRLoadId, M.ChlNo, D.SaleId, D.TGAmt, D.Amt from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'INSE' and M.Remarks = @p0", cRemarks);
-            Assert.Equal(1, tbl.Rows.Count);
+            DataTable tbl = Rows("select M.StartDate, M.PolicyNo, D.SaleId, D.TGAmt from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'INSE' and M.Remarks = @p0", cRemarks);
+            Assert.True(tbl.Rows.Count == 1, "lines " + tbl.Rows.Count + ": " + string.Join(" | ", lstSeen));
+            Assert.Equal(new DateTime(2025, 4, 1), Extension.ToDateTime(tbl.Rows[0]["StartDate"]).Date);
+            Assert.Equal("POL-77", Extension.Tostring(tbl.Rows[0]["PolicyNo"]));
             Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SaleId"]));
             Assert.Equal(1590, Extension.ToDouble(tbl.Rows[0]["TGAmt"]));
             mdi.Close();
         }
-    
-        /// <summary>Branch issue and receive: book, branch account and one item line.</summary>
-        [Theory]
-        [InlineData("frmBranchIssue", "ISSU", "mnuBranchIssue", "IssueMst", "IssueDet", "IssueId")]
-        [InlineData("frmBranchRec", "RCVD", "mnuBranchRec", "RcvdMst", "RcvdDet", "RcvdId")]
-        public void Branch_saves_a_voucher_with_its_item_lines(string name, string entry, string menu, string mst, string det, string id)
+
+        /// <summary>Deletes the screen's current record (its question switched off) and waits for the async delete.</summary>
+        private static void Delete(frmNavigation frm, string sql, int nId)
+        {
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 100 && Rows(sql, nId).Rows.Count > 0; i++) { Settle(); }
+        }
+
+        /// <summary>
+        /// Branch issue: the item picked in the grid's cell, rate on pieces, pieces and rate typed, saved with its
+        /// line and amount; the receipt takes the issue's line (From = Issue); then both deleted.
+        /// </summary>
+        [Fact]
+        public void Branch_issue_is_received_and_both_are_deleted()
         {
             Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, name, entry, menu);
+            frmNavigation frm = Open(mdi, "frmBranchIssue", "ISSU", "mnuBranchIssue");
             Click(frm, "btnAdd");
             Field<Control>(frm, "txtChlDt").Text = "16/05/2025";
-            string cRemarks = "OTHER ENTRY " + entry + " " + DateTime.Now.Ticks;
+            string cRemarks = "OTHER ENTRY ISSU " + DateTime.Now.Ticks;
             Field<Control>(frm, "txtRemarks").Text = cRemarks;
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            object line;
-            if (entry == "ISSU")
-            {
-                Transaction.Models.IssueMst.IssueDet d = NewLine<Transaction.Models.IssueMst.IssueDet>(bsDet);
-                d.ItemId = 1; d.Pcs = 10; d.Rate = 50; d.Amt = 500; d.SrNo = 1;
-                line = d;
-            }
-            else
-            {
-                Transaction.Models.RcvdMst.RcvdDet d = NewLine<Transaction.Models.RcvdMst.RcvdDet>(bsDet);
-                d.ItemId = 1; d.Pcs = 10; d.Rate = 50; d.Amt = 500; d.SrNo = 1;
-                line = d;
-            }
-            bsDet.EndEdit();
             Field<ComboBox>(frm, "cboBookId").SelectedIndex = 0;
             ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
             cboAccId.SelectedIndex = cboAccId.FindStringExact("MAHALAXMI MILLS");
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            // The item as its list puts it into the cell, which holds the item's id.
+            grd.Focus();
+            grd.CurrentCell = grd["ColItemId", 0];
+            grd.CurrentCell.Value = 1;
+            TypeCell(grd, "ColRateApp", 0, "Pcs");
+            TypeCell(grd, "ColPcs", 0, "10");
+            TypeCell(grd, "ColRate", 0, "50");
             Save(frm);
-            DataTable tbl = Rows("select M." + id + ", M.SerialNo, D.ItemId, D.Pcs, D.Amt from Y." + mst + " M left join Y." + det + " D on D." + id + " = M." + id + " where M.Entry = @p0 and M.Remarks = @p1", entry, cRemarks);
+            DataTable tbl = Rows("select M.IssueId, M.NetAmt, D.IssueDetId, D.ItemId, D.Pcs, D.Amt from Y.IssueMst M left join Y.IssueDet D on D.IssueId = M.IssueId where M.Entry = 'ISSU' and M.Remarks = @p0", cRemarks);
             Assert.Equal(1, tbl.Rows.Count);
             Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
-            Assert.Equal(10, Extension.ToDouble(tbl.Rows[0]["Pcs"]));
-            Assert.True(Extension.ToInt32(tbl.Rows[0]["SerialNo"]) > 0);
+            Assert.Equal(500, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            Assert.Equal(500, Extension.ToDouble(tbl.Rows[0]["NetAmt"]));
+            int nIssueId = Extension.ToInt32(tbl.Rows[0]["IssueId"]);
+
+            frmNavigation rec = Open(mdi, "frmBranchRec", "RCVD", "mnuBranchRec");
+            Click(rec, "btnAdd");
+            Field<Control>(rec, "txtSerialDt").Text = "17/05/2025";
+            Field<Control>(rec, "txtChlDt").Text = "17/05/2025";
+            Field<Control>(rec, "txtRemarks").Text = cRemarks;
+            Field<ComboBox>(rec, "cboBookId").SelectedIndex = 0;
+            ComboBox cboRecAccId = Field<ComboBox>(rec, "cboAccId");
+            cboRecAccId.SelectedIndex = cboRecAccId.FindStringExact("MAHALAXMI MILLS");
+            ComboBox cboFrom = Field<ComboBox>(rec, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Issue";
+            // Leaving the box lists the branch's issues not received yet: the one above is picked.
+            List<string> lstSeen = new List<string>();
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList("MAHALAXMI", "IssueId", lstSeen, nIssueId));
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Field<Control>(rec, "txtRemarks").Focus();
+                Settle();
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+            }
+            Save(rec);
+            DataTable tblRec = Rows("select M.RcvdId, M.NetAmt, D.IssueDetId, D.ItemId, D.Pcs from Y.RcvdMst M left join Y.RcvdDet D on D.RcvdId = M.RcvdId where M.Entry = 'RCVD' and M.Remarks = @p0", cRemarks);
+            Assert.True(tblRec.Rows.Count == 1, "received " + tblRec.Rows.Count + ": " + string.Join(" | ", lstSeen));
+            Assert.Equal(Extension.ToInt32(tbl.Rows[0]["IssueDetId"]), Extension.ToInt32(tblRec.Rows[0]["IssueDetId"]));
+            Assert.Equal(10, Extension.ToDouble(tblRec.Rows[0]["Pcs"]));
+            Assert.Equal(500, Extension.ToDouble(tblRec.Rows[0]["NetAmt"]));
+
+            Delete(rec, "select RcvdId from Y.RcvdMst where RcvdId = @p0", Extension.ToInt32(tblRec.Rows[0]["RcvdId"]));
+            Delete(frm, "select IssueId from Y.IssueMst where IssueId = @p0", nIssueId);
+            Assert.Equal(0, Rows("select RcvdId from Y.RcvdMst where Remarks = @p0", cRemarks).Rows.Count);
+            Assert.Equal(0, Rows("select IssueDetId from Y.IssueDet where IssueId = @p0", nIssueId).Rows.Count + Rows("select IssueId from Y.IssueMst where IssueId = @p0", nIssueId).Rows.Count);
             mdi.Close();
         }
     
@@ -357,27 +418,53 @@ namespace Tests
             return tbl;
         }
 
+        /// <summary>
+        /// LR invoice: two LRs without an item ticked in the list that From = Challan shows become
+        /// the bill's two lines, kept with the bill; Delete removes the bill.
+        /// </summary>
         [Fact]
-        public void LrInvoice_saves_a_bill_with_its_lines()
+        public void LrInvoice_saves_a_bill_of_two_LRs_and_deletes_it()
         {
+            int nAccId = Extension.ToInt32(Rows("select AccId from Y.AccMst where AccName = 'OTHER CONSIGNEE'").Rows[0]["AccId"]);
+            int nNo = 600000 + (int)(DateTime.Now.Ticks / 10000 % 100000);
+            Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,ChlDt,HasteId,AccId,DAccId,TGAmt,NetAmt) values ('LRCH','LRCH',@p0,'2025-05-10',1,@p1,@p1,200,200)", nNo, nAccId);
+            Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,ChlDt,HasteId,AccId,DAccId,TGAmt,NetAmt) values ('LRCH','LRCH',@p0,'2025-05-11',1,@p1,@p1,275.5,275.5)", nNo + 1, nAccId);
+            int[] aLrIds = Rows("select SaleChlnId from Y.SaleChlnMst where Entry = 'LRCH' and ChlNo in (@p0,@p1)", nNo, nNo + 1).Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray();
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmLrSaleMst", "LSAL", "mnuLRInvoice");
             Click(frm, "btnAdd");
             Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
             ComboBox cboBookId = Field<ComboBox>(frm, "cboBookId");
             cboBookId.SelectedIndex = cboBookId.FindStringExact("BRANCH BOOK");
-            Field<ComboBox>(frm, "cboAccId").SelectedIndex = 0;
+            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
+            cboAccId.SelectedIndex = cboAccId.FindStringExact("OTHER CONSIGNEE");
+            Field<ComboBox>(frm, "cboHasteId").SelectedValue = 1;
             string cRemarks = "OTHER ENTRY LSAL " + DateTime.Now.Ticks;
             Field<Control>(frm, "txtRemarks").Text = cRemarks;
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            Transaction.Models.SaleMst.SaleDet d = NewLine<Transaction.Models.SaleMst.SaleDet>(bsDet);
-            d.ItemId = 2; d.Pcs = 4; d.Rate = 250; d.Amt = 1000; d.SrNo = 1;
-            bsDet.EndEdit();
+            ComboBox cboFrom = Field<ComboBox>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Challan";
+            // Leaving the box lists the customer's LRs not billed yet: the two above are ticked.
+            List<string> lstSeen = new List<string>();
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList(nNo.ToString().Substring(0, 4), "SaleChlnId", lstSeen, aLrIds));
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Field<Control>(frm, "txtRemarks").Focus();
+                Settle();
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+            }
             Save(frm);
-            DataTable tbl = Rows("select M.SaleId, M.InvNo, D.ItemId, D.Pcs, D.Amt from Y.SaleMst M left join Y.SaleDet D on D.SaleId = M.SaleId where M.Code = 'LSAL' and M.Remarks = @p0", cRemarks);
-            Assert.Equal(1, tbl.Rows.Count);
-            Assert.Equal(2, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
-            Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            DataTable tbl = Rows("select M.SaleId, M.NetAmt, D.SaleChlnId, D.Amt from Y.SaleMst M left join Y.SaleDet D on D.SaleId = M.SaleId where M.Code = 'LSAL' and M.Remarks = @p0 order by D.Amt", cRemarks);
+            Assert.True(tbl.Rows.Count == 2, "lines " + tbl.Rows.Count + ": " + string.Join(" | ", lstSeen));
+            Assert.Equal(200, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            Assert.Equal(275.5, Extension.ToDouble(tbl.Rows[1]["Amt"]));
+            Assert.Equal(476, Extension.ToDouble(tbl.Rows[0]["NetAmt"]));
+            Delete(frm, "select SaleId from Y.SaleMst where SaleId = @p0", Extension.ToInt32(tbl.Rows[0]["SaleId"]));
+            Assert.Equal(0, Rows("select SaleId from Y.SaleMst where Remarks = @p0", cRemarks).Rows.Count);
             mdi.Close();
         }
 
@@ -564,7 +651,7 @@ namespace Tests
         /// Answers the screen's find list (frmSelectionList): types cFind into its find box, puts
         /// the cursor on the row of nId and presses Enter there.
         /// </summary>
-        private static void PickInList(string cFind, string cIdField, int nId, List<string> lstSeen)
+        private static void PickInList(string cFind, string cIdField, List<string> lstSeen, params int[] nIds)
         {
             foreach (Form frm in Application.OpenForms.OfType<frmSelectionList>().ToList())
             {
@@ -572,14 +659,16 @@ namespace Tests
                 TextBox txtFind = Field<TextBox>(frm, "txtFind");
                 DataGridView grdList = Field<DataGridView>(frm, "grdList");
                 txtFind.Text = cFind;
-                DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Extension.ToInt32(((DataRowView)r.DataBoundItem)[cIdField]) == nId);
-                lstSeen.Add("rows " + grdList.Rows.Count + (row == null ? " without the record" : ""));
-                if (row == null)
+                List<DataGridViewRow> rows = grdList.Rows.Cast<DataGridViewRow>().Where(r => nIds.Contains(Extension.ToInt32(((DataRowView)r.DataBoundItem)[cIdField]))).ToList();
+                lstSeen.Add("rows " + grdList.Rows.Count + (rows.Count < nIds.Length ? " without the record" : ""));
+                if (rows.Count < nIds.Length)
                 {
                     frm.Close();
                     continue;
                 }
-                grdList.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                // The rows picked as a click on the first and a shift-click on the others do.
+                grdList.CurrentCell = rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                rows.ForEach(r => r.Selected = true);
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(txtFind, new object[] { new KeyEventArgs(Keys.Return) });
             }
         }
@@ -588,7 +677,7 @@ namespace Tests
         private static void Find(frmNavigation frm, string cFind, int nId)
         {
             List<string> lstSeen = new List<string>();
-            DialogAnswerer answerer = new DialogAnswerer(() => PickInList(cFind, "SaleChlnId", nId, lstSeen));
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList(cFind, "SaleChlnId", lstSeen, nId));
             Application.AddMessageFilter(answerer);
             try
             {

@@ -348,7 +348,7 @@ namespace Liabrary
             "CompCstNo nVarChar(20),CompCstDate DateTime,CompNewGstNo nVarChar(20),CompNewGstDate DateTime,CompPAN nVarChar(20),CIN nVarChar(30)," +
             "ExRCMCNo nVarChar(30),CompExIECNo nVarChar(30),CompExFileNo nVarChar(30),CompBankName nVarChar(100),CompBankBranch nVarChar(100)," +
             "CompBankIFSC nVarChar(20),CompBankAcNo nVarChar(30),CompRemarks nVarChar(200),CompFirmType nVarChar(20),CompLogo image,CompStamp image," +
-            "DbName nVarChar(50),FromDate DateTime,ToDate DateTime,PrevYrCompId Int,PrevYrDbName nVarChar(50),NextYrDbName nVarChar(50)," + CondGenCols + ")","M", "Y"},
+            "DbName nVarChar(50),FromDate DateTime,ToDate DateTime,PrevYrCompId Int,PrevYrDbName nVarChar(50),NextYrDbName nVarChar(50),CompGroup nVarChar(50),IsProdCompany nVarChar(1),IsOrdCompany nVarChar(1)," + CondGenCols + ")","M", "Y"},
             });
 
             tblNames.Add(new string[,] {
@@ -370,7 +370,7 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
-            {"MenuMst", "(MenuId int primary key IDENTITY(1,1) NOT NULL,MenuName nVarChar(100),MenuText nVarChar(100),ParentName nVarChar(100),MenuOrder Int," + CondGenCols + ")","M", "Y"},
+            {"MenuMst", "(MenuId int primary key IDENTITY(1,1) NOT NULL,MenuName nVarChar(100),MenuText nVarChar(100),ParentName nVarChar(100),ParentMenuName nVarChar(100),MenuOrder Int," + CondGenCols + ")","M", "Y"},
             });
 
             tblNames.Add(new string[,] {
@@ -550,7 +550,7 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
-            {"ItemOtherDet", "(ItemOtherDetId int primary key IDENTITY(1,1) NOT NULL,ItemId Int,Qty Float,sRate Float,DiscPer Float," + CondGenCols + ")","C", "N"},
+            {"ItemOtherDet", "(ItemOtherDetId int primary key IDENTITY(1,1) NOT NULL,ItemId Int,Date DateTime,Qty Float,sRate Float,DiscPer Float," + CondGenCols + ")","C", "N"},
             });
 
             tblNames.Add(new string[,] {

@@ -34,6 +34,7 @@ namespace Transaction
             {"PurcOrdMst", "(PurcOrdId int primary key IDENTITY(1,1) NOT NULL,"+
             "Entry     nVarChar(4),Code     nVarChar(4),OrdChr    nVarChar(3),OrdNo     INT,OrdDt     DateTime,PtyRefNo  nVarChar(50),BookId    Int,"+
             "AreaId Int,AccId Int,AgentId Int,HasteId Int,StationId Int,Remarks    nVarChar(50),"+
+            "PrevPurcOrdId Int,"+
             "TransportId    Int,CurrencyId     int,CurrencyRate  Float,CurrencyAmt  Float,LocalOgs  nVarChar(5),"+
             "LrNo  nVarChar(50),LrDt       datetime,TAmt Float,TSGstAmt Float,TCGstAmt Float,TIGstAmt Float,TFSGstAmt Float,TFCGstAmt Float,TFIGstAmt Float,TGAmt Float,NetAmt    Float,"+
             "gAmt0 float,gAmt4 float,gAmt12 float,gAmt5 float,gAmt18 float,gAmt28 float,"+
@@ -56,6 +57,7 @@ namespace Transaction
             {"PurcOrdDet", "(PurcOrdDetId int primary key IDENTITY(1,1) NOT NULL,PurcOrdId    INT Not Null,ItemId    Int,SrNo    Int,LotId    Int,"+
             "ItemSubGrpId    Int,"+
             "ExpDt    nVarChar(5),DispDate DateTime,PCase      float,Box      float,Pcs       Float,NetPcs    Float,FNetPcs   Float,FCase      float,FBox      float,FPcs       Float,PackPer   Float,"+
+            "Qty Float,Weight Float,"+
             "MstRate   Float,Rate      Float,Mrp      Float,"+
             "RatePerUnit float,RateApp   nvarchar(10),RateAppOnField   nvarchar(20),Amount    Float,"+
             "SGstPer Float,SGstAmt Float,CGstPer Float,CGstAmt Float,IGstPer Float,IGstAmt Float,GAmt Float,VatGAmt       Float,GstGAmt       Float,"+
@@ -243,6 +245,7 @@ namespace Transaction
             {"PurcRtnMst", "(PurcRtnId int primary key IDENTITY(1,1) NOT NULL,Entry    nVarChar(4),Code    nVarChar(4),TaxType    nVarChar(20),"+
             "Mode    nVarChar(7),IsRcm    nVarChar(1),EntryFor    nVarChar(10),SerialChr    nVarChar(3),SerialNo     INT,SerialDt     DateTime,"+
             "Gst3BDt     DateTime,eBillDt     DateTime,eBillNo    nVarChar(20),"+
+            "AreaId Int,"+
             "eInvoiceImg image,eInvoiceAckNo nVarChar(50),eInvoiceAckDt DateTime,eInvoiceIrn nVarChar(100),"+
             "PurcSerial   nvarchar(15),FromOrdChl  nVarChar(7),NewOld  nVarChar(7),LrNo  nVarChar(50),LrDt  DateTime,"+
 	        "BookId    Int,AccId Int,DAccId Int,FAccId        Int,AgentId    Int,TransportId    Int,VehicleId    Int,Remarks    nVarChar(100),"+
@@ -344,6 +347,7 @@ namespace Transaction
             {"SaleOrdMst", "(SaleOrdId int primary key IDENTITY(1,1) NOT NULL,"+
             "Entry     nVarChar(4),Code     nVarChar(4),OrdChr    nVarChar(3),OrdNo     INT,OrdDt     DateTime,"+
             "OrdNoStr nVarChar(50),PtyRefNo  nVarChar(50),BookId    Int,AccId Int,AgentId Int,HasteId Int,StationId Int,"+
+            "PrevSaleOrdId Int,"+
             "Remarks    nVarChar(50),TransportId    Int,CurrencyId     int,CurrencyRate  Float,CurrencyAmt  Float,LocalOgs  nVarChar(5),"+
             "LrNo      nVarChar(50),LrDt      datetime,TAmt Float,TSGstAmt Float,TCGstAmt Float,TIGstAmt Float,TFSGstAmt Float,TFCGstAmt Float,"+
             "TFIGstAmt Float,TGAmt Float,NetAmt    Float,"+
@@ -596,6 +600,7 @@ namespace Transaction
             tblNames.Add(new string[,] {
             {"SaleDet", "(SaleDetId    int primary key IDENTITY(1,1) NOT NULL,SaleId        INT Not Null,SaleOrdDetId  INT,SaleChlnDetId INT,EstimateSaleDetId INT,"+
             "PurcSubDetId  INT ,SaleChlnId    INT,SrNo          INT,ItemId        Int,ScreenId      Int,LotId    Int,ItemSubGrpId    Int,"+
+            "RcvdDetId INT,"+
             "ExpDt    nVarChar(5),Type    nVarChar(5),PCase         float,Box           float,Pcs           Float,NetPcs    Float,"+
             "FNetPcs   Float,FCase         float,FBox          float,FPcs          Float,PackPer   Float,MstRate   Float,Rate          Float,PRate          Float,PTR          Float,PTS          Float,"+
             "RatePerUnit float,Mrp           Float,GRate  float,RateApp       nVarChar(10),RateAppOnField   nvarchar(20),Amt           Float,Remarks       nVarChar(200),"+
@@ -657,6 +662,7 @@ namespace Transaction
             tblNames.Add(new string[,] {
             {"SaleRtnMst", "(SaleRtnId int primary key IDENTITY(1,1) NOT NULL,Entry    nVarChar(4),Code    nVarChar(4),TaxType    nVarChar(20),"+
             "Mode    nVarChar(7),IsRcm    nVarChar(1),EntryFor    nVarChar(10),SerialChr    nVarChar(3),SaleSerial   nVarChar(15),SerialNo     INT,SerialDt     DateTime,"+
+            "AreaId Int,"+
             "eBillDt     DateTime,eBillNo    nVarChar(20),"+
             "eInvoiceImg image,eInvoiceAckNo nVarChar(50),eInvoiceAckDt DateTime,eInvoiceIrn nVarChar(100),"+
             "BookId    Int,AccId Int,AgentId Int,VehicleId Int,Remarks    nVarChar(100),"+
@@ -789,6 +795,7 @@ namespace Transaction
             tblNames.Add(new string[,] {
             {"ProdMst", "(ProdId int primary key IDENTITY(1,1) NOT NULL,Entry    nVarChar(4),Code    nVarChar(4),"+
             "SerialChr    nVarChar(3),SerialNo     INT,SerialDt     DateTime,"+
+            "AccId Int,"+
             "ItemGrpId     Int,ItemId    Int,Amount    float,NetQty    float,PrevProdId    int,BatchNo      nVarChar(25),LotNo        nVarChar(25),Remarks      nVarChar(100)," + CondGenCols + ")","C", "N"}});
 
             // Production component lines. They cascade from ProdMst. Pcs is int here, while the
@@ -860,6 +867,8 @@ namespace Transaction
             "Mode    nVarChar(7),SerialChr    nVarChar(5),SerialNo     int,SerialDt     DateTime,"+
             "ChlDt     DateTime,ChlNo    nVarChar(20),BookId    Int,AccId Int,AgentId    Int,"+
             "VehicleId    Int,DriverId    Int,Remarks    nVarChar(200),"+
+            "ChlChr nVarChar(3),ChlTime DateTime,Dimension nVarChar(100),OrderNo nVarChar(100),eBillNo nVarChar(20),eBillDt DateTime,ContainerNo nVarChar(20),ContainerSealNo nVarChar(20),"+
+            "LocalOgs nVarChar(5),CstPer Float,CstAmt Float,LessPer Float,LessAmt Float,AddPer Float,AddAmt Float,DAccId Int,StationId Int,TStationId Int,HasteId Int,"+
             "TransportId    Int,LrNo  nVarChar(50),LrDt       datetime,TAmt Float,TDiscAmt Float,TDisc1Amt Float,TDisc2Amt Float,TVatAmt Float,TSGstAmt Float,"+
             "TCGstAmt Float,TIGstAmt Float,TFSGstAmt Float,TFCGstAmt Float,TFIGstAmt Float,TCessAmt Float,TGAmt Float,CurrencyId     int,CurrencyRate  Float,CurrencyAmt  Float,"+
             "AdLsFld1Caption nvarchar(15),AdLsFld1Sign nVarchar(1),AdLsFld1Perc Float,AdLsFld1Amt  Float,AdLsFld1AcId  int,AdLsFld1Formula  nVarchar(199),"+
@@ -889,6 +898,7 @@ namespace Transaction
             {"RcvdDet", "(RcvdDetId    int primary key IDENTITY(1,1) NOT NULL,RcvdId        INT Not Null,IssueDetId INT,SrNo          INT,ItemId        Int,"+
             "ScreenId      Int,LotId    Int,"+
             "ItemSubGrpId    Int,Type    nVarChar(5),PCase         float,Box           float,Pcs           Float,NetPcs    Float,FNetPcs   Float,"+
+            "ExpDt nVarChar(5),PackPer Float,MstRate Float,RatePerUnit Float,Mrp Float,FSGstAmt Float,FCGstAmt Float,FIGstAmt Float,FGstGAmt Float,SubString nVarChar(600),"+
             "FCase         float,FBox          float,FPcs          Float,Rate          Float,RateApp       nVarChar(10),Amt           Float,Remarks       nVarChar(200),"+
             "AddPer Float,AddAmt Float,DiscPer       Float,DiscAmt       Float,Disc1Per      Float,Disc1Amt      Float,"+
             "Disc2Per      Float,Disc2Amt      Float,VatPer        Float,VatAmt        Float,CessPer       Float,CessAmt       Float,"+

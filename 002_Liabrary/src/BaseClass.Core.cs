@@ -69,8 +69,9 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Adds the rows of the query to the table. An error of the server is shown to the user
-        /// and leaves the table as it was.
+        /// Fills the table with the rows of the query alone: the screens fill a table again to
+        /// refresh it, so the rows it held are dropped first. An error of the server is shown to
+        /// the user and leaves the table empty.
         /// </summary>
         public static void FillTable(DataTable dataTable, string selectQuery)
         {
@@ -81,6 +82,7 @@ namespace Liabrary
                 using (SqlDataAdapter da = new SqlDataAdapter(cmd))
                 {
                     cmd.CommandTimeout = 300;
+                    dataTable.Clear();
                     da.Fill(dataTable);
                 }
             }

@@ -158,7 +158,14 @@ namespace Transaction
 
         void UpdateValues()
         {
-
+            double dTotAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmount.Name].Value.ToDouble()).ToDouble();
+            double dTGAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColGAmt.Name].Value.ToDouble()).ToDouble();
+            if (bindingSource.Current != null)
+            {
+                ((T.SaleOrdMst.SaleOrdMst)bindingSource.Current).TAmt = dTotAmt;
+                ((T.SaleOrdMst.SaleOrdMst)bindingSource.Current).TGAmt = dTGAmt;
+                ((T.SaleOrdMst.SaleOrdMst)bindingSource.Current).NetAmt = dTGAmt;
+            }
         }
     }
 }

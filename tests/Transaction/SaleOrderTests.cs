@@ -123,6 +123,8 @@ namespace Tests
             Assert.Equal(10.06, Extension.ToDouble(det[1]["SGstAmt"]), 2);
             Assert.Equal(10.06, Extension.ToDouble(det[1]["CGstAmt"]), 2);
             Assert.Equal(422.62, Extension.ToDouble(det[1]["GAmt"]), 2);
+            // The order's totals: the lines' amounts, and their amounts with GST.
+            Assert.Equal(new[] { 1402.5, 1472.62, 1472.62 }, new[] { "TAmt", "TGAmt", "NetAmt" }.Select(c => Math.Round(Extension.ToDouble(mst[c]), 2)).ToArray());
 
             // Found again: the first order (the base order), then the last one, the new order.
             Click(frm, "btnFirst");

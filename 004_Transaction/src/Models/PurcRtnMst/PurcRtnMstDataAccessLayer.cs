@@ -18,7 +18,8 @@ namespace Transaction.Models.DataAccessLayer
         {
             return db.PurcRtnMst
                 .Include(e => e.PurcRtnDet).ThenInclude(d => d.PurcRtnSubDet)
-                .Include(e => e.PurcRtnAdjDet)
+                .Include(e => e.PurcRtnAdjDet).ThenInclude(a => a.AdjBill)
+                .Include(e => e.PurcRtnAdjDet).ThenInclude(a => a.Purc)
                 .FirstOrDefault(e => e.PurcRtnId == id);
         }
 
@@ -116,6 +117,17 @@ namespace Transaction.Models.DataAccessLayer
                 else
                 {
                     db.Entry(entry).Reference(e => e.AdjBill).Load();
+                }
+            }
+            if (entry.PurcId > 0)
+            {
+                if (db.Entry(entry).State == EntityState.Detached)
+                {
+                    entry.Purc = db.PurcMst.Find(entry.PurcId);
+                }
+                else
+                {
+                    db.Entry(entry).Reference(e => e.Purc).Load();
                 }
             }
         }

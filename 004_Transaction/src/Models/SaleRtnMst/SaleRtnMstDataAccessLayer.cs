@@ -18,7 +18,8 @@ namespace Transaction.Models.DataAccessLayer
         {
             return db.SaleRtnMst
                 .Include(e => e.SaleRtnDet).ThenInclude(d => d.SaleRtnSubDet)
-                .Include(e => e.SaleRtnAdjDet)
+                .Include(e => e.SaleRtnAdjDet).ThenInclude(a => a.AdjBill)
+                .Include(e => e.SaleRtnAdjDet).ThenInclude(a => a.Sale)
                 .FirstOrDefault(e => e.SaleRtnId == id);
         }
 
@@ -116,6 +117,17 @@ namespace Transaction.Models.DataAccessLayer
                 else
                 {
                     db.Entry(entry).Reference(e => e.AdjBill).Load();
+                }
+            }
+            if (entry.SaleId > 0)
+            {
+                if (db.Entry(entry).State == EntityState.Detached)
+                {
+                    entry.Sale = db.SaleMst.Find(entry.SaleId);
+                }
+                else
+                {
+                    db.Entry(entry).Reference(e => e.Sale).Load();
                 }
             }
         }

@@ -175,6 +175,7 @@ namespace Tests
             Field<ComboBox>(frm, "cboAcGrpName").Text = "AAA GROUP " + DateTime.Now.Ticks.ToString().Substring(10);
             Click(frm, "btnSave");
             Assert.Equal(0, frm.nAddEditMode);
+            Click(frm, "btnFirst");
             Click(frm, "btnLast");
             Assert.Equal("ZZZZ LAST GROUP", Field<ComboBox>(frm, "cboAcGrpName").Text);
             mdi.Close();

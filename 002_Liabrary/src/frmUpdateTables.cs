@@ -374,6 +374,10 @@ namespace Liabrary
             });
 
             tblNames.Add(new string[,] {
+            {"HotKeyMst", "(HotKeyId int primary key IDENTITY(1,1) NOT NULL,HotKeyName nVarChar(100),IsCommon nVarChar(1),FormName nVarChar(100)," + CondGenCols + ")","M", "Y"},
+            });
+
+            tblNames.Add(new string[,] {
             {"UserRepXml", "(UserRepXmlId int primary key IDENTITY(1,1) NOT NULL,UserId Int,CompId Int,RepName nVarChar(100),RepStyle nVarChar(100),XmlText nVarChar(max)," + CondGenCols + ")","M", "Y"},
             });
 

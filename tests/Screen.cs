@@ -35,6 +35,32 @@ namespace Tests
             return mdi;
         }
 
+        /// <summary>
+        /// Types into a grid cell as a user does: the cell made current (as a click makes it), its
+        /// edit begun, the text put in its editing control, then the key pressed there, handed on
+        /// through the control's and the grid's own key handling as the message loop hands it.
+        /// </summary>
+        public static void TypeCell(DataGridView grd, string col, int row, string text, Keys key = Keys.Tab)
+        {
+            grd.Focus();
+            grd.CurrentCell = grd[col, row];
+            grd.BeginEdit(true);
+            if (grd.EditingControl == null) { throw new InvalidOperationException("no edit in " + col); }
+            grd.EditingControl.Text = text;
+            Key(grd.EditingControl, key);
+        }
+
+        /// <summary>A key pressed in the control: pre-processed (dialog keys), else sent to its window.</summary>
+        public static void Key(Control ctl, Keys key)
+        {
+            Message m = Message.Create(ctl.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (ctl.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+            {
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { m });
+            }
+            Settle();
+        }
+
         public static void Click(frmNavigation frm, string button)
         {
             ((ToolStripButton)frm.bindingNavigator.Items[button]).PerformClick();

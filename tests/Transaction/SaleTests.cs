@@ -72,45 +72,23 @@ namespace Tests
         }
 
         /// <summary>
-        /// Enters each line as a user does: the item picked (the screen's cboGridItemUpdate fills
-        /// its rates and taxes), quantity and rate typed, then the line recalculated by the screen's
-        /// own grdPurc_CellValidated, which it also calls with no event for a full recalculation.
+        /// Types each line into the grid as a user does, each cell left with Tab: the item by its
+        /// name (every second line by its code), the quantity, the unit the rate is on and the
+        /// rate. The screen fills the item's rates and taxes and works out the line as it goes.
         /// </summary>
-        private static void EnterLines(frmNavigation frm, object[][] lines, bool typeIn = false)
+        private static void EnterLines(frmNavigation frm, object[][] lines)
         {
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            MethodInfo itemUpdate = frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
-            MethodInfo cellValidated = frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance);
             for (int i = 0; i < lines.Length; i++)
             {
-                bsDet.AddNew();
-                grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
-                grd.Rows[i].Cells["ColItemId"].Value = lines[i][0];
-                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Select(p => p.DefaultValue).ToArray());
-                grd.Rows[i].Cells["ColRateApp"].Value = "Pcs";
-                if (typeIn)
-                {
-                    // Typed into the cells; leaving each raises the grid's own CellValidated.
-                    foreach (object[] cell in new[] { new object[] { "ColPcs", lines[i][1] }, new object[] { "ColRate", lines[i][2] } })
-                    {
-                        grd.CurrentCell = grd.Rows[i].Cells[(string)cell[0]];
-                        grd.BeginEdit(true);
-                        grd.EditingControl.Text = Convert.ToString(cell[1], System.Globalization.CultureInfo.CurrentCulture);
-                        grd.NotifyCurrentCellDirty(true);
-                        grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
-                        Application.DoEvents();
-                    }
-                }
-                else
-                {
-                    grd.Rows[i].Cells["ColPcs"].Value = lines[i][1];
-                    grd.Rows[i].Cells["ColRate"].Value = lines[i][2];
-                    grd.CurrentCell = grd.Rows[i].Cells["ColRate"];
-                    cellValidated.Invoke(frm, new object[] { null, null });
-                }
-                bsDet.EndEdit();
-                Application.DoEvents();
+                int nItem = (int)lines[i][0];
+                bool lByCode = i % 2 == 1 && grd.Columns.Contains("ColItemCode") && grd.Columns["ColItemCode"].Visible;
+                TypeCell(grd, lByCode ? "ColItemCode" : "ColItemId", i, lByCode ? new[] { "CF", "CS" }[nItem - 1] : new[] { "COTTON FABRIC", "COTTON SHIRT" }[nItem - 1]);
+                TypeCell(grd, "ColPcs", i, Convert.ToString(lines[i][1], System.Globalization.CultureInfo.CurrentCulture));
+                if (grd.Columns["ColRateApp"].Visible) { TypeCell(grd, "ColRateApp", i, "Pcs"); }
+                // A hidden rate-on column (barcode sale) is set as the screen's own scan sets it.
+                else { grd.Rows[i].Cells["ColRateApp"].Value = "Pcs"; }
+                TypeCell(grd, "ColRate", i, Convert.ToString(lines[i][2], System.Globalization.CultureInfo.CurrentCulture));
             }
         }
 
@@ -138,17 +116,6 @@ namespace Tests
         {
             object cur = frm.bindingSource.Current;
             return (T)Convert.ChangeType(cur.GetType().GetProperty(field).GetValue(cur) ?? default(T), typeof(T));
-        }
-
-        /// <summary>Takes off the blank line left after the last one, as the user deletes it.</summary>
-        private static void DropBlankLine(frmNavigation frm)
-        {
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            object last = bsDet.Count > 0 ? bsDet[bsDet.Count - 1] : null;
-            if (last != null && Extension.ToInt32(last.GetType().GetProperty("ItemId").GetValue(last)) == 0)
-            {
-                bsDet.RemoveAt(bsDet.Count - 1);
-            }
         }
 
         private static DataTable Rows(string table)
@@ -267,7 +234,6 @@ namespace Tests
             Field<Control>(frm, "txtInvDt").Text = "07/05/2025";
             Field<Control>(frm, "txtInvTime").Text = "09:15 AM";
             EnterLines(frm, new[] { new object[] { 1, 2.0, 100.0 }, new object[] { 2, 3.0, 50.0 } });
-            DropBlankLine(frm);
             Click(frm, "btnSave");
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
             int nSaleId = Current<int>(frm, "SaleId");
@@ -285,11 +251,7 @@ namespace Tests
             // Edited: the first line's rate raised from 100 to 120, recalculated by the screen.
             Click(frm, "btnEdit");
             Assert.Equal(2, frm.nAddEditMode);
-            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            grd.Rows[0].Cells["ColRate"].Value = 120.0;
-            grd.CurrentCell = grd.Rows[0].Cells["ColRate"];
-            frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
-            Field<BindingSource>(frm, "bindingSourceDet").EndEdit();
+            TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColRate", 0, "120");
             ReportFixture.Messages.Clear();
             Click(frm, "btnSave");
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
@@ -350,7 +312,6 @@ namespace Tests
             Field<Control>(frm, "txtInvDt").Text = "10/05/2025";
             Field<Control>(frm, "txtInvTime").Text = "12:00 PM";
             EnterLines(frm, new[] { new object[] { 1, 6.0, 100.0 }, new object[] { 2, 2.0, 25.0 } });
-            DropBlankLine(frm);
             Click(frm, "btnSave");
             Settle();
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
@@ -393,7 +354,7 @@ namespace Tests
             Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
             Field<Control>(frm, "txtChlDt").Text = "06/05/2025";
             Field<Control>(frm, "txtChlTime").Text = "11:00 AM";
-            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } }, true);
+            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
             Click(frm, "btnSave");
             Assert.Equal(new[] { "Print this transaction ?" }, ReportFixture.Messages.ToArray());
             Assert.Equal(0, frm.nAddEditMode);
@@ -427,14 +388,6 @@ namespace Tests
             Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
             Field<Control>(frm, "txtSerialDt").Text = "12/05/2025";
             EnterLines(frm, new[] { new object[] { 1, 2.0, 100.0 }, new object[] { 2, 4.0, 50.0 } });
-            DropBlankLine(frm);
-            // Mono's grid drops the wrong row when the list item under its new row is taken off:
-            // shown again from the lines, as the screen's totals are read off the grid.
-            Field<BindingSource>(frm, "bindingSourceDet").ResetBindings(false);
-            // No bill is adjusted: the adjusted-bills grid is left without its blank new row, as
-            // the screen's own btnAdjust leaves it (Save walks its rows setting CurrentCell, and
-            // Mono's grid adds a row when its new row is entered, which .NET does not).
-            Field<DataGridView>(frm, "grdAdjBill").AllowUserToAddRows = false;
             Click(frm, "btnSave");
             Settle();
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
@@ -461,25 +414,6 @@ namespace Tests
             Assert.Equal(2, Extension.ToInt32(adj["CrAcId"]));
             Assert.Equal(420, Extension.ToDouble(adj["Amount"]), 2);
             mdi.Close();
-        }
-
-        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
-        private static void TypeCell(DataGridView grd, string col, int row, string text)
-        {
-            grd.Focus();
-            grd.CurrentCell = grd[col, row];
-            grd.BeginEdit(true);
-            Assert.True(grd.EditingControl != null, "no edit in " + col + ": " + string.Join(" | ", ReportFixture.Messages));
-            grd.EditingControl.Text = text;
-            grd.NotifyCurrentCellDirty(true);
-            // Windows raises CellValidated while the cell is still in edit mode (the screen tests
-            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
-            // and the event raised here in Windows' order before the cell is left.
-            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
-            grd.CurrentCell = grd["ColBillDate", row];
-            Settle();
         }
 
         [Fact]
@@ -514,7 +448,7 @@ namespace Tests
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
             TypeCell(grd, "ColBillNo", 0, Extension.Tostring(bil["VouNo"]));
             Assert.Equal(525, Extension.ToDouble(grd["ColNetOsAmt", 0].Value), 2);
-            grd["ColBookId", 0].Value = nCashAcId;
+            TypeCell(grd, "ColBookId", 0, "CASH A/C");
             TypeCell(grd, "ColAdjAmt", 0, "300");
             Click(frm, "btnSave");
             Settle();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -13,6 +14,10 @@ namespace Liabrary
     /// </summary>
     public class ZalverioComboColumn : DataGridViewComboBoxColumn
     {
+        public ZalverioComboColumn()
+        {
+            CellTemplate = new ZalverioComboCell();
+        }
         #region "New Properties"
         enumDatabase m_Database = enumDatabase.CurrentDb;
         [Category("ZalverioSolution")]
@@ -151,6 +156,57 @@ namespace Liabrary
             col.OpenList = OpenList;
             col.Mendatory = Mendatory;
             return col;
+        }
+    }
+
+    /// <summary>
+    /// Combo cell that shows the list's display text for its value, takes back the value of the
+    /// text chosen and opens its list on that row, as .NET's combo cell does (Mono's shows and
+    /// parses the value itself, and opens on the first row of the list).
+    /// </summary>
+    public class ZalverioComboCell : DataGridViewComboBoxCell
+    {
+        private object Find(string member, object key)
+        {
+            IList list = DataSource is IListSource ? ((IListSource)DataSource).GetList() : DataSource as IList;
+            if (list == null || key == null || key == DBNull.Value || string.IsNullOrEmpty(ValueMember) || string.IsNullOrEmpty(DisplayMember)) { return null; }
+            foreach (object item in list)
+            {
+                object val = TypeDescriptor.GetProperties(item)[member].GetValue(item);
+                if (key is string || val is string ? string.Equals(Convert.ToString(val), Convert.ToString(key), StringComparison.OrdinalIgnoreCase)
+                    : val != null && val != DBNull.Value && Convert.ToDecimal(val) == Convert.ToDecimal(key))
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            if (DataSource == null || string.IsNullOrEmpty(ValueMember) || string.IsNullOrEmpty(DisplayMember))
+            {
+                return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+            object item = Find(ValueMember, value);
+            return item == null ? "" : Convert.ToString(TypeDescriptor.GetProperties(item)[DisplayMember].GetValue(item));
+        }
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            object item = Convert.ToString(formattedValue) == "" ? null : Find(DisplayMember, formattedValue);
+            if (item != null)
+            {
+                formattedValue = Convert.ToString(TypeDescriptor.GetProperties(item)[ValueMember].GetValue(item));
+            }
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            ComboBox cbo = DataGridView.EditingControl as ComboBox;
+            if (cbo != null && DataSource != null)
+            {
+                cbo.SelectedIndex = cbo.FindStringExact(Convert.ToString(initialFormattedValue));
+            }
         }
     }
 }

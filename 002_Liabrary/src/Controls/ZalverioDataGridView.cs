@@ -160,13 +160,36 @@ namespace Liabrary
             return base.ProcessDataGridViewKey(e);
         }
         #endregion
+        #region "New row"
+        /// <summary>
+        /// The new row waits for input, as on .NET. Mono swaps it for an item of the bound list as
+        /// soon as it is made current (a click, Tab, a save walking the rows), and then ends that
+        /// item's edit by moving on to a further new row: the grid ran past its rows
+        /// (ArgumentOutOfRangeException) and the list took blank lines.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+        }
+        /// <summary>An edit begun in the new row adds its item to the bound list first; the new row moves below it.</summary>
+        public override bool BeginEdit(bool selectAll)
+        {
+            if (CurrentCell != null && AllowUserToAddRows && CurrentCell.RowIndex == NewRowIndex && !CurrentCell.ReadOnly && DataSource != null && BindingContext != null)
+            {
+                ((CurrencyManager)BindingContext[DataSource, DataMember]).AddNew();
+            }
+            return base.BeginEdit(selectAll);
+        }
+        #endregion
         /// <summary>
         /// The screens read the edited cell's value in CellValidated: the edit reaches the cell
-        /// first (Mono raises CellValidated before it commits the edit).
+        /// first (Mono raises CellValidated before it commits the edit). A value picked in a combo
+        /// cell reaches them as the list of the grid the screens were written for gave it: with
+        /// the cell read-only, which their CellValidated takes for a chosen item.
         /// </summary>
         protected override void OnCellValidated(DataGridViewCellEventArgs e)
         {
             IDataGridViewEditingControl ctrl = EditingControl as IDataGridViewEditingControl;
+            DataGridViewCell picked = null;
             if (IsCurrentCellInEditMode && ctrl != null && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex)
             {
                 try
@@ -175,13 +198,36 @@ namespace Liabrary
                     if (!Equals(value, CurrentCell.Value))
                     {
                         CurrentCell.Value = value;
+                        picked = CurrentCell is ZalverioComboCell && !CurrentCell.ReadOnly ? CurrentCell : null;
                     }
                 }
                 catch (FormatException)
                 {
                 }
+                catch (ArgumentException)
+                {
+                }
             }
-            base.OnCellValidated(e);
+            if (picked != null) { picked.ReadOnly = true; }
+            try
+            {
+                base.OnCellValidated(e);
+            }
+            finally
+            {
+                if (picked != null) { picked.ReadOnly = false; }
+            }
+        }
+        /// <summary>Escape in a cell being edited takes back the cell's edit, not the screen's Add.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape && IsCurrentCellInEditMode)
+            {
+                CancelEdit();
+                Invalidate();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         #region "Numeric input"
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)

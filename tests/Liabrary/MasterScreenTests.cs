@@ -280,10 +280,6 @@ namespace Tests
             Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
             Field<Control>(frm, "txtAmount").Text = "1250";
             Field<Control>(frm, "txtRemarks").Text = remarks;
-            // Mono replaces the grid's new row when the save walks the lines and moves the current
-            // cell onto it, and the walk then reads the cells of a row no longer in the grid; the
-            // voucher has no bill lines here, so the grid is left without its new row.
-            Field<DataGridView>(frm, "grdBankDet").AllowUserToAddRows = false;
             Save(frm);
             string sql = "select BankId, Voucher, Amount, Mode from Y.BankMst where Entry = 'JRNL' and Remarks = @p0";
             DataTable tbl = Rows(sql, remarks);
@@ -311,25 +307,6 @@ namespace Tests
             mdi.Close();
         }
     
-        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
-        private static void TypeCell(DataGridView grd, string col, int row, string text)
-        {
-            grd.Focus();
-            grd.CurrentCell = grd[col, row];
-            grd.BeginEdit(true);
-            Assert.NotNull(grd.EditingControl);
-            grd.EditingControl.Text = text;
-            if (grd.IsCurrentCellInEditMode) { grd.NotifyCurrentCellDirty(true); }
-            // Windows raises CellValidated while the cell is still in edit mode (the screen tests
-            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
-            // and the event raised here in Windows' order.
-            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
-            grd.EndEdit();
-            Settle();
-        }
-
         [Fact]
         public void JvEntryDet_SlipLine_PostsItsJournal()
         {
@@ -338,10 +315,6 @@ namespace Tests
             frmNavigation frm = Open(mdi, "frmJvEntryDet", "JRND", "mnuJvEntryDet");
             frm.lPrintAlert = false;
             DataGridView grd = Field<DataGridView>(frm, "grdBankDet");
-            // Mono's grid answers the position change of a list reset before the reset itself:
-            // with its new row current it adds a row to the list and moves past its last row.
-            // The slip here has one line, so the grid is left without its new row.
-            grd.AllowUserToAddRows = false;
             Click(frm, "btnAdd");
             Assert.Equal(1, frm.nAddEditMode);
             Field<Control>(frm, "txtDate").Text = "18/06/2025";
@@ -353,14 +326,16 @@ namespace Tests
             string slip = Field<Control>(frm, "txtSlipNo").Text;
             Assert.True(Extension.ToInt32(slip) > 0);
             frm.ValidateChildren();
-            // The line: its account as the account column sets it, its amount typed; leaving the
-            // amount saves the line.
-            ((Liabrary.Models.BankMst.BankMst)frm.bindingSource.Current).AccId = nParty;
+            // The line: its account and amount typed; leaving the amount saves the line.
+            TypeCell(grd, "ColAccId", 0, "LIB PARTY");
             TypeCell(grd, "colAmount", 0, "500");
-            string sql = "select BankId, Voucher, Amount, BookId, AccId from Y.BankMst where Entry = 'JRND' and SlipNo = @p0";
+            // The second line in the grid's new row.
+            TypeCell(grd, "ColAccId", 1, "LIB CASH BOOK");
+            TypeCell(grd, "colAmount", 1, "300");
+            string sql = "select BankId, Voucher, Amount, BookId, AccId from Y.BankMst where Entry = 'JRND' and SlipNo = @p0 order by BankId";
             DataTable tbl = Rows(sql, Extension.ToInt32(slip));
-            Assert.True(tbl.Rows.Count == 1, "not saved: " + string.Join(" | ", ReportFixture.Messages));
-            Assert.Equal(500, Extension.ToDouble(tbl.Rows[0]["Amount"]));
+            Assert.True(tbl.Rows.Count == 2, "not saved: " + string.Join(" | ", ReportFixture.Messages));
+            Assert.Equal(new[] { 500.0, 300.0 }, tbl.Rows.Cast<DataRow>().Select(r => Extension.ToDouble(r["Amount"])).ToArray());
             Assert.Equal(nBook, Extension.ToInt32(tbl.Rows[0]["BookId"]));
             int nId = Extension.ToInt32(tbl.Rows[0]["BankId"]);
             DataTable jrn = Journal(nId, "JRND");
@@ -368,8 +343,16 @@ namespace Tests
             Assert.Equal(nParty, Extension.ToInt32(jrn.Rows[0]["DrAcId"]));
             Assert.Equal(nBook, Extension.ToInt32(jrn.Rows[0]["CrAcId"]));
             Assert.Equal(500, Extension.ToDouble(jrn.Rows[0]["Amount"]));
+            Assert.Equal(300, Extension.ToDouble(Journal(Extension.ToInt32(tbl.Rows[1]["BankId"]), "JRND").Rows[0]["Amount"]));
             Save(frm);
+            Assert.Equal(2, Rows(sql, Extension.ToInt32(slip)).Rows.Count);
 
+            // Edited on the screen opened afresh (its service still tracks the lines it created).
+            mdi.Close();
+            mdi = Mdi();
+            frm = Open(mdi, "frmJvEntryDet", "JRND", "mnuJvEntryDet");
+            frm.lPrintAlert = false;
+            grd = Field<DataGridView>(frm, "grdBankDet");
             FindByNext(frm, "txtSlipNo", slip);
             Click(frm, "btnEdit");
             TypeCell(grd, "colAmount", 0, "650");
@@ -383,7 +366,7 @@ namespace Tests
             ReportFixture.Messages.Clear();
             Click(frm, "btnDelete");
             Assert.Contains("Sure to delete this transaction ?", ReportFixture.Messages);
-            Assert.Equal(1, Rows(sql, Extension.ToInt32(slip)).Rows.Count);
+            Assert.Equal(2, Rows(sql, Extension.ToInt32(slip)).Rows.Count);
             mdi.Close();
         }
     

@@ -170,6 +170,22 @@ namespace Liabrary
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
         }
+        /// <summary>
+        /// A list reset that leaves the list empty moves the current cell to the new row before the
+        /// list's position is reset, and Mono then ends the edit of an item no longer there ("list
+        /// position"); the cell stays on the new row, as on .NET.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            try
+            {
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+            catch (IndexOutOfRangeException) when (rowIndex >= 0 && rowIndex == NewRowIndex)
+            {
+                return true;
+            }
+        }
         /// <summary>An edit begun in the new row adds its item to the bound list first; the new row moves below it.</summary>
         public override bool BeginEdit(bool selectAll)
         {
@@ -178,6 +194,24 @@ namespace Liabrary
                 ((CurrencyManager)BindingContext[DataSource, DataMember]).AddNew();
             }
             return base.BeginEdit(selectAll);
+        }
+        /// <summary>
+        /// The row of the list's current item becomes the current row once it is there: Mono
+        /// answers the list's position change before it adds the row of a new item, and lines a
+        /// screen adds in code found no current cell or row.
+        /// </summary>
+        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
+        {
+            if (CurrentCell == null && DataSource != null && BindingContext != null && Columns.Count > 0)
+            {
+                int nPos = BindingContext[DataSource, DataMember].Position;
+                DataGridViewColumn col = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                if (nPos >= e.RowIndex && nPos < e.RowIndex + e.RowCount && col != null)
+                {
+                    CurrentCell = Rows[nPos].Cells[col.Index];
+                }
+            }
+            base.OnRowsAdded(e);
         }
         #endregion
         /// <summary>

@@ -230,6 +230,25 @@ namespace Liabrary
             }
             base.OnValidating(e);
         }
+        bool m_Clearing;
+        /// <summary>
+        /// An emptied combo (a new record's empty field) stays unselected, as on .NET: Mono moves
+        /// its list to the first row as it clears, and that row's value reached the field.
+        /// </summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (m_Clearing) { return; }
+            m_Clearing = SelectedIndex == -1 && DataSource != null;
+            try
+            {
+                base.OnSelectedIndexChanged(e);
+                if (m_Clearing) { SelectedIndex = -1; }
+            }
+            finally
+            {
+                m_Clearing = false;
+            }
+        }
         protected override void OnEnter(EventArgs e)
         {
             this.BackColor = GlobalVars.gCtrlEnterColor;

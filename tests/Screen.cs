@@ -51,14 +51,14 @@ namespace Tests
         }
 
         /// <summary>A key pressed in the control: pre-processed (dialog keys), else sent to its window.</summary>
-        public static void Key(Control ctl, Keys key)
+        public static void Key(Control ctl, Keys key, bool settle = true)
         {
             Message m = Message.Create(ctl.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
             if (ctl.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
             {
                 typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { m });
             }
-            Settle();
+            if (settle) { Settle(); }
         }
 
         public static void Click(frmNavigation frm, string button)

@@ -376,18 +376,61 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// Answers the screen's lists (frmSelectionList) as a user does: the row of nId picked in
+        /// the first (Enter), every row selected in the next ones (Enter).
+        /// </summary>
+        private static void PickAll(string cIdField, int nId)
+        {
+            foreach (Form f in Application.OpenForms.OfType<frmSelectionList>().Where(f => f.Visible).ToList())
+            {
+                DataGridView grdList = Field<DataGridView>(f, "grdList");
+                DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((DataRowView)r.DataBoundItem).Row.Table.Columns.Contains("Batch") ? false : Extension.ToInt32(((DataRowView)r.DataBoundItem)[cIdField]) == nId);
+                if (row != null) { grdList.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible); }
+                else { grdList.SelectAll(); }
+                Key(Field<Control>(f, "txtFind"), Keys.Return, false);
+            }
+        }
+
         [Fact]
         public void SaleRtnMst_SaveReturnOfTwoLines()
         {
             Form mdi = new Form { IsMdiContainer = true };
             mdi.Show();
+            // The party's bill of two lines, returned whole.
+            frmNavigation bill = Open(mdi, "frmSaleMst", "SALE", "mnuSaleInvoice");
+            Click(bill, "btnAdd");
+            Field<ComboBox>(bill, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(bill, "cboAccId").SelectedValue = 2;
+            Field<Control>(bill, "txtInvDt").Text = "11/05/2025";
+            Field<Control>(bill, "txtInvTime").Text = "10:00 AM";
+            EnterLines(bill, new[] { new object[] { 1, 2.0, 100.0 }, new object[] { 2, 4.0, 50.0 } });
+            Click(bill, "btnSave");
+            int nSaleId = Current<int>(bill, "SaleId");
+            bill.Close();
             frmNavigation frm = Open(mdi, "frmSaleRtnMst", "SRTN", "mnuSaleReturn");
             Click(frm, "btnAdd");
             Assert.True(frm.nAddEditMode == 1, string.Join(" | ", ReportFixture.Messages));
             Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
             Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
             Field<Control>(frm, "txtSerialDt").Text = "12/05/2025";
-            EnterLines(frm, new[] { new object[] { 1, 2.0, 100.0 }, new object[] { 2, 4.0, 50.0 } });
+            // From = Bill: the bill picked in the screen's list, then all its lines in the next.
+            Control cboFrom = Field<Control>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Bill";
+            DialogAnswerer answerer = new DialogAnswerer(() => PickAll("SaleId", nSaleId));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Assert.Equal(new[] { 1, 2 }, Field<BindingSource>(frm, "bindingSourceDet").Cast<object>().Select(d => Extension.ToInt32(d.GetType().GetProperty("ItemId").GetValue(d))).ToArray());
+            // Adjust lists the party's open bills; the bill takes the return's whole amount.
+            // The bill's lines come without the unit the rate is on (this company sets none): typed.
+            for (int i = 0; i < 2; i++) { TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColRateApp", i, "Pcs"); }
+            ((Button)Field<Control>(frm, "btnAdjust")).PerformClick();
+            Settle();
+            DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
+            int nRow = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => Extension.ToInt32(r.DataBoundItem.GetType().GetProperty("SaleId").GetValue(r.DataBoundItem)) == nSaleId).Index;
+            TypeCell(grdAdj, "ColAdjAmt", nRow, Field<Control>(frm, "txtNetAmt").Text);
             Click(frm, "btnSave");
             Settle();
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
@@ -405,14 +448,10 @@ namespace Tests
             Assert.Equal(10, Extension.ToDouble(mst["TCGstAmt"]), 2);
             Assert.Equal(420, Extension.ToDouble(mst["NetAmt"]), 2);
             Assert.Equal(420, Extension.ToDouble(mst["FinalAmt"]), 2);
-            // The book is debited the final amount against the party.
-            DataRow[] jrnl = Query("select * from Y.JournalMst where Entry = 'SRTN' and RecordId = @p0", nRtnId).Rows.Cast<DataRow>().ToArray();
-            Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == 1 && Extension.ToInt32(r["CrAcId"]) == 2 && Extension.ToDouble(r["Amount"]) == 420);
-            DataRow adj = Query("select Mode,DrAcId,CrAcId,Amount from Y.AdjBillMst where Entry = 'SRTN' and RecordId = @p0", nRtnId).Rows.Cast<DataRow>().Single();
-            // The return is open to be paid to the party.
-            Assert.Equal("PMNT", Extension.Tostring(adj["Mode"]));
-            Assert.Equal(2, Extension.ToInt32(adj["CrAcId"]));
-            Assert.Equal(420, Extension.ToDouble(adj["Amount"]), 2);
+            // The bill is adjusted by the return's whole amount.
+            DataRow[] adj = Query("select SaleId,AdjAmt from Y.SaleRtnAdjDet where SaleRtnId = @p0", nRtnId).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(420, adj.Where(r => Extension.ToInt32(r["SaleId"]) == nSaleId).Sum(r => Extension.ToDouble(r["AdjAmt"])), 2);
+            Assert.Equal(420, adj.Sum(r => Extension.ToDouble(r["AdjAmt"])), 2);
             mdi.Close();
         }
 

@@ -196,22 +196,55 @@ namespace Liabrary
             return base.BeginEdit(selectAll);
         }
         /// <summary>
-        /// The row of the list's current item becomes the current row once it is there: Mono
-        /// answers the list's position change before it adds the row of a new item, and lines a
-        /// screen adds in code found no current cell or row.
+        /// The row of an item added to the list becomes the current row once it is there: Mono
+        /// answers the list's position change before it adds the row, and lines a screen adds in
+        /// code found no current row or all went into one row. With no current cell the cell is
+        /// the row's first that takes input.
         /// </summary>
-        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
+        private void List_Changed(object sender, ListChangedEventArgs e)
         {
-            if (CurrentCell == null && DataSource != null && BindingContext != null && Columns.Count > 0)
+            CurrencyManager cm = (CurrencyManager)sender;
+            DataGridViewColumn col = null;
+            foreach (DataGridViewColumn c in Columns)
             {
-                int nPos = BindingContext[DataSource, DataMember].Position;
-                DataGridViewColumn col = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                if (nPos >= e.RowIndex && nPos < e.RowIndex + e.RowCount && col != null)
-                {
-                    CurrentCell = Rows[nPos].Cells[col.Index];
-                }
+                if (c.Visible && !c.ReadOnly && (col == null || c.DisplayIndex < col.DisplayIndex)) { col = c; }
             }
-            base.OnRowsAdded(e);
+            // BindingSource.AddNew makes the new item current, as on .NET (Mono's stays on the
+            // item before, and a second line added in code went into the first).
+            if (e.ListChangedType == ListChangedType.ItemAdded && m_AddingNew && cm.Position != e.NewIndex)
+            {
+                m_AddingNew = false;
+                cm.Position = e.NewIndex;
+            }
+            m_AddingNew = false;
+            if (e.ListChangedType == ListChangedType.ItemAdded && cm.Position == e.NewIndex && e.NewIndex < Rows.Count && (CurrentCell == null ? col != null : CurrentCell.RowIndex != e.NewIndex))
+            {
+                CurrentCell = Rows[e.NewIndex].Cells[CurrentCell == null ? col.Index : CurrentCell.ColumnIndex];
+            }
+        }
+        bool m_AddingNew;
+        private void List_AddingNew(object sender, AddingNewEventArgs e)
+        {
+            m_AddingNew = true;
+        }
+        CurrencyManager m_List;
+        private void HookList()
+        {
+            if (m_List != null) { m_List.ListChanged -= List_Changed; }
+            if (DataSource is BindingSource) { ((BindingSource)DataSource).AddingNew -= List_AddingNew; }
+            m_List = DataSource != null && BindingContext != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null;
+            if (m_List != null) { m_List.ListChanged += List_Changed; }
+            if (DataSource is BindingSource) { ((BindingSource)DataSource).AddingNew += List_AddingNew; }
+        }
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            HookList();
+        }
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            HookList();
         }
         #endregion
         /// <summary>

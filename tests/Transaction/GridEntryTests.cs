@@ -65,4 +65,85 @@ namespace Tests
             mdi.Close();
         }
     }
+
+    /// <summary>The transport screens' grids typed in as a user types them.</summary>
+    public class TransportGridTests : IClassFixture<OtherEntryFixture>
+    {
+        public TransportGridTests()
+        {
+            new OtherEntryTests();
+        }
+
+        private static DataTable Rows(string sql, params object[] values)
+        {
+            List<SqlParameter> lst = new List<SqlParameter>();
+            for (int i = 0; i < values.Length; i++) { lst.Add(new SqlParameter("@p" + i, values[i])); }
+            return BaseClass.FillTable(sql.Replace("Y.", "OtherTest2526.dbo."), lst);
+        }
+
+        private static frmNavigation Open(Form mdi, string name, string entry, string menu)
+        {
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction." + name, entry, null, menu);
+            Application.DoEvents();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().Name == name);
+            frm.msgInsertAfterSave = false;
+            return frm;
+        }
+
+        /// <summary>LR Load: two LRs typed by their numbers, the second in the grid's new row.</summary>
+        [Fact]
+        public void LrLoad_TwoLrsTyped()
+        {
+            // Two LRs not loaded yet (the company is kept between runs).
+            int nNo = 10000 + Extension.ToInt32(Rows("select isnull(max(ChlNo),0) No from Y.SaleChlnMst where Code = 'LRCH'").Rows[0]["No"]);
+            int[] aChlNo = { nNo + 1, nNo + 2 };
+            foreach (int nChlNo in aChlNo)
+            {
+                Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,ChlChr,ChlDt,HasteId,AccId,DAccId,Qty,Wt,NetAmt) values ('LRCH','LRCH',@p0,'','2025-05-11',1,1,2,5,120,900)", nChlNo);
+            }
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLRLoadMst", "LOAD", "mnuLRLoad");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "13/05/2025";
+            Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 0;
+            Field<ComboBox>(frm, "cboTHasteId").SelectedIndex = 1;
+            string cRemarks = "GRID LOAD " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            TypeCell(grd, "ColChlNo", 0, aChlNo[0].ToString());
+            TypeCell(grd, "ColChlNo", 1, aChlNo[1].ToString());
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            DataTable tbl = Rows("select C.ChlNo, D.SrNo from Y.LRLoadMst M join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId join Y.SaleChlnMst C on C.SaleChlnId = D.SaleChlnId where M.Remarks = @p0 order by D.SrNo", cRemarks);
+            Assert.Equal(aChlNo, tbl.Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["ChlNo"])).ToArray());
+            mdi.Close();
+        }
+
+        /// <summary>Payment Voucher: the line whose item is chosen by name takes its Pcs, Rate and Advance; the header totals the advance.</summary>
+        [Fact]
+        public void PaymentVoucher_LineTyped()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLrPayVouMst", "PVCH", "mnuPaymentVoucher");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtSerialDt").Text = "19/05/2025";
+            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
+            if (cboAccId.Items.Count > 0) { cboAccId.SelectedIndex = 0; }
+            string cRemarks = "GRID PVCH " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            TypeCell(grd, "ColItemId", 0, "COTTON FABRIC");
+            TypeCell(grd, "ColPcs", 0, "3");
+            if (grd.Columns["ColRateApp"].Visible) { TypeCell(grd, "ColRateApp", 0, "Pcs"); }
+            TypeCell(grd, "ColRate", 0, "100");
+            TypeCell(grd, "ColAdvanceAmt", 0, "50");
+            Assert.Empty(ReportFixture.Messages);
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            DataRow row = Rows("select D.ItemId, D.Pcs, D.Rate, D.AdvanceAmt, M.TAdvanceAmt from Y.PurcMst M join Y.PurcDet D on D.PurcId = M.PurcId where M.Code = 'PVCH' and M.Remarks = @p0", cRemarks).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { 1.0, 3, 100, 50, 50 }, new[] { "ItemId", "Pcs", "Rate", "AdvanceAmt", "TAdvanceAmt" }.Select(c => Extension.ToDouble(row[c])).ToArray());
+            mdi.Close();
+        }
+    }
 }

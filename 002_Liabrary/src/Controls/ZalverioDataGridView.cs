@@ -160,13 +160,103 @@ namespace Liabrary
             return base.ProcessDataGridViewKey(e);
         }
         #endregion
+        #region "New row"
+        /// <summary>
+        /// The new row waits for input, as on .NET. Mono swaps it for an item of the bound list as
+        /// soon as it is made current (a click, Tab, a save walking the rows), and then ends that
+        /// item's edit by moving on to a further new row: the grid ran past its rows
+        /// (ArgumentOutOfRangeException) and the list took blank lines.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+        }
+        /// <summary>
+        /// A list reset that leaves the list empty moves the current cell to the new row before the
+        /// list's position is reset, and Mono then ends the edit of an item no longer there ("list
+        /// position"); the cell stays on the new row, as on .NET.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            try
+            {
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+            catch (IndexOutOfRangeException) when (rowIndex >= 0 && rowIndex == NewRowIndex)
+            {
+                return true;
+            }
+        }
+        /// <summary>An edit begun in the new row adds its item to the bound list first; the new row moves below it.</summary>
+        public override bool BeginEdit(bool selectAll)
+        {
+            if (CurrentCell != null && AllowUserToAddRows && CurrentCell.RowIndex == NewRowIndex && !CurrentCell.ReadOnly && DataSource != null && BindingContext != null)
+            {
+                ((CurrencyManager)BindingContext[DataSource, DataMember]).AddNew();
+            }
+            return base.BeginEdit(selectAll);
+        }
+        /// <summary>
+        /// The row of an item added to the list becomes the current row once it is there: Mono
+        /// answers the list's position change before it adds the row, and lines a screen adds in
+        /// code found no current row or all went into one row. With no current cell the cell is
+        /// the row's first that takes input.
+        /// </summary>
+        private void List_Changed(object sender, ListChangedEventArgs e)
+        {
+            CurrencyManager cm = (CurrencyManager)sender;
+            DataGridViewColumn col = null;
+            foreach (DataGridViewColumn c in Columns)
+            {
+                if (c.Visible && !c.ReadOnly && (col == null || c.DisplayIndex < col.DisplayIndex)) { col = c; }
+            }
+            // BindingSource.AddNew makes the new item current, as on .NET (Mono's stays on the
+            // item before, and a second line added in code went into the first).
+            if (e.ListChangedType == ListChangedType.ItemAdded && m_AddingNew && cm.Position != e.NewIndex)
+            {
+                m_AddingNew = false;
+                cm.Position = e.NewIndex;
+            }
+            m_AddingNew = false;
+            if (e.ListChangedType == ListChangedType.ItemAdded && cm.Position == e.NewIndex && e.NewIndex < Rows.Count && (CurrentCell == null ? col != null : CurrentCell.RowIndex != e.NewIndex))
+            {
+                CurrentCell = Rows[e.NewIndex].Cells[CurrentCell == null ? col.Index : CurrentCell.ColumnIndex];
+            }
+        }
+        bool m_AddingNew;
+        private void List_AddingNew(object sender, AddingNewEventArgs e)
+        {
+            m_AddingNew = true;
+        }
+        CurrencyManager m_List;
+        private void HookList()
+        {
+            if (m_List != null) { m_List.ListChanged -= List_Changed; }
+            if (DataSource is BindingSource) { ((BindingSource)DataSource).AddingNew -= List_AddingNew; }
+            m_List = DataSource != null && BindingContext != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null;
+            if (m_List != null) { m_List.ListChanged += List_Changed; }
+            if (DataSource is BindingSource) { ((BindingSource)DataSource).AddingNew += List_AddingNew; }
+        }
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            HookList();
+        }
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            HookList();
+        }
+        #endregion
         /// <summary>
         /// The screens read the edited cell's value in CellValidated: the edit reaches the cell
-        /// first (Mono raises CellValidated before it commits the edit).
+        /// first (Mono raises CellValidated before it commits the edit). A value picked in a combo
+        /// cell reaches them as the list of the grid the screens were written for gave it: with
+        /// the cell read-only, which their CellValidated takes for a chosen item.
         /// </summary>
         protected override void OnCellValidated(DataGridViewCellEventArgs e)
         {
             IDataGridViewEditingControl ctrl = EditingControl as IDataGridViewEditingControl;
+            DataGridViewCell picked = null;
             if (IsCurrentCellInEditMode && ctrl != null && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex)
             {
                 try
@@ -175,13 +265,36 @@ namespace Liabrary
                     if (!Equals(value, CurrentCell.Value))
                     {
                         CurrentCell.Value = value;
+                        picked = CurrentCell is ZalverioComboCell && !CurrentCell.ReadOnly ? CurrentCell : null;
                     }
                 }
                 catch (FormatException)
                 {
                 }
+                catch (ArgumentException)
+                {
+                }
             }
-            base.OnCellValidated(e);
+            if (picked != null) { picked.ReadOnly = true; }
+            try
+            {
+                base.OnCellValidated(e);
+            }
+            finally
+            {
+                if (picked != null) { picked.ReadOnly = false; }
+            }
+        }
+        /// <summary>Escape in a cell being edited takes back the cell's edit, not the screen's Add.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape && IsCurrentCellInEditMode)
+            {
+                CancelEdit();
+                Invalidate();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         #region "Numeric input"
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)

@@ -272,7 +272,12 @@ namespace Liabrary
                     }
                     binding.Parse += new ConvertEventHandler(binding_Parse);
                 }
+                // Mono's binding sets e.Cancel from its own parse alone, over a refusal of the
+                // screen's Validating handler before it: the refusal is kept.
+                bool lRefused = false;
+                c.Validating += (sender, e) => lRefused = e.Cancel;
                 c.DataBindings.Add(binding);
+                c.Validating += (sender, e) => e.Cancel |= lRefused;
             }
         }
 

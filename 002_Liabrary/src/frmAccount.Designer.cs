@@ -297,7 +297,6 @@ namespace Liabrary
             this.txtAccName.Size = new System.Drawing.Size(320, 23);
             this.txtAccName.Mendatory = true;
             this.txtAccName.TabIndex = 0;
-            this.txtAccName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "AccName", true));
             // 
             // txtAccCode
             // 
@@ -306,7 +305,6 @@ namespace Liabrary
             this.txtAccCode.Name = "txtAccCode";
             this.txtAccCode.Size = new System.Drawing.Size(120, 23);
             this.txtAccCode.TabIndex = 1;
-            this.txtAccCode.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "AccCode", true));
             // 
             // txtFullName
             // 
@@ -315,7 +313,6 @@ namespace Liabrary
             this.txtFullName.Name = "txtFullName";
             this.txtFullName.Size = new System.Drawing.Size(580, 23);
             this.txtFullName.TabIndex = 2;
-            this.txtFullName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "FullName", true));
             // 
             // cboAccType
             // 
@@ -325,7 +322,6 @@ namespace Liabrary
             this.cboAccType.Size = new System.Drawing.Size(200, 23);
             this.cboAccType.Items.AddRange(new object[] { "COMMON", "CUSTOMER", "SUPPLIER", "SALES", "PURCHASE", "AGENT", "BANK", "CASH", "EXPENSE", "INCOME", "ASSETS", "LIABILITIES", "SALES BOOK", "PURCHASE BOOK", "SALE RTN BOOK", "PUR RET BOOK" });
             this.cboAccType.TabIndex = 3;
-            this.cboAccType.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "AccType", true));
             // 
             // cboAcGrpId
             // 
@@ -336,7 +332,6 @@ namespace Liabrary
             this.cboAcGrpId.EntityName = "AcGrpMst";
             this.cboAcGrpId.FormName_WithDll = "Liabrary.frmAcGrpMst";
             this.cboAcGrpId.TabIndex = 4;
-            this.cboAcGrpId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AcGrpId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // cboAgentId
             // 
@@ -346,7 +341,6 @@ namespace Liabrary
             this.cboAgentId.Size = new System.Drawing.Size(320, 23);
             this.cboAgentId.EntityName = "AccMst";
             this.cboAgentId.TabIndex = 5;
-            this.cboAgentId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AgentId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // cboBlockNo
             // 
@@ -355,7 +349,6 @@ namespace Liabrary
             this.cboBlockNo.Name = "cboBlockNo";
             this.cboBlockNo.Size = new System.Drawing.Size(320, 23);
             this.cboBlockNo.TabIndex = 6;
-            this.cboBlockNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "BlockNo", true));
             // 
             // cboStreet
             // 
@@ -364,7 +357,6 @@ namespace Liabrary
             this.cboStreet.Name = "cboStreet";
             this.cboStreet.Size = new System.Drawing.Size(320, 23);
             this.cboStreet.TabIndex = 7;
-            this.cboStreet.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Street", true));
             // 
             // cboLandMark
             // 
@@ -373,7 +365,6 @@ namespace Liabrary
             this.cboLandMark.Name = "cboLandMark";
             this.cboLandMark.Size = new System.Drawing.Size(320, 23);
             this.cboLandMark.TabIndex = 8;
-            this.cboLandMark.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "LandMark", true));
             // 
             // cboAreaId
             // 
@@ -383,7 +374,6 @@ namespace Liabrary
             this.cboAreaId.Size = new System.Drawing.Size(200, 23);
             this.cboAreaId.EntityName = "AreaMst";
             this.cboAreaId.TabIndex = 9;
-            this.cboAreaId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "AreaId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // cboCityId
             // 
@@ -393,7 +383,6 @@ namespace Liabrary
             this.cboCityId.Size = new System.Drawing.Size(180, 23);
             this.cboCityId.EntityName = "CityMst";
             this.cboCityId.TabIndex = 10;
-            this.cboCityId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "CityId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // txtPinCode
             // 
@@ -402,7 +391,6 @@ namespace Liabrary
             this.txtPinCode.Name = "txtPinCode";
             this.txtPinCode.Size = new System.Drawing.Size(80, 23);
             this.txtPinCode.TabIndex = 11;
-            this.txtPinCode.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "PinCode", true));
             // 
             // cboStateId
             // 
@@ -412,7 +400,6 @@ namespace Liabrary
             this.cboStateId.Size = new System.Drawing.Size(200, 23);
             this.cboStateId.EntityName = "StateMst";
             this.cboStateId.TabIndex = 12;
-            this.cboStateId.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource, "StateId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
             // txtContactPerson
             // 
@@ -421,7 +408,6 @@ namespace Liabrary
             this.txtContactPerson.Name = "txtContactPerson";
             this.txtContactPerson.Size = new System.Drawing.Size(310, 23);
             this.txtContactPerson.TabIndex = 13;
-            this.txtContactPerson.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ContactPerson", true));
             // 
             // txtPhoneNo
             // 
@@ -430,7 +416,6 @@ namespace Liabrary
             this.txtPhoneNo.Name = "txtPhoneNo";
             this.txtPhoneNo.Size = new System.Drawing.Size(200, 23);
             this.txtPhoneNo.TabIndex = 14;
-            this.txtPhoneNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "PhoneNo", true));
             // 
             // txtMobNo
             // 
@@ -439,7 +424,6 @@ namespace Liabrary
             this.txtMobNo.Name = "txtMobNo";
             this.txtMobNo.Size = new System.Drawing.Size(150, 23);
             this.txtMobNo.TabIndex = 15;
-            this.txtMobNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "MobNo", true));
             // 
             // txteMail
             // 
@@ -449,7 +433,6 @@ namespace Liabrary
             this.txteMail.Size = new System.Drawing.Size(320, 23);
             this.txteMail.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
             this.txteMail.TabIndex = 16;
-            this.txteMail.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "eMail", true));
             // 
             // txtPAN
             // 
@@ -458,7 +441,6 @@ namespace Liabrary
             this.txtPAN.Name = "txtPAN";
             this.txtPAN.Size = new System.Drawing.Size(150, 23);
             this.txtPAN.TabIndex = 17;
-            this.txtPAN.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "PAN", true));
             // 
             // txtAdharNo
             // 
@@ -467,7 +449,6 @@ namespace Liabrary
             this.txtAdharNo.Name = "txtAdharNo";
             this.txtAdharNo.Size = new System.Drawing.Size(150, 23);
             this.txtAdharNo.TabIndex = 18;
-            this.txtAdharNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "AdharNo", true));
             // 
             // txtGSTNo
             // 
@@ -476,7 +457,6 @@ namespace Liabrary
             this.txtGSTNo.Name = "txtGSTNo";
             this.txtGSTNo.Size = new System.Drawing.Size(150, 23);
             this.txtGSTNo.TabIndex = 19;
-            this.txtGSTNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "GSTNo", true));
             // 
             // txtGstDate
             // 
@@ -498,7 +478,6 @@ namespace Liabrary
             this.txtAcNo.Name = "txtAcNo";
             this.txtAcNo.Size = new System.Drawing.Size(200, 23);
             this.txtAcNo.TabIndex = 21;
-            this.txtAcNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "AcNo", true));
             // 
             // txtIFSC
             // 
@@ -507,7 +486,6 @@ namespace Liabrary
             this.txtIFSC.Name = "txtIFSC";
             this.txtIFSC.Size = new System.Drawing.Size(120, 23);
             this.txtIFSC.TabIndex = 22;
-            this.txtIFSC.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "IFSC", true));
             // 
             // txtBranch
             // 
@@ -516,7 +494,6 @@ namespace Liabrary
             this.txtBranch.Name = "txtBranch";
             this.txtBranch.Size = new System.Drawing.Size(120, 23);
             this.txtBranch.TabIndex = 23;
-            this.txtBranch.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Branch", true));
             // 
             // txtOpening
             // 
@@ -527,7 +504,6 @@ namespace Liabrary
             this.txtOpening.DataType = enumDataType.NumericOnly;
             this.txtOpening.DisplayFormat = "0.00";
             this.txtOpening.TabIndex = 24;
-            this.txtOpening.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Opening", true));
             // 
             // cboOpCrDr
             // 
@@ -537,7 +513,6 @@ namespace Liabrary
             this.cboOpCrDr.Size = new System.Drawing.Size(50, 23);
             this.cboOpCrDr.Items.AddRange(new object[] { "Dr", "Cr" });
             this.cboOpCrDr.TabIndex = 25;
-            this.cboOpCrDr.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "OpCrDr", true));
             // 
             // txtDueDays
             // 
@@ -547,7 +522,6 @@ namespace Liabrary
             this.txtDueDays.Size = new System.Drawing.Size(60, 23);
             this.txtDueDays.DataType = enumDataType.NumericOnly;
             this.txtDueDays.TabIndex = 26;
-            this.txtDueDays.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "DueDays", true));
             // 
             // cboApplyTcs
             // 
@@ -557,7 +531,6 @@ namespace Liabrary
             this.cboApplyTcs.Size = new System.Drawing.Size(50, 23);
             this.cboApplyTcs.Items.AddRange(new object[] { "Y", "N" });
             this.cboApplyTcs.TabIndex = 27;
-            this.cboApplyTcs.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ApplyTcs", true));
             this.cboApplyTcs.Leave += new System.EventHandler(this.cboApplyTcs_Leave);
             // 
             // btnUnusedAccount

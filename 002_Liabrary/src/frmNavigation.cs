@@ -261,6 +261,10 @@ namespace Liabrary
                     // An empty field leaves the combo unselected; an unselected combo empties the field.
                     binding = new Binding("SelectedValue", bindingSource, pd.Name, true, DataSourceUpdateMode.OnPropertyChanged, DBNull.Value);
                     binding.DataSourceNullValue = null;
+                    // Mono moves the list's position to its first row when a combo is unselected away
+                    // from another row, which selects that row: unselected twice, it stays so.
+                    ComboBox cbo = (ComboBox)c;
+                    binding.Format += (sender, e) => { if (e.Value == null || e.Value == DBNull.Value) { cbo.SelectedIndex = -1; } };
                 }
                 else
                 {

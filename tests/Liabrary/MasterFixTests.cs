@@ -43,21 +43,36 @@ namespace Tests
             Assert.Equal(nBefore, Rows("select LotId from C.LotMst").Rows.Count);
             mdi.Close();
         }
-   
+
+        /// <summary>Add after an account with a state: a blank account, its second state not picked for it, and Dr opening.</summary>
         [Fact]
-        public void AcGrpMst_Add_LeavesUnchosenCombosEmpty()
+        public void Account_Add_StartsBlankAndSavesWhatTheScreenShows()
         {
+            if (Rows("select AcGrpId from Y.AcGrpMst").Rows.Count == 0) { Rows("insert into Y.AcGrpMst (AcGrpName) values ('LOCAL PARTIES')"); }
             if (Rows("select CityId from Y.CityMst").Rows.Count == 0) { Rows("insert into Y.CityMst (CityName) values ('AHMEDABAD')"); }
-            if (Rows("select StateId from Y.StateMst").Rows.Count == 0) { Rows("insert into Y.StateMst (StateName) values ('GUJARAT')"); }
-            string name = "GROUP " + DateTime.Now.Ticks.ToString().Substring(9);
+            foreach (string st in new[] { "GUJARAT", "DELHI" }) { if (Rows("select StateId from Y.StateMst where StateName = @p0", st).Rows.Count == 0) { Rows("insert into Y.StateMst (StateName) values (@p0)", st); } }
+            Rows("insert into Y.AccMst (AccName,AccCode,FullName,StateId) select @p0,'C9','OLD FULL NAME',StateId from Y.StateMst where StateName = 'GUJARAT'", "ZZ ACCOUNT " + DateTime.Now.Ticks);
+            string name = "NEW ACCOUNT " + DateTime.Now.Ticks.ToString().Substring(9);
             Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, "frmAcGrpMst", "accountGroupToolStripMenuItem");
+            frmNavigation frm = Open(mdi, "frmAccount", "accountToolStripMenuItem");
+            Click(frm, "btnLast");
             Click(frm, "btnAdd");
-            Field<Control>(frm, "cboAcGrpName").Text = name;
+            Assert.Equal("", Field<Control>(frm, "txtAccName").Text);
+            Assert.Equal("", Field<Control>(frm, "txtFullName").Text);
+            Assert.Equal("Dr", Field<Control>(frm, "cboOpCrDr").Text);
+            Field<Control>(frm, "txtAccName").Text = name;
+            Field<ComboBox>(frm, "cboAcGrpId").SelectedIndex = 0;
+            Field<ComboBox>(frm, "cboCityId").SelectedIndex = 0;
+            Field<Control>(frm, "txtOpening").Text = "2500";
             Click(frm, "btnSave");
-            DataRow dr = Rows("select CityId, StateId from C.AcGrpMst where AcGrpName = @p0", name).Rows[0];
-            Assert.Equal(DBNull.Value, dr["CityId"]);
+            Assert.Equal(0, frm.nAddEditMode);
+            DataRow dr = Rows("select FullName, AcGrpId, CityId, StateId, OpCrDr, CurCrDr from Y.AccMst where AccName = @p0", name).Rows[0];
+            Assert.Equal("", Extension.Tostring(dr["FullName"]));
+            Assert.Equal(Field<ComboBox>(frm, "cboAcGrpId").SelectedValue, dr["AcGrpId"].ToInt32());
+            Assert.Equal(Field<ComboBox>(frm, "cboCityId").SelectedValue, dr["CityId"].ToInt32());
             Assert.Equal(DBNull.Value, dr["StateId"]);
+            Assert.Equal("Dr", dr["OpCrDr"]);
+            Assert.Equal("Dr", dr["CurCrDr"]);
             mdi.Close();
         }
     }

@@ -27,10 +27,11 @@ namespace Liabrary
         [Category("ZalverioSolution")]
         public string EntityName { get; set; } = "";
         /// <summary>
-        /// True when EntityName lives in the current year's database, false for the common one.
+        /// True when EntityName lives in the current year's database, false for the common one
+        /// (the screens' designers set it only where it is true).
         /// </summary>
         [Category("ZalverioSolution")]
-        public bool In_AllDatabase { get; set; } = true;
+        public bool In_AllDatabase { get; set; } = false;
         public bool lPrintAlert = true;
         public bool lPreviewAlert, lPrintCriteriaAlert, lEMailAlert, leWayBillAlert;
         public bool lInclusiveVat = false;

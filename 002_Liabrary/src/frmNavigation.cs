@@ -204,6 +204,10 @@ namespace Liabrary
             if (OnLoadNav != null) { OnLoadNav(e); }
             BindControls();
             if (nAddEditMode == 0) { SetMode(); }
+            // Mono draws the buttons that overflow a narrow screen over the first ones: the
+            // screen is made as wide as the navigator's row.
+            int nWidth = bindingNavigator.GetPreferredSize(Size.Empty).Width;
+            if (ClientSize.Width < nWidth) { ClientSize = new Size(nWidth, ClientSize.Height); }
         }
 
         /// <summary>
@@ -490,7 +494,7 @@ namespace Liabrary
         /// What View_Click reads for First (0), Previous (1), Next (2) and Last (3): "MASTER-n" on
         /// a master screen; else a condition that picks the record of the screen's table whose
         /// NavigationField is the lowest, the next below the current one, the next above it or the
-        /// highest among the records of the same Entry and Code.
+        /// highest among the records of the same Entry and Code (entries live in the year's database).
         /// </summary>
         private string NavTag(int n)
         {
@@ -514,7 +518,7 @@ namespace Liabrary
             if (n == 1) { cWhere += " And isnull(NavMst." + cField + ",0) < " + nCur.ToString(System.Globalization.CultureInfo.InvariantCulture); }
             if (n == 2) { cWhere += " And isnull(NavMst." + cField + ",0) > " + nCur.ToString(System.Globalization.CultureInfo.InvariantCulture); }
             return " And isnull(" + cTable + "." + cField + ",0) = (Select " + (n == 0 || n == 2 ? "Min" : "Max") + "(isnull(NavMst." + cField + ",0)) From " +
-                (In_AllDatabase ? GlobalVars.gCurDatabase : GlobalVars.gComDatabase) + ".dbo." + cTable + " NavMst" + cWhere + ")";
+                GlobalVars.gCurDatabase + ".dbo." + cTable + " NavMst" + cWhere + ")";
         }
 
         private void Move(int n)

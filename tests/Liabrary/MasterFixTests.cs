@@ -75,5 +75,25 @@ namespace Tests
             Assert.Equal("Dr", dr["CurCrDr"]);
             mdi.Close();
         }
+   
+        /// <summary>A user name used twice is refused as the box is left; the navigator's Delete is on its row, apart from First.</summary>
+        [Fact]
+        public void UserMst_NameUsedTwice_IsRefused_AndDeleteStaysApart()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmUserMst", "TlsMaster");
+            ToolStripItem del = frm.bindingNavigator.Items["btnDelete"], first = frm.bindingNavigator.Items["btnFirst"];
+            Assert.Equal(ToolStripItemPlacement.Main, del.Placement);
+            Assert.False(del.Bounds.IntersectsWith(first.Bounds));
+            if (Rows("select UserId from C.UserMst where UserName = 'TWICE'").Rows.Count == 0) { Rows("insert into C.UserMst (UserName,UserPwd) values ('TWICE','X')"); }
+            Click(frm, "btnAdd");
+            Control txt = Field<Control>(frm, "txtUserName");
+            txt.Text = "TWICE";
+            Click(frm, "btnSave");
+            Assert.Equal(1, frm.nAddEditMode);
+            Assert.Contains("UserName already exists", ReportFixture.Messages);
+            Assert.Equal(1, Rows("select UserId from C.UserMst where UserName = 'TWICE'").Rows.Count);
+            mdi.Close();
+        }
     }
 }

@@ -359,7 +359,7 @@ namespace Liabrary
             nAddEditMode = 1;
             SetMode();
             FocusFirst();
-            Raise(InsertAfter_Click, sender);
+            Shown(() => Raise(InsertAfter_Click, sender));
         }
 
         private void DoEdit(object sender)
@@ -369,7 +369,7 @@ namespace Liabrary
             nAddEditMode = 2;
             SetMode();
             FocusFirst();
-            Raise(EditAfter_Click, sender);
+            Shown(() => Raise(EditAfter_Click, sender));
         }
 
         private void DoSave(object sender)
@@ -383,9 +383,9 @@ namespace Liabrary
             {
                 Validate();
                 bindingSource.EndEdit();
-                if (!Raise(SaveBefore_Click, sender)) { return; }
-                Raise(SaveAfter_Click, sender);
-                if (IsDisposed) { return; }
+                bool lSaved = false;
+                Shown(() => { if (Raise(SaveBefore_Click, sender)) { Raise(SaveAfter_Click, sender); lSaved = true; } });
+                if (!lSaved || IsDisposed) { return; }
                 nAddEditMode = 0;
                 SetMode();
             }
@@ -439,18 +439,66 @@ namespace Liabrary
             if (!Raise(DeleteBefore_Click, sender)) { return; }
             // The screen deletes in an async handler and refreshes its list after the delete;
             // the move to the previous record waits until that handler has finished.
+            AfterHandlers(() => Raise(DeleteAfter_Click, sender), () => { if (!IsDisposed) { Move(1); } });
+        }
+
+        /// <summary>
+        /// Runs the screen's handlers and, once the async ones among them have ended, the action.
+        /// </summary>
+        private void AfterHandlers(Action raise, Action done)
+        {
             SynchronizationContext oldContext = SynchronizationContext.Current;
-            NavSyncContext context = new NavSyncContext(oldContext ?? new WindowsFormsSynchronizationContext(), () => { if (!IsDisposed) { Move(1); } });
+            NavSyncContext context = new NavSyncContext(oldContext ?? new WindowsFormsSynchronizationContext(), done);
             SynchronizationContext.SetSynchronizationContext(context);
             try
             {
-                Raise(DeleteAfter_Click, sender);
+                raise();
             }
             finally
             {
                 SynchronizationContext.SetSynchronizationContext(oldContext);
             }
             context.Raised();
+        }
+
+        /// <summary>
+        /// Runs the screen's Add/Edit/Save handlers, then shows in its controls each field of the
+        /// current record that they set in code (on the record they found or on a new one), as the
+        /// record raises no change notice: a box left showing the old value would write it back.
+        /// </summary>
+        private void Shown(Action raise)
+        {
+            object recBefore = bindingSource.Current;
+            Dictionary<string, object> before = Values(recBefore);
+            AfterHandlers(raise, () =>
+            {
+                object rec = bindingSource.Current;
+                if (rec == null || IsDisposed) { return; }
+                Dictionary<string, object> now = Values(rec), from = rec == recBefore ? before :
+                    Values(rec.GetType().GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(rec.GetType()) : null);
+                foreach (Control c in AllControls(Controls).ToList())
+                {
+                    foreach (Binding b in c.DataBindings.Cast<Binding>().ToList())
+                    {
+                        string cField = b.BindingMemberInfo.BindingField;
+                        if (b.DataSource == bindingSource && b.BindingMemberInfo.BindingPath == "" && now.ContainsKey(cField) && (!from.ContainsKey(cField) || !Equals(from[cField], now[cField])))
+                        {
+                            b.ReadValue();
+                        }
+                    }
+                }
+            });
+        }
+
+        private static Dictionary<string, object> Values(object rec)
+        {
+            Dictionary<string, object> vals = new Dictionary<string, object>();
+            if (rec == null) { return vals; }
+            foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(rec))
+            {
+                vals[pd.Name] = pd.GetValue(rec);
+            }
+            return vals;
         }
 
         /// <summary>

@@ -1603,6 +1603,7 @@ namespace Transaction
             this.Controls.Add(this.cboAccId);
             this.Controls.Add(this.zalverioLabel2);
             this.EntityName = "SaleChlnMst";
+            this.NavigationField = "InvNo";
             this.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
             this.MinimumSize = new System.Drawing.Size(689, 167);
             this.Name = "frmClearingInvoice";

@@ -2473,6 +2473,7 @@ namespace Transaction
             this.Controls.Add(this.zalverioLabel3);
             this.Controls.Add(this.zalverioLabel1);
             this.EntityName = "RcptMst";
+            this.NavigationField = "SerialNo";
             this.msgInsertNotify = false;
             this.Name = "frmSaleRcptMst";
             this.Text = "Sale Receipt Module";

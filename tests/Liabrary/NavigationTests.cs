@@ -77,4 +77,61 @@ namespace Tests
             mdi.Close();
         }
     }
+
+    /// <summary>The navigator on an entry screen (issue 18): what the screen's Save puts on its record is shown and kept.</summary>
+    public class NavigationEntryTests : IClassFixture<SaleFixture>
+    {
+        /// <summary>The number Save gives a new order shows in its box, and an Edit saved at once keeps it.</summary>
+        [Fact]
+        public void SaleOrdMst_NumberGivenOnSave_IsShownAndKeptByEdit()
+        {
+            Form mdi = Mdi();
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmSaleOrdMst", "SORD", null, "mnuSaleOrder");
+            Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().Name == "frmSaleOrdMst");
+            frm.msgInsertAfterSave = false;
+            Click(frm, "btnAdd");
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
+            Field<Control>(frm, "txtOrdDt").Text = "06/05/2025";
+            Field<Control>(frm, "txtRemarks").Text = "NAV ORDER";
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            DataRow mst = BaseClass.FillTable("select SaleOrdId, OrdNo from " + SaleFixture.CurDb + ".dbo.SaleOrdMst order by SaleOrdId", new List<SqlParameter>()).Rows.Cast<DataRow>().Last();
+            Assert.Equal(Extension.Tostring(mst["OrdNo"]), Field<Control>(frm, "txtOrdNo").Text);
+            Click(frm, "btnEdit");
+            Click(frm, "btnSave");
+            Assert.Equal(mst["OrdNo"], BaseClass.FillTable("select OrdNo from " + SaleFixture.CurDb + ".dbo.SaleOrdMst where SaleOrdId = @Id",
+                new List<SqlParameter> { new SqlParameter("@Id", mst["SaleOrdId"]) }).Rows[0]["OrdNo"]);
+            mdi.Close();
+        }
+
+        /// <summary>First and Last on screens that set no NavigationField of their own (issues 18.3, 21.5): no SQL error, the lowest and the highest number.</summary>
+        [Theory]
+        [InlineData("frmSaleRcptMst", "RCPT", "mnuSaleRcptMst", "SaleRcptMst", "SerialNo", "SerialDt")]
+        [InlineData("frmClearingInvoice", "JOBI", "mnuJobInvoice", "SaleMst", "InvNo", "InvDt")]
+        public void FirstAndLast_WithoutNavigationField(string name, string code, string menu, string table, string field, string date)
+        {
+            string y = SaleFixture.CurDb + ".dbo.";
+            string entry = code == "RCPT" ? "RCPT" : "SALE";
+            foreach (int n in new[] { 1, 99999 })
+            {
+                BaseClass.FillTable("insert into " + y + table + " (Entry,Code," + field + "," + date + ",BranchId) select @Entry,@Code,@No,'2025-05-05',0 where not exists (select 1 from " + y + table + " where Code = @Code and " + field + " = @No)",
+                    new List<SqlParameter> { new SqlParameter("@Entry", entry), new SqlParameter("@Code", code), new SqlParameter("@No", n) });
+            }
+            Form mdi = Mdi();
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction." + name, code, null, menu);
+            Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().Name == name);
+            Func<int> current = () => Extension.ToInt32(frm.bindingSource.Current.GetType().GetProperty(field).GetValue(frm.bindingSource.Current));
+            Click(frm, "btnFirst");
+            Assert.Equal(1, current());
+            Click(frm, "btnLast");
+            Assert.Equal(99999, current());
+            Assert.DoesNotContain(ReportFixture.Messages, m => m.Contains("syntax"));
+            mdi.Close();
+        }
+    }
 }

@@ -403,8 +403,7 @@ namespace Liabrary
             }
             if (!IsDisposed)
             {
-                bindingNavigator.Focus();
-                btnAdd.Select();
+                FocusNavigator();
             }
         }
 
@@ -425,7 +424,19 @@ namespace Liabrary
             {
                 btnCancel.Checked = false;
             }
+            FocusNavigator();
+        }
+
+        /// <summary>
+        /// The navigator takes the focus as a validating control once the entry controls are
+        /// disabled: the control left last is validated now, not (Mono keeps it pending) when the
+        /// next Add focuses its first control ("HasteId Is Mendatory" before anything is typed).
+        /// </summary>
+        private void FocusNavigator()
+        {
+            bindingNavigator.CausesValidation = true;
             bindingNavigator.Focus();
+            bindingNavigator.CausesValidation = false;
             btnAdd.Select();
         }
 

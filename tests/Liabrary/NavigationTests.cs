@@ -135,3 +135,28 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    /// <summary>LR Entry (issue 21.7): Add after a Cancel asks for nothing; a save with the mandatory fields empty shows one message.</summary>
+    public class NavigationLrTests : IClassFixture<OtherEntryFixture>
+    {
+        [Fact]
+        public void LrMst_AddShowsNoMessage_SaveShowsOne()
+        {
+            Form mdi = Mdi();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmLrMst", "LRCH", null, "mnuLrEntry");
+            Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(c => c.GetType().Name == "frmLrMst");
+            ReportFixture.Messages.Clear();
+            Click(frm, "btnAdd");
+            Click(frm, "btnCancel");
+            Click(frm, "btnAdd");
+            Assert.Empty(ReportFixture.Messages);
+            Click(frm, "btnSave");
+            Assert.Equal(1, frm.nAddEditMode);
+            Assert.Single(ReportFixture.Messages);
+            mdi.Close();
+        }
+    }
+}

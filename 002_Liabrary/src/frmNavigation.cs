@@ -335,10 +335,15 @@ namespace Liabrary
             btnbindingNavigatorPositionItem.Text = nRecordNo > 0 ? nRecordNo.ToString() : "";
         }
 
+        /// <summary>
+        /// Focuses the first entry control before the others are enabled, while viewing: Mono
+        /// validates then the control left last on Save or Cancel (kept pending as the navigator took
+        /// the focus), which checks nothing on a disabled control ("HasteId Is Mendatory" on Add).
+        /// </summary>
         private void FocusFirst()
         {
-            Control c = EntryControls(Controls).Where(x => x.Enabled && x.Visible && x.TabStop).OrderBy(x => x.TabIndex).FirstOrDefault();
-            if (c != null) { c.Focus(); }
+            Control c = EntryControls(Controls).Where(x => x.Visible && x.TabStop).OrderBy(x => x.TabIndex).FirstOrDefault();
+            if (c != null) { c.Enabled = true; c.Focus(); }
         }
 
         private bool Raise(eventDelegate handler, object sender)
@@ -356,9 +361,9 @@ namespace Liabrary
         private void DoInsert(object sender)
         {
             if (!Raise(InsertBefore_Click, sender)) { return; }
+            FocusFirst();
             nAddEditMode = 1;
             SetMode();
-            FocusFirst();
             Shown(() => Raise(InsertAfter_Click, sender));
         }
 
@@ -366,9 +371,9 @@ namespace Liabrary
         {
             if (bindingSource.Current == null) { return; }
             if (!Raise(EditBefore_Click, sender)) { return; }
+            FocusFirst();
             nAddEditMode = 2;
             SetMode();
-            FocusFirst();
             Shown(() => Raise(EditAfter_Click, sender));
         }
 
@@ -403,7 +408,8 @@ namespace Liabrary
             }
             if (!IsDisposed)
             {
-                FocusNavigator();
+                bindingNavigator.Focus();
+                btnAdd.Select();
             }
         }
 
@@ -424,19 +430,7 @@ namespace Liabrary
             {
                 btnCancel.Checked = false;
             }
-            FocusNavigator();
-        }
-
-        /// <summary>
-        /// The navigator takes the focus as a validating control once the entry controls are
-        /// disabled: the control left last is validated now, not (Mono keeps it pending) when the
-        /// next Add focuses its first control ("HasteId Is Mendatory" before anything is typed).
-        /// </summary>
-        private void FocusNavigator()
-        {
-            bindingNavigator.CausesValidation = true;
             bindingNavigator.Focus();
-            bindingNavigator.CausesValidation = false;
             btnAdd.Select();
         }
 
@@ -513,7 +507,8 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Counts the async handlers started under it and runs its action once all have ended.
+        /// Counts the async handlers started under it (and tells the context it wraps) and runs its
+        /// action once all have ended.
         /// </summary>
         private class NavSyncContext : SynchronizationContext
         {
@@ -531,10 +526,11 @@ namespace Liabrary
             public override void Post(SendOrPostCallback d, object state) { inner.Post(d, state); }
             public override void Send(SendOrPostCallback d, object state) { inner.Send(d, state); }
             public override SynchronizationContext CreateCopy() { return this; }
-            public override void OperationStarted() { Interlocked.Increment(ref nOperations); }
+            public override void OperationStarted() { Interlocked.Increment(ref nOperations); inner.OperationStarted(); }
             public override void OperationCompleted()
             {
                 if (Interlocked.Decrement(ref nOperations) == 0 && lRaised) { inner.Post(x => Done(), null); }
+                inner.OperationCompleted();
             }
             public void Raised()
             {

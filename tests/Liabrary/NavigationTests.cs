@@ -105,6 +105,8 @@ namespace Tests
             Assert.Equal(mst["OrdNo"], BaseClass.FillTable("select OrdNo from " + SaleFixture.CurDb + ".dbo.SaleOrdMst where SaleOrdId = @Id",
                 new List<SqlParameter> { new SqlParameter("@Id", mst["SaleOrdId"]) }).Rows[0]["OrdNo"]);
             mdi.Close();
+            // An order of no lines is not left for SaleOrderTests to step onto.
+            BaseClass.FillTable("delete from " + SaleFixture.CurDb + ".dbo.SaleOrdMst where SaleOrdId = @Id", new List<SqlParameter> { new SqlParameter("@Id", mst["SaleOrdId"]) });
         }
 
         /// <summary>First and Last on screens that set no NavigationField of their own (issues 18.3, 21.5): no SQL error, the lowest and the highest number.</summary>
@@ -126,10 +128,12 @@ namespace Tests
             Settle();
             frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().Name == name);
             Func<int> current = () => Extension.ToInt32(frm.bindingSource.Current.GetType().GetProperty(field).GetValue(frm.bindingSource.Current));
+            DataRow dr = BaseClass.FillTable("select min(" + field + ") nMin, max(" + field + ") nMax from " + y + table + " where Entry = @Entry and Code = @Code",
+                new List<SqlParameter> { new SqlParameter("@Entry", entry), new SqlParameter("@Code", code) }).Rows[0];
             Click(frm, "btnFirst");
-            Assert.Equal(1, current());
+            Assert.Equal(Extension.ToInt32(dr["nMin"]), current());
             Click(frm, "btnLast");
-            Assert.Equal(99999, current());
+            Assert.Equal(Extension.ToInt32(dr["nMax"]), current());
             Assert.DoesNotContain(ReportFixture.Messages, m => m.Contains("syntax"));
             mdi.Close();
         }

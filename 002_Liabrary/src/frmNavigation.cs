@@ -204,6 +204,10 @@ namespace Liabrary
             if (OnLoadNav != null) { OnLoadNav(e); }
             BindControls();
             if (nAddEditMode == 0) { SetMode(); }
+            // Mono draws the buttons that overflow a narrow screen over the first ones: the
+            // screen is made as wide as the navigator's row.
+            int nWidth = bindingNavigator.GetPreferredSize(Size.Empty).Width;
+            if (ClientSize.Width < nWidth) { ClientSize = new Size(nWidth, ClientSize.Height); }
         }
 
         /// <summary>
@@ -261,6 +265,10 @@ namespace Liabrary
                     // An empty field leaves the combo unselected; an unselected combo empties the field.
                     binding = new Binding("SelectedValue", bindingSource, pd.Name, true, DataSourceUpdateMode.OnPropertyChanged, DBNull.Value);
                     binding.DataSourceNullValue = null;
+                    // Mono moves the list's position to its first row when a combo is unselected away
+                    // from another row, which selects that row: unselected twice, it stays so.
+                    ComboBox cbo = (ComboBox)c;
+                    binding.Format += (sender, e) => { if (e.Value == null || e.Value == DBNull.Value) { cbo.SelectedIndex = -1; } };
                 }
                 else
                 {
@@ -272,7 +280,12 @@ namespace Liabrary
                     }
                     binding.Parse += new ConvertEventHandler(binding_Parse);
                 }
+                // Mono's binding sets e.Cancel from its own parse alone, over a refusal of the
+                // screen's Validating handler before it: the refusal is kept.
+                bool lRefused = false;
+                c.Validating += (sender, e) => lRefused = e.Cancel;
                 c.DataBindings.Add(binding);
+                c.Validating += (sender, e) => e.Cancel |= lRefused;
             }
         }
 
@@ -322,10 +335,15 @@ namespace Liabrary
             btnbindingNavigatorPositionItem.Text = nRecordNo > 0 ? nRecordNo.ToString() : "";
         }
 
+        /// <summary>
+        /// Focuses the first entry control before the others are enabled, while viewing: Mono
+        /// validates then the control left last on Save or Cancel (kept pending as the navigator took
+        /// the focus), which checks nothing on a disabled control ("HasteId Is Mendatory" on Add).
+        /// </summary>
         private void FocusFirst()
         {
-            Control c = EntryControls(Controls).Where(x => x.Enabled && x.Visible && x.TabStop).OrderBy(x => x.TabIndex).FirstOrDefault();
-            if (c != null) { c.Focus(); }
+            Control c = EntryControls(Controls).Where(x => x.Visible && x.TabStop).OrderBy(x => x.TabIndex).FirstOrDefault();
+            if (c != null) { c.Enabled = true; c.Focus(); }
         }
 
         private bool Raise(eventDelegate handler, object sender)
@@ -343,20 +361,20 @@ namespace Liabrary
         private void DoInsert(object sender)
         {
             if (!Raise(InsertBefore_Click, sender)) { return; }
+            FocusFirst();
             nAddEditMode = 1;
             SetMode();
-            FocusFirst();
-            Raise(InsertAfter_Click, sender);
+            Shown(() => Raise(InsertAfter_Click, sender));
         }
 
         private void DoEdit(object sender)
         {
             if (bindingSource.Current == null) { return; }
             if (!Raise(EditBefore_Click, sender)) { return; }
+            FocusFirst();
             nAddEditMode = 2;
             SetMode();
-            FocusFirst();
-            Raise(EditAfter_Click, sender);
+            Shown(() => Raise(EditAfter_Click, sender));
         }
 
         private void DoSave(object sender)
@@ -370,9 +388,9 @@ namespace Liabrary
             {
                 Validate();
                 bindingSource.EndEdit();
-                if (!Raise(SaveBefore_Click, sender)) { return; }
-                Raise(SaveAfter_Click, sender);
-                if (IsDisposed) { return; }
+                bool lSaved = false;
+                Shown(() => { if (Raise(SaveBefore_Click, sender)) { Raise(SaveAfter_Click, sender); lSaved = true; } });
+                if (!lSaved || IsDisposed) { return; }
                 nAddEditMode = 0;
                 SetMode();
             }
@@ -426,12 +444,20 @@ namespace Liabrary
             if (!Raise(DeleteBefore_Click, sender)) { return; }
             // The screen deletes in an async handler and refreshes its list after the delete;
             // the move to the previous record waits until that handler has finished.
+            AfterHandlers(() => Raise(DeleteAfter_Click, sender), () => { if (!IsDisposed) { Move(1); } });
+        }
+
+        /// <summary>
+        /// Runs the screen's handlers and, once the async ones among them have ended, the action.
+        /// </summary>
+        private void AfterHandlers(Action raise, Action done)
+        {
             SynchronizationContext oldContext = SynchronizationContext.Current;
-            NavSyncContext context = new NavSyncContext(oldContext ?? new WindowsFormsSynchronizationContext(), () => { if (!IsDisposed) { Move(1); } });
+            NavSyncContext context = new NavSyncContext(oldContext ?? new WindowsFormsSynchronizationContext(), done);
             SynchronizationContext.SetSynchronizationContext(context);
             try
             {
-                Raise(DeleteAfter_Click, sender);
+                raise();
             }
             finally
             {
@@ -441,7 +467,48 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Counts the async handlers started under it and runs its action once all have ended.
+        /// Runs the screen's Add/Edit/Save handlers, then shows in its controls each field of the
+        /// current record that they set in code (on the record they found or on a new one), as the
+        /// record raises no change notice: a box left showing the old value would write it back.
+        /// </summary>
+        private void Shown(Action raise)
+        {
+            object recBefore = bindingSource.Current;
+            Dictionary<string, object> before = Values(recBefore);
+            AfterHandlers(raise, () =>
+            {
+                object rec = bindingSource.Current;
+                if (rec == null || IsDisposed) { return; }
+                Dictionary<string, object> now = Values(rec), from = rec == recBefore ? before :
+                    Values(rec.GetType().GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(rec.GetType()) : null);
+                foreach (Control c in AllControls(Controls).ToList())
+                {
+                    foreach (Binding b in c.DataBindings.Cast<Binding>().ToList())
+                    {
+                        string cField = b.BindingMemberInfo.BindingField;
+                        if (b.DataSource == bindingSource && b.BindingMemberInfo.BindingPath == "" && now.ContainsKey(cField) && (!from.ContainsKey(cField) || !Equals(from[cField], now[cField])))
+                        {
+                            b.ReadValue();
+                        }
+                    }
+                }
+            });
+        }
+
+        private static Dictionary<string, object> Values(object rec)
+        {
+            Dictionary<string, object> vals = new Dictionary<string, object>();
+            if (rec == null) { return vals; }
+            foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(rec))
+            {
+                vals[pd.Name] = pd.GetValue(rec);
+            }
+            return vals;
+        }
+
+        /// <summary>
+        /// Counts the async handlers started under it (and tells the context it wraps) and runs its
+        /// action once all have ended.
         /// </summary>
         private class NavSyncContext : SynchronizationContext
         {
@@ -459,10 +526,11 @@ namespace Liabrary
             public override void Post(SendOrPostCallback d, object state) { inner.Post(d, state); }
             public override void Send(SendOrPostCallback d, object state) { inner.Send(d, state); }
             public override SynchronizationContext CreateCopy() { return this; }
-            public override void OperationStarted() { Interlocked.Increment(ref nOperations); }
+            public override void OperationStarted() { Interlocked.Increment(ref nOperations); inner.OperationStarted(); }
             public override void OperationCompleted()
             {
                 if (Interlocked.Decrement(ref nOperations) == 0 && lRaised) { inner.Post(x => Done(), null); }
+                inner.OperationCompleted();
             }
             public void Raised()
             {
@@ -481,7 +549,7 @@ namespace Liabrary
         /// What View_Click reads for First (0), Previous (1), Next (2) and Last (3): "MASTER-n" on
         /// a master screen; else a condition that picks the record of the screen's table whose
         /// NavigationField is the lowest, the next below the current one, the next above it or the
-        /// highest among the records of the same Entry and Code.
+        /// highest among the records of the same Entry and Code (entries live in the year's database).
         /// </summary>
         private string NavTag(int n)
         {
@@ -505,7 +573,7 @@ namespace Liabrary
             if (n == 1) { cWhere += " And isnull(NavMst." + cField + ",0) < " + nCur.ToString(System.Globalization.CultureInfo.InvariantCulture); }
             if (n == 2) { cWhere += " And isnull(NavMst." + cField + ",0) > " + nCur.ToString(System.Globalization.CultureInfo.InvariantCulture); }
             return " And isnull(" + cTable + "." + cField + ",0) = (Select " + (n == 0 || n == 2 ? "Min" : "Max") + "(isnull(NavMst." + cField + ",0)) From " +
-                (In_AllDatabase ? GlobalVars.gCurDatabase : GlobalVars.gComDatabase) + ".dbo." + cTable + " NavMst" + cWhere + ")";
+                GlobalVars.gCurDatabase + ".dbo." + cTable + " NavMst" + cWhere + ")";
         }
 
         private void Move(int n)

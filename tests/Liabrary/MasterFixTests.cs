@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+using static Tests.Screen;
+
+namespace Tests
+{
+    /// <summary>The master screens' checks and new records (issue 20), in MasterScreenFixture's company.</summary>
+    public class MasterFixTests : IClassFixture<MasterScreenFixture>
+    {
+        private static DataTable Rows(string sql, params object[] values)
+        {
+            List<SqlParameter> lst = new List<SqlParameter>();
+            for (int i = 0; i < values.Length; i++) { lst.Add(new SqlParameter("@p" + i, values[i])); }
+            return BaseClass.FillTable(sql.Replace("Y.", ReportFixture.CurDb + ".dbo.").Replace("C.", ReportFixture.ComDb + ".dbo."), lst);
+        }
+
+        private static frmNavigation Open(Form mdi, string name, string menu)
+        {
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Liabrary." + name, null, null, menu);
+            Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(c => c.GetType().Name == name);
+            frm.msgInsertAfterSave = false;
+            return frm;
+        }
+
+        [Fact]
+        public void LotMst_SaveWithBlankName_IsRefused()
+        {
+            int nBefore = Rows("select LotId from C.LotMst").Rows.Count;
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLotMst", "mnuLot");
+            Click(frm, "btnAdd");
+            Click(frm, "btnSave");
+            Assert.Equal(1, frm.nAddEditMode);
+            Assert.Contains("name cannot be blank", ReportFixture.Messages);
+            Assert.Equal(nBefore, Rows("select LotId from C.LotMst").Rows.Count);
+            mdi.Close();
+        }
+
+        /// <summary>Add after an account with a state: a blank account, its second state not picked for it, and Dr opening.</summary>
+        [Fact]
+        public void Account_Add_StartsBlankAndSavesWhatTheScreenShows()
+        {
+            if (Rows("select AcGrpId from Y.AcGrpMst").Rows.Count == 0) { Rows("insert into Y.AcGrpMst (AcGrpName) values ('LOCAL PARTIES')"); }
+            if (Rows("select CityId from Y.CityMst").Rows.Count == 0) { Rows("insert into Y.CityMst (CityName) values ('AHMEDABAD')"); }
+            foreach (string st in new[] { "GUJARAT", "DELHI" }) { if (Rows("select StateId from Y.StateMst where StateName = @p0", st).Rows.Count == 0) { Rows("insert into Y.StateMst (StateName) values (@p0)", st); } }
+            Rows("insert into Y.AccMst (AccName,AccCode,FullName,StateId) select @p0,'C9','OLD FULL NAME',StateId from Y.StateMst where StateName = 'GUJARAT'", "ZZ ACCOUNT " + DateTime.Now.Ticks);
+            string name = "NEW ACCOUNT " + DateTime.Now.Ticks.ToString().Substring(9);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmAccount", "accountToolStripMenuItem");
+            Click(frm, "btnLast");
+            Click(frm, "btnAdd");
+            Assert.Equal("", Field<Control>(frm, "txtAccName").Text);
+            Assert.Equal("", Field<Control>(frm, "txtFullName").Text);
+            Assert.Equal("Dr", Field<Control>(frm, "cboOpCrDr").Text);
+            Field<Control>(frm, "txtAccName").Text = name;
+            Field<ComboBox>(frm, "cboAcGrpId").SelectedIndex = 0;
+            Field<ComboBox>(frm, "cboCityId").SelectedIndex = 0;
+            Field<Control>(frm, "txtOpening").Text = "2500";
+            Click(frm, "btnSave");
+            Assert.Equal(0, frm.nAddEditMode);
+            DataRow dr = Rows("select FullName, AcGrpId, CityId, StateId, OpCrDr, CurCrDr from Y.AccMst where AccName = @p0", name).Rows[0];
+            Assert.Equal("", Extension.Tostring(dr["FullName"]));
+            Assert.Equal(Field<ComboBox>(frm, "cboAcGrpId").SelectedValue, dr["AcGrpId"].ToInt32());
+            Assert.Equal(Field<ComboBox>(frm, "cboCityId").SelectedValue, dr["CityId"].ToInt32());
+            Assert.Equal(DBNull.Value, dr["StateId"]);
+            Assert.Equal("Dr", dr["OpCrDr"]);
+            Assert.Equal("Dr", dr["CurCrDr"]);
+            mdi.Close();
+        }
+   
+        /// <summary>A user name used twice is refused as the box is left; the navigator's Delete is on its row, apart from First.</summary>
+        [Fact]
+        public void UserMst_NameUsedTwice_IsRefused_AndDeleteStaysApart()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmUserMst", "TlsMaster");
+            ToolStripItem del = frm.bindingNavigator.Items["btnDelete"], first = frm.bindingNavigator.Items["btnFirst"];
+            Assert.Equal(ToolStripItemPlacement.Main, del.Placement);
+            Assert.False(del.Bounds.IntersectsWith(first.Bounds));
+            if (Rows("select UserId from C.UserMst where UserName = 'TWICE'").Rows.Count == 0) { Rows("insert into C.UserMst (UserName,UserPwd) values ('TWICE','X')"); }
+            Click(frm, "btnAdd");
+            Control txt = Field<Control>(frm, "txtUserName");
+            txt.Text = "TWICE";
+            Click(frm, "btnSave");
+            Assert.Equal(1, frm.nAddEditMode);
+            Assert.Contains("UserName already exists", ReportFixture.Messages);
+            Assert.Equal(1, Rows("select UserId from C.UserMst where UserName = 'TWICE'").Rows.Count);
+            mdi.Close();
+        }
+    }
+}

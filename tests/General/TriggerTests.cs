@@ -67,6 +67,23 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>A bill's rate edited: its AdjBillMst amount and balance both take the new net amount.</summary>
+        [Fact]
+        public void PurcMst_EditedBillBalanceFollowsItsAmount()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurcId = (int)P("SaveBill", frm, P("NewInvNo"));
+            double nOldAmount = Extension.ToDouble(Posted("AdjBillMst", nPurcId, "PURC").Single()["Amount"]);
+            Click(frm, "btnEdit");
+            TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColRate", 0, "110");
+            P("Save", frm);
+            DataRow adj = Posted("AdjBillMst", nPurcId, "PURC").Single();
+            Assert.True(Extension.ToDouble(adj["Amount"]) > nOldAmount);
+            Assert.Equal(Extension.ToDouble(adj["Amount"]), Extension.ToDouble(adj["BalAmt"]), 2);
+            mdi.Close();
+        }
+
         [Fact]
         public void PurcMst_DeletedBillLeavesNoJournalOrBillRows()
         {

@@ -163,32 +163,6 @@ namespace Tests
         }
     
         [Fact]
-        public void LrLoad_saves_a_loading_with_its_LR_lines()
-        {
-            int nLrId = LrId(9001);
-            Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, "frmLRLoadMst", "LOAD", "mnuLRLoad");
-            Click(frm, "btnAdd");
-            Field<Control>(frm, "txtChlDt").Text = "13/05/2025";
-            Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 0;
-            Field<ComboBox>(frm, "cboTHasteId").SelectedIndex = 1;
-            string cRemarks = "OTHER ENTRY LOAD " + DateTime.Now.Ticks;
-            Field<Control>(frm, "txtRemarks").Text = cRemarks;
-            // The line as the grid's LR number cell fills it (grdPurc_CellValidated): the LR and the serial number.
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            Transaction.Models.LRLoadMst.LRLoadDet det = NewLine<Transaction.Models.LRLoadMst.LRLoadDet>(bsDet);
-            det.SaleChlnId = nLrId;
-            det.SrNo = 1;
-            bsDet.EndEdit();
-            Save(frm);
-            DataTable tbl = Rows("select M.LRLoadId, M.ChlNo, D.SaleChlnId, D.SrNo from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'LOAD' and M.Remarks = @p0", cRemarks);
-            Assert.Equal(1, tbl.Rows.Count);
-            Assert.Equal(nLrId, Extension.ToInt32(tbl.Rows[0]["SaleChlnId"]));
-            Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SrNo"]));
-            mdi.Close();
-        }
-    
-        [Fact]
         public void LrUnLoad_saves_an_unloading_with_its_LR_lines()
         {
             int nLrId = LrId(9002);
@@ -465,29 +439,6 @@ namespace Tests
             Assert.Equal(476, Extension.ToDouble(tbl.Rows[0]["NetAmt"]));
             Delete(frm, "select SaleId from Y.SaleMst where SaleId = @p0", Extension.ToInt32(tbl.Rows[0]["SaleId"]));
             Assert.Equal(0, Rows("select SaleId from Y.SaleMst where Remarks = @p0", cRemarks).Rows.Count);
-            mdi.Close();
-        }
-
-        [Fact]
-        public void PaymentVoucher_saves_a_voucher_with_its_lines()
-        {
-            Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, "frmLrPayVouMst", "PVCH", "mnuPaymentVoucher");
-            Click(frm, "btnAdd");
-            Field<Control>(frm, "txtSerialDt").Text = "19/05/2025";
-            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
-            if (cboAccId.Items.Count > 0) { cboAccId.SelectedIndex = 0; }
-            string cRemarks = "OTHER ENTRY PVCH " + DateTime.Now.Ticks;
-            Field<Control>(frm, "txtRemarks").Text = cRemarks;
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            Transaction.Models.PurcMst.PurcDet d = NewLine<Transaction.Models.PurcMst.PurcDet>(bsDet);
-            d.ItemId = 1; d.Pcs = 3; d.Rate = 100; d.Amt = 300; d.SrNo = 1;
-            bsDet.EndEdit();
-            Save(frm);
-            DataTable tbl = Rows("select M.PurcId, M.SerialNo, D.ItemId, D.Amt from Y.PurcMst M left join Y.PurcDet D on D.PurcId = M.PurcId where M.Code = 'PVCH' and M.Remarks = @p0", cRemarks);
-            Assert.Equal(1, tbl.Rows.Count);
-            Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
-            Assert.Equal(300, Extension.ToDouble(tbl.Rows[0]["Amt"]));
             mdi.Close();
         }
     

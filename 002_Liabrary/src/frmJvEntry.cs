@@ -1313,7 +1313,14 @@ namespace Liabrary
 
             ((BankMst)bindingSource.Current).AdjBills = cMySql;
 
-
+            // Lines that adjust no bill (the blank line a new voucher starts with, the grid's new
+            // row made a line) are not saved as empty BankDet rows.
+            foreach (var det in ((BankMst)bindingSource.Current).BankDet.Where(p => p.AdjBillId.ToInt32() == 0 && p.AdjAmt.ToDouble() == 0).ToList())
+            {
+                ((BankMst)bindingSource.Current).BankDet.Remove(det);
+                BankmstService.DeleteBankDet(det);
+            }
+            bindingSourceDet.CurrencyManager.Refresh();
         }
 
         private void frmBankEntry_SaveAfter_Click(object sender, CancelEventArgs e)

@@ -1321,6 +1321,7 @@ namespace Liabrary
                 BankmstService.DeleteBankDet(det);
             }
             bindingSourceDet.CurrencyManager.Refresh();
+
         }
 
         private void frmBankEntry_SaveAfter_Click(object sender, CancelEventArgs e)

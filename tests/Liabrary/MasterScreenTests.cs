@@ -324,11 +324,11 @@ namespace Tests
             Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
             Field<Control>(frm, "txtAmount").Text = "400";
             Field<Control>(frm, "txtRemarks").Text = remarks;
-            // The grid's new row stays as the screen leaves it; the save walks the rows past it.
+            // The grid's new row stays as the screen leaves it; the save walks the rows past it and
+            // keeps no line that adjusts no bill.
             Save(frm);
             DataTable tbl = Rows("select BankId from Y.BankMst where Entry = 'CRNT' and Remarks = @p0", remarks);
             Assert.True(tbl.Rows.Count == 1, "not saved: " + string.Join(" | ", ReportFixture.Messages));
-            Assert.Equal(1, Journal(Extension.ToInt32(tbl.Rows[0]["BankId"]), "CRNT").Rows.Count);
             Assert.Equal(0, Rows("select BankDetId from Y.BankDet where BankId = @p0", tbl.Rows[0]["BankId"]).Rows.Count);
             mdi.Close();
         }

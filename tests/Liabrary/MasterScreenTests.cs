@@ -311,25 +311,31 @@ namespace Tests
         public void JvEntry_CreditNote_SavesWithTheNewRow()
         {
             int nBook = AccId("LIB JV BOOK"), nParty = AccId("LIB PARTY");
-            string remarks = Unique("CRNOTE");
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmJvEntry", "CRNT", "mnuCreditNote");
             frm.lPrintAlert = false;
-            Click(frm, "btnAdd");
-            Field<Control>(frm, "txtDate").Text = "17/06/2025";
-            Field<Control>(frm, "txtVoucher").Focus();
-            Settle();
-            Field<Control>(frm, "txtSlipNo").Text = "1";
-            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
-            Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
-            Field<Control>(frm, "txtAmount").Text = "400";
-            Field<Control>(frm, "txtRemarks").Text = remarks;
-            // The grid's new row stays as the screen leaves it; the save walks the rows past it and
-            // keeps no line that adjusts no bill.
-            Save(frm);
-            DataTable tbl = Rows("select BankId from Y.BankMst where Entry = 'CRNT' and Remarks = @p0", remarks);
-            Assert.True(tbl.Rows.Count == 1, "not saved: " + string.Join(" | ", ReportFixture.Messages));
-            Assert.Equal(0, Rows("select BankDetId from Y.BankDet where BankId = @p0", tbl.Rows[0]["BankId"]).Rows.Count);
+            // Two notes one after the other: each takes the screen's Mode and posts its journal.
+            for (int i = 0; i < 2; i++)
+            {
+                string remarks = Unique("CRNOTE" + i);
+                Click(frm, "btnAdd");
+                Field<Control>(frm, "txtDate").Text = "17/06/2025";
+                Field<Control>(frm, "txtVoucher").Focus();
+                Settle();
+                Field<Control>(frm, "txtSlipNo").Text = "1";
+                Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Field<Control>(frm, "txtAmount").Text = "400";
+                Field<Control>(frm, "txtRemarks").Text = remarks;
+                // The grid's new row stays as the screen leaves it; the save walks the rows past it and
+                // keeps no line that adjusts no bill.
+                Save(frm);
+                DataTable tbl = Rows("select BankId, Mode from Y.BankMst where Entry = 'CRNT' and Remarks = @p0", remarks);
+                Assert.True(tbl.Rows.Count == 1, "not saved: " + string.Join(" | ", ReportFixture.Messages));
+                Assert.Equal("CREDIT", Extension.Tostring(tbl.Rows[0]["Mode"]));
+                Assert.Equal(0, Rows("select BankDetId from Y.BankDet where BankId = @p0", tbl.Rows[0]["BankId"]).Rows.Count);
+                Assert.NotEmpty(Journal(Extension.ToInt32(tbl.Rows[0]["BankId"]), "CRNT").Rows);
+            }
             mdi.Close();
         }
 

@@ -15,6 +15,23 @@ namespace Liabrary
     /// </summary>
     public class ZalverioCombo : ComboBox
     {
+        /// <summary>
+        /// An empty text leaves no item chosen, as on .NET: Mono kept the chosen item under the empty text, so a
+        /// screen choosing that item again changed nothing (frmJvEntry's Mode of a new credit note saved blank).
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (string.IsNullOrEmpty(value) && SelectedIndex >= 0)
+                {
+                    SelectedIndex = -1;
+                }
+                base.Text = value;
+            }
+        }
+
         #region "New Properties"
         enumDatabase m_Database = enumDatabase.CurrentDb;
         [Category("ZalverioSolution")]

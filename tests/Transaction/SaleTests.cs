@@ -389,6 +389,43 @@ namespace Tests
             }
         }
 
+        /// <summary>A sale bill made from a challan of two lines (From = Challan): both lines arrive.</summary>
+        [Fact]
+        public void SaleMst_BillFromChallanOfTwoLines()
+        {
+            Form mdi = Mdi();
+            frmNavigation chln = Open(mdi, "frmSaleChlnMst", "SCHL", "mnuSaleChallan");
+            Click(chln, "btnAdd");
+            Field<ComboBox>(chln, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(chln, "cboAccId").SelectedValue = 2;
+            Field<Control>(chln, "txtChlDt").Text = "07/05/2025";
+            Field<Control>(chln, "txtChlTime").Text = "11:00 AM";
+            EnterLines(chln, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
+            Click(chln, "btnSave");
+            int nChlnId = Current<int>(chln, "SaleChlnId");
+            chln.Close();
+            frmNavigation frm = Open(mdi, "frmSaleMst", "SALE", "mnuSaleInvoice");
+            Click(frm, "btnAdd");
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
+            Field<Control>(frm, "txtInvDt").Text = "08/05/2025";
+            Field<Control>(frm, "txtInvTime").Text = "10:00 AM";
+            Control cboFrom = Field<Control>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Challan";
+            DialogAnswerer answerer = new DialogAnswerer(() => PickAll("SaleChlnId", nChlnId));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Assert.Equal(new[] { 1, 2 }, Field<BindingSource>(frm, "bindingSourceDet").Cast<object>().Select(d => Extension.ToInt32(d.GetType().GetProperty("ItemId").GetValue(d))).ToArray());
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            DataRow[] det = Query("select * from Y.SaleDet where SaleId = @p0 order by SrNo", Current<int>(frm, "SaleId")).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { 480.0, 150.0 }, det.Select(d => Extension.ToDouble(d["Amt"])).ToArray());
+            Assert.Equal(661.5, Current<double>(frm, "NetAmt"), 2);
+            mdi.Close();
+        }
+
         [Fact]
         public void SaleRtnMst_SaveReturnOfTwoLines()
         {
@@ -449,6 +486,86 @@ namespace Tests
             DataRow[] adj = Query("select SaleId,AdjAmt from Y.SaleRtnAdjDet where SaleRtnId = @p0", nRtnId).Rows.Cast<DataRow>().ToArray();
             Assert.Equal(420, adj.Where(r => Extension.ToInt32(r["SaleId"]) == nSaleId).Sum(r => Extension.ToDouble(r["AdjAmt"])), 2);
             Assert.Equal(420, adj.Sum(r => Extension.ToDouble(r["AdjAmt"])), 2);
+            mdi.Close();
+        }
+
+        /// <summary>The party's bill of one line, saved on frmSaleMst.</summary>
+        private static int SaveBill(Form mdi, string date)
+        {
+            frmNavigation bill = Open(mdi, "frmSaleMst", "SALE", "mnuSaleInvoice");
+            Click(bill, "btnAdd");
+            Field<ComboBox>(bill, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(bill, "cboAccId").SelectedValue = 2;
+            Field<Control>(bill, "txtInvDt").Text = date;
+            Field<Control>(bill, "txtInvTime").Text = "10:00 AM";
+            EnterLines(bill, new[] { new object[] { 1, 2.0, 100.0 } });
+            Click(bill, "btnSave");
+            int nSaleId = Current<int>(bill, "SaleId");
+            bill.Close();
+            return nSaleId;
+        }
+
+        /// <summary>A sale return: From = Bill picks nSaleId's lines; Adjust when asked.</summary>
+        private static frmNavigation Return(Form mdi, int nSaleId, bool lAdjust)
+        {
+            frmNavigation frm = Open(mdi, "frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+            Click(frm, "btnAdd");
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
+            Field<Control>(frm, "txtSerialDt").Text = "20/05/2025";
+            Control cboFrom = Field<Control>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Bill";
+            DialogAnswerer answerer = new DialogAnswerer(() => PickAll("SaleId", nSaleId));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColRateApp", 0, "Pcs");
+            if (lAdjust) { ((Button)Field<Control>(frm, "btnAdjust")).PerformClick(); Settle(); }
+            return frm;
+        }
+
+        /// <summary>
+        /// Adjust with two open bills lists each on its own row, and the return reopened (Last)
+        /// shows its adjusted bill's number and amount.
+        /// </summary>
+        [Fact]
+        public void SaleRtnMst_AdjustsOneOfTwoBills_ShownAgainOnLast()
+        {
+            Form mdi = Mdi();
+            int nSale1 = SaveBill(mdi, "18/05/2025"), nSale2 = SaveBill(mdi, "19/05/2025");
+            frmNavigation frm = Return(mdi, nSale2, true);
+            DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
+            Func<DataGridViewRow, int> saleId = r => Extension.ToInt32(r.DataBoundItem.GetType().GetProperty("SaleId").GetValue(r.DataBoundItem));
+            DataGridViewRow[] rows = grdAdj.Rows.Cast<DataGridViewRow>().Where(r => saleId(r) == nSale1 || saleId(r) == nSale2).ToArray();
+            Assert.Equal(2, rows.Length);
+            foreach (DataGridViewRow r in rows)
+            {
+                Assert.Equal(Extension.Tostring(Query("select InvNo from Y.SaleMst where SaleId = @p0", saleId(r)).Rows[0]["InvNo"]), Extension.Tostring(r.Cells["ColInvNo"].Value));
+            }
+            TypeCell(grdAdj, "ColAdjAmt", rows[1].Index, Field<Control>(frm, "txtNetAmt").Text);
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            frm.Close();
+            frm = Open(mdi, "frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+            grdAdj = Field<DataGridView>(frm, "grdAdjBill");
+            Click(frm, "btnLast");
+            DataGridViewRow adj = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
+            Assert.Equal(nSale2, saleId(adj));
+            Assert.Equal(Extension.ToInt32(Query("select InvNo from Y.SaleMst where SaleId = @p0", nSale2).Rows[0]["InvNo"]), Extension.ToInt32(adj.Cells["ColInvNo"].Value));
+            Assert.Equal(210, Extension.ToDouble(adj.Cells["ColNetAmt"].Value), 2);
+            mdi.Close();
+        }
+
+        /// <summary>A return adjusting no bill saves.</summary>
+        [Fact]
+        public void SaleRtnMst_SavesWithNoBillAdjusted()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Return(mdi, SaveBill(mdi, "21/05/2025"), false);
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            Assert.Equal(210, Extension.ToDouble(Query("select NetAmt from Y.SaleRtnMst where SaleRtnId = @p0", Current<int>(frm, "SaleRtnId")).Rows[0]["NetAmt"]), 2);
             mdi.Close();
         }
 

@@ -204,6 +204,12 @@ namespace Liabrary
         private void List_Changed(object sender, ListChangedEventArgs e)
         {
             CurrencyManager cm = (CurrencyManager)sender;
+            // The rows of a list bound anew come with RowsAdded, as on .NET, where the screens
+            // fill their unbound cells (a reopened return's adjusted bills): Mono adds them without.
+            if (e.ListChangedType == ListChangedType.Reset && Rows.Count > 0 && Rows.Count - (AllowUserToAddRows ? 1 : 0) == cm.Count && Type.GetType("Mono.Runtime") != null)
+            {
+                OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, Rows.Count));
+            }
             DataGridViewColumn col = null;
             foreach (DataGridViewColumn c in Columns)
             {

@@ -383,6 +383,31 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>Adjust on a return with two open bills of the supplier lists each bill on its own row.</summary>
+        [Fact]
+        public void PurcRtn_AdjustListsEachOpenBill()
+        {
+            Form mdi = Mdi();
+            frmNavigation bill = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurc1 = SaveBill(bill, NewInvNo()), nPurc2 = SaveBill(bill, NewInvNo());
+            bill.Close();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+            Add(frm, "txtSerialDt", "txtDocDt");
+            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
+            Field<Control>(frm, "cboFromOrdChl").Text = "Bill";
+            ((Button)Field<Control>(frm, "btnAdjust")).PerformClick();
+            Settle();
+            DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
+            Func<DataGridViewRow, int> purcId = r => Extension.ToInt32(r.DataBoundItem.GetType().GetProperty("PurcId").GetValue(r.DataBoundItem));
+            foreach (int nPurcId in new[] { nPurc1, nPurc2 })
+            {
+                DataGridViewRow row = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && purcId(r) == nPurcId);
+                Assert.Equal(Extension.Tostring(Rows("AdjBillMst", "RecordId", nPurcId).Single(r => Extension.Tostring(r["Entry"]) == "PURC")["BillNoChr"]), Extension.Tostring(row.Cells["ColInvNo"].Value));
+            }
+            Assert.Equal(2, Field<BindingSource>(frm, "bindingSourceDet").Count);
+            mdi.Close();
+        }
+
         /// <summary>A new return offers purchase return books only (not every account but the parties).</summary>
         [Fact]
         public void PurcRtn_NewReturnTakesReturnBook()

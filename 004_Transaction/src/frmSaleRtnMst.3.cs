@@ -175,6 +175,8 @@ namespace Transaction
             AdjBills = "";
             foreach (DataGridViewRow AdjRow in grdAdjBill.Rows)
             {
+                // The grid's new row holds no bill: .NET makes a blank line current on it, Mono none.
+                if (AdjRow.IsNewRow) { continue; }
                 // Setting CurrentCell moves bindingSourceSubDet.Current to this row. The lines
                 // below read Current, not AdjRow, so this line must stay first in the loop.
                 grdAdjBill.CurrentCell = grdAdjBill[ColAdjAmt.Name, AdjRow.Index];

@@ -557,12 +557,17 @@ namespace Tests
             mdi.Close();
         }
 
-        /// <summary>A return adjusting no bill saves.</summary>
+        /// <summary>A return of typed lines, adjusting no bill, saves.</summary>
         [Fact]
         public void SaleRtnMst_SavesWithNoBillAdjusted()
         {
             Form mdi = Mdi();
-            frmNavigation frm = Return(mdi, SaveBill(mdi, "21/05/2025"), false);
+            frmNavigation frm = Open(mdi, "frmSaleRtnMst", "SRTN", "mnuSaleReturn");
+            Click(frm, "btnAdd");
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
+            Field<Control>(frm, "txtSerialDt").Text = "21/05/2025";
+            EnterLines(frm, new[] { new object[] { 1, 2.0, 100.0 } });
             Click(frm, "btnSave");
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
             Assert.Equal(210, Extension.ToDouble(Query("select NetAmt from Y.SaleRtnMst where SaleRtnId = @p0", Current<int>(frm, "SaleRtnId")).Rows[0]["NetAmt"]), 2);

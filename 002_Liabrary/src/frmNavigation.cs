@@ -290,11 +290,13 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// A box left empty (a date mask with only its slashes) gives the field no value.
+        /// A box left empty (a date mask with only its slashes, a time mask with only its literals) gives the field no value.
         /// </summary>
         private void binding_Parse(object sender, ConvertEventArgs e)
         {
-            if (e.Value is string && ((string)e.Value).Replace("/", "").Replace(":", "").Trim() == "" && e.DesiredType != typeof(string))
+            MaskedTextBox mask = ((Binding)sender).Control as MaskedTextBox;
+            bool lEmpty = mask != null && mask.Mask != "" ? mask.MaskedTextProvider.AssignedEditPositionCount == 0 : e.Value is string && ((string)e.Value).Replace("/", "").Replace(":", "").Trim() == "";
+            if (lEmpty && e.DesiredType != typeof(string))
             {
                 e.Value = e.DesiredType.IsValueType && Nullable.GetUnderlyingType(e.DesiredType) == null ? Activator.CreateInstance(e.DesiredType) : null;
             }

@@ -278,7 +278,7 @@ namespace Transaction
             this.zalverioLabel28.TabIndex = 24;
             this.zalverioLabel28.Text = "0.00 :";
             this.btnAdjust.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnAdjust.Location = new System.Drawing.Point(694, 372);
+            this.btnAdjust.Location = new System.Drawing.Point(694, 436);
             this.btnAdjust.Margin = new System.Windows.Forms.Padding(4);
             this.btnAdjust.Name = "btnAdjust";
             this.btnAdjust.Size = new System.Drawing.Size(96, 30);
@@ -313,7 +313,7 @@ namespace Transaction
             this.grdAdjBill.Fields_TO_Update = ((System.Collections.Generic.List<string>)(resources.GetObject("grdAdjBill.Fields_TO_Update")));
             this.grdAdjBill.FooterTotal = false;
             this.grdAdjBill.GridColor = System.Drawing.Color.Red;
-            this.grdAdjBill.Location = new System.Drawing.Point(694, 408);
+            this.grdAdjBill.Location = new System.Drawing.Point(694, 470);
             this.grdAdjBill.Margin = new System.Windows.Forms.Padding(4);
             this.grdAdjBill.Method_For_List = "";
             this.grdAdjBill.Method_For_SubList = "";
@@ -335,7 +335,7 @@ namespace Transaction
             this.grdAdjBill.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Consolas", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                                                         ((byte)(0)));
             this.grdAdjBill.SelectionList_Width = 0;
-            this.grdAdjBill.Size = new System.Drawing.Size(521, 137);
+            this.grdAdjBill.Size = new System.Drawing.Size(521, 103);
             this.grdAdjBill.SubParameters = ((System.Collections.Generic.List<object>)(resources.GetObject("grdAdjBill.SubParameters")));
             this.grdAdjBill.TabIndex = 25;
             this.grdAdjBill.TabOnEnterKey = true;
@@ -627,7 +627,7 @@ namespace Transaction
             this.TextDiffAmt.DisplayFormat = "N2";
             this.TextDiffAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
-            this.TextDiffAmt.Location = new System.Drawing.Point(891, 371);
+            this.TextDiffAmt.Location = new System.Drawing.Point(891, 435);
             this.TextDiffAmt.Margin = new System.Windows.Forms.Padding(4);
             this.TextDiffAmt.MaxLength = 9;
             this.TextDiffAmt.Name = "TextDiffAmt";
@@ -641,7 +641,7 @@ namespace Transaction
             this.zalverioLabel10.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel10.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
                                                             ((byte)(0)));
-            this.zalverioLabel10.Location = new System.Drawing.Point(798, 376);
+            this.zalverioLabel10.Location = new System.Drawing.Point(798, 440);
             this.zalverioLabel10.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.zalverioLabel10.Name = "zalverioLabel10";
             this.zalverioLabel10.Size = new System.Drawing.Size(88, 20);

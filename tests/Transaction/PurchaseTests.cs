@@ -410,13 +410,12 @@ namespace Tests
             mdi.Font = new System.Drawing.Font("Verdana", 9.75F);   // frmMDI's, which the screens scale to
             mdi.Size = new System.Drawing.Size(1600, 1000);
             frmNavigation frm = Open(mdi, cForm, cEntry, cMenu);
-            // The return's add/less grid, laid at Load by BaseClass.CreateAddLessGrid, lies over its adjusted
-            // bills as on frmSaleRtnMst; left out here. Checked at the size it opens, then maximised.
+            // Checked at the size it opens, then maximised (the return's add/less grid, laid at Load, included).
             foreach (FormWindowState state in new[] { FormWindowState.Normal, FormWindowState.Maximized })
             {
                 frm.WindowState = state;
                 Settle();
-                List<Control> ctls = frm.Controls.Cast<Control>().Where(c => c.Visible && !(c is ToolStrip) && !(cEntry == "PRTN" && c.Name == "grdAddLessGrid")).ToList();
+                List<Control> ctls = frm.Controls.Cast<Control>().Where(c => c.Visible && !(c is ToolStrip)).ToList();
                 Assert.Empty(from a in ctls from b in ctls
                              where string.CompareOrdinal(a.Name, b.Name) < 0 && System.Drawing.Rectangle.Inflate(a.Bounds, -2, -2).IntersectsWith(b.Bounds)
                              select state + ": " + a.Name + " x " + b.Name);

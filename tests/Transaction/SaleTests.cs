@@ -350,7 +350,7 @@ namespace Tests
             Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
             Field<ComboBox>(frm, "cboAccId").SelectedValue = 2;
             Field<Control>(frm, "txtChlDt").Text = "06/05/2025";
-            Field<Control>(frm, "txtChlTime").Text = "11:00 AM";
+            // The time box is left empty, as a user may: the challan saves without a time.
             EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
             Click(frm, "btnSave");
             Assert.Equal(new[] { "Print this transaction ?" }, ReportFixture.Messages.ToArray());

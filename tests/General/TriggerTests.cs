@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
@@ -15,53 +14,37 @@ namespace Tests
     /// </summary>
     public class TriggerTests : IClassFixture<PurcFixture>
     {
-        private static object P(string name, params object[] args)
-        {
-            return typeof(PurchaseTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
-        }
-
-        private static DataRow[] Posted(string table, int nId, string cEntry)
-        {
-            return (DataRow[])P("Posted", table, nId, cEntry);
-        }
-
-        private static frmNavigation Open(Form mdi, string cForm, string cEntry, string cMenu)
-        {
-            return (frmNavigation)P("Open", mdi, cForm, cEntry, cMenu);
-        }
-
         /// <summary>
-        /// A return adjusted against a bill (its PurcRtnAdjDet row written as the return's save writes it; the
-        /// screen's own adjusting stops at issue 18.4): the bill's ReturnAmt, and its balance, follow; an edit of the
-        /// bill keeps them.
+        /// A return adjusted against a bill (its PurcRtnAdjDet row written as the return's save writes it): the bill's
+        /// ReturnAmt, and its balance, follow; an edit of the bill keeps them.
         /// </summary>
         [Fact]
         public void PurcRtnAdjDet_ReturnAdjustedAgainstABill()
         {
             Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-            int nPurcId = (int)P("SaveBill", frm, P("NewInvNo"));
-            frmNavigation rtn = Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
-            P("Add", rtn, new[] { "txtSerialDt", "txtDocDt" });
-            P("EnterLines", rtn, new[] { new object[] { 1, 1.0, 100.0 } });
-            P("Save", rtn);
+            frmNavigation frm = PurchaseTests.Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurcId = PurchaseTests.SaveBill(frm, PurchaseTests.NewInvNo());
+            frmNavigation rtn = PurchaseTests.Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+            PurchaseTests.Add(rtn, "txtSerialDt", "txtDocDt");
+            PurchaseTests.EnterLines(rtn, new[] { new object[] { 1, 1.0, 100.0 } });
+            PurchaseTests.Save(rtn);
             using (SqlConnection con = new SqlConnection(GlobalVars.connectionString))
             using (SqlCommand cmd = new SqlCommand("insert into " + PurcFixture.CurDb + ".dbo.PurcRtnAdjDet (PurcRtnId,PurcId,AdjAmt) values (@RtnId,@PurcId,105)", con))
             {
-                cmd.Parameters.AddWithValue("@RtnId", (int)P("LastId", "PurcRtnMst", "PurcRtnId"));
+                cmd.Parameters.AddWithValue("@RtnId", PurchaseTests.LastId("PurcRtnMst", "PurcRtnId"));
                 cmd.Parameters.AddWithValue("@PurcId", nPurcId);
                 con.Open();
                 cmd.ExecuteNonQuery();
             }
-            Assert.Equal(105, Extension.ToDouble(((DataRow[])P("Rows", "PurcMst", "PurcId", nPurcId)).Single()["ReturnAmt"]), 2);
-            DataRow adj = Posted("AdjBillMst", nPurcId, "PURC").Single();
+            Assert.Equal(105, Extension.ToDouble(PurchaseTests.Rows("PurcMst", "PurcId", nPurcId).Single()["ReturnAmt"]), 2);
+            DataRow adj = PurchaseTests.Posted("AdjBillMst", nPurcId, "PURC").Single();
             Assert.Equal(105, Extension.ToDouble(adj["ReturnAmt"]), 2);
             Assert.Equal(1473 - 105, Extension.ToDouble(adj["BalAmt"]), 2);
             // The bill edited (its remarks): saved with its return, the balance stays.
             Click(frm, "btnEdit");
             Field<Control>(frm, "txtRemarks").Text = "RETURN ADJUSTED";
-            P("Save", frm);
-            adj = Posted("AdjBillMst", nPurcId, "PURC").Single();
+            PurchaseTests.Save(frm);
+            adj = PurchaseTests.Posted("AdjBillMst", nPurcId, "PURC").Single();
             Assert.Equal(105, Extension.ToDouble(adj["ReturnAmt"]), 2);
             Assert.Equal(1473 - 105, Extension.ToDouble(adj["BalAmt"]), 2);
             mdi.Close();
@@ -72,13 +55,13 @@ namespace Tests
         public void PurcMst_EditedBillBalanceFollowsItsAmount()
         {
             Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-            int nPurcId = (int)P("SaveBill", frm, P("NewInvNo"));
-            double nOldAmount = Extension.ToDouble(Posted("AdjBillMst", nPurcId, "PURC").Single()["Amount"]);
+            frmNavigation frm = PurchaseTests.Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurcId = PurchaseTests.SaveBill(frm, PurchaseTests.NewInvNo());
+            double nOldAmount = Extension.ToDouble(PurchaseTests.Posted("AdjBillMst", nPurcId, "PURC").Single()["Amount"]);
             Click(frm, "btnEdit");
             TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColRate", 0, "110");
-            P("Save", frm);
-            DataRow adj = Posted("AdjBillMst", nPurcId, "PURC").Single();
+            PurchaseTests.Save(frm);
+            DataRow adj = PurchaseTests.Posted("AdjBillMst", nPurcId, "PURC").Single();
             Assert.True(Extension.ToDouble(adj["Amount"]) > nOldAmount);
             Assert.Equal(Extension.ToDouble(adj["Amount"]), Extension.ToDouble(adj["BalAmt"]), 2);
             mdi.Close();
@@ -88,13 +71,13 @@ namespace Tests
         public void PurcMst_DeletedBillLeavesNoJournalOrBillRows()
         {
             Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-            int nPurcId = (int)P("SaveBill", frm, P("NewInvNo"));
-            Assert.NotEmpty(Posted("JournalMst", nPurcId, "PURC"));
+            frmNavigation frm = PurchaseTests.Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurcId = PurchaseTests.SaveBill(frm, PurchaseTests.NewInvNo());
+            Assert.NotEmpty(PurchaseTests.Posted("JournalMst", nPurcId, "PURC"));
             Click(frm, "btnDelete");
-            for (int i = 0; i < 100 && Posted("AdjBillMst", nPurcId, "PURC").Length > 0; i++) { Settle(); }
-            Assert.Empty(Posted("JournalMst", nPurcId, "PURC"));
-            Assert.Empty(Posted("AdjBillMst", nPurcId, "PURC"));
+            for (int i = 0; i < 100 && PurchaseTests.Posted("AdjBillMst", nPurcId, "PURC").Length > 0; i++) { Settle(); }
+            Assert.Empty(PurchaseTests.Posted("JournalMst", nPurcId, "PURC"));
+            Assert.Empty(PurchaseTests.Posted("AdjBillMst", nPurcId, "PURC"));
             mdi.Close();
         }
     }

@@ -72,25 +72,25 @@ namespace Tests
     /// </summary>
     public class PurchaseTests : IClassFixture<PurcFixture>
     {
-        private static DataRow[] Rows(string table, string idField, int nId)
+        internal static DataRow[] Rows(string table, string idField, int nId)
         {
             return BaseClass.FillTable("select * from " + PurcFixture.CurDb + ".dbo." + table + " where " + idField + " = @Id order by 1",
                 new List<SqlParameter> { new SqlParameter("@Id", nId) }).Rows.Cast<DataRow>().ToArray();
         }
 
-        private static int LastId(string table, string idField)
+        internal static int LastId(string table, string idField)
         {
             return Extension.ToInt32(BaseClass.FillTable("select max(" + idField + ") Id from " + PurcFixture.CurDb + ".dbo." + table, new List<SqlParameter>()).Rows[0]["Id"]);
         }
 
         /// <summary>The journal or bill rows the screen wrote for its record (RecordId, Entry).</summary>
-        private static DataRow[] Posted(string table, int nId, string cEntry)
+        internal static DataRow[] Posted(string table, int nId, string cEntry)
         {
             return Rows(table, "RecordId", nId).Where(r => Extension.Tostring(r["Entry"]) == cEntry).ToArray();
         }
 
         /// <summary>Opens the screen as the MDI menu does, with its questions switched off.</summary>
-        private static frmNavigation Open(Form mdi, string cForm, string cEntry, string cMenu)
+        internal static frmNavigation Open(Form mdi, string cForm, string cEntry, string cMenu)
         {
             ReportFixture.Messages.Clear();
             BaseClass.OpenChildForm(mdi, cForm, cEntry, null, cMenu);
@@ -102,14 +102,14 @@ namespace Tests
             return frm;
         }
 
-        private static void Save(frmNavigation frm)
+        internal static void Save(frmNavigation frm)
         {
             Click(frm, "btnSave");
             Assert.True(frm.nAddEditMode == 0, "not saved: " + string.Join(" | ", ReportFixture.Messages));
         }
 
         /// <summary>Starts a new record for the book and supplier on the dates named.</summary>
-        private static void Add(frmNavigation frm, params string[] dates)
+        internal static void Add(frmNavigation frm, params string[] dates)
         {
             Click(frm, "btnAdd");
             Assert.True(frm.nAddEditMode == 1, string.Join(" | ", ReportFixture.Messages));
@@ -126,7 +126,7 @@ namespace Tests
         /// its rates and taxes), then quantity and rate typed into their cells, each worked out
         /// by the screen's own grdPurc_CellValidated as the cell is left.
         /// </summary>
-        private static void EnterLines(frmNavigation frm, object[][] lines)
+        internal static void EnterLines(frmNavigation frm, object[][] lines)
         {
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
             BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
@@ -168,7 +168,7 @@ namespace Tests
         }
 
         /// <summary>A purchase bill of two lines added and saved on frmPurcMst; gives its PurcId.</summary>
-        private static int SaveBill(frmNavigation frm, string cInvNo)
+        internal static int SaveBill(frmNavigation frm, string cInvNo)
         {
             Add(frm, "txtSerialDt", "txtInvDt");
             Field<Control>(frm, "txtInvNo").Text = cInvNo;
@@ -178,7 +178,7 @@ namespace Tests
         }
 
         /// <summary>The company is kept between runs, and the screen refuses a supplier bill number twice.</summary>
-        private static string NewInvNo()
+        internal static string NewInvNo()
         {
             return "P-" + (DateTime.Now.Ticks % 1000000000).ToString();
         }

@@ -417,11 +417,16 @@ namespace Tests
             Application.AddMessageFilter(answerer);
             try { Key(cboFrom, Keys.Tab); }
             finally { Application.RemoveMessageFilter(answerer); }
-            Assert.Equal(new[] { 1, 2 }, Field<BindingSource>(frm, "bindingSourceDet").Cast<object>().Select(d => Extension.ToInt32(d.GetType().GetProperty("ItemId").GetValue(d))).ToArray());
+            // Each challan line on a row of its own in the grid: item, Pcs, Rate, Amount, S-GST.
+            Assert.Equal(new[] { "1 4 120 480 12", "2 3 50 150 3.75" }, Field<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join(" ", new[] { "ColItemId", "ColPcs", "ColRate", "colAmt", "ColSGstAmt" }.Select(c => Extension.ToDouble(r.Cells[c].Value)))).ToArray());
             Click(frm, "btnSave");
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
             DataRow[] det = Query("select * from Y.SaleDet where SaleId = @p0 order by SrNo", Current<int>(frm, "SaleId")).Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new[] { 480.0, 150.0 }, det.Select(d => Extension.ToDouble(d["Amt"])).ToArray());
+            Assert.Equal(new[] { 12.0, 3.75 }, det.Select(d => Extension.ToDouble(d["CGstAmt"])).ToArray());
+            // Each bill line points at its challan line, which takes the challan off the next bill's list.
+            Assert.Equal(Query("select SaleChlnDetId from Y.SaleChlnDet where SaleChlnId = @p0 order by SrNo", nChlnId).Rows.Cast<DataRow>().Select(d => Extension.ToInt32(d[0])), det.Select(d => Extension.ToInt32(d["SaleChlnDetId"])));
             Assert.Equal(661.5, Current<double>(frm, "NetAmt"), 2);
             mdi.Close();
         }

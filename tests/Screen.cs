@@ -46,7 +46,16 @@ namespace Tests
             grd.CurrentCell = grd[col, row];
             grd.BeginEdit(true);
             if (grd.EditingControl == null) { throw new InvalidOperationException("no edit in " + col); }
-            grd.EditingControl.Text = text;
+            ComboBox cbo = grd.EditingControl as ComboBox;
+            if (cbo != null && cbo.DropDownStyle == ComboBoxStyle.DropDownList)
+            {
+                // A list takes no text: its letters are typed one by one.
+                foreach (char c in text) { Send(cbo, Message.Create(cbo.Handle, 0x102, (IntPtr)c, IntPtr.Zero)); }
+            }
+            else
+            {
+                grd.EditingControl.Text = text;
+            }
             Key(grd.EditingControl, key);
         }
 
@@ -56,9 +65,14 @@ namespace Tests
             Message m = Message.Create(ctl.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
             if (ctl.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
             {
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { m });
+                Send(ctl, m);
             }
             if (settle) { Settle(); }
+        }
+
+        private static void Send(Control ctl, Message m)
+        {
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { m });
         }
 
         public static void Click(frmNavigation frm, string button)

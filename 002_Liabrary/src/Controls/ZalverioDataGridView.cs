@@ -306,12 +306,33 @@ namespace Liabrary
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
             e.Control.KeyPress -= NumericKeyPress;
+            e.Control.KeyPress -= ComboKeyPress;
             ZalverioTextBoxColumn col = CurrentCell == null ? null : CurrentCell.OwningColumn as ZalverioTextBoxColumn;
             if (col != null && col.DataType == enumDataType.NumericOnly)
             {
                 e.Control.KeyPress += NumericKeyPress;
             }
+            if (e.Control is ComboBox)
+            {
+                m_Typed = "";
+                e.Control.KeyPress += ComboKeyPress;
+            }
             base.OnEditingControlShowing(e);
+        }
+        string m_Typed = "";
+        DateTime m_TypedAt;
+        /// <summary>
+        /// Letters typed quickly one after another in a combo cell pick the first item that starts with all of them,
+        /// as .NET's list does (Mono's list looks for each letter alone).
+        /// </summary>
+        private void ComboKeyPress(object sender, KeyPressEventArgs e)
+        {
+            ComboBox cbo = (ComboBox)sender;
+            if (char.IsControl(e.KeyChar)) { m_Typed = ""; return; }
+            m_Typed = (DateTime.Now - m_TypedAt).TotalSeconds < 1 ? m_Typed + e.KeyChar : e.KeyChar.ToString();
+            m_TypedAt = DateTime.Now;
+            int n = m_Typed.Length > 1 ? cbo.FindString(m_Typed) : -1;
+            if (n >= 0 && cbo.SelectedIndex != n) { cbo.SelectedIndex = n; }
         }
         private void NumericKeyPress(object sender, KeyPressEventArgs e)
         {

@@ -24,7 +24,7 @@ namespace Tests
         /// <summary>
         /// Purchase Invoice: the first item typed by its code, the second by its name; each fills
         /// its line (GST) as the cell is left. Found again by Last, the item cells show the code
-        /// and name, not the item's id.
+        /// and name, not the item's id. Items and the rate basis are typed letter by letter.
         /// </summary>
         [Fact]
         public void PurcMst_ItemByCodeAndName_ShowsThemAgain()
@@ -62,6 +62,9 @@ namespace Tests
             Click(frm, "btnLast");
             Assert.Equal(new[] { "CF", "COTTON SHIRT" }, new[] { grd["ColItemCode", 0].FormattedValue, grd["ColItemId", 1].FormattedValue });
             Assert.Equal(new[] { "COTTON FABRIC", "CS" }, new[] { grd["ColItemId", 0].FormattedValue, grd["ColItemCode", 1].FormattedValue });
+            // The next new bill starts from the screen's defaults again (Local/Ogs was left blank under Mono).
+            Click(frm, "btnAdd");
+            Assert.Equal("Local", Field<ComboBox>(frm, "cboLocalOgs").Text);
             mdi.Close();
         }
     }

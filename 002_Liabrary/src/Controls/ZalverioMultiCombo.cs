@@ -14,6 +14,22 @@ namespace Liabrary
     /// </summary>
     public class ZalverioMultiCombo : ComboBox
     {
+        /// <summary>
+        /// An empty text leaves no item chosen, as on .NET: Mono kept the chosen item under the empty text, so a
+        /// screen choosing that item again changed nothing (frmPurcMst's Local/Ogs of a second new bill saved blank).
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (string.IsNullOrEmpty(value) && SelectedIndex >= 0)
+                {
+                    SelectedIndex = -1;
+                }
+                base.Text = value;
+            }
+        }
         #region "New Properties"
         int m_ColsToDisp = 1;
         [Category("ZalverioSolution")]

@@ -174,6 +174,7 @@ namespace Transaction
             this.bindingSourceSubDet.CurrencyManager.Refresh();
             this.txtCurrencyAmt.Enabled = false;
             this.grdPurc.Enabled = true;
+            this.grdPurc.AllowUserToAddRows = true;
             this.grdAdLs.ReadOnly = this.grdPurc.ReadOnly = false;
             this.txtNetAmt.Enabled = this.TextAddress.Enabled = this.txtTGAmt.Enabled = this.txtTAmt.Enabled = this.txtTDisc1Amt.Enabled = this.TextCurBal.Enabled = false;
             this.txtTDiscAmt.Enabled = this.txtTDisc2Amt.Enabled = this.txtTVatAmt.Enabled = this.txtTCessAmt.Enabled = false;

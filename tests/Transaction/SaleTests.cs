@@ -428,6 +428,9 @@ namespace Tests
             // Each bill line points at its challan line, which takes the challan off the next bill's list.
             Assert.Equal(Query("select SaleChlnDetId from Y.SaleChlnDet where SaleChlnId = @p0 order by SrNo", nChlnId).Rows.Cast<DataRow>().Select(d => Extension.ToInt32(d[0])), det.Select(d => Extension.ToInt32(d["SaleChlnDetId"])));
             Assert.Equal(661.5, Current<double>(frm, "NetAmt"), 2);
+            // The next bill typed by hand has the grid's new row again (the challan list had taken it off).
+            Click(frm, "btnAdd");
+            Assert.True(Field<DataGridView>(frm, "grdPurc").NewRowIndex >= 0);
             mdi.Close();
         }
 

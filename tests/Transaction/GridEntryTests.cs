@@ -42,6 +42,9 @@ namespace Tests
             Field<Control>(frm, "txtInvDt").Text = "06/05/2025";
             Field<Control>(frm, "txtInvNo").Text = "G-" + (DateTime.Now.Ticks % 1000000000).ToString();
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            // Escape takes back the cell's edit only: the screen stays in Add and the grid keeps the keyboard.
+            TypeCell(grd, "ColPcs", 0, "3", Keys.Escape);
+            Assert.True(frm.nAddEditMode != 0 && grd.Focused && !grd.IsCurrentCellInEditMode && Extension.ToDouble(grd["ColPcs", 0].Value) == 0);
             string[][] lines = { new[] { "ColItemCode", "CF", "10", "100" }, new[] { "ColItemId", "COTTON SHIRT", "5", "80.5" } };
             for (int i = 0; i < lines.Length; i++)
             {

@@ -291,12 +291,16 @@ namespace Liabrary
                 if (picked != null) { picked.ReadOnly = false; }
             }
         }
-        /// <summary>Escape in a cell being edited takes back the cell's edit, not the screen's Add.</summary>
+        /// <summary>
+        /// Escape in a cell being edited takes back the cell's edit, not the screen's Add; the grid keeps the keyboard
+        /// (Mono's CancelEdit hides the editing control without handing its focus back).
+        /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape && IsCurrentCellInEditMode)
             {
                 CancelEdit();
+                Focus();
                 Invalidate();
                 return true;
             }

@@ -237,6 +237,10 @@ namespace Transaction
 			{
 				((PurcRtnMst)bindingSource.Current).DocNo = Extension.Tostring(billList.Result[0]["InvNo"]).Trim();
 				((PurcRtnMst)bindingSource.Current).DocDt = Extension.ToDateTime(billList.Result[0]["InvDate"]);
+				// Shown in their boxes as well: Save validates the boxes, and under Mono a box
+				// left empty writes itself back over the record's value.
+				txtDocNo.Text = ((PurcRtnMst)bindingSource.Current).DocNo;
+				txtDocDt.Text = Extension.ToDateTime(billList.Result[0]["InvDate"]).ToShortDateString();
 				string purcIds = "";
 				foreach (DataRowView bill in billList.Result)
 				{

@@ -383,18 +383,34 @@ namespace Tests
             mdi.Close();
         }
 
-        /// <summary>Adjust on a return with two open bills of the supplier lists each bill on its own row.</summary>
+        /// <summary>
+        /// A return made from a bill as a user makes it: From = Bill, the bill and its two lines
+        /// picked in the screen's lists, the unit typed in each line; Adjust lists each open bill
+        /// of the supplier on its own row and the bill takes the return's amount. Saved, it keeps
+        /// both lines and the bill's number, and shows them again on Last.
+        /// </summary>
         [Fact]
-        public void PurcRtn_AdjustListsEachOpenBill()
+        public void PurcRtn_FromBillAdjusted_ShownAgainOnLast()
         {
             Form mdi = Mdi();
             frmNavigation bill = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
             int nPurc1 = SaveBill(bill, NewInvNo()), nPurc2 = SaveBill(bill, NewInvNo());
             bill.Close();
+            Func<int, string> billNo = id => Extension.Tostring(Posted("AdjBillMst", id, "PURC").Single()["BillNoChr"]);
             frmNavigation frm = Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
-            Add(frm, "txtSerialDt", "txtDocDt");
-            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
-            Field<Control>(frm, "cboFromOrdChl").Text = "Bill";
+            Add(frm, "txtSerialDt");
+            Control cboFrom = Field<Control>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Bill";
+            DialogAnswerer answerer = new DialogAnswerer(() => PickBill(nPurc2));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            Assert.Equal(new[] { 1, 2 }, Field<BindingSource>(frm, "bindingSourceDet").Cast<object>().Select(d => Extension.ToInt32(d.GetType().GetProperty("ItemId").GetValue(d))).ToArray());
+            Assert.Equal(billNo(nPurc2), Field<Control>(frm, "txtDocNo").Text);
+            // The bill's lines come without the unit the rate is on: typed.
+            for (int i = 0; i < 2; i++) { Screen.TypeCell(grd, "ColRateApp", i, "Pcs"); }
             ((Button)Field<Control>(frm, "btnAdjust")).PerformClick();
             Settle();
             DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
@@ -402,10 +418,44 @@ namespace Tests
             foreach (int nPurcId in new[] { nPurc1, nPurc2 })
             {
                 DataGridViewRow row = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && purcId(r) == nPurcId);
-                Assert.Equal(Extension.Tostring(Rows("AdjBillMst", "RecordId", nPurcId).Single(r => Extension.Tostring(r["Entry"]) == "PURC")["BillNoChr"]), Extension.Tostring(row.Cells["ColInvNo"].Value));
+                Assert.Equal(billNo(nPurcId), Extension.Tostring(row.Cells["ColInvNo"].Value));
             }
-            Assert.Equal(2, Field<BindingSource>(frm, "bindingSourceDet").Count);
+            string cNetAmt = Field<Control>(frm, "txtNetAmt").Text;
+            Screen.TypeCell(grdAdj, "ColAdjAmt", grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && purcId(r) == nPurc2).Index, cNetAmt);
+            Save(frm);
+            int nId = LastId("PurcRtnMst", "PurcRtnId");
+            Assert.Equal(billNo(nPurc2), Extension.Tostring(Rows("PurcRtnMst", "PurcRtnId", nId).Single()["DocNo"]));
+            DataRow[] det = Rows("PurcRtnDet", "PurcRtnId", nId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
+            Assert.Equal(new[] { 1, 2 }, det.Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+            Assert.Equal(new[] { 10.0, 5.0 }, det.Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
+            Assert.Equal(new[] { 1000.0, 402.5 }, det.Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+            Assert.Equal(new[] { 25.0, 10.06 }, det.Select(r => Math.Round(Extension.ToDouble(r["SGstAmt"]), 2)).ToArray());
+            DataRow adj = Rows("PurcRtnAdjDet", "PurcRtnId", nId).Single();
+            Assert.Equal(nPurc2, Extension.ToInt32(adj["PurcId"]));
+            Assert.Equal(Extension.ToDouble(cNetAmt), Extension.ToDouble(adj["AdjAmt"]), 2);
+            frm.Close();
+            frm = Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+            Click(frm, "btnLast");
+            grd = Field<DataGridView>(frm, "grdPurc");
+            Assert.Equal(new[] { 1, 2 }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToInt32(r.Cells["ColItemId"].Value)).ToArray());
+            grdAdj = Field<DataGridView>(frm, "grdAdjBill");
+            DataGridViewRow shown = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
+            Assert.Equal(nPurc2, purcId(shown));
+            Assert.Equal(Extension.ToDouble(cNetAmt), Extension.ToDouble(shown.Cells["ColAdjAmt"].Value), 2);
             mdi.Close();
+        }
+
+        /// <summary>Answers the return's pick lists: the bill nPurcId in the first, all its lines in the second.</summary>
+        private static void PickBill(int nPurcId)
+        {
+            foreach (frmSelectionList f in Application.OpenForms.OfType<frmSelectionList>().Where(f => f.Visible).ToList())
+            {
+                DataGridView grdList = Field<DataGridView>(f, "grdList");
+                DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((DataRowView)r.DataBoundItem).Row.Table.Columns.Contains("PurcId") && Extension.ToInt32(((DataRowView)r.DataBoundItem)["PurcId"]) == nPurcId);
+                if (row != null) { grdList.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible); }
+                else { grdList.SelectAll(); }
+                Key(Field<Control>(f, "txtFind"), Keys.Return, false);
+            }
         }
 
         /// <summary>A new return offers purchase return books only (not every account but the parties).</summary>

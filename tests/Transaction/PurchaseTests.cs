@@ -122,49 +122,22 @@ namespace Tests
         }
 
         /// <summary>
-        /// Enters each line as a user does: the item picked (the screen's cboGridItemUpdate fills
-        /// its rates and taxes), then quantity and rate typed into their cells, each worked out
-        /// by the screen's own grdPurc_CellValidated as the cell is left.
+        /// Types each line into the grid as a user does, each cell left with Tab: the item by its
+        /// name (every second line by its code), the quantity, the unit the rate is on and the
+        /// rate. The screen fills the item's rates and taxes and works out the line as it goes.
         /// </summary>
         internal static void EnterLines(frmNavigation frm, object[][] lines)
         {
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            MethodInfo itemUpdate = frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
             for (int i = 0; i < lines.Length; i++)
             {
-                // A line the screen started itself (a row of the list before the grid's new row)
-                // is filled; otherwise a line is added.
-                if (!(bsDet.Count > i && grd.Rows.Count > bsDet.Count)) { bsDet.AddNew(); }
-                Assert.True(grd.Rows.Count > i, "grid rows " + grd.Rows.Count + ", lines " + bsDet.Count);
-                grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
-                grd.Rows[i].Cells["ColItemId"].Value = lines[i][0];
-                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Select(p => Type.Missing).ToArray());
-                grd.Rows[i].Cells["ColRateApp"].Value = "Pcs";
+                int nItem = (int)lines[i][0];
+                bool lByCode = i % 2 == 1 && grd.Columns.Contains("ColItemCode") && grd.Columns["ColItemCode"].Visible;
+                TypeCell(grd, lByCode ? "ColItemCode" : "ColItemId", i, lByCode ? new[] { "CF", "CS" }[nItem - 1] : new[] { "COTTON FABRIC", "COTTON SHIRT" }[nItem - 1]);
                 TypeCell(grd, "ColPcs", i, Convert.ToString(lines[i][1]));
+                TypeCell(grd, "ColRateApp", i, "Pcs");
                 TypeCell(grd, "ColRate", i, Convert.ToString(lines[i][2]));
-                bsDet.EndEdit();
-                Application.DoEvents();
             }
-        }
-
-        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
-        private static void TypeCell(DataGridView grd, string col, int row, string text)
-        {
-            grd.Focus();
-            grd.CurrentCell = grd[col, row];
-            grd.BeginEdit(true);
-            Assert.True(grd.EditingControl != null, "no edit in " + col + ": " + string.Join(" | ", ReportFixture.Messages));
-            grd.EditingControl.Text = text;
-            grd.NotifyCurrentCellDirty(true);
-            // Windows raises CellValidated while the cell is still in edit mode (the screens test
-            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
-            // and the event raised here in Windows' order before the cell is left.
-            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
-            grd.CurrentCell = grd["ColItemId", row];
-            Settle();
         }
 
         /// <summary>A purchase bill of two lines added and saved on frmPurcMst; gives its PurcId.</summary>
@@ -410,7 +383,7 @@ namespace Tests
             Assert.Equal(new[] { 1, 2 }, Field<BindingSource>(frm, "bindingSourceDet").Cast<object>().Select(d => Extension.ToInt32(d.GetType().GetProperty("ItemId").GetValue(d))).ToArray());
             Assert.Equal(billNo(nPurc2), Field<Control>(frm, "txtDocNo").Text);
             // The bill's lines come without the unit the rate is on: typed.
-            for (int i = 0; i < 2; i++) { Screen.TypeCell(grd, "ColRateApp", i, "Pcs"); }
+            for (int i = 0; i < 2; i++) { TypeCell(grd, "ColRateApp", i, "Pcs"); }
             ((Button)Field<Control>(frm, "btnAdjust")).PerformClick();
             Settle();
             DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
@@ -421,7 +394,7 @@ namespace Tests
                 Assert.Equal(billNo(nPurcId), Extension.Tostring(row.Cells["ColInvNo"].Value));
             }
             string cNetAmt = Field<Control>(frm, "txtNetAmt").Text;
-            Screen.TypeCell(grdAdj, "ColAdjAmt", grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && purcId(r) == nPurc2).Index, cNetAmt);
+            TypeCell(grdAdj, "ColAdjAmt", grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && purcId(r) == nPurc2).Index, cNetAmt);
             Save(frm);
             int nId = LastId("PurcRtnMst", "PurcRtnId");
             Assert.Equal(billNo(nPurc2), Extension.Tostring(Rows("PurcRtnMst", "PurcRtnId", nId).Single()["DocNo"]));

@@ -122,49 +122,22 @@ namespace Tests
         }
 
         /// <summary>
-        /// Enters each line as a user does: the item picked (the screen's cboGridItemUpdate fills
-        /// its rates and taxes), then quantity and rate typed into their cells, each worked out
-        /// by the screen's own grdPurc_CellValidated as the cell is left.
+        /// Types each line into the grid as a user does, each cell left with Tab: the item by its
+        /// name (every second line by its code), the quantity, the unit the rate is on and the
+        /// rate. The screen fills the item's rates and taxes and works out the line as it goes.
         /// </summary>
         internal static void EnterLines(frmNavigation frm, object[][] lines)
         {
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            MethodInfo itemUpdate = frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
             for (int i = 0; i < lines.Length; i++)
             {
-                // A line the screen started itself (a row of the list before the grid's new row)
-                // is filled; otherwise a line is added.
-                if (!(bsDet.Count > i && grd.Rows.Count > bsDet.Count)) { bsDet.AddNew(); }
-                Assert.True(grd.Rows.Count > i, "grid rows " + grd.Rows.Count + ", lines " + bsDet.Count);
-                grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
-                grd.Rows[i].Cells["ColItemId"].Value = lines[i][0];
-                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Select(p => Type.Missing).ToArray());
-                grd.Rows[i].Cells["ColRateApp"].Value = "Pcs";
+                int nItem = (int)lines[i][0];
+                bool lByCode = i % 2 == 1 && grd.Columns.Contains("ColItemCode") && grd.Columns["ColItemCode"].Visible;
+                TypeCell(grd, lByCode ? "ColItemCode" : "ColItemId", i, lByCode ? new[] { "CF", "CS" }[nItem - 1] : new[] { "COTTON FABRIC", "COTTON SHIRT" }[nItem - 1]);
                 TypeCell(grd, "ColPcs", i, Convert.ToString(lines[i][1]));
+                TypeCell(grd, "ColRateApp", i, "Pcs");
                 TypeCell(grd, "ColRate", i, Convert.ToString(lines[i][2]));
-                bsDet.EndEdit();
-                Application.DoEvents();
             }
-        }
-
-        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
-        private static void TypeCell(DataGridView grd, string col, int row, string text)
-        {
-            grd.Focus();
-            grd.CurrentCell = grd[col, row];
-            grd.BeginEdit(true);
-            Assert.True(grd.EditingControl != null, "no edit in " + col + ": " + string.Join(" | ", ReportFixture.Messages));
-            grd.EditingControl.Text = text;
-            grd.NotifyCurrentCellDirty(true);
-            // Windows raises CellValidated while the cell is still in edit mode (the screens test
-            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
-            // and the event raised here in Windows' order before the cell is left.
-            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
-            grd.CurrentCell = grd["ColItemId", row];
-            Settle();
         }
 
         /// <summary>A purchase bill of two lines added and saved on frmPurcMst; gives its PurcId.</summary>
@@ -383,18 +356,34 @@ namespace Tests
             mdi.Close();
         }
 
-        /// <summary>Adjust on a return with two open bills of the supplier lists each bill on its own row.</summary>
+        /// <summary>
+        /// A return made from a bill as a user makes it: From = Bill, the bill and its two lines
+        /// picked in the screen's lists, the unit typed in each line; Adjust lists each open bill
+        /// of the supplier on its own row and the bill takes the return's amount. Saved, it keeps
+        /// both lines and the bill's number, and shows them again on Last.
+        /// </summary>
         [Fact]
-        public void PurcRtn_AdjustListsEachOpenBill()
+        public void PurcRtn_FromBillAdjusted_ShownAgainOnLast()
         {
             Form mdi = Mdi();
             frmNavigation bill = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
             int nPurc1 = SaveBill(bill, NewInvNo()), nPurc2 = SaveBill(bill, NewInvNo());
             bill.Close();
+            Func<int, string> billNo = id => Extension.Tostring(Posted("AdjBillMst", id, "PURC").Single()["BillNoChr"]);
             frmNavigation frm = Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
-            Add(frm, "txtSerialDt", "txtDocDt");
-            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
-            Field<Control>(frm, "cboFromOrdChl").Text = "Bill";
+            Add(frm, "txtSerialDt");
+            Control cboFrom = Field<Control>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Bill";
+            DialogAnswerer answerer = new DialogAnswerer(() => PickBill(nPurc2));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            Assert.Equal(new[] { 1, 2 }, Field<BindingSource>(frm, "bindingSourceDet").Cast<object>().Select(d => Extension.ToInt32(d.GetType().GetProperty("ItemId").GetValue(d))).ToArray());
+            Assert.Equal(billNo(nPurc2), Field<Control>(frm, "txtDocNo").Text);
+            // The bill's lines come without the unit the rate is on: typed.
+            for (int i = 0; i < 2; i++) { TypeCell(grd, "ColRateApp", i, "Pcs"); }
             ((Button)Field<Control>(frm, "btnAdjust")).PerformClick();
             Settle();
             DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
@@ -402,10 +391,44 @@ namespace Tests
             foreach (int nPurcId in new[] { nPurc1, nPurc2 })
             {
                 DataGridViewRow row = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && purcId(r) == nPurcId);
-                Assert.Equal(Extension.Tostring(Rows("AdjBillMst", "RecordId", nPurcId).Single(r => Extension.Tostring(r["Entry"]) == "PURC")["BillNoChr"]), Extension.Tostring(row.Cells["ColInvNo"].Value));
+                Assert.Equal(billNo(nPurcId), Extension.Tostring(row.Cells["ColInvNo"].Value));
             }
-            Assert.Equal(2, Field<BindingSource>(frm, "bindingSourceDet").Count);
+            string cNetAmt = Field<Control>(frm, "txtNetAmt").Text;
+            TypeCell(grdAdj, "ColAdjAmt", grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && purcId(r) == nPurc2).Index, cNetAmt);
+            Save(frm);
+            int nId = LastId("PurcRtnMst", "PurcRtnId");
+            Assert.Equal(billNo(nPurc2), Extension.Tostring(Rows("PurcRtnMst", "PurcRtnId", nId).Single()["DocNo"]));
+            DataRow[] det = Rows("PurcRtnDet", "PurcRtnId", nId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
+            Assert.Equal(new[] { 1, 2 }, det.Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+            Assert.Equal(new[] { 10.0, 5.0 }, det.Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
+            Assert.Equal(new[] { 1000.0, 402.5 }, det.Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+            Assert.Equal(new[] { 25.0, 10.06 }, det.Select(r => Math.Round(Extension.ToDouble(r["SGstAmt"]), 2)).ToArray());
+            DataRow adj = Rows("PurcRtnAdjDet", "PurcRtnId", nId).Single();
+            Assert.Equal(nPurc2, Extension.ToInt32(adj["PurcId"]));
+            Assert.Equal(Extension.ToDouble(cNetAmt), Extension.ToDouble(adj["AdjAmt"]), 2);
+            frm.Close();
+            frm = Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+            Click(frm, "btnLast");
+            grd = Field<DataGridView>(frm, "grdPurc");
+            Assert.Equal(new[] { 1, 2 }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToInt32(r.Cells["ColItemId"].Value)).ToArray());
+            grdAdj = Field<DataGridView>(frm, "grdAdjBill");
+            DataGridViewRow shown = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
+            Assert.Equal(nPurc2, purcId(shown));
+            Assert.Equal(Extension.ToDouble(cNetAmt), Extension.ToDouble(shown.Cells["ColAdjAmt"].Value), 2);
             mdi.Close();
+        }
+
+        /// <summary>Answers the return's pick lists: the bill nPurcId in the first, all its lines in the second.</summary>
+        private static void PickBill(int nPurcId)
+        {
+            foreach (frmSelectionList f in Application.OpenForms.OfType<frmSelectionList>().Where(f => f.Visible).ToList())
+            {
+                DataGridView grdList = Field<DataGridView>(f, "grdList");
+                DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((DataRowView)r.DataBoundItem).Row.Table.Columns.Contains("PurcId") && Extension.ToInt32(((DataRowView)r.DataBoundItem)["PurcId"]) == nPurcId);
+                if (row != null) { grdList.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible); }
+                else { grdList.SelectAll(); }
+                Key(Field<Control>(f, "txtFind"), Keys.Return, false);
+            }
         }
 
         /// <summary>A new return offers purchase return books only (not every account but the parties).</summary>

@@ -45,7 +45,7 @@ namespace Transaction
             nLastOHasteId = ((SaleChlnMst)bindingSource.Current).OHasteId.ToInt32();
             nLastDHasteId = ((SaleChlnMst)bindingSource.Current).DHasteId.ToInt32();
             nLastPrefixId = ((SaleChlnMst)bindingSource.Current).PrefixId.ToInt32();
-            nLastItemId = ((SaleChlnMst)bindingSource.Current).UnitId.ToInt32();
+            nLastItemId = ((SaleChlnMst)bindingSource.Current).ItemId.ToInt32();
             nLastUnitId = ((SaleChlnMst)bindingSource.Current).UnitId.ToInt32();
         }
 

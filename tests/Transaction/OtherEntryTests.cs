@@ -150,15 +150,28 @@ namespace Tests
             Assert.Contains(ReportFixture.Messages, m => m.Contains("DAccId"));
             Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 0;
             Field<ComboBox>(frm, "cboAccId").SelectedIndex = 0;
+            Field<ComboBox>(frm, "cboItemId").SelectedIndex = 0;
             ComboBox cboDAccId = Field<ComboBox>(frm, "cboDAccId");
             cboDAccId.SelectedIndex = cboDAccId.Items.Count - 1;
             ReportFixture.Messages.Clear();
             Save(frm);
-            DataTable tbl = Rows("select SaleChlnId, ChlNo, Qty, Wt, AccId from Y.SaleChlnMst where Entry = 'LRCH' and Remarks = @p0", cRemarks);
+            DataTable tbl = Rows("select SaleChlnId, ChlNo, Qty, Wt, AccId, HasteId, ItemId from Y.SaleChlnMst where Entry = 'LRCH' and Remarks = @p0", cRemarks);
             Assert.Equal(1, tbl.Rows.Count);
             Assert.Equal(10, Extension.ToDouble(tbl.Rows[0]["Qty"]));
             Assert.Equal(250, Extension.ToDouble(tbl.Rows[0]["Wt"]));
             Assert.True(Extension.ToInt32(tbl.Rows[0]["ChlNo"]) > 0);
+            // The next LR shows the branch, consignor and item carried over, its other boxes empty, and saves what it shows.
+            Click(frm, "btnAdd");
+            Assert.Equal(Extension.ToInt32(tbl.Rows[0]["HasteId"]), Extension.ToInt32(Field<ComboBox>(frm, "cboHasteId").SelectedValue));
+            Assert.Equal("", Field<Control>(frm, "txtRemarks").Text);
+            Field<Control>(frm, "txtChlDt").Text = "13/05/2025";
+            Field<Control>(frm, "txtRemarks").Text = cRemarks + " NEXT";
+            cboDAccId.SelectedIndex = 0;
+            Save(frm);
+            DataTable tblNext = Rows("select AccId, HasteId, ItemId from Y.SaleChlnMst where Entry = 'LRCH' and Remarks = @p0", cRemarks + " NEXT");
+            Assert.Equal(Extension.ToInt32(tbl.Rows[0]["HasteId"]), Extension.ToInt32(tblNext.Rows[0]["HasteId"]));
+            Assert.Equal(Extension.ToInt32(tbl.Rows[0]["AccId"]), Extension.ToInt32(tblNext.Rows[0]["AccId"]));
+            Assert.Equal(Extension.ToInt32(tbl.Rows[0]["ItemId"]), Extension.ToInt32(tblNext.Rows[0]["ItemId"]));
             mdi.Close();
         }
     

@@ -58,8 +58,8 @@ namespace Tests
                 DataGridView grd = frm is frmFormConfigure ? Field<DataGridView>(frm, "grdConfigure") : null;
                 if (grd == null || grd.Rows.Count == 0 || lstSeen.Contains("configure")) { continue; }
                 lstSeen.Add("configure");
-                grd.Rows.Cast<DataGridViewRow>().Single(r => Extension.Tostring(r.Cells["ColControlName"].Value) == "lblUnitName").Cells["ColCaption"].Value = Caption;
-                frm.BeginInvoke(new Action(() => { Field<Button>(frm, "btnSave").PerformClick(); Field<Button>(frm, "btnClose").PerformClick(); }));
+                int nRow = grd.Rows.Cast<DataGridViewRow>().Single(r => Extension.Tostring(r.Cells["ColControlName"].Value) == "lblUnitName").Index;
+                frm.BeginInvoke(new Action(() => { TypeCell(grd, "ColCaption", nRow, Caption); Field<Button>(frm, "btnSave").PerformClick(); Field<Button>(frm, "btnClose").PerformClick(); }));
             }
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
@@ -40,46 +39,17 @@ namespace Tests
             return BaseClass.FillTable(sql.Replace("Y.", SaleFixture.CurDb + ".dbo."), lst).Rows.Cast<DataRow>().ToArray();
         }
 
-        /// <summary>Types into the cell and leaves it (the grid raises its own CellValidated).</summary>
-        private static void TypeIn(DataGridView grd, int row, string col, object value, string next = "ColItemId")
-        {
-            grd.CurrentCell = grd[col, row];
-            grd.BeginEdit(true);
-            grd.EditingControl.Text = Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
-            grd.NotifyCurrentCellDirty(true);
-            grd.CurrentCell = grd[next, row];
-            Settle();
-        }
-
         /// <summary>
-        /// One line: the item picked (the screen's cboGridItemUpdate), Pcs and Rate typed in; or,
-        /// where typing hangs Mono's grid (the return), put in and worked out by the screen's own
-        /// grdPurc_CellValidated, as the sale tests enter them.
+        /// One line typed into the grid's new row as a user types it, each cell left with Tab: the
+        /// item by its name, Pcs, the rate on Pcs and Rate.
         /// </summary>
-        private static void Line(frmNavigation frm, int item, double pcs, double rate, bool typed = true)
+        private static void Line(frmNavigation frm, string item, double pcs, double rate)
         {
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            bsDet.AddNew();
-            grd.CurrentCell = grd["ColItemId", 0];
-            grd["ColItemId", 0].Value = item;
-            MethodInfo itemUpdate = frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
-            itemUpdate.Invoke(frm, itemUpdate.GetParameters().Select(p => p.DefaultValue).ToArray());
-            grd["ColRateApp", 0].Value = "Pcs";
-            if (typed)
-            {
-                TypeIn(grd, 0, "ColPcs", pcs);
-                TypeIn(grd, 0, "ColRate", rate);
-            }
-            else
-            {
-                grd["ColPcs", 0].Value = pcs;
-                grd["ColRate", 0].Value = rate;
-                grd.CurrentCell = grd["ColRate", 0];
-                frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
-            }
-            bsDet.EndEdit();
-            Settle();
+            TypeCell(grd, "ColItemId", 0, item);
+            TypeCell(grd, "ColPcs", 0, pcs.ToString());
+            TypeCell(grd, "ColRateApp", 0, "Pcs");
+            TypeCell(grd, "ColRate", 0, rate.ToString());
         }
 
         /// <summary>A sale bill of one line, typed in on Sale Invoice and saved; gives its SaleId.</summary>
@@ -91,7 +61,7 @@ namespace Tests
             Field<ComboBox>(frm, "cboAccId").SelectedValue = party;
             Field<Control>(frm, "txtInvDt").Text = "08/05/2025";
             Field<Control>(frm, "txtInvTime").Text = "10:30 AM";
-            Line(frm, 1, pcs, rate);
+            Line(frm, "COTTON FABRIC", pcs, rate);
             Click(frm, "btnSave");
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
             int nSaleId = Extension.ToInt32(((dynamic)frm.bindingSource.Current).SaleId);
@@ -133,7 +103,7 @@ namespace Tests
             Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
             Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
             Field<Control>(frm, "txtSerialDt").Text = "12/05/2025";
-            Line(frm, 1, 2, 100, false);
+            Line(frm, "COTTON FABRIC", 2, 100);
             // "Bill" chosen in its box and the box left: the screen offers the party's bills to
             // take lines from (left with nothing picked) and lets Adjust be pressed.
             DialogAnswerer closeList = new DialogAnswerer(() => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frmSelectionList").ToList().ForEach(f => f.Close()));
@@ -149,7 +119,7 @@ namespace Tests
             Settle();
             DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
             Assert.Equal(Extension.ToInt32(bill["VouNo"]), Extension.ToInt32(grdAdj["ColInvNo", 0].Value));
-            TypeIn(grdAdj, 0, "ColAdjAmt", 210, "ColInvNo");
+            TypeCell(grdAdj, "ColAdjAmt", 0, "210");
             Click(frm, "btnSave");
             Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
             int nRtnId = Extension.ToInt32(((dynamic)frm.bindingSource.Current).SaleRtnId);

@@ -81,29 +81,6 @@ namespace Tests
             Assert.True(frm.nAddEditMode == 0, "not saved: " + string.Join(" | ", ReportFixture.Messages));
         }
 
-        /// <summary>Types a value into a grid cell and leaves the cell, as the Tab key does.</summary>
-        private static void TypeCell(DataGridView grd, string col, int row, string text)
-        {
-            grd.Focus();
-            grd.CurrentCell = grd[col, row];
-            bool lEdit = grd.BeginEdit(true);
-            Assert.True(grd.EditingControl != null, "no edit: " + lEdit + " rows " + grd.Rows.Count + " ro " + grd.ReadOnly + " en " + grd.Enabled + " cell " + grd.CurrentCell + " vis " + grd.Visible + " " + string.Join(" | ", ReportFixture.Messages));
-            Control ctl = grd.EditingControl;
-            ctl.Text = text;
-            if (grd.IsCurrentCellInEditMode) { grd.NotifyCurrentCellDirty(true); }
-            // Windows raises CellValidated while the cell is still in edit mode (the screens test
-            // IsCurrentCellInEditMode there); Mono ends the edit first, so the value is committed
-            // and the event raised here in Windows' order before the cell is left.
-            grd.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grd, new object[] { new DataGridViewCellEventArgs(grd.Columns[col].Index, row) });
-            int nDisp = grd.Columns[col].DisplayIndex;
-            List<DataGridViewColumn> cols = grd.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.Name != col).OrderBy(c => c.DisplayIndex).ToList();
-            DataGridViewColumn next = cols.FirstOrDefault(c => c.DisplayIndex > nDisp && !c.ReadOnly) ?? cols.First();
-            grd.CurrentCell = grd[next.Index, row];
-            Settle();
-        }
-
         /// <summary>An LR of the year's SaleChlnMst, made once, for the screens that take LRs as lines.</summary>
         private static int LrId(int nChlNo)
         {
@@ -114,21 +91,6 @@ namespace Tests
                 tbl = Rows("select SaleChlnId from Y.SaleChlnMst where Entry = 'LRCH' and Code = 'LRCH' and ChlNo = @p0 and ChlChr = 'T'", nChlNo);
             }
             return Extension.ToInt32(tbl.Rows[0]["SaleChlnId"]);
-        }
-
-        /// <summary>
-        /// The line typed into the grid's new row: the grid's pending new item when it has made
-        /// one (it does when its new row becomes current), else a new item of the list.
-        /// </summary>
-        private static T NewLine<T>(BindingSource bsDet) where T : class
-        {
-            T last = bsDet.Count > 0 ? bsDet[bsDet.Count - 1] as T : null;
-            if (last != null && Extension.ToInt32(typeof(T).GetProperty("SrNo").GetValue(last)) == 0)
-            {
-                bsDet.Position = bsDet.Count - 1;
-                return last;
-            }
-            return (T)bsDet.AddNew();
         }
 
         [Fact]
@@ -178,7 +140,9 @@ namespace Tests
         [Fact]
         public void LrUnLoad_saves_an_unloading_with_its_LR_lines()
         {
-            int nLrId = LrId(9002);
+            // An LR not unloaded yet (the company is kept between runs).
+            int nNo = 800000 + (int)(DateTime.Now.Ticks / 10000 % 100000);
+            int nLrId = LrId(nNo);
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmLRUnLoadMst", "ULOD", "mnuLRUnLoad");
             Click(frm, "btnAdd");
@@ -187,11 +151,9 @@ namespace Tests
             Field<ComboBox>(frm, "cboTHasteId").SelectedIndex = 0;
             string cRemarks = "OTHER ENTRY UNLOAD " + DateTime.Now.Ticks;
             Field<Control>(frm, "txtRemarks").Text = cRemarks;
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            Transaction.Models.LRUnLoadMst.LRUnLoadDet det = NewLine<Transaction.Models.LRUnLoadMst.LRUnLoadDet>(bsDet);
-            det.SaleChlnId = nLrId;
-            det.SrNo = 1;
-            bsDet.EndEdit();
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            TypeCell(grd, "ColChlChr", 0, "T");
+            TypeCell(grd, "ColChlNo", 0, nNo.ToString());
             Save(frm);
             DataTable tbl = Rows("select M.LRUnLoadId, M.ChlNo, D.SaleChlnId, D.SrNo from Y.LRUnLoadMst M left join Y.LRUnLoadDet D on D.LRUnLoadId = M.LRUnLoadId where M.Entry = 'ULOD' and M.Remarks = @p0", cRemarks);
             Assert.Equal(1, tbl.Rows.Count);
@@ -273,10 +235,7 @@ namespace Tests
             ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
             cboAccId.SelectedIndex = cboAccId.FindStringExact("MAHALAXMI MILLS");
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            // The item as its list puts it into the cell, which holds the item's id.
-            grd.Focus();
-            grd.CurrentCell = grd["ColItemId", 0];
-            grd.CurrentCell.Value = 1;
+            TypeCell(grd, "ColItemId", 0, "COTTON FABRIC");
             TypeCell(grd, "ColRateApp", 0, "Pcs");
             TypeCell(grd, "ColPcs", 0, "10");
             TypeCell(grd, "ColRate", 0, "50");

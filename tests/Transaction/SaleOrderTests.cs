@@ -20,43 +20,21 @@ namespace Tests
     public class SaleOrderTests : IClassFixture<SaleFixture>
     {
         /// <summary>
-        /// Types a value into a cell of the grid and leaves it, which raises the grid's own
-        /// CellValidated (the screen's line calculation).
-        /// </summary>
-        private static void TypeIn(DataGridView grd, int nRow, string cCol, object value)
-        {
-            grd.CurrentCell = grd.Rows[nRow].Cells[cCol];
-            grd.BeginEdit(true);
-            grd.EditingControl.Text = Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
-            grd.NotifyCurrentCellDirty(true);
-            grd.CurrentCell = grd.Rows[nRow].Cells["ColItemId"];
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Enters each line as a user does: the item picked (the screen's cboGridItemUpdate fills
-        /// its rates and taxes), the rate taken on Pcs, quantity and rate typed in. A new order
-        /// comes with one empty line, which takes the first line.
+        /// Types each line into the grid as a user does (Screen.TypeCell, each cell left with Tab):
+        /// the item by its name (every second line by its code), the quantity, the unit the rate is
+        /// on and the rate. The screen fills the item's rates and taxes and works out the line.
         /// </summary>
         private static void EnterLines(frmNavigation frm, object[][] lines)
         {
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-            MethodInfo itemUpdate = frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
             for (int i = 0; i < lines.Length; i++)
             {
-                if (bsDet.Count <= i)
-                {
-                    bsDet.AddNew();
-                }
-                grd.CurrentCell = grd.Rows[i].Cells["ColItemId"];
-                grd.Rows[i].Cells["ColItemId"].Value = lines[i][0];
-                itemUpdate.Invoke(frm, null);
-                grd.Rows[i].Cells["ColRateApp"].Value = "Pcs";
-                TypeIn(grd, i, "ColPcs", lines[i][1]);
-                TypeIn(grd, i, "ColRate", lines[i][2]);
-                bsDet.EndEdit();
-                Application.DoEvents();
+                int nItem = (int)lines[i][0];
+                bool lByCode = i % 2 == 1;
+                TypeCell(grd, lByCode ? "ColItemCode" : "ColItemId", i, lByCode ? new[] { "CF", "CS" }[nItem - 1] : new[] { "COTTON FABRIC", "COTTON SHIRT" }[nItem - 1]);
+                TypeCell(grd, "ColPcs", i, Convert.ToString(lines[i][1], System.Globalization.CultureInfo.CurrentCulture));
+                TypeCell(grd, "ColRateApp", i, "Pcs");
+                TypeCell(grd, "ColRate", i, Convert.ToString(lines[i][2], System.Globalization.CultureInfo.CurrentCulture));
             }
         }
 
@@ -137,7 +115,7 @@ namespace Tests
             Click(frm, "btnEdit");
             Assert.Equal(2, frm.nAddEditMode);
             Field<Control>(frm, "txtRemarks").Text = "DELIVER BY FRIDAY";
-            TypeIn(Field<DataGridView>(frm, "grdPurc"), 1, "ColPcs", 4.0);
+            TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColPcs", 1, "4");
             Click(frm, "btnSave");
             Assert.Equal(0, frm.nAddEditMode);
             mst = BaseClass.FillTable("select * from " + SaleFixture.CurDb + ".dbo.SaleOrdMst where SaleOrdId = @Id", new List<SqlParameter> { new SqlParameter("@Id", nSaleOrdId) }).Rows[0];
@@ -220,19 +198,10 @@ namespace Tests
                 Application.DoEvents();
                 Assert.NotEqual("", Field<Control>(frm, "txtInvNo").Text);
                 DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-                BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
-                bsDet.AddNew();
-                grd.CurrentCell = grd.Rows[0].Cells["ColItemId"];
-                grd.Rows[0].Cells["ColItemId"].Value = 1;
-                MethodInfo itemUpdate = frm.GetType().GetMethod("cboGridItemUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
-                itemUpdate.Invoke(frm, itemUpdate.GetParameters().Length == 0 ? null : new object[] { 0 });
-                grd.Rows[0].Cells["ColRateApp"].Value = "Pcs";
-                grd.Rows[0].Cells["ColPcs"].Value = 2.0;
-                grd.Rows[0].Cells["ColRate"].Value = 150.0;
-                grd.CurrentCell = grd.Rows[0].Cells["ColRate"];
-                frm.GetType().GetMethod("grdPurc_CellValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
-                bsDet.EndEdit();
-                Application.DoEvents();
+                TypeCell(grd, "ColItemId", 0, "COTTON FABRIC");
+                TypeCell(grd, "ColPcs", 0, "2");
+                TypeCell(grd, "ColRateApp", 0, "Pcs");
+                TypeCell(grd, "ColRate", 0, "150");
 
                 // The fixtures' closers leave the message boxes meanwhile: this test answers them.
                 ReportFixture.Hold = true;

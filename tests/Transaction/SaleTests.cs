@@ -83,11 +83,18 @@ namespace Tests
             {
                 int nItem = (int)lines[i][0];
                 bool lByCode = i % 2 == 1 && grd.Columns.Contains("ColItemCode") && grd.Columns["ColItemCode"].Visible;
-                TypeCell(grd, lByCode ? "ColItemCode" : "ColItemId", i, lByCode ? new[] { "CF", "CS" }[nItem - 1] : new[] { "COTTON FABRIC", "COTTON SHIRT" }[nItem - 1]);
+                if (grd.Columns["ColRateApp"].Visible) { TypeCell(grd, lByCode ? "ColItemCode" : "ColItemId", i, lByCode ? new[] { "CF", "CS" }[nItem - 1] : new[] { "COTTON FABRIC", "COTTON SHIRT" }[nItem - 1]); }
+                else
+                {
+                    // Barcode sale (its Per column hidden): the item's code is scanned into the scan
+                    // box, which puts the line in on Pcs.
+                    Control scan = Field<Control>(frm, "TextPurcSubDetId");
+                    scan.Focus();
+                    scan.Text = new[] { "CF", "CS" }[nItem - 1];
+                    Key(scan, Keys.Tab);
+                }
                 TypeCell(grd, "ColPcs", i, Convert.ToString(lines[i][1], System.Globalization.CultureInfo.CurrentCulture));
                 if (grd.Columns["ColRateApp"].Visible) { TypeCell(grd, "ColRateApp", i, "Pcs"); }
-                // A hidden rate-on column (barcode sale) is set as the screen's own scan sets it.
-                else { grd.Rows[i].Cells["ColRateApp"].Value = "Pcs"; }
                 TypeCell(grd, "ColRate", i, Convert.ToString(lines[i][2], System.Globalization.CultureInfo.CurrentCulture));
             }
         }

@@ -126,7 +126,7 @@ namespace Transaction
                         ((SaleDet)bindingSourceDet.Current).Rate = _tBill.Rows[0]["SaleRate"].ToDouble();
                         grdPurc.CurrentRow.Cells[ColRate.Name].Value = _tBill.Rows[0]["SaleRate"].ToDouble();
                         ((SaleDet)bindingSourceDet.Current).Pcs = 1;
-                        grdPurc.CurrentRow.Cells[ColPcs.Name].Value = 1;
+                        grdPurc.CurrentRow.Cells[ColPcs.Name].Value = 1.0;
                         ((SaleDet)bindingSourceDet.Current).RateApp = ColPcs.HeaderText;
                         grdPurc.CurrentRow.Cells[ColRateApp.Name].Value = ColPcs.HeaderText;
                         ((SaleDet)bindingSourceDet.Current).Amt = _tBill.Rows[0]["SaleRate"].ToDouble();
@@ -188,7 +188,7 @@ namespace Transaction
                             ((SaleDet)bindingSourceDet.Current).Rate = _td.Rows[0]["SaleRate"].ToDouble();
                             grdPurc.CurrentRow.Cells[ColRate.Name].Value = _td.Rows[0]["SaleRate"].ToDouble();
                             ((SaleDet)bindingSourceDet.Current).Pcs = 1;
-                            grdPurc.CurrentRow.Cells[ColPcs.Name].Value = 1;
+                            grdPurc.CurrentRow.Cells[ColPcs.Name].Value = 1.0;
                             ((SaleDet)bindingSourceDet.Current).RateApp = ColPcs.HeaderText;
                             grdPurc.CurrentRow.Cells[ColRateApp.Name].Value = ColPcs.HeaderText;
                             ((SaleDet)bindingSourceDet.Current).Amt = _td.Rows[0]["SaleRate"].ToDouble();
@@ -231,7 +231,7 @@ namespace Transaction
                             ((SaleDet)bindingSourceDet.Current).Rate = _trd.Rows[0]["SaleRate"].ToDouble();
                             grdPurc.CurrentRow.Cells[ColRate.Name].Value = _trd.Rows[0]["SaleRate"].ToDouble();
                             ((SaleDet)bindingSourceDet.Current).Pcs = 1;
-                            grdPurc.CurrentRow.Cells[ColPcs.Name].Value = 1;
+                            grdPurc.CurrentRow.Cells[ColPcs.Name].Value = 1.0;
                             ((SaleDet)bindingSourceDet.Current).RateApp = ColPcs.HeaderText;
                             grdPurc.CurrentRow.Cells[ColRateApp.Name].Value = ColPcs.HeaderText;
                             ((SaleDet)bindingSourceDet.Current).Amt = _trd.Rows[0]["SaleRate"].ToDouble();

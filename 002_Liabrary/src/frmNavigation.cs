@@ -249,6 +249,13 @@ namespace Liabrary
             if (props == null || props.Count == 0) { return; }
             foreach (Control c in AllControls(Controls).ToList())
             {
+                // A combo the screen's designer binds itself also empties its field when unselected, as the ones
+                // bound below: Mono's default wrote DBNull, which an int? field refused (a new record kept the
+                // last one's combos on screen, and saved none of them).
+                foreach (Binding b in c.DataBindings)
+                {
+                    if (b.PropertyName == "SelectedValue" && b.DataSource == bindingSource) { b.DataSourceNullValue = null; }
+                }
                 if (c.DataBindings.Count > 0 || c.Name.Length < 4) { continue; }
                 if (!(c is TextBoxBase || c is ComboBox || c is CheckBox || c is RadioButton)) { continue; }
                 PropertyDescriptor pd = props.Find(c.Name.Remove(0, 3), false);

@@ -2055,12 +2055,6 @@ namespace Transaction
             this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
             this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
             this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
-            // An unselected combo leaves its Id field empty, as the library's own bindings do: Mono's default wrote
-            // DBNull, which the int? field refused, so Add's new record left the last LR's combos and boxes on screen.
-            foreach (System.Windows.Forms.Control c in this.Controls)
-            {
-                foreach (System.Windows.Forms.Binding b in c.DataBindings) { if (b.PropertyName == "SelectedValue") { b.DataSourceNullValue = null; } }
-            }
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -272,6 +272,9 @@ namespace Liabrary
                     // An empty field leaves the combo unselected; an unselected combo empties the field.
                     binding = new Binding("SelectedValue", bindingSource, pd.Name, true, DataSourceUpdateMode.OnPropertyChanged, DBNull.Value);
                     binding.DataSourceNullValue = null;
+                    // While viewing, a list refilled in code leaves the shown record as it is (Add refills
+                    // its lists before the new record is made: a job invoice lost its job or took the new one).
+                    binding.Parse += (sender, e) => { if (nAddEditMode == 0 && bindingSource.Current != null) { e.Value = pd.GetValue(bindingSource.Current); } };
                     // Mono moves the list's position to its first row when a combo is unselected away
                     // from another row, which selects that row: unselected twice, it stays so.
                     ComboBox cbo = (ComboBox)c;

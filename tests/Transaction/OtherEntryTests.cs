@@ -314,6 +314,7 @@ namespace Tests
             // A job not invoiced yet (the list leaves out the invoiced ones).
             string cContainer = "CONT-" + (DateTime.Now.Ticks % 1000000).ToString();
             Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,InvNo,ChlDt,AccId,HasteId,ContainerNo) values ('SCHL','JOBC',77,'77','2025-05-17',3,1,@p0)", cContainer);
+            Rows("insert into Y.SaleChlnMst (Entry,Code,InvNo,ChlDt,AccId,HasteId,ContainerNo) values ('SCHL','JOBC','78','2025-05-18',3,1,@p0)", cContainer + "B");
             if (Rows("select ItemId from Y.PartyItemMst where Entry = 'HEAD'").Rows.Count == 0)
             {
                 Rows("insert into Y.PartyItemMst (Entry,Code,ItemId) values ('HEAD','IHED',2); insert into Y.PartyItemMst (Entry,Code,ItemId) values ('HEAD','EHED',2);" +
@@ -340,6 +341,16 @@ namespace Tests
             Assert.Equal(Extension.ToInt32(drJob["AccId"]), Extension.ToInt32(tbl.Rows[0]["AccId"]));
             Assert.Equal(2, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
             Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            // Add with the bill shown, and a second job billed: the first bill keeps its job.
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtInvDt").Text = "19/05/2025";
+            cboSaleChlnId.Focus();
+            Settle();
+            cboSaleChlnId.SelectedItem = cboSaleChlnId.Items.Cast<DataRowView>().First(r => Extension.Tostring(r["ContainerNo"]) == cContainer + "B");
+            Field<Control>(frm, "txtInvDt").Focus();
+            Settle();
+            Save(frm);
+            Assert.Equal(Extension.ToInt32(drJob["SaleChlnId"]), Extension.ToInt32(Rows("select SaleChlnId from Y.SaleMst where SaleId = @p0", tbl.Rows[0]["SaleId"]).Rows[0]["SaleChlnId"]));
             mdi.Close();
             // The job invoice register (menu RepClearingBillExp) shows the bill, its head in a column of its own.
             DataTable tblRep = ShowReport("RepClearingBillSum", "RepClearingBillExp");

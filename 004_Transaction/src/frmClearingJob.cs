@@ -169,7 +169,7 @@ namespace Transaction
             // Key Field Set
             if (Liabrary.Extension.Tostring(NavigationField).Trim() == "")
             {
-                NavigationField = "ChlNo";
+                NavigationField = "SaleChlnId";
             }
 
            // The book id is looked up once per load and written onto every saved job in the

@@ -673,6 +673,27 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>Job Detail's First, Previous, Next and Last go through the jobs as they were made (a job the screen saves has no ChlNo).</summary>
+        [Fact]
+        public void ClearingJob_moves_through_the_jobs()
+        {
+            string cNo = "JC-" + DateTime.Now.Ticks % 1000000;
+            Rows("insert into Y.SaleChlnMst (Entry,Code,InvNo,Mode,ChlDt,AccId) values ('SCHL','JOBC',@p0,'Export','2025-06-03',3)", cNo + "-1");
+            Rows("insert into Y.SaleChlnMst (Entry,Code,InvNo,Mode,ChlDt,AccId) values ('SCHL','JOBC',@p0,'Export','2025-06-04',3)", cNo + "-2");
+            int[] aIds = Rows("select SaleChlnId from Y.SaleChlnMst where Code = 'JOBC' order by SaleChlnId").Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray();
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmClearingJob", "JOBC", "mnuJobDetail");
+            Click(frm, "btnLast");
+            Assert.Equal(cNo + "-2", Field<Control>(frm, "txtInvNo").Text);
+            Click(frm, "btnPrevious");
+            Assert.Equal(cNo + "-1", Field<Control>(frm, "txtInvNo").Text);
+            Click(frm, "btnFirst");
+            Assert.Equal(aIds[0], Extension.ToInt32(((Transaction.Models.SaleChlnMst.SaleChlnMst)frm.bindingSource.Current).SaleChlnId));
+            Click(frm, "btnNext");
+            Assert.Equal(aIds[1], Extension.ToInt32(((Transaction.Models.SaleChlnMst.SaleChlnMst)frm.bindingSource.Current).SaleChlnId));
+            mdi.Close();
+        }
+
         /// <summary>
         /// The clearing job checks its job number before the save: a number another Import job
         /// has is refused with the screen's message, and nothing is saved.

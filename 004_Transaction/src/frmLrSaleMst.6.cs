@@ -82,7 +82,7 @@ namespace Transaction
                     using (DataTable Tbl = new DataTable())
                     {
                         string cSQL = "Select isnull(SaleMst.SaleId,0) SaleId From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where 1 = 1 "
-                            + " And isnull(SaleMst.Entry,'') = @Entry And isnull(SaleMst.Code,'') = @Code" + xStr;
+                            + " And isnull(SaleMst.Entry,'') = @Entry And isnull(SaleMst.Code,'') = @Code " + xStr;
                         using (SqlConnection con = new SqlConnection(GlobalVars.connectionString))
                         using (SqlCommand cmd = new SqlCommand(cSQL, con))
                         using (SqlDataAdapter da = new SqlDataAdapter(cmd))

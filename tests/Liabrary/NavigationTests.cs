@@ -113,6 +113,7 @@ namespace Tests
         [Theory]
         [InlineData("frmSaleRcptMst", "RCPT", "mnuSaleRcptMst", "SaleRcptMst", "SerialNo", "SerialDt")]
         [InlineData("frmClearingInvoice", "JOBI", "mnuJobInvoice", "SaleMst", "InvNo", "InvDt")]
+        [InlineData("frmLrSaleMst", "LSAL", "mnuLRInvoice", "SaleMst", "InvNo", "InvDt")]
         public void FirstAndLast_WithoutNavigationField(string name, string code, string menu, string table, string field, string date)
         {
             string y = SaleFixture.CurDb + ".dbo.";

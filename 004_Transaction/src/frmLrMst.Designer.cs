@@ -540,7 +540,7 @@ namespace Transaction
             this.lblCurrencyAmt.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCurrencyAmt.Location = new System.Drawing.Point(730, 328);
             this.lblCurrencyAmt.Name = "lblCurrencyAmt";
-            this.lblCurrencyAmt.Text = "Freight :";
+            this.lblCurrencyAmt.Text = "Declare Value :";
             // 
             // zalverioLabel26
             // 

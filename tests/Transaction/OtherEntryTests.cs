@@ -122,6 +122,8 @@ namespace Tests
             Assert.Equal(10, Extension.ToDouble(tbl.Rows[0]["Qty"]));
             Assert.Equal(250, Extension.ToDouble(tbl.Rows[0]["Wt"]));
             Assert.True(Extension.ToInt32(tbl.Rows[0]["ChlNo"]) > 0);
+            // The box the first commit fills with the goods' value is named so (LR Invoice's DeclareValue), not Freight.
+            Assert.Equal("Declare Value :", Field<Control>(frm, "lblCurrencyAmt").Text);
             // The next LR shows the branch, consignor and item carried over, its other boxes empty, and saves what it shows.
             Click(frm, "btnAdd");
             Assert.Equal(Extension.ToInt32(tbl.Rows[0]["HasteId"]), Extension.ToInt32(Field<ComboBox>(frm, "cboHasteId").SelectedValue));

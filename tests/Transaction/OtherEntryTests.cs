@@ -122,6 +122,8 @@ namespace Tests
             Assert.Equal(10, Extension.ToDouble(tbl.Rows[0]["Qty"]));
             Assert.Equal(250, Extension.ToDouble(tbl.Rows[0]["Wt"]));
             Assert.True(Extension.ToInt32(tbl.Rows[0]["ChlNo"]) > 0);
+            // The box the first commit fills with the goods' value is named so (LR Invoice's DeclareValue), not Freight.
+            Assert.Equal("Declare Value :", Field<Control>(frm, "lblCurrencyAmt").Text);
             // The next LR shows the branch, consignor and item carried over, its other boxes empty, and saves what it shows.
             Click(frm, "btnAdd");
             Assert.Equal(Extension.ToInt32(tbl.Rows[0]["HasteId"]), Extension.ToInt32(Field<ComboBox>(frm, "cboHasteId").SelectedValue));
@@ -314,6 +316,7 @@ namespace Tests
             // A job not invoiced yet (the list leaves out the invoiced ones).
             string cContainer = "CONT-" + (DateTime.Now.Ticks % 1000000).ToString();
             Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,InvNo,ChlDt,AccId,HasteId,ContainerNo) values ('SCHL','JOBC',77,'77','2025-05-17',3,1,@p0)", cContainer);
+            Rows("insert into Y.SaleChlnMst (Entry,Code,InvNo,ChlDt,AccId,HasteId,ContainerNo) values ('SCHL','JOBC','78','2025-05-18',3,1,@p0)", cContainer + "B");
             if (Rows("select ItemId from Y.PartyItemMst where Entry = 'HEAD'").Rows.Count == 0)
             {
                 Rows("insert into Y.PartyItemMst (Entry,Code,ItemId) values ('HEAD','IHED',2); insert into Y.PartyItemMst (Entry,Code,ItemId) values ('HEAD','EHED',2);" +
@@ -340,6 +343,16 @@ namespace Tests
             Assert.Equal(Extension.ToInt32(drJob["AccId"]), Extension.ToInt32(tbl.Rows[0]["AccId"]));
             Assert.Equal(2, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
             Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            // Add with the bill shown, and a second job billed: the first bill keeps its job.
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtInvDt").Text = "19/05/2025";
+            cboSaleChlnId.Focus();
+            Settle();
+            cboSaleChlnId.SelectedItem = cboSaleChlnId.Items.Cast<DataRowView>().First(r => Extension.Tostring(r["ContainerNo"]) == cContainer + "B");
+            Field<Control>(frm, "txtInvDt").Focus();
+            Settle();
+            Save(frm);
+            Assert.Equal(Extension.ToInt32(drJob["SaleChlnId"]), Extension.ToInt32(Rows("select SaleChlnId from Y.SaleMst where SaleId = @p0", tbl.Rows[0]["SaleId"]).Rows[0]["SaleChlnId"]));
             mdi.Close();
             // The job invoice register (menu RepClearingBillExp) shows the bill, its head in a column of its own.
             DataTable tblRep = ShowReport("RepClearingBillSum", "RepClearingBillExp");
@@ -659,6 +672,27 @@ namespace Tests
             Click(frm, "btnDelete");
             for (int i = 0; i < 100 && Rows("select SaleChlnId from Y.SaleChlnMst where SaleChlnId = @p0", nId).Rows.Count > 0; i++) { Settle(); }
             Assert.Equal(0, Rows("select SaleChlnId from Y.SaleChlnMst where SaleChlnId = @p0", nId).Rows.Count);
+            mdi.Close();
+        }
+
+        /// <summary>Job Detail's First, Previous, Next and Last go through the jobs as they were made (a job the screen saves has no ChlNo).</summary>
+        [Fact]
+        public void ClearingJob_moves_through_the_jobs()
+        {
+            string cNo = "JC-" + DateTime.Now.Ticks % 1000000;
+            Rows("insert into Y.SaleChlnMst (Entry,Code,InvNo,Mode,ChlDt,AccId) values ('SCHL','JOBC',@p0,'Export','2025-06-03',3)", cNo + "-1");
+            Rows("insert into Y.SaleChlnMst (Entry,Code,InvNo,Mode,ChlDt,AccId) values ('SCHL','JOBC',@p0,'Export','2025-06-04',3)", cNo + "-2");
+            int[] aIds = Rows("select SaleChlnId from Y.SaleChlnMst where Code = 'JOBC' order by SaleChlnId").Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["SaleChlnId"])).ToArray();
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmClearingJob", "JOBC", "mnuJobDetail");
+            Click(frm, "btnLast");
+            Assert.Equal(cNo + "-2", Field<Control>(frm, "txtInvNo").Text);
+            Click(frm, "btnPrevious");
+            Assert.Equal(cNo + "-1", Field<Control>(frm, "txtInvNo").Text);
+            Click(frm, "btnFirst");
+            Assert.Equal(aIds[0], Extension.ToInt32(((Transaction.Models.SaleChlnMst.SaleChlnMst)frm.bindingSource.Current).SaleChlnId));
+            Click(frm, "btnNext");
+            Assert.Equal(aIds[1], Extension.ToInt32(((Transaction.Models.SaleChlnMst.SaleChlnMst)frm.bindingSource.Current).SaleChlnId));
             mdi.Close();
         }
 

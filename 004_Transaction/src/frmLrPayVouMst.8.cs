@@ -81,7 +81,7 @@ namespace Transaction
                     using (DataTable Tbl = new DataTable())
                     {
                         string cSQL = "Select isnull(PurcMst.PurcId,0) PurcId From " + GlobalVars.gCurDatabase + ".dbo.PurcMst Where 1 = 1 "
-                            + " And isnull(PurcMst.Entry,'') = @Entry And isnull(PurcMst.Code,'') = @Code" + xStr;
+                            + " And isnull(PurcMst.Entry,'') = @Entry And isnull(PurcMst.Code,'') = @Code " + xStr;
                         using (SqlConnection con = new SqlConnection(GlobalVars.connectionString))
                         using (SqlCommand cmd = new SqlCommand(cSQL, con))
                         using (SqlDataAdapter da = new SqlDataAdapter(cmd))

@@ -114,10 +114,11 @@ namespace Tests
         [InlineData("frmSaleRcptMst", "RCPT", "mnuSaleRcptMst", "SaleRcptMst", "SerialNo", "SerialDt")]
         [InlineData("frmClearingInvoice", "JOBI", "mnuJobInvoice", "SaleMst", "InvNo", "InvDt")]
         [InlineData("frmLrSaleMst", "LSAL", "mnuLRInvoice", "SaleMst", "InvNo", "InvDt")]
+        [InlineData("frmLrPayVouMst", "PVCH", "mnuPaymentVoucher", "PurcMst", "SerialNo", "SerialDt")]
         public void FirstAndLast_WithoutNavigationField(string name, string code, string menu, string table, string field, string date)
         {
             string y = SaleFixture.CurDb + ".dbo.";
-            string entry = code == "RCPT" ? "RCPT" : "SALE";
+            string entry = code == "RCPT" ? "RCPT" : code == "PVCH" ? "Purc" : "SALE";
             foreach (int n in new[] { 1, 99999 })
             {
                 BaseClass.FillTable("insert into " + y + table + " (Entry,Code," + field + "," + date + ",BranchId) select @Entry,@Code,@No,'2025-05-05',0 where not exists (select 1 from " + y + table + " where Code = @Code and " + field + " = @No)",

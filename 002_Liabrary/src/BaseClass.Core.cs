@@ -447,7 +447,7 @@ namespace Liabrary
         /// </summary>
         public static void UpdateInCurrent(string TableName, string FieldName, int nId)
         {
-            if (nId <= 0 || Extension.Tostring(GlobalVars.gComDatabase).Trim() == "" || string.Equals(GlobalVars.gComDatabase, GlobalVars.gCurDatabase, StringComparison.OrdinalIgnoreCase))
+            if (nId < 0 || Extension.Tostring(GlobalVars.gComDatabase).Trim() == "" || string.Equals(GlobalVars.gComDatabase, GlobalVars.gCurDatabase, StringComparison.OrdinalIgnoreCase))
             {
                 return;
             }

@@ -506,10 +506,11 @@ namespace Tests
             // The screen imports the opening bills once: earlier runs' bills go first.
             Rows("delete from Y.AdjBillMst where Entry = 'PURC' and Code = 'OPEN'; delete from Y.PurcMst where Code = 'OPEN'");
             string cFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "purc-opening-" + DateTime.Now.Ticks + ".csv");
+            // The second bill names no agent.
             System.IO.File.WriteAllLines(cFile, new[] {
                 "Book,Account,Agent,SerialNo,SerialChr,SerialDt,InvNo,InvDt,NetAmt,PrevRecAmt,PrevRtnAmt",
                 "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,IMPORT AGENT,11,A,20/03/2025,INV-11,18/03/2025,12500,2500,0",
-                "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,IMPORT AGENT,12,A,25/03/2025,INV-12,24/03/2025,8000,0,500" });
+                "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,,12,A,25/03/2025,INV-12,24/03/2025,8000,0,500" });
             Form mdi = Mdi();
             List<string> lstSeen = Import(mdi, "frmImport", "mnuImport_Click", "btnPurcBillOp", cFile);
             DataTable tbl = Rows("select InvNo, SerialNo, NetAmt, PrevRecAmt, Status from Y.PurcMst where Code = 'OPEN' order by SerialNo");

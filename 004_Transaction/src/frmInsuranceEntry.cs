@@ -60,6 +60,7 @@ namespace Transaction
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
             this.bindingSource.DataSource = this.LRLoadmst;
+            this.cboMonthname.DataBindings.Add("Text", this.bindingSource, "MonthName", true, DataSourceUpdateMode.OnValidation, "");
             this.bindingNavigator.BindingSource = this.bindingSource;
 
             bindingSourceDet.DataSource = this.bindingSource;
@@ -740,13 +741,14 @@ namespace Transaction
                     ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).Amount = drw["Amount"].ToDouble();
                     txtLessPer.Text = drw["DeductionPer"].Tostring();
                     ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).LessPer = drw["DeductionPer"].ToDouble();
-                    // The policy's period, which the list carries, bounds the invoices From = Invoice lists.
-                    if (drw["date"].ToDateTime().Year > 1911)
+                    // The policy's period, which the list carries, bounds the invoices From = Invoice lists;
+                    // a period the record has already (typed, or saved) stays.
+                    if (drw["date"].ToDateTime().Year > 1911 && ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).StartDate == null)
                     {
                         txtStartDate.Text = drw["date"].ToDateTime().ToString("dd/MM/yyyy");
                         ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).StartDate = drw["date"].ToDateTime();
                     }
-                    if (drw["enddate"].ToDateTime().Year > 1911)
+                    if (drw["enddate"].ToDateTime().Year > 1911 && ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).EndDate == null)
                     {
                         txtEndDate.Text = drw["enddate"].ToDateTime().ToString("dd/MM/yyyy");
                         ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).EndDate = drw["enddate"].ToDateTime();

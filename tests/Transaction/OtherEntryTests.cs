@@ -187,7 +187,16 @@ namespace Tests
             Settle();
             Assert.Equal("01/04/2025", Field<Control>(frm, "txtStartDate").Text);
             Assert.Equal("31/03/2026", Field<Control>(frm, "txtEndDate").Text);
+            // A period typed over the company's, and the month picked, are what is saved.
+            foreach (string[] box in new[] { new[] { "txtStartDate", "01/05/2025" }, new[] { "txtEndDate", "30/06/2025" }, new[] { "cboMonthname", "May" } })
+            {
+                Control ctl = Field<Control>(frm, box[0]);
+                ctl.Focus();
+                ctl.Text = box[1];
+                Key(ctl, Keys.Tab);
+            }
             // Leaving From = Invoice lists the period's invoices: the fixture's bill of 10/05/2025 is picked.
+            cboFrom.Focus();
             cboFrom.Text = "Invoice";
             List<string> lstSeen = new List<string>();
             DialogAnswerer answerer = new DialogAnswerer(() => PickInList("", "SaleId", lstSeen, 1));
@@ -202,9 +211,11 @@ namespace Tests
                 Application.RemoveMessageFilter(answerer);
             }
             Save(frm);
-            DataTable tbl = Rows("select M.StartDate, M.PolicyNo, D.SaleId, D.TGAmt from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'INSE' and M.Remarks = @p0", cRemarks);
+            DataTable tbl = Rows("select M.StartDate, M.EndDate, M.MonthName, M.PolicyNo, D.SaleId, D.TGAmt from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'INSE' and M.Remarks = @p0", cRemarks);
             Assert.True(tbl.Rows.Count == 1, "lines " + tbl.Rows.Count + ": " + string.Join(" | ", lstSeen));
-            Assert.Equal(new DateTime(2025, 4, 1), Extension.ToDateTime(tbl.Rows[0]["StartDate"]).Date);
+            Assert.Equal(new DateTime(2025, 5, 1), Extension.ToDateTime(tbl.Rows[0]["StartDate"]).Date);
+            Assert.Equal(new DateTime(2025, 6, 30), Extension.ToDateTime(tbl.Rows[0]["EndDate"]).Date);
+            Assert.Equal("May", Extension.Tostring(tbl.Rows[0]["MonthName"]));
             Assert.Equal("POL-77", Extension.Tostring(tbl.Rows[0]["PolicyNo"]));
             Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SaleId"]));
             Assert.Equal(1590, Extension.ToDouble(tbl.Rows[0]["TGAmt"]));

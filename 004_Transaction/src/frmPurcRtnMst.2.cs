@@ -307,9 +307,10 @@ namespace Transaction
                 }
             }
             var nY = 270;
-            // The add/less grid is created at a fixed position and size. It is then looked up by
+            // The add/less grid is created at a fixed position and size, in the designer's units
+            // (a height of 17, scaled as the screen was). It is then looked up by
             // name, so the name "grdAddLessGrid" must match.
-            BaseClass.CreateAddLessGrid(this, 319, nY, 113);
+            BaseClass.CreateAddLessGrid(this, 319 * (int)AutoScaleDimensions.Height / 17, nY, 113 * (int)AutoScaleDimensions.Height / 17);
             grdAdLs = (AddLessGridView)Controls["grdAddLessGrid"];
             AdLsGridSetup();
             grdAdLs.KeyDown += new KeyEventHandler(grdAdLs_KeyDown);

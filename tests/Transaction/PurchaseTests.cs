@@ -450,12 +450,14 @@ namespace Tests
 
         /// <summary>No two visible controls of the screen lie over each other at the size it opens.</summary>
         [Theory]
-        [InlineData("Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice")]
-        [InlineData("Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn")]
-        public void PurcMstRtn_ControlsApart(string cForm, string cEntry, string cMenu)
+        [InlineData("Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice", 9.75F)]
+        [InlineData("Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn", 9.75F)]
+        [InlineData("Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn", 0F)]
+        public void PurcMstRtn_ControlsApart(string cForm, string cEntry, string cMenu, float fFont)
         {
             Form mdi = Mdi();
-            mdi.Font = new System.Drawing.Font("Verdana", 9.75F);   // frmMDI's, which the screens scale to
+            // frmMDI's, which the screens scale to; else a plain window's (the return opens at 954x621).
+            if (fFont > 0) { mdi.Font = new System.Drawing.Font("Verdana", fFont); }
             mdi.Size = new System.Drawing.Size(1600, 1000);
             frmNavigation frm = Open(mdi, cForm, cEntry, cMenu);
             // Checked at the size it opens, then maximised (the return's add/less grid, laid at Load, included).
@@ -466,7 +468,7 @@ namespace Tests
                 List<Control> ctls = frm.Controls.Cast<Control>().Where(c => c.Visible && !(c is ToolStrip)).ToList();
                 Assert.Empty(from a in ctls from b in ctls
                              where string.CompareOrdinal(a.Name, b.Name) < 0 && System.Drawing.Rectangle.Inflate(a.Bounds, -2, -2).IntersectsWith(b.Bounds)
-                             select state + ": " + a.Name + " x " + b.Name);
+                             select state + " " + frm.Size + ": " + a.Name + " x " + b.Name);
             }
             mdi.Close();
         }

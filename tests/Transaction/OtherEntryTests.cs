@@ -189,7 +189,16 @@ namespace Tests
             Settle();
             Assert.Equal("01/04/2025", Field<Control>(frm, "txtStartDate").Text);
             Assert.Equal("31/03/2026", Field<Control>(frm, "txtEndDate").Text);
+            // A period typed over the company's, and the month picked, are what is saved.
+            foreach (string[] box in new[] { new[] { "txtStartDate", "01/05/2025" }, new[] { "txtEndDate", "30/06/2025" }, new[] { "cboMonthname", "May" } })
+            {
+                Control ctl = Field<Control>(frm, box[0]);
+                ctl.Focus();
+                ctl.Text = box[1];
+                Key(ctl, Keys.Tab);
+            }
             // Leaving From = Invoice lists the period's invoices: the fixture's bill of 10/05/2025 is picked.
+            cboFrom.Focus();
             cboFrom.Text = "Invoice";
             List<string> lstSeen = new List<string>();
             DialogAnswerer answerer = new DialogAnswerer(() => PickInList("", "SaleId", lstSeen, 1));
@@ -204,9 +213,11 @@ namespace Tests
                 Application.RemoveMessageFilter(answerer);
             }
             Save(frm);
-            DataTable tbl = Rows("select M.StartDate, M.PolicyNo, D.SaleId, D.TGAmt from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'INSE' and M.Remarks = @p0", cRemarks);
+            DataTable tbl = Rows("select M.StartDate, M.EndDate, M.MonthName, M.PolicyNo, D.SaleId, D.TGAmt from Y.LRLoadMst M left join Y.LRLoadDet D on D.LRLoadId = M.LRLoadId where M.Entry = 'INSE' and M.Remarks = @p0", cRemarks);
             Assert.True(tbl.Rows.Count == 1, "lines " + tbl.Rows.Count + ": " + string.Join(" | ", lstSeen));
-            Assert.Equal(new DateTime(2025, 4, 1), Extension.ToDateTime(tbl.Rows[0]["StartDate"]).Date);
+            Assert.Equal(new DateTime(2025, 5, 1), Extension.ToDateTime(tbl.Rows[0]["StartDate"]).Date);
+            Assert.Equal(new DateTime(2025, 6, 30), Extension.ToDateTime(tbl.Rows[0]["EndDate"]).Date);
+            Assert.Equal("May", Extension.Tostring(tbl.Rows[0]["MonthName"]));
             Assert.Equal("POL-77", Extension.Tostring(tbl.Rows[0]["PolicyNo"]));
             Assert.Equal(1, Extension.ToInt32(tbl.Rows[0]["SaleId"]));
             Assert.Equal(1590, Extension.ToDouble(tbl.Rows[0]["TGAmt"]));
@@ -519,10 +530,11 @@ namespace Tests
             // The screen imports the opening bills once: earlier runs' bills go first.
             Rows("delete from Y.AdjBillMst where Entry = 'PURC' and Code = 'OPEN'; delete from Y.PurcMst where Code = 'OPEN'");
             string cFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "purc-opening-" + DateTime.Now.Ticks + ".csv");
+            // The second bill names no agent.
             System.IO.File.WriteAllLines(cFile, new[] {
                 "Book,Account,Agent,SerialNo,SerialChr,SerialDt,InvNo,InvDt,NetAmt,PrevRecAmt,PrevRtnAmt",
                 "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,IMPORT AGENT,11,A,20/03/2025,INV-11,18/03/2025,12500,2500,0",
-                "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,IMPORT AGENT,12,A,25/03/2025,INV-12,24/03/2025,8000,0,500" });
+                "IMPORT PURCHASE BOOK,IMPORT SUPPLIER,,12,A,25/03/2025,INV-12,24/03/2025,8000,0,500" });
             Form mdi = Mdi();
             List<string> lstSeen = Import(mdi, "frmImport", "mnuImport_Click", "btnPurcBillOp", cFile);
             DataTable tbl = Rows("select InvNo, SerialNo, NetAmt, PrevRecAmt, Status from Y.PurcMst where Code = 'OPEN' order by SerialNo");

@@ -246,6 +246,12 @@ namespace Liabrary
         {
             base.OnDataSourceChanged(e);
             HookList();
+            // The rows of a list bound the first time come with RowsAdded too, as on .NET (a journal's
+            // adjusted bills shown as it opens): Mono adds them without.
+            if (m_List != null && Rows.Count > 0 && Rows.Count - (AllowUserToAddRows ? 1 : 0) == m_List.Count && Type.GetType("Mono.Runtime") != null)
+            {
+                OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, Rows.Count));
+            }
         }
         protected override void OnBindingContextChanged(EventArgs e)
         {

@@ -298,6 +298,20 @@ namespace Liabrary
             }
         }
         /// <summary>
+        /// Validating the grid (Save checks the entry controls first) ends the edit of its current cell, with its
+        /// CellValidating and CellValidated, as on .NET: Mono left the edit open, and the line's rate typed before
+        /// a click on Save reached the screens' handlers only once their save had begun.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (IsCurrentCellInEditMode && !EndEdit())
+            {
+                e.Cancel = true;
+                return;
+            }
+            base.OnValidating(e);
+        }
+        /// <summary>
         /// Escape in a cell being edited takes back the cell's edit, not the screen's Add; the grid keeps the keyboard
         /// (Mono's CancelEdit hides the editing control without handing its focus back).
         /// </summary>

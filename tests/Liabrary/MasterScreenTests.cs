@@ -224,7 +224,6 @@ namespace Tests
             string remarks = Unique("CASH PAID");
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmBankEntry", "CVP", "mnuCashPayment");
-            frm.lPrintAlert = false;
             Click(frm, "btnAdd");
             Assert.Equal(1, frm.nAddEditMode);
             Field<Control>(frm, "txtDate").Text = "16/06/2025";
@@ -267,7 +266,6 @@ namespace Tests
             string remarks = Unique("JOURNAL");
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmJvEntry", "JRNL", "mnuJournalEntry");
-            frm.lPrintAlert = false;
             Click(frm, "btnAdd");
             Assert.Equal(1, frm.nAddEditMode);
             Field<ComboBox>(frm, "cboMode").Text = "Credit";
@@ -307,17 +305,90 @@ namespace Tests
             mdi.Close();
         }
     
+        /// <summary>
+        /// A journal adjusting two sale bills, typed as a user types it: the second bill's amount typed and Save
+        /// pressed at once, the print question answered No; the screen takes the next journal, and opened again
+        /// shows the bills' lines.
+        /// </summary>
+        [Fact]
+        public void JvEntry_JournalOfTwoBills_ShownAgain()
+        {
+            int nBook = AccId("LIB JV BOOK"), nParty = AccId("LIB PARTY");
+            string bill = Unique("B");
+            int[] aBills = new[] { 1000, 2000 }.Select(n => { Rows("insert into Y.AdjBillMst (RecordId,Entry,Code,Mode,VouNo,Date,DrAcId,Amount,Status,BillNoChr) values (0,'SALE','SALE','RCPT',1,'2025-06-01',@p0,@p1,'P',@p2)", nParty, n, bill + n);
+                return Extension.ToInt32(Rows("select max(AdjBillId) Id from Y.AdjBillMst").Rows[0]["Id"]); }).ToArray();
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmJvEntry", "JRNL", "mnuJournalEntry");
+            DataGridView grd = Field<DataGridView>(frm, "grdBankDet");
+            string[] remarks = { Unique("JV BILLS"), Unique("JV NEXT") };
+            for (int i = 0; i < 2; i++)
+            {
+                ReportFixture.Messages.Clear();
+                Click(frm, "btnAdd");
+                Field<ComboBox>(frm, "cboMode").Text = "Credit";
+                Field<Control>(frm, "txtDate").Text = "17/06/2025";
+                Field<Control>(frm, "txtVoucher").Focus();
+                Settle();
+                Field<Control>(frm, "txtSlipNo").Text = "1";
+                Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+                Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+                Field<Control>(frm, "txtAmount").Text = "1500";
+                Field<Control>(frm, "txtRemarks").Text = remarks[i];
+                for (int j = 0; i == 0 && j < 2; j++)
+                {
+                    if (j == 0)
+                    {
+                        Control adj = Field<Control>(frm, "txtAdjBill"), from = Field<Control>(frm, "cboBillType");
+                        adj.Focus();
+                        adj.Text = "Y";
+                        Key(adj, Keys.Tab);
+                        from.Text = "Income";
+                        Key(from, Keys.Tab);
+                    }
+                    TypeCell(grd, "ColEntry", j, "SALE");
+                    // Enter on the bill number lists the party's bills: the bill picked with Enter.
+                    grd.CurrentCell = grd["ColBillNo", j];
+                    DialogAnswerer pick = new DialogAnswerer(() => Application.OpenForms.OfType<frmSelectionList>().Where(f => f.Visible).ToList().ForEach(f =>
+                    {
+                        DataGridView list = Field<DataGridView>(f, "grdList");
+                        list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Extension.ToInt32(((DataRowView)r.DataBoundItem)["AdjBillId"]) == aBills[j]).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        Key(Field<Control>(f, "txtFind"), Keys.Return, false);
+                    }));
+                    Application.AddMessageFilter(pick);
+                    try { Key(grd, Keys.Return); }
+                    finally { Application.RemoveMessageFilter(pick); }
+                    TypeCell(grd, "ColAdjAmt", j, new[] { "500", "1000" }[j], j == 0 ? Keys.Tab : Keys.End);
+                }
+                Save(frm);
+                Assert.Contains("Print this transaction ?", ReportFixture.Messages);
+            }
+            DataRow mst = Rows("select BankId, AdjAmt, UnAdjAmt from Y.BankMst where Entry = 'JRNL' and Remarks = @p0", remarks[0]).Rows[0];
+            Assert.Equal(new[] { 1500.0, 0.0 }, new[] { Extension.ToDouble(mst["AdjAmt"]), Extension.ToDouble(mst["UnAdjAmt"]) });
+            Delete(frm, "select BankId from Y.BankMst where Entry = 'JRNL' and Remarks = @p0", remarks[1]);
+            mdi.Close();
+
+            // Opened again, the screen shows the last journal with its bills' number, date and amount.
+            mdi = Mdi();
+            frm = Open(mdi, "frmJvEntry", "JRNL", "mnuJournalEntry");
+            grd = Field<DataGridView>(frm, "grdBankDet");
+            Assert.Equal(remarks[0], Field<Control>(frm, "txtRemarks").Text);
+            Assert.Equal(new[] { bill + 1000 + "|01/06/2025|1000|500", bill + 2000 + "|01/06/2025|2000|1000" }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join("|", r.Cells["ColBillNo"].Value, Extension.ToDateTime(r.Cells["ColBillDate"].Value).ToString("dd/MM/yyyy"), r.Cells["ColBillAmt"].Value, r.Cells["ColAdjAmt"].Value)).ToArray());
+            mdi.Close();
+        }
+
         [Fact]
         public void JvEntry_CreditNote_SavesWithTheNewRow()
         {
             int nBook = AccId("LIB JV BOOK"), nParty = AccId("LIB PARTY");
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmJvEntry", "CRNT", "mnuCreditNote");
-            frm.lPrintAlert = false;
-            // Two notes one after the other: each takes the screen's Mode and posts its journal.
+            // Two notes one after the other: each takes the screen's Mode, posts its journal and asks
+            // whether to print it (answered No).
             for (int i = 0; i < 2; i++)
             {
                 string remarks = Unique("CRNOTE" + i);
+                ReportFixture.Messages.Clear();
                 Click(frm, "btnAdd");
                 Field<Control>(frm, "txtDate").Text = "17/06/2025";
                 Field<Control>(frm, "txtVoucher").Focus();
@@ -330,6 +401,7 @@ namespace Tests
                 // The grid's new row stays as the screen leaves it; the save walks the rows past it and
                 // keeps no line that adjusts no bill.
                 Save(frm);
+                Assert.Equal(new[] { "Print this transaction ?" }, ReportFixture.Messages);
                 DataTable tbl = Rows("select BankId, Mode from Y.BankMst where Entry = 'CRNT' and Remarks = @p0", remarks);
                 Assert.True(tbl.Rows.Count == 1, "not saved: " + string.Join(" | ", ReportFixture.Messages));
                 Assert.Equal("CREDIT", Extension.Tostring(tbl.Rows[0]["Mode"]));
@@ -345,7 +417,6 @@ namespace Tests
             int nBook = AccId("LIB JV BOOK"), nParty = AccId("LIB PARTY");
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmJvEntryDet", "JRND", "mnuJvEntryDet");
-            frm.lPrintAlert = false;
             DataGridView grd = Field<DataGridView>(frm, "grdBankDet");
             Click(frm, "btnAdd");
             Assert.Equal(1, frm.nAddEditMode);
@@ -383,7 +454,6 @@ namespace Tests
             mdi.Close();
             mdi = Mdi();
             frm = Open(mdi, "frmJvEntryDet", "JRND", "mnuJvEntryDet");
-            frm.lPrintAlert = false;
             grd = Field<DataGridView>(frm, "grdBankDet");
             FindByNext(frm, "txtSlipNo", slip);
             Click(frm, "btnEdit");
@@ -410,7 +480,6 @@ namespace Tests
             string remarks = Unique("CASH RECEIVED");
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmBankEntry", "CVR", "mnuCashReceive");
-            frm.lPrintAlert = false;
             Click(frm, "btnAdd");
             Field<Control>(frm, "txtDate").Text = "19/06/2025";
             Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;

@@ -82,7 +82,6 @@ namespace Tests
             Settle();
             frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(c => c.GetType().Name == "frmBankEntry");
             frm.msgInsertAfterSave = false;
-            frm.lPrintAlert = false;
             Click(frm, "btnAdd");
             Field<Control>(frm, "txtDate").Text = "19/06/2025";
             Field<ComboBox>(frm, "cboBookId").SelectedValue = Extension.ToInt32(acc.Select("AccType = 'CASH'")[0]["AccId"]);

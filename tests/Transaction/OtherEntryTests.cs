@@ -70,7 +70,6 @@ namespace Tests
             frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(c => c.GetType().Name == name);
             frm.msgInsertAfterSave = false;
             frm.msgDeleteAlert = false;
-            frm.lPrintAlert = false;
             return frm;
         }
 

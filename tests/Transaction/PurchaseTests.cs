@@ -98,7 +98,6 @@ namespace Tests
             frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().FullName == cForm);
             frm.msgInsertAfterSave = false;
             frm.msgDeleteAlert = false;
-            frm.lPrintAlert = false;
             return frm;
         }
 

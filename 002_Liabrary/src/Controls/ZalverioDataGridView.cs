@@ -246,6 +246,12 @@ namespace Liabrary
         {
             base.OnDataSourceChanged(e);
             HookList();
+            // The rows of a list bound the first time come with RowsAdded too, as on .NET (a journal's
+            // adjusted bills shown as it opens): Mono adds them without.
+            if (m_List != null && Rows.Count > 0 && Rows.Count - (AllowUserToAddRows ? 1 : 0) == m_List.Count && Type.GetType("Mono.Runtime") != null)
+            {
+                OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, Rows.Count));
+            }
         }
         protected override void OnBindingContextChanged(EventArgs e)
         {
@@ -290,6 +296,20 @@ namespace Liabrary
             {
                 if (picked != null) { picked.ReadOnly = false; }
             }
+        }
+        /// <summary>
+        /// Validating the grid (Save checks the entry controls first) ends the edit of its current cell, with its
+        /// CellValidating and CellValidated, as on .NET: Mono left the edit open, and the line's rate typed before
+        /// a click on Save reached the screens' handlers only once their save had begun.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (IsCurrentCellInEditMode && !EndEdit())
+            {
+                e.Cancel = true;
+                return;
+            }
+            base.OnValidating(e);
         }
         /// <summary>
         /// Escape in a cell being edited takes back the cell's edit, not the screen's Add; the grid keeps the keyboard

@@ -314,7 +314,7 @@ namespace Liabrary
 				}
 				else if (sStr.Trim().ToUpper() == "MASTER-3")
 				{
-					nRecordNo -= 1;
+					nRecordNo = TblLotMst.Rows.Count;
 					if (nRecordNo > TblLotMst.Rows.Count)
 					{
 						nRecordNo = TblLotMst.Rows.Count;

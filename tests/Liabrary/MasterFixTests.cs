@@ -44,6 +44,23 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>Last shows the lot last by number, after First as after opening.</summary>
+        [Fact]
+        public void LotMst_Last_ShowsTheLastLot()
+        {
+            foreach (string lot in new[] { "LOT A1", "LOT Z9" })
+            {
+                if (Rows("select LotId from C.LotMst where LotNo = @p0", lot).Rows.Count == 0) { Rows("insert into C.LotMst (LotNo) values (@p0); insert into Y.LotMst (LotId,LotNo) select LotId,LotNo from C.LotMst where LotNo = @p0", lot); }
+            }
+            string last = Extension.Tostring(Rows("select max(LotNo) LotNo from C.LotMst where LotId in (select LotId from Y.LotMst)").Rows[0]["LotNo"]);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLotMst", "mnuLot");
+            Click(frm, "btnFirst");
+            Click(frm, "btnLast");
+            Assert.Equal(last, Field<Control>(frm, "cboLotNo").Text);
+            mdi.Close();
+        }
+
         /// <summary>Add after an account with a state: a blank account, its second state not picked for it, and Dr opening.</summary>
         [Fact]
         public void Account_Add_StartsBlankAndSavesWhatTheScreenShows()

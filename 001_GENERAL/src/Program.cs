@@ -66,6 +66,14 @@ namespace GENERAL
                 GlobalVars.gcCompBankIFSC = Extension.Tostring(dr["CompBankIFSC"]);
                 GlobalVars.gcCompRemarks = Extension.Tostring(dr["CompRemarks"]);
                 GlobalVars.gCompFirmType = Extension.Tostring(dr["CompFirmType"]);
+                GlobalVars.gcCompGstDate = Extension.Tostring(dr["CompGstDate"]);
+                GlobalVars.gcCompNewGstDate = Extension.Tostring(dr["CompNewGstDate"]);
+                GlobalVars.gcCompCstNo = Extension.Tostring(dr["CompCstNo"]);
+                GlobalVars.gcCompCstDate = Extension.Tostring(dr["CompCstDate"]);
+                GlobalVars.gcCompExRCMCNo = Extension.Tostring(dr["ExRCMCNo"]);
+                GlobalVars.gcCompExIECNo = Extension.Tostring(dr["CompExIECNo"]);
+                GlobalVars.gcCompExFileNo = Extension.Tostring(dr["CompExFileNo"]);
+                GlobalVars.gCompGroup = Extension.Tostring(dr["CompGroup"]);
                 GlobalVars.FyStartDate = Extension.ToDateTime(dr["FromDate"]);
                 GlobalVars.FyEndDate = Extension.ToDateTime(dr["ToDate"]);
                 GlobalVars.sYear = GlobalVars.FyStartDate.Year;
@@ -80,6 +88,16 @@ namespace GENERAL
                 GlobalVars.gnUserID = Extension.ToInt32(dt.Rows[0]["UserId"]);
                 GlobalVars.gCurrUserName = Extension.Tostring(dt.Rows[0]["UserName"]);
                 GlobalVars.IsAdminUser = Extension.ToBool(dt.Rows[0]["IsAdmin"]);
+                GlobalVars.gnBranchId = Extension.ToInt32(dt.Rows[0]["BranchId"]);
+            }
+
+            // The user's branch, with its state's name (the screens compare a party's state with it for SGST+CGST or IGST).
+            dt = BaseClass.FillTable("Select BranchMst.BranchName, BranchMst.GstNo, StateMst.StateName from " + GlobalVars.gComDatabase + ".dbo.BranchMst left join " + GlobalVars.gComDatabase + ".dbo.StateMst on StateMst.StateId = BranchMst.StateId Where BranchMst.BranchId = @BranchId", new List<SqlParameter> { new SqlParameter("@BranchId", GlobalVars.gnBranchId) });
+            if (dt.Rows.Count > 0)
+            {
+                GlobalVars.gcBranchName = Extension.Tostring(dt.Rows[0]["BranchName"]);
+                GlobalVars.gcBranchGSTIN = Extension.Tostring(dt.Rows[0]["GstNo"]);
+                GlobalVars.gcBranchStateName = Extension.Tostring(dt.Rows[0]["StateName"]);
             }
         }
     }

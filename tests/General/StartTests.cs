@@ -44,9 +44,32 @@ namespace Tests
             using (frmMDI frm = OpenMdi())
             {
                 Assert.StartsWith(GlobalVars.gcCompName + " [2025-26]  User : ADMIN", frm.Text);
-                Assert.Contains("[GN - Demo2526]", frm.Text);
+                Assert.Contains("[Branch : HEAD OFFICE] [GN - Demo2526]", frm.Text);
                 Assert.Contains("[GSTIN : " + GlobalVars.gcCompNewGstNo + "]", frm.Text);
             }
+        }
+
+        /// <summary>The user's branch is in GUJARAT: a Branch Issue line takes SGST+CGST for a party there, IGST for one in MAHARASHTRA.</summary>
+        [Fact]
+        public void Start_sets_the_branch_whose_state_chooses_the_GST_of_a_line()
+        {
+            Program.LoadSettings();
+            Assert.Equal(new DateTime(2017, 7, 1), GlobalVars.gcCompGstDate.ToDateTime());
+            Form mdi = Screen.Mdi();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmBranchIssue", "ISSU", null, "mnuBranchIssue");
+            Screen.Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single();
+            Screen.Click(frm, "btnAdd");
+            ComboBox cboAccId = Screen.Field<ComboBox>(frm, "cboAccId");
+            DataGridView grd = Screen.Field<DataGridView>(frm, "grdPurc");
+            cboAccId.SelectedIndex = cboAccId.FindStringExact("SHREE GANESH TRADERS");
+            Screen.TypeCell(grd, "ColItemId", 0, "LADIES KURTI");
+            Assert.Equal(new[] { 2.5, 2.5, 0 }, new[] { "ColSGstPer", "ColCGstPer", "ColIGstPer" }.Select(c => grd[c, 0].Value.ToDouble()));
+            cboAccId.SelectedIndex = cboAccId.FindStringExact("MAHALAXMI STORES");
+            Screen.TypeCell(grd, "ColItemId", 1, "LADIES KURTI");
+            Assert.Equal(new[] { 0, 0, 5.0 }, new[] { "ColSGstPer", "ColCGstPer", "ColIGstPer" }.Select(c => grd[c, 1].Value.ToDouble()));
+            Screen.Click(frm, "btnCancel");
+            mdi.Close();
         }
 
         [Fact]

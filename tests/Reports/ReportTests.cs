@@ -36,7 +36,7 @@ namespace Tests
             GlobalVars.gComDatabase = ComDb; GlobalVars.gCurDatabase = CurDb; GlobalVars.gnCompId = 1;
             GlobalVars.gcCompName = "REPORT TEST CO"; GlobalVars.gcAppTitle = "Reports";
             GlobalVars.FyStartDate = new DateTime(2025, 4, 1); GlobalVars.FyEndDate = new DateTime(2026, 3, 31);
-            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true;
+            GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true; GlobalVars.gnBranchId = 0;
             Timer tmr = new Timer { Interval = 100 };
             tmr.Tick += (s, e) => CloseMessageBoxes();
             tmr.Start();

@@ -597,6 +597,12 @@ IF NOT EXISTS (SELECT ItemId FROM CurrDb.ItemMst WHERE ItemId = 5) INSERT INTO C
 IF NOT EXISTS (SELECT ItemId FROM CurrDb.ItemMst WHERE ItemId = 6) INSERT INTO CurrDb.ItemMst (ItemId,ItemName,ItemCode,HsnCode,UQC,ItemGrpId,ItemSubGrpId,CommodityId,UnitId,GstId,PcsPerBox,PurchRate,SaleRate,WSaleRate,Mrp,TaxFree) VALUES (6,'NOTEBOOK 200 PAGES','STN002','4820','PCS',3,3,2,1,4,24,35.0,45.0,42.0,55.0,'N')
 SET IDENTITY_INSERT CurrDb.ItemMst OFF
 GO
+-- General Purchase's add/less heads (AddlessMst, Module = the screen's name): less and other charges on the gross
+-- amount, posted to DISCOUNT RECEIVED A/C and FREIGHT A/C; SGST, CGST or IGST on the gross after them. Each row's % is typed on the bill.
+SET IDENTITY_INSERT CurrDb.AddlessMst ON
+IF NOT EXISTS (SELECT AddlessId FROM CurrDb.AddlessMst WHERE AddlessId = 1) INSERT INTO CurrDb.AddlessMst (AddlessId,Module,Fld1Caption,Fld1AdLsSign,Fld1Perc,Fld1AccId,Fld1Formula,Fld1Visible,Fld2Caption,Fld2AdLsSign,Fld2Perc,Fld2AccId,Fld2Formula,Fld2Visible,Fld3Caption,Fld3AdLsSign,Fld3Perc,Fld3AccId,Fld3Formula,Fld3Visible,Fld4Caption,Fld4AdLsSign,Fld4Perc,Fld4AccId,Fld4Formula,Fld4Visible,Fld5Caption,Fld5AdLsSign,Fld5Perc,Fld5AccId,Fld5Formula,Fld5Visible) VALUES (1,'frmGenPurcMst','LESS %','-',0.0,21,'#txtTGAmt#','Y','ADD OTHER %','+',0.0,20,'#txtTGAmt#','Y','SGST','+',0.0,NULL,'#txtTGAmt#-#ColAdLsFld1Amt#+#ColAdLsFld2Amt#','Y','CGST','+',0.0,NULL,'#txtTGAmt#-#ColAdLsFld1Amt#+#ColAdLsFld2Amt#','Y','IGST','+',0.0,NULL,'#txtTGAmt#-#ColAdLsFld1Amt#+#ColAdLsFld2Amt#','Y')
+SET IDENTITY_INSERT CurrDb.AddlessMst OFF
+GO
 -- Print formats: one for each screen and menu whose Print asks FormExcel for its formats (BaseClass.GetPrintFileName).
 -- PrintExcelFile prints the screen's print table plainly under the format's name (the file itself is not read);
 -- receipts print two copies (DefCopy), the party's and the office's.

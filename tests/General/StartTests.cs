@@ -72,6 +72,25 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>General Purchase's add/less heads come with the demo seed: the Less % typed on its row takes off the gross, GST rows are there.</summary>
+        [Fact]
+        public void GeneralPurchase_takes_the_less_and_GST_heads_of_the_demo_seed()
+        {
+            Program.LoadSettings();
+            Form mdi = Screen.Mdi();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmGenPurcMst", "GPRC", null, "mnuGenPurchase");
+            Screen.Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single();
+            Screen.Click(frm, "btnAdd");
+            DataGridView grd = (DataGridView)frm.Controls["grdAddLessGrid"];
+            Assert.Equal(new[] { "LESS %", "ADD OTHER %", "SGST", "CGST", "IGST" }, grd.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells["ColCaption"].Value.Tostring()));
+            Screen.Field<Control>(frm, "txtTGAmt").Text = "1000";
+            Screen.TypeCell(grd, "ColPerc", 0, "5", Keys.Return);
+            Assert.Equal(950, Screen.Field<Control>(frm, "txtNetAmt").Text.ToDouble());
+            Screen.Click(frm, "btnCancel");
+            mdi.Close();
+        }
+
         [Fact]
         public void Load_sets_the_balance_of_unsettled_sale_and_purchase_bills_only()
         {

@@ -309,6 +309,7 @@ namespace Transaction
             ((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).Entry = Entry;
             ((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).Code = Code;
             ((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).BookId = nBookId;
+            ((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).BranchId = Liabrary.Extension.ToInt32(Liabrary.GlobalVars.gnBranchId);
 
             // Mode is taken from the combo only when the record has none, so an existing job keeps
             // its Import/Export mode.

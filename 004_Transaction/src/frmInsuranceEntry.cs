@@ -229,6 +229,7 @@ namespace Transaction
             }
             ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).Entry = Entry;
             ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).Code = Code;
+            ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).BranchId = GlobalVars.gnBranchId.ToInt32();
           
             bindingSource.EndEdit();
         }

@@ -423,6 +423,7 @@ namespace Transaction
             }
             ((LRLoadMst)bindingSource.Current).Entry = Entry;
             ((LRLoadMst)bindingSource.Current).Code = Code;
+            ((LRLoadMst)bindingSource.Current).BranchId = GlobalVars.gnBranchId.ToInt32();
 
             int nonull = 0;
             int MaxCount = grdPurc.Rows.Count;

@@ -256,6 +256,7 @@ namespace Transaction
 
             (bindingSource.Current as LRUnLoadMst).Entry = Entry;
             (bindingSource.Current as LRUnLoadMst).Code = Code;
+            (bindingSource.Current as LRUnLoadMst).BranchId = Extension.ToInt32(GlobalVars.gnBranchId);
             bindingSource.EndEdit();
         }
 

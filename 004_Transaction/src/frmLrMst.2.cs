@@ -33,6 +33,7 @@ namespace Transaction
             //Assign Entry and Code
             ((SaleChlnMst)bindingSource.Current).Entry = Entry;
             ((SaleChlnMst)bindingSource.Current).Code = Code;
+            ((SaleChlnMst)bindingSource.Current).BranchId = GlobalVars.gnBranchId.ToInt32();
 
             nLastHasteId = ((SaleChlnMst)bindingSource.Current).HasteId.ToInt32();
             nLastAccId = ((SaleChlnMst)bindingSource.Current).AccId.ToInt32();

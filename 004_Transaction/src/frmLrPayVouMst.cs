@@ -446,6 +446,7 @@ namespace Transaction
 
             ((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).Entry = this.Entry;
             ((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).Code = this.Code;
+            ((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).BranchId = GlobalVars.gnBranchId.ToInt32();
 
             // A payable amount of zero defaults to the net amount. For example, NetAmt 1500 with
             // PaybleAmt 0 is saved with PaybleAmt 1500. A nonzero payable amount is kept as

@@ -542,6 +542,7 @@ namespace Transaction
             }
             ((Transaction.Models.SaleMst.SaleMst)(this.bindingSource.Current)).Entry = Entry;
             ((Transaction.Models.SaleMst.SaleMst)(this.bindingSource.Current)).Code = Code;
+            ((Transaction.Models.SaleMst.SaleMst)(this.bindingSource.Current)).BranchId = GlobalVars.gnBranchId.ToInt32();
             // Remembered before saving so the next new invoice starts with the same haste, book
             // and mode.
             nLastHasteId = ((Transaction.Models.SaleMst.SaleMst)(this.bindingSource.Current)).HasteId.ToInt32();

@@ -237,6 +237,7 @@ namespace Transaction
             }
             ((SaleRcptMst)bindingSource.Current).Entry = Entry;
             ((SaleRcptMst)bindingSource.Current).Code = Code;
+            ((SaleRcptMst)bindingSource.Current).BranchId = GlobalVars.gnBranchId.ToInt32();
             // EndEdit commits pending control values to the bound header before the navigation
             // base saves it.
             bindingSource.EndEdit();

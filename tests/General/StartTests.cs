@@ -91,6 +91,36 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>A job saved on Job Detail takes the user's branch, so the screen, opened again, finds it with Last (its lists keep the branch's rows).</summary>
+        [Fact]
+        public void JobDetail_finds_the_job_it_saved_in_the_users_branch()
+        {
+            Program.LoadSettings();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            Form mdi = Screen.Mdi();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmClearingJob", "JOBC", null, "mnuJobDetail");
+            Screen.Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single();
+            Screen.Click(frm, "btnAdd");
+            Screen.Field<Control>(frm, "txtChlDt").Text = "17/05/2025";
+            Screen.Field<ComboBox>(frm, "cboAccId").SelectedIndex = 0;
+            string cRemarks = "START JOB " + DateTime.Now.Ticks;
+            Screen.Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            DialogAnswerer answerer = new DialogAnswerer(Tests.ReportFixture.CloseMessageBoxes);
+            Application.AddMessageFilter(answerer);
+            try { Screen.Click(frm, "btnSave"); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Assert.Equal(0, frm.nAddEditMode);
+            frm.Close();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmClearingJob", "JOBC", null, "mnuJobDetail");
+            Screen.Settle();
+            frm = (frmNavigation)mdi.MdiChildren.Single(f => !f.IsDisposed);
+            Screen.Click(frm, "btnFirst");
+            Screen.Click(frm, "btnLast");
+            Assert.Equal(cRemarks, Screen.Field<Control>(frm, "txtRemarks").Text);
+            mdi.Close();
+        }
+
         [Fact]
         public void Load_sets_the_balance_of_unsettled_sale_and_purchase_bills_only()
         {

@@ -259,6 +259,19 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>Types a voucher's date, book, account, amount and remarks; entering the voucher box gives the next number of the entry.</summary>
+        private static void TypeVoucher(frmNavigation frm, int nBook, int nParty, string amount, string remarks)
+        {
+            Field<Control>(frm, "txtDate").Text = "17/06/2025";
+            Field<Control>(frm, "txtVoucher").Focus();
+            Settle();
+            Field<Control>(frm, "txtSlipNo").Text = "1";
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+            Field<Control>(frm, "txtAmount").Text = amount;
+            Field<Control>(frm, "txtRemarks").Text = remarks;
+        }
+
         [Fact]
         public void JvEntry_Journal_PostsItsJournal()
         {
@@ -269,15 +282,7 @@ namespace Tests
             Click(frm, "btnAdd");
             Assert.Equal(1, frm.nAddEditMode);
             Field<ComboBox>(frm, "cboMode").Text = "Credit";
-            Field<Control>(frm, "txtDate").Text = "17/06/2025";
-            // Entering the voucher box gives the next number of the entry.
-            Field<Control>(frm, "txtVoucher").Focus();
-            Settle();
-            Field<Control>(frm, "txtSlipNo").Text = "1";
-            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
-            Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
-            Field<Control>(frm, "txtAmount").Text = "1250";
-            Field<Control>(frm, "txtRemarks").Text = remarks;
+            TypeVoucher(frm, nBook, nParty, "1250", remarks);
             Save(frm);
             string sql = "select BankId, Voucher, Amount, Mode from Y.BankMst where Entry = 'JRNL' and Remarks = @p0";
             DataTable tbl = Rows(sql, remarks);
@@ -326,14 +331,7 @@ namespace Tests
                 ReportFixture.Messages.Clear();
                 Click(frm, "btnAdd");
                 Field<ComboBox>(frm, "cboMode").Text = "Credit";
-                Field<Control>(frm, "txtDate").Text = "17/06/2025";
-                Field<Control>(frm, "txtVoucher").Focus();
-                Settle();
-                Field<Control>(frm, "txtSlipNo").Text = "1";
-                Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
-                Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
-                Field<Control>(frm, "txtAmount").Text = "1500";
-                Field<Control>(frm, "txtRemarks").Text = remarks[i];
+                TypeVoucher(frm, nBook, nParty, "1500", remarks[i]);
                 for (int j = 0; i == 0 && j < 2; j++)
                 {
                     if (j == 0)
@@ -390,14 +388,7 @@ namespace Tests
                 string remarks = Unique("CRNOTE" + i);
                 ReportFixture.Messages.Clear();
                 Click(frm, "btnAdd");
-                Field<Control>(frm, "txtDate").Text = "17/06/2025";
-                Field<Control>(frm, "txtVoucher").Focus();
-                Settle();
-                Field<Control>(frm, "txtSlipNo").Text = "1";
-                Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
-                Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
-                Field<Control>(frm, "txtAmount").Text = "400";
-                Field<Control>(frm, "txtRemarks").Text = remarks;
+                TypeVoucher(frm, nBook, nParty, "400", remarks);
                 // The grid's new row stays as the screen leaves it; the save walks the rows past it and
                 // keeps no line that adjusts no bill.
                 Save(frm);

@@ -316,6 +316,10 @@ namespace SqlServerStandIn
                     break;
                 case "merge":
                     throw Unsupported("MERGE");
+                case "backup":
+                case "restore":
+                    if (k1 == "database") { BackupRestore(t, k0 == "restore"); return; }
+                    throw Unsupported(k0.ToUpperInvariant() + " " + k1.ToUpperInvariant());
                 case "select":
                     if (t.Count > 2 && t[1].K == TK.Var && t[2].IsOp("=")) { SelectAssign(t); return; }
                     if (t.Any(x => x.Is("into")) && IntoAtTop(t)) throw Unsupported("SELECT ... INTO");
@@ -328,6 +332,19 @@ namespace SqlServerStandIn
                     break;
             }
             Simple(t, k0);
+        }
+
+        // BACKUP DATABASE [db] TO DISK = file WITH INIT / RESTORE DATABASE [db] FROM DISK = file [WITH REPLACE]:
+        // the backup is a copy of the database's SQLite file (SQLite's online backup), restored by copying it back.
+        void BackupRestore(List<Tok> t, bool restore)
+        {
+            int w = t.FindIndex(x => x.Is("with"));
+            if (t.Count < 7 || !t[3].Is(restore ? "from" : "to") || !t[4].Is("disk") || !t[5].IsOp("=")) throw new SqlError(102, 15, "Incorrect syntax near '" + t[2].T + "'.");
+            if (w < 0 ? !restore : t.Count != w + 2 || !t[w + 1].Is(restore ? "replace" : "init")) throw Unsupported(restore ? "RESTORE options other than WITH REPLACE" : "BACKUP without WITH INIT, or with other options,");
+            if (InTransaction) throw new SqlError(3021, 16, "Cannot perform a backup or restore operation within a transaction.");
+            var q = new List<Tok> { new Tok(TK.Ident, "select") }; q.AddRange(t.GetRange(6, (w < 0 ? t.Count : w) - 6));
+            string file = Convert.ToString(Scalar(q));
+            if (restore) Databases.Restore(t[2].V, file); else Databases.Backup(t[2].V, file);
         }
 
         static bool IntoAtTop(List<Tok> t)

@@ -176,6 +176,33 @@ namespace SqlServerStandIn
             cache = null;
         }
 
+        public static void Backup(string name, string file)
+        {
+            if (CanonicalName(name) == null) throw new SqlError(911, 16, "Database '" + name + "' does not exist. Make sure that the name is entered correctly.");
+            if (File.Exists(file)) File.Delete(file);
+            using (var src = Open(name))
+            using (var dst = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Pooling = false }.ToString()))
+            {
+                dst.Open();
+                src.BackupDatabase(dst);
+                using (var cmd = dst.CreateCommand()) { cmd.CommandText = "PRAGMA journal_mode=DELETE"; cmd.ExecuteNonQuery(); }
+            }
+        }
+
+        // Into the database's file while other connections (sessions, EF Core's contexts) keep it open: they read
+        // the restored pages from their next statement on.
+        public static void Restore(string name, string file)
+        {
+            if (!File.Exists(file)) throw new SqlError(3201, 16, "Cannot open backup device '" + file + "'. Operating system error 2(The system cannot find the file specified.).");
+            EnsureExists(name);
+            using (var src = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Mode = SqliteOpenMode.ReadOnly, Pooling = false }.ToString()))
+            using (var dst = Open(name))
+            {
+                src.Open();
+                src.BackupDatabase(dst);
+            }
+        }
+
         public static SqliteConnection Open(string name)
         {
             var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = FileOf(name), Pooling = false, DefaultTimeout = 30 }.ToString());

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Liabrary;
 using Xunit;
 
@@ -53,6 +56,61 @@ namespace Tests
             DataTable dt = BaseClass.FillTable("select OrdNo, convert(varchar(10),OrdDt,3) OrdDate from " + ReportFixture.CurDb + ".dbo.SaleOrdMst where OrdNo = 77", null);
             BaseClass.ExecuteSQL("delete from " + ReportFixture.CurDb + ".dbo.SaleOrdMst where OrdNo = 77");
             Assert.Equal("01/06/25", dt.Rows.Cast<DataRow>().Single()["OrdDate"]);
+        }
+
+        /// <summary>Tools > Backup Restore: Backup writes a file a database into the folder; a bill changed afterwards is as it was after Restore from its file.</summary>
+        [Fact]
+        public void Backup_and_Restore_from_the_menu_bring_a_changed_bill_back()
+        {
+            string cFolder = Path.Combine(Path.GetTempPath(), "backup-" + DateTime.Now.Ticks);
+            Form mdi = Screen.Mdi();
+            BaseClass.OpenChildForm(mdi, "Liabrary.FrmDBBkupRstr", null, null, "mnuBackup");
+            Screen.Settle();
+            Screen.Field<TextBox>(mdi.MdiChildren.Single(), "txtFolder").Text = cFolder;
+            Screen.Field<Button>(mdi.MdiChildren.Single(), "btnBackup").PerformClick();
+            Screen.Settle();
+            string[] files = Directory.GetFiles(cFolder, "*.bak");
+            Assert.Equal(new[] { ReportFixture.ComDb, ReportFixture.CurDb }.OrderBy(f => f), files.Select(f => Path.GetFileName(f).Split('_')[0]).OrderBy(f => f));
+            BaseClass.ExecuteSQL("update " + ReportFixture.CurDb + ".dbo.SaleMst set TAmt = 1 where InvNo = 1");
+            BaseClass.OpenChildForm(mdi, "Liabrary.FrmDBBkupRstr", null, null, "mnuBackup");
+            Screen.Settle();
+            // The file dialog is answered with the year's file, the question with Yes.
+            ReportFixture.Hold = true;
+            DialogAnswerer answerer = new DialogAnswerer(() =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (dlg.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) is FieldInfo fld && dlg.DialogResult == DialogResult.None)
+                    {
+                        ReportFixture.Messages.Add(Extension.Tostring(fld.GetValue(dlg)));
+                        dlg.DialogResult = Extension.Tostring(fld.GetValue(dlg)).StartsWith("Restore ") ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    else if (dlg.GetType().FullName.Contains("CommonDialog") && dlg.Visible && dlg.Tag == null)
+                    {
+                        dlg.Tag = "answered";
+                        List<Control> ctrls = new List<Control>();
+                        Action<Control> walk = null;
+                        walk = c => { foreach (Control cc in c.Controls) { ctrls.Add(cc); walk(cc); } };
+                        walk(dlg);
+                        ctrls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = files.Single(f => Path.GetFileName(f).StartsWith(ReportFixture.CurDb + "_"));
+                        ctrls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                    }
+                }
+            });
+            Application.AddMessageFilter(answerer);
+            try
+            {
+                Screen.Field<Button>(mdi.MdiChildren.Single(), "btnRestore").PerformClick();
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(answerer);
+                ReportFixture.Hold = false;
+            }
+            mdi.Close();
+            Directory.Delete(cFolder, true);
+            Assert.Contains(ReportFixture.CurDb + " restored", ReportFixture.Messages);
+            Assert.Equal(1500.0, Extension.ToDouble(BaseClass.FillTable("select TAmt from " + ReportFixture.CurDb + ".dbo.SaleMst where InvNo = 1", null).Rows[0]["TAmt"]));
         }
     }
 }

@@ -665,8 +665,8 @@ namespace GENERAL
 
         private void mnuReceipt_Click(object sender, EventArgs e)
         {
-            // Receipts open frmRcptMst with the type code RCPT.
-            BaseClass.OpenChildForm(this, "Liabrary.frmRcptMst", "RCPT", null, "mnuReceipt");
+            // Receipts open frmSaleRcptMst with the type code RCPT.
+            BaseClass.OpenChildForm(this, "Transaction.frmSaleRcptMst", "RCPT", null, "mnuReceipt");
         }
 
         private void mnudataTransferToNextYear_Click(object sender, EventArgs e)

@@ -412,6 +412,31 @@ namespace Transaction
                    "where isnull(SaleRtnAdjDet.SaleId,0) = @Id)  where isnull(SaleMst.SaleId,0) = @Id";
             BaseClass.ExecuteSQL(sSql);
 
+            // Trg_BankDet_AdjBillMst
+            sTrigger = "Trg_BankDet_AdjBillMst";
+
+            sCurDataBase = "USE [" + GlobalVars.gCurDatabase + "]\n" +
+                " SET ANSI_NULLS ON SET QUOTED_IDENTIFIER ON; " +
+                "IF EXISTS (SELECT * FROM sys.sysobjects WHERE id = object_id(N'[" + sTrigger + "]') " +
+                    "AND OBJECTPROPERTY(id, N'IsTrigger') = 1) BEGIN   DROP TRIGGER [" + sTrigger + "] END";
+            BaseClass.ExecuteSQL(sCurDataBase);
+
+            // A bill's RecAmt is the sum of AdjAmt over the voucher lines (BankDet) that adjust it:
+            // each receipt line through the cash/bank voucher line it makes, and each journal line.
+            // SaleRcptDet is not summed, so a receipt is counted once. BalAmt is then worked out as
+            // Trg_SaleMst_AdjBillMst does. The bills of both the new and the old line are refreshed.
+            sSql = "CREATE TRIGGER [dbo].[" + sTrigger + "] on BankDet AFTER INSERT, UPDATE, DELETE as " +
+                   "Update AdjBillMst set RecAmt = ( select isnull(sum(AdjAmt),0) from BankDet " +
+                   "where isnull(BankDet.AdjBillId,0) = AdjBillMst.AdjBillId) " +
+                   "where AdjBillMst.AdjBillId in (select AdjBillId from inserted) or AdjBillMst.AdjBillId in (select AdjBillId from deleted) " +
+                   "Update AdjBillMst set BalAmt = isnull(AdjBillMst.Amount,0)" +
+                   " - Round( isnull(AdjBillMst.PrevRecAmt,0) + isnull(AdjBillMst.RecAmt,0),0)" +
+                   " - Round( isnull(AdjBillMst.PrevTotLess,0) + isnull(AdjBillMst.AcEfctTotLess,0) + isnull(AdjBillMst.TotLess,0),2)" +
+                   " - Round( isnull(AdjBillMst.PrevReturnAmt,0) + isnull(AdjBillMst.ReturnAmt,0),2)" +
+                   " + Round( isnull(AdjBillMst.PrevTotAdd,0) + isnull(AdjBillMst.TotAdd,0),2) " +
+                   "where AdjBillMst.AdjBillId in (select AdjBillId from inserted) or AdjBillMst.AdjBillId in (select AdjBillId from deleted)";
+            BaseClass.ExecuteSQL(sSql);
+
             // Trg_AdjBillMst_PurcMst
             sTrigger = "Trg_AdjBillMst_PurcMst";
 

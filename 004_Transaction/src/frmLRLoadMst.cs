@@ -364,6 +364,7 @@ namespace Transaction
             
             cboDriverId.SelectedIndex = cboHasteId.SelectedIndex = cboTHasteId.SelectedIndex = cboVehicleId.SelectedIndex = -1;
             TextOwner.Enabled = TextOwner.TabStop = TextLicNo.Enabled = TextLicNo.TabStop = false;
+            grdPurc.ReadOnly = false;
 
             CallFooterTotal();
             if (nLastHasteId > 0)
@@ -394,6 +395,7 @@ namespace Transaction
             }
 
             TextOwner.Enabled = TextOwner.TabStop = TextLicNo.Enabled = TextLicNo.TabStop = false;
+            grdPurc.ReadOnly = false;
             txtChlNo.Focus();
         }
 

@@ -219,6 +219,7 @@ namespace Transaction
             cboTHasteId.SelectedIndex = -1;
             cboVehicleId.SelectedIndex = -1;
             TextLicNo.Enabled = TextLicNo.TabStop = TextOwner.Enabled = TextOwner.TabStop = false;
+            grdPurc.ReadOnly = false;
             CallFooterTotal();
             txtChlNo.Focus();
         }
@@ -226,6 +227,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             TextLicNo.Enabled = TextLicNo.TabStop = TextOwner.Enabled = TextOwner.TabStop = false;
+            grdPurc.ReadOnly = false;
             txtChlNo.Focus();
 
         }

@@ -196,6 +196,7 @@ namespace Transaction
             await FilterSaleRcptMst();
             this.TextCashAmt.Enabled = this.TextChqAmt.Enabled = false;
             this.ColSaleId.Visible = this.ColAcEfctTotAdd.Visible = false;
+            this.grdPurc.ReadOnly = false;
             CallFooterTotal();
             this.txtSerialNo.Focus();
         }
@@ -208,6 +209,7 @@ namespace Transaction
             }
             this.TextCashAmt.Enabled = this.TextChqAmt.Enabled = false;
             this.ColSaleId.Visible = this.ColAcEfctTotAdd.Visible = false;
+            this.grdPurc.ReadOnly = false;
             this.txtSerialNo.Focus();
         }
 
@@ -1147,6 +1149,10 @@ namespace Transaction
                         cEntry = TblDel.Rows[0]["Entry"].Tostring().Trim().ToUpper();
                         cMode = TblDel.Rows[0]["Mode"].Tostring().Trim().ToUpper();
                     }
+                    // SaleRcptDet.BankDetId refers to the voucher line: the link is saved cleared
+                    // before the line is deleted.
+                    ((SaleRcptDet)bindingSourceDet.Current).BankDetId = null;
+                    SaleRcptmstService.Edit(SaleRcptmst);
                     cSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.BankDet Where isnull(BankDetId,0) = " + nBankDetId.ToString();
                     BaseClass.ExecuteSQL(cSql);
                     using (DataTable TblChk = new DataTable())
@@ -1163,7 +1169,6 @@ namespace Transaction
                     }
                     BaseClass.DeleFromJournal(nBankId, cEntry);
                 }
-                ((SaleRcptDet)bindingSourceDet.Current).BankDetId = null;
                 if (lNull)
                 {
                     ((SaleRcptDet)bindingSourceDet.Current).BookId = null;
@@ -1202,6 +1207,10 @@ namespace Transaction
                             cEntry = TblDel.Rows[0]["Entry"].Tostring().Trim().ToUpper();
                             cMode = TblDel.Rows[0]["Mode"].Tostring().Trim().ToUpper();
                         }
+                        // SaleRcptDet.BankDetId refers to the voucher line: the link is saved cleared
+                        // before the line is deleted.
+                        ((SaleRcptDet)bindingSourceDet.Current).BankDetId = null;
+                        SaleRcptmstService.Edit(SaleRcptmst);
                         cSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.BankDet Where isnull(BankDetId,0) = " + nBankDetId.ToString();
                         BaseClass.ExecuteSQL(cSql);
                     }
@@ -1774,6 +1783,10 @@ namespace Transaction
                                 cMode = TblDel.Rows[0]["Mode"].Tostring().Trim().ToUpper();
                             }
                         }
+                        // SaleRcptDet.BankDetId refers to the voucher line: the link is saved cleared
+                        // before the line is deleted.
+                        ((SaleRcptDet)bindingSourceDet.Current).BankDetId = null;
+                        SaleRcptmstService.Edit(SaleRcptmst);
                         string cSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.BankDet Where isnull(BankDet.BankDetId,0) = " + nBankDetId.ToString();
                         BaseClass.ExecuteSQL(cSql);
                         using (DataTable TblChk = new DataTable())

@@ -362,6 +362,8 @@ namespace Tests
             }
             DataRow mst = Rows("select BankId, AdjAmt, UnAdjAmt from Y.BankMst where Entry = 'JRNL' and Remarks = @p0", remarks[0]).Rows[0];
             Assert.Equal(new[] { 1500.0, 0.0 }, new[] { Extension.ToDouble(mst["AdjAmt"]), Extension.ToDouble(mst["UnAdjAmt"]) });
+            // The bills' received amount and balance take the journal's adjustments.
+            Assert.Equal(new[] { "500|500", "1000|1000" }, aBills.Select(n => string.Join("|", Rows("select RecAmt, BalAmt from Y.AdjBillMst where AdjBillId = @p0", n).Rows[0].ItemArray.Select(v => Extension.ToDouble(v)))).ToArray());
             Delete(frm, "select BankId from Y.BankMst where Entry = 'JRNL' and Remarks = @p0", remarks[1]);
             mdi.Close();
 

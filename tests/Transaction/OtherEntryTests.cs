@@ -163,6 +163,32 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>LR Load and LR Unload: after View (a record looked at), Add takes an LR typed on its line.</summary>
+        [Theory]
+        [InlineData("frmLRLoadMst", "LOAD", "mnuLRLoad", "LRLoad")]
+        [InlineData("frmLRUnLoadMst", "ULOD", "mnuLRUnLoad", "LRUnLoad")]
+        public void LrLoadAndUnLoad_take_an_LR_line_after_View(string name, string entry, string menu, string table)
+        {
+            int nNo = 600000 + (int)(DateTime.Now.Ticks / 10000 % 100000);
+            int nLrId = LrId(nNo);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, name, entry, menu);
+            DialogAnswerer answerer = new DialogAnswerer(() => Application.OpenForms.OfType<frmSelectionList>().Where(f => f.Visible).ToList().ForEach(f => Key(Field<Control>(f, "txtFind"), Keys.Return, false)));
+            Application.AddMessageFilter(answerer);
+            try { Click(frm, "btnView"); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "15/05/2025";
+            Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboTHasteId").SelectedIndex = 0;
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            TypeCell(grd, "ColChlChr", 0, "T");
+            TypeCell(grd, "ColChlNo", 0, nNo.ToString());
+            Save(frm);
+            Assert.Equal(1, Rows("select SaleChlnId from Y." + table + "Det where SaleChlnId = @p0", nLrId).Rows.Count);
+            mdi.Close();
+        }
+
         /// <summary>
         /// Insurance entry: the insurance company picked fills its policy and period; From =
         /// Invoice then lists the invoices of that period, and the one picked becomes the line.

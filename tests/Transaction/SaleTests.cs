@@ -644,7 +644,48 @@ namespace Tests
             Assert.Equal(new[] { 2, nCashAcId, Extension.ToInt32(bil["AdjBillId"]) }, new[] { Extension.ToInt32(bank["AccId"]), Extension.ToInt32(bank["BookId"]), Extension.ToInt32(bank["AdjBillId"]) });
             DataRow[] jrnl = Query("select * from Y.JournalMst where Entry = 'CASH' and RecordId = @p0", Extension.ToInt32(bank["BankId"])).Rows.Cast<DataRow>().ToArray();
             Assert.Contains(jrnl, r => Extension.ToInt32(r["DrAcId"]) == nCashAcId && Extension.ToInt32(r["CrAcId"]) == 2 && Extension.ToDouble(r["Amount"]) == 300);
+
+            // The bill's received amount and balance follow the receipt, its edit (found with View) and its delete.
+            Func<string> recBal = () => string.Join("|", Query("select isnull(RecAmt,0) RecAmt, BalAmt from Y.AdjBillMst where AdjBillId = @p0", bil["AdjBillId"]).Rows[0].ItemArray.Select(v => Extension.ToDouble(v)));
+            Assert.Equal("300|225", recBal());
+            DialogAnswerer answerer = new DialogAnswerer(() => PickAll("SaleRcptId", nRcptId));
+            Application.AddMessageFilter(answerer);
+            try { Click(frm, "btnView"); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Click(frm, "btnEdit");
+            TypeCell(grd, "ColAdjAmt", 0, "200");
+            Click(frm, "btnSave");
+            Assert.Equal("200|325", recBal());
+            // The next receipt's list shows what is still outstanding on the bill.
+            Click(frm, "btnAdd");
+            TypeCell(grd, "ColBillNo", 0, Extension.Tostring(bil["VouNo"]));
+            Assert.Equal(325, Extension.ToDouble(grd["ColNetOsAmt", 0].Value), 2);
+            Click(frm, "btnCancel");
+            Click(frm, "btnLast");
+            Assert.Equal(nRcptId, Current<int>(frm, "SaleRcptId"));
+            ReportFixture.Hold = true;
+            answerer = new DialogAnswerer(() => Application.OpenForms.Cast<Form>().Where(f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null).ToList().ForEach(f => f.DialogResult = DialogResult.Yes));
+            Application.AddMessageFilter(answerer);
+            try { Click(frm, "btnDelete"); }
+            finally { Application.RemoveMessageFilter(answerer); ReportFixture.Hold = false; }
+            for (int i = 0; i < 100 && Query("select SaleRcptId from Y.SaleRcptMst where SaleRcptId = @p0", nRcptId).Rows.Count > 0; i++) { Settle(); }
+            Assert.Equal("0|525", recBal());
             mdi.Close();
+        }
+
+        /// <summary>Transaction > Receipt Module opens the sale receipt screen.</summary>
+        [Fact]
+        public void ReceiptModule_menu_opens_the_sale_receipt()
+        {
+            using (GENERAL.frmMDI mdi = new GENERAL.frmMDI())
+            {
+                mdi.Show();
+                Settle();
+                ReportFixture.Messages.Clear();
+                Field<ToolStripMenuItem>(mdi, "mnuReceipt").PerformClick();
+                Settle();
+                Assert.True(mdi.MdiChildren.Any(f => f.GetType().Name == "frmSaleRcptMst"), string.Join(" | ", ReportFixture.Messages));
+            }
         }
     }
 }

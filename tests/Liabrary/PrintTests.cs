@@ -19,7 +19,7 @@ namespace Tests
     /// Print on the demo company (tools/demo-company.sh) as a new user finds it: the screens' print formats
     /// come from its seed, and on this machine, which has no printer, Preview shows the pages drawn on images.
     /// </summary>
-    public class PrintTests
+    public class PrintTests : IClassFixture<PrintFixture>
     {
         /// <summary>The demo seed's print formats (FormExcel) loaded into a test company's common database.</summary>
         internal static void LoadPrintFormats(string cComDb)
@@ -97,6 +97,15 @@ namespace Tests
             Assert.True(shown.Item2 > 500, "dark dots on the page: " + shown.Item2);
             Assert.DoesNotContain(ReportFixture.Messages, m => m.StartsWith("No print") || m.StartsWith("Printing"));
             mdi.Close();
+        }
+    }
+
+    /// <summary>PrintTests' message boxes answered (their company is the demo's, from Program.LoadSettings).</summary>
+    public class PrintFixture
+    {
+        public PrintFixture()
+        {
+            ReportFixture.AnswerMessageBoxes(ReportFixture.CloseMessageBoxes);
         }
     }
 

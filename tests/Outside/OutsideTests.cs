@@ -36,9 +36,7 @@ namespace Tests
         public OutsideFixture()
         {
             Apply();
-            Timer tmr = new Timer { Interval = 100 };
-            tmr.Tick += (s, e) => CloseDialogs();
-            tmr.Start();
+            ReportFixture.AnswerMessageBoxes(CloseDialogs);
             if (BaseClass.FillTable("select name from sys.databases where name = @Db", new List<SqlParameter> { new SqlParameter("@Db", CurDb) }).Rows.Count > 0)
             {
                 return;

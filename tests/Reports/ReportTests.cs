@@ -20,6 +20,9 @@ namespace Tests
         public static List<string> Messages = new List<string>();
         /// <summary>Set while a test answers the message boxes itself: the closers leave them.</summary>
         public static bool Hold;
+        private static System.Threading.Timer answerer;
+        private static Action closer;
+        private static DateTime dtPosted;
 
         public ReportFixture() : this("RepTestCom", "RepTest2526")
         {
@@ -37,9 +40,7 @@ namespace Tests
             GlobalVars.gcCompName = "REPORT TEST CO"; GlobalVars.gcAppTitle = "Reports";
             GlobalVars.FyStartDate = new DateTime(2025, 4, 1); GlobalVars.FyEndDate = new DateTime(2026, 3, 31);
             GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true; GlobalVars.gnBranchId = 0;
-            Timer tmr = new Timer { Interval = 100 };
-            tmr.Tick += (s, e) => CloseMessageBoxes();
-            tmr.Start();
+            AnswerMessageBoxes(CloseMessageBoxes);
             if (BaseClass.FillTable("select name from sys.databases where name = @Db", new List<SqlParameter> { new SqlParameter("@Db", CurDb) }).Rows.Count > 0)
             {
                 return;
@@ -58,6 +59,30 @@ namespace Tests
             BaseClass.ExecuteSQL("insert into " + y + "PurcMst (Entry,Code,InvNo,InvDt,BookId,AccId,TAmt,TSGstAmt,TCGstAmt,TGAmt) values ('PURC','PURC',7,'2025-04-20',2,4,800,24,24,848)");
             BaseClass.ExecuteSQL("insert into " + y + "PurcDet (PurcId,SrNo,ItemId,Pcs,NetPcs,Rate,Amt,SGstAmt,CGstAmt,GAmt) values (1,1,1,20,20,40,800,24,24,848)");
             Messages.Clear();
+        }
+
+        /// <summary>
+        /// Runs the closer (CloseMessageBoxes, or a fixture's own) every 100 ms on the thread of the modal form open: a timer
+        /// thread posts it there, where the form's modal loop runs it. (Mono runs a Windows Forms timer only on the thread
+        /// that made it, and xunit may make a fixture on one thread and run its tests on another.)
+        /// </summary>
+        public static void AnswerMessageBoxes(Action closeBoxes)
+        {
+            closer = closeBoxes;
+            if (answerer != null) { return; }
+            answerer = new System.Threading.Timer(s =>
+            {
+                try
+                {
+                    Form frm = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.IsHandleCreated);
+                    if (frm != null && DateTime.Now > dtPosted.AddSeconds(1))
+                    {
+                        dtPosted = DateTime.Now;
+                        frm.BeginInvoke(new Action(() => { dtPosted = DateTime.MinValue; closer(); }));
+                    }
+                }
+                catch (Exception) { } // The forms changed meanwhile: looked at again at the next tick.
+            }, null, 100, 100);
         }
 
         /// <summary>Closes each message box as it opens and keeps its text.</summary>

@@ -29,9 +29,7 @@ namespace Tests
             GlobalVars.gcCompName = "SALE TEST CO"; GlobalVars.gcCompState = "GUJARAT"; GlobalVars.gcAppTitle = "Sales";
             GlobalVars.FyStartDate = new DateTime(2025, 4, 1); GlobalVars.FyEndDate = new DateTime(2026, 3, 31);
             GlobalVars.sYear = 2025; GlobalVars.eYear = 2026; GlobalVars.FinYear = "2025-26"; GlobalVars.gnUserID = 1; GlobalVars.IsAdminUser = true; GlobalVars.gnBranchId = 0;
-            Timer tmr = new Timer { Interval = 100 };
-            tmr.Tick += (s, e) => ReportFixture.CloseMessageBoxes();
-            tmr.Start();
+            ReportFixture.AnswerMessageBoxes(ReportFixture.CloseMessageBoxes);
             new NavigationTests();
             if (BaseClass.FillTable("select name from sys.databases where name = @Db", new List<SqlParameter> { new SqlParameter("@Db", CurDb) }).Rows.Count > 0)
             {

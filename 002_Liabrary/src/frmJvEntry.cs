@@ -723,7 +723,7 @@ namespace Liabrary
                         cSQL = "select isnull(Adj.BillNoChr,'') BillNoChr,Adj.VouNo,isnull(Adj.cType,'') Type,Adj.Date,AcMst.AccName,isnull(Adj.Amount,0) Amount," +
                             "(isnull(Adj.ReturnAmt,0) + isnull(Adj.PrevReturnAmt,0)) ReturnAmt, " +
                             "round(isnull(Adj.Amount,0) - (isnull(Adj.ReturnAmt,0) + isnull(Adj.PrevReturnAmt,0)),0) as NetBillAmt, " +
-                            " - Round( isnull(Adj.PrevRecAmt,0) + isnull(Adj.RecAmt,0),0) "+
+                            " isnull(Adj.Amount,0) - Round( isnull(Adj.PrevRecAmt,0) + isnull(Adj.RecAmt,0),0) "+
                             " - Round( isnull(Adj.PrevTotLess,0) + isnull(Adj.AcEfctTotLess,0) + isnull(Adj.TotLess,0),2) " +
                             " - Round( isnull(Adj.PrevReturnAmt,0) + isnull(Adj.ReturnAmt,0),2) " +
                             " + Round( isnull(Adj.PrevTotAdd,0) + isnull(Adj.TotAdd,0),2) as NetOsAmt, " +
@@ -739,7 +739,7 @@ namespace Liabrary
                         cSQL = "select isnull(Adj.BillNoChr,'') BillNoChr,Adj.VouNo,isnull(Adj.cType,'') Type,Adj.Date,AcMst.AccName,isnull(Adj.Amount,0) Amount," +
                                "(isnull(Adj.ReturnAmt,0) + isnull(Adj.PrevReturnAmt,0)) ReturnAmt, " +
                                "round(isnull(Adj.Amount,0) - (isnull(Adj.ReturnAmt,0) + isnull(Adj.PrevReturnAmt,0)),0) as NetBillAmt,  " +
-                               " - Round( isnull(Adj.PrevRecAmt,0) + isnull(Adj.RecAmt,0),0) "+
+                               " isnull(Adj.Amount,0) - Round( isnull(Adj.PrevRecAmt,0) + isnull(Adj.RecAmt,0),0) "+
                                " - Round( isnull(Adj.PrevTotLess,0) + isnull(Adj.AcEfctTotLess,0) + isnull(Adj.TotLess,0),2) " +
                             " - Round( isnull(Adj.PrevReturnAmt,0) + isnull(Adj.ReturnAmt,0),2) " +
                                " + Round( isnull(Adj.PrevTotAdd,0) + isnull(Adj.TotAdd,0),2) as NetOsAmt, " +

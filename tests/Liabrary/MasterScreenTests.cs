@@ -355,6 +355,7 @@ namespace Tests
                     Application.AddMessageFilter(pick);
                     try { Key(grd, Keys.Return); }
                     finally { Application.RemoveMessageFilter(pick); }
+                    Assert.Equal(new[] { 1000, 2000 }[j], Extension.ToInt32(grd["ColNetOsAmt", j].Value));
                     TypeCell(grd, "ColAdjAmt", j, new[] { "500", "1000" }[j], j == 0 ? Keys.Tab : Keys.End);
                 }
                 Save(frm);

@@ -561,7 +561,10 @@ namespace Liabrary
         /// What View_Click reads for First (0), Previous (1), Next (2) and Last (3): "MASTER-n" on
         /// a master screen; else a condition that picks the record of the screen's table whose
         /// NavigationField is the lowest, the next below the current one, the next above it or the
-        /// highest among the records of the same Entry and Code (entries live in the year's database).
+        /// highest among the records of the same Entry and Code, and of the user's branch where the
+        /// user has one (the screens' lists show that branch's only); records equal in that field
+        /// follow one another by their series (InvChr of InvNo, VoucherChr of Voucher: Job Invoice's
+        /// E-1 before I-1; entries live in the year's database).
         /// </summary>
         private string NavTag(int n)
         {
@@ -569,10 +572,15 @@ namespace Liabrary
             PropertyDescriptorCollection props = bindingSource.DataSource == null ? null : bindingSource.GetItemProperties(null);
             string cTable = bindingSource.Current != null ? bindingSource.Current.GetType().Name : EntityName.Trim();
             string cField = NavigationField.Trim();
+            // The series of the number: InvNo's InvChr, SerialNo's SerialChr, Voucher's VoucherChr.
+            string cChr = (cField.EndsWith("No") ? cField.Remove(cField.Length - 2) : cField) + "Chr";
+            if (props == null || props.Find(cChr, false) == null) { cChr = ""; }
             double nCur = 0;
+            string cCurChr = "";
             if (bindingSource.Current != null && props != null && props.Find(cField, true) != null)
             {
                 nCur = Extension.ToDouble(props.Find(cField, true).GetValue(bindingSource.Current));
+                if (cChr != "") { cCurChr = Extension.Tostring(props.Find(cChr, false).GetValue(bindingSource.Current)).Trim(); }
             }
             string cWhere = " Where 1 = 1";
             foreach (string cKey in new string[] { "Entry", "Code" })
@@ -582,10 +590,20 @@ namespace Liabrary
                     cWhere += " And isnull(NavMst." + cKey + ",'') = isnull(" + cTable + "." + cKey + ",'')";
                 }
             }
-            if (n == 1) { cWhere += " And isnull(NavMst." + cField + ",0) < " + nCur.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-            if (n == 2) { cWhere += " And isnull(NavMst." + cField + ",0) > " + nCur.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-            return " And isnull(" + cTable + "." + cField + ",0) = (Select " + (n == 0 || n == 2 ? "Min" : "Max") + "(isnull(NavMst." + cField + ",0)) From " +
-                GlobalVars.gCurDatabase + ".dbo." + cTable + " NavMst" + cWhere + ")";
+            if (GlobalVars.gnBranchId > 0 && props != null && props.Find("BranchId", false) != null)
+            {
+                cWhere += " And isnull(NavMst.BranchId,0) = " + GlobalVars.gnBranchId.ToString();
+            }
+            string cCur = nCur.ToString(System.Globalization.CultureInfo.InvariantCulture), cOp = n == 1 ? "<" : ">";
+            if (n == 1 || n == 2)
+            {
+                cWhere += " And (isnull(NavMst." + cField + ",0) " + cOp + " " + cCur + (cChr == "" ? "" :
+                    " Or (isnull(NavMst." + cField + ",0) = " + cCur + " And isnull(NavMst." + cChr + ",'') " + cOp + " " + BaseClass.v2c(cCurChr, "C") + ")") + ")";
+            }
+            string cAgg = n == 0 || n == 2 ? "Min" : "Max", cFrom = " From " + GlobalVars.gCurDatabase + ".dbo." + cTable + " NavMst";
+            // The screens put a condition of their own before the closing bracket: the tag ends in one.
+            return " And isnull(" + cTable + "." + cField + ",0) = (Select " + cAgg + "(isnull(NavMst." + cField + ",0))" + cFrom + cWhere + ")" + (cChr == "" ? "" :
+                " And isnull(" + cTable + "." + cChr + ",'') = (Select " + cAgg + "(isnull(NavMst." + cChr + ",''))" + cFrom + cWhere + " And isnull(NavMst." + cField + ",0) = isnull(" + cTable + "." + cField + ",0))");
         }
 
         private void Move(int n)

@@ -139,6 +139,70 @@ namespace Tests
             Assert.DoesNotContain(ReportFixture.Messages, m => m.Contains("syntax"));
             mdi.Close();
         }
+
+        /// <summary>Opens Job Invoice as the menu does; gives back its bill shown as series-number (I-1).</summary>
+        private static Func<string> OpenJobInvoice(Form mdi, out frmNavigation frm)
+        {
+            BaseClass.OpenChildForm(mdi, "Transaction.frmClearingInvoice", "JOBI", null, "mnuJobInvoice");
+            Settle();
+            frmNavigation f = frm = (frmNavigation)mdi.MdiChildren.Single(c => c.GetType().Name == "frmClearingInvoice");
+            return () => { dynamic bill = f.bindingSource.Current; return Extension.Tostring(bill.InvChr) + "-" + Extension.ToInt32(bill.InvNo); };
+        }
+
+        /// <summary>Job Invoice (issue 35.1): bills of one number in two series, I-n and E-n, are each reached by Last, Previous and Next, the number then the series.</summary>
+        [Fact]
+        public void ClearingInvoice_TwoSeriesOfOneNumber_EachReached()
+        {
+            string y = SaleFixture.CurDb + ".dbo.";
+            int n = Extension.ToInt32(BaseClass.FillTable("select max(InvNo) n from " + y + "SaleMst where Code = 'JOBI'", new List<SqlParameter>()).Rows[0]["n"]) + 1;
+            foreach (string chr in new[] { "I", "E" })
+            {
+                BaseClass.FillTable("insert into " + y + "SaleMst (Entry,Code,InvChr,InvNo,InvDt,BranchId) values ('SALE','JOBI',@Chr,@No,'2025-05-05',0)",
+                    new List<SqlParameter> { new SqlParameter("@Chr", chr), new SqlParameter("@No", n) });
+            }
+            Form mdi = Mdi();
+            frmNavigation frm;
+            Func<string> bill = OpenJobInvoice(mdi, out frm);
+            Click(frm, "btnLast");
+            Assert.Equal("I-" + n, bill());
+            Click(frm, "btnPrevious");
+            Assert.Equal("E-" + n, bill());
+            Click(frm, "btnNext");
+            Assert.Equal("I-" + n, bill());
+            mdi.Close();
+        }
+
+        /// <summary>
+        /// First and Last of the user's branch (issue 35.2): Job Invoice lists the branch's bills only; another
+        /// branch's bills and those saved without a branch come before and after them.
+        /// </summary>
+        [Fact]
+        public void ClearingInvoice_FirstAndLast_OfTheUsersBranch()
+        {
+            string y = SaleFixture.CurDb + ".dbo.";
+            foreach (int[] bill in new[] { new[] { 4, 1 }, new[] { 5, 2 }, new[] { 6, 2 }, new[] { 7, 1 } })
+            {
+                BaseClass.FillTable("insert into " + y + "SaleMst (Entry,Code,InvChr,InvNo,InvDt,BranchId) select 'SALE','JOBI','I',@No,'2025-05-05',@Branch where not exists (select 1 from " + y + "SaleMst where Code = 'JOBI' and InvNo = @No and BranchId = @Branch)",
+                    new List<SqlParameter> { new SqlParameter("@No", bill[0]), new SqlParameter("@Branch", bill[1]) });
+            }
+            // The user of the second branch, as the start reads it from UserMst.
+            GlobalVars.gnBranchId = 2;
+            Form mdi = Mdi();
+            try
+            {
+                frmNavigation frm;
+                Func<string> bill = OpenJobInvoice(mdi, out frm);
+                Click(frm, "btnFirst");
+                Assert.Equal("I-5", bill());
+                Click(frm, "btnLast");
+                Assert.Equal("I-6", bill());
+            }
+            finally
+            {
+                GlobalVars.gnBranchId = 0;
+                mdi.Close();
+            }
+        }
     }
 }
 

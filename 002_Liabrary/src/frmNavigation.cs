@@ -252,9 +252,12 @@ namespace Liabrary
                 // A combo the screen's designer binds itself also empties its field when unselected, as the ones
                 // bound below: Mono's default wrote DBNull, which an int? field refused (a new record kept the
                 // last one's combos on screen, and saved none of them).
-                foreach (Binding b in c.DataBindings)
+                // Mono leaves such a binding with no binding manager where the screen opened beside another
+                // (Branch Receive opened after Branch Issue: the party picked was never written): added again, it is bound.
+                foreach (Binding b in c.DataBindings.Cast<Binding>().ToList())
                 {
                     if (b.PropertyName == "SelectedValue" && b.DataSource == bindingSource) { b.DataSourceNullValue = null; }
+                    if (b.DataSource == bindingSource && b.BindingManagerBase == null) { c.DataBindings.Remove(b); c.DataBindings.Add(b); }
                 }
                 if (c.DataBindings.Count > 0 || c.Name.Length < 4) { continue; }
                 if (!(c is TextBoxBase || c is ComboBox || c is CheckBox || c is RadioButton)) { continue; }

@@ -228,5 +228,47 @@ namespace Tests
             Assert.Single(ReportFixture.Messages);
             mdi.Close();
         }
+
+        /// <summary>
+        /// Branch Receive opened after Branch Issue (issue 35.4), a receipt typed in tab order (the Issue Dt box puts
+        /// today's date in as it is entered, typed over): saved with its party and the party's journal row.
+        /// </summary>
+        [Fact]
+        public void BranchRec_OpenedAfterIssue_SavesItsPartyAndJournal()
+        {
+            new OtherEntryTests();
+            Form mdi = Mdi();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmBranchIssue", "ISSU", null, "mnuBranchIssue");
+            BaseClass.OpenChildForm(mdi, "Transaction.frmBranchRec", "RCVD", null, "mnuBranchRec");
+            Settle();
+            frmNavigation rec = (frmNavigation)mdi.MdiChildren.Single(c => c.GetType().Name == "frmBranchRec");
+            rec.msgInsertAfterSave = false;
+            Click(rec, "btnAdd");
+            string cRemarks = "NAV RCVD " + DateTime.Now.Ticks;
+            Field<Control>(rec, "txtRemarks").Text = cRemarks;
+            Control txtSerialDt = Field<Control>(rec, "txtSerialDt");
+            txtSerialDt.Focus();
+            txtSerialDt.Text = "17/05/2025";
+            Key(txtSerialDt, Keys.Tab);
+            ComboBox cboAccId = Field<ComboBox>(rec, "cboAccId");
+            cboAccId.SelectedIndex = cboAccId.FindStringExact("MAHALAXMI MILLS");
+            Key(cboAccId, Keys.Tab);
+            Field<Control>(rec, "txtChlNo").Text = "7";
+            Key(Field<Control>(rec, "txtChlNo"), Keys.Tab);
+            Control txtChlDt = Field<Control>(rec, "txtChlDt");
+            txtChlDt.Text = "16/05/2025";
+            DataGridView grd = Field<DataGridView>(rec, "grdPurc");
+            TypeCell(grd, "ColItemId", 0, "COTTON FABRIC");
+            TypeCell(grd, "ColRateApp", 0, "Pcs");
+            TypeCell(grd, "ColPcs", 0, "10");
+            TypeCell(grd, "ColRate", 0, "50");
+            Click(rec, "btnSave");
+            DataRow mst = BaseClass.FillTable("select RcvdId, AccId from " + ReportFixture.CurDb + ".dbo.RcvdMst where Remarks = @Remarks",
+                new List<SqlParameter> { new SqlParameter("@Remarks", cRemarks) }).Rows.Cast<DataRow>().Single();
+            Assert.Equal(cboAccId.SelectedValue, Extension.ToInt32(mst["AccId"]));
+            Assert.NotEmpty(BaseClass.FillTable("select JournalId from " + ReportFixture.CurDb + ".dbo.JournalMst where Entry = 'RCVD' and RecordId = @Id",
+                new List<SqlParameter> { new SqlParameter("@Id", mst["RcvdId"]) }).Rows);
+            mdi.Close();
+        }
     }
 }

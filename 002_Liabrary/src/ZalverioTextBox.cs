@@ -457,6 +457,9 @@ namespace Liabrary
             // touching a dying handle.
             if (Disposing) { return; }
             this.BackColor = Color.White;
+            // Mono can leave the caret past the text after a click (right of a one-letter box's
+            // letter), and then throws in its caret alignment when the font is set.
+            if (this.SelectionStart > this.Text.Length) { this.SelectionStart = this.Text.Length; }
             this.Font = new Font("Consolas", 11, FontStyle.Bold);
         }
     }

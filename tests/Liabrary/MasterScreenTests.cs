@@ -402,6 +402,34 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// A credit note whose one-letter Next Slip box is clicked right of its "Y" (where Mono leaves the caret
+        /// past the letter), then left by Tab: the save asks the print question, which disables the screen
+        /// while it shows, and the screen takes the next note.
+        /// </summary>
+        [Fact]
+        public void JvEntry_CreditNote_NextSlipClicked_AsksToPrint()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmJvEntry", "CRNT", "mnuCreditNote");
+            Click(frm, "btnAdd");
+            TypeVoucher(frm, AccId("LIB JV BOOK"), AccId("LIB PARTY"), "650", Unique("CRNOTE SLIP"));
+            Control slip = Field<Control>(frm, "TextNextSlip");
+            // The left button pressed and let go at x 10, y 8 of the box, as the message loop hands a click on.
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int msg in new[] { 0x201, 0x202 })
+            {
+                wndProc.Invoke(slip, new object[] { Message.Create(slip.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)(8 << 16 | 10)) });
+            }
+            Key(slip, Keys.Tab);
+            Save(frm);
+            Assert.Equal(new[] { "Print this transaction ?" }, ReportFixture.Messages);
+            Click(frm, "btnAdd");
+            Assert.True(frm.Enabled && frm.nAddEditMode == 1);
+            Click(frm, "btnCancel");
+            mdi.Close();
+        }
+
         [Fact]
         public void JvEntryDet_SlipLine_PostsItsJournal()
         {

@@ -72,6 +72,41 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>A Job Invoice takes its type from the demo customer's category (Regular): an Agency Head typed on a line gets SGST+CGST in GUJARAT, IGST in MAHARASHTRA.</summary>
+        [Fact]
+        public void JobInvoice_puts_GST_on_a_typed_head_for_a_demo_customer()
+        {
+            Program.LoadSettings();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            string cJob = "T" + DateTime.Now.Ticks % 100000000;
+            // Two jobs: SHREE GANESH TRADERS (9, GUJARAT) and MAHALAXMI STORES (10, MAHARASHTRA).
+            foreach (int nAccId in new[] { 9, 10 })
+            {
+                BaseClass.ExecuteSQL("insert into " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst (Entry,Code,InvNo,ChlDt,AccId,BranchId) values ('SCHL','JOBC','" + cJob + nAccId + "','2025-05-17'," + nAccId + ",1)");
+            }
+            Form mdi = Screen.Mdi();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmClearingInvoice", "JOBI", null, "mnuJobInvoice");
+            Screen.Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single();
+            Screen.Click(frm, "btnAdd");
+            Screen.Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
+            ComboBox cboJob = Screen.Field<ComboBox>(frm, "cboSaleChlnId");
+            DataGridView grd = Screen.Field<DataGridView>(frm, "grdPurc");
+            foreach (var job in new[] { Tuple.Create(9, new[] { 2.5, 2.5, 0 }), Tuple.Create(10, new[] { 0, 0, 5.0 }) })
+            {
+                cboJob.Focus();
+                cboJob.SelectedIndex = cboJob.FindStringExact(cJob + job.Item1);
+                Screen.Field<Control>(frm, "txtInvDt").Focus();
+                Screen.Settle();
+                Assert.Equal("Regular", Screen.Field<ComboBox>(frm, "cboTaxType").Text);
+                int nRow = grd.Rows.Count - 1;
+                Screen.TypeCell(grd, "ColItemId", nRow, "LADIES KURTI");
+                Assert.Equal(job.Item2, new[] { "ColSGstPer", "ColCGstPer", "ColIGstPer" }.Select(c => grd[c, nRow].Value.ToDouble()));
+            }
+            Screen.Click(frm, "btnCancel");
+            mdi.Close();
+        }
+
         /// <summary>General Purchase's add/less heads come with the demo seed: the Less % typed on its row takes off the gross, GST rows are there.</summary>
         [Fact]
         public void GeneralPurchase_takes_the_less_and_GST_heads_of_the_demo_seed()

@@ -126,6 +126,40 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>General Purchase on the demo company posts its SGST and CGST heads to the S-GST and C-GST accounts, not into the purchase book.</summary>
+        [Fact]
+        public void GeneralPurchase_posts_its_GST_to_the_GST_accounts()
+        {
+            Program.LoadSettings();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            Form mdi = Screen.Mdi();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmGenPurcMst", "GPRC", null, "mnuGenPurchase");
+            Screen.Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single();
+            frm.msgInsertAfterSave = false;
+            Screen.Click(frm, "btnAdd");
+            Screen.Field<Control>(frm, "txtSerialDt").Text = Screen.Field<Control>(frm, "txtInvDt").Text = "20/05/2025";
+            Screen.Field<Control>(frm, "txtInvNo").Text = "R" + DateTime.Now.Ticks % 1000000;
+            Screen.Field<ComboBox>(frm, "cboBookId").SelectedValue = 2;
+            Screen.Field<ComboBox>(frm, "cboAccId").SelectedValue = 11;
+            Screen.Field<Control>(frm, "txtTGAmt").Text = "10000";
+            DataGridView grd = (DataGridView)frm.Controls["grdAddLessGrid"];
+            string[] aPerc = { "2", "1", "9", "9" };
+            for (int i = 0; i < aPerc.Length; i++) { Screen.TypeCell(grd, "ColPerc", i, aPerc[i], Keys.Return); }
+            Assert.Equal(11682, Screen.Field<Control>(frm, "txtNetAmt").Text.ToDouble());
+            DialogAnswerer answerer = new DialogAnswerer(Tests.ReportFixture.CloseMessageBoxes);
+            Application.AddMessageFilter(answerer);
+            try { Screen.Click(frm, "btnSave"); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Assert.Equal(0, frm.nAddEditMode);
+            var jrnl = BaseClass.FillTable("Select J.DrAcId, J.CrAcId, J.Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst J where J.Entry = 'PURC' and J.RecordId = (Select max(PurcId) from " + GlobalVars.gCurDatabase + ".dbo.PurcMst where Code = 'GPRC')", null)
+                .Rows.Cast<System.Data.DataRow>().Select(r => Extension.ToInt32(r["DrAcId"]) + ">" + Extension.ToInt32(r["CrAcId"]) + ":" + Extension.ToDouble(r["Amount"])).ToList();
+            // S-GST A/C (16) and C-GST A/C (17) against PURCHASE A/C (2).
+            Assert.Contains("16>2:891", jrnl);
+            Assert.Contains("17>2:891", jrnl);
+            mdi.Close();
+        }
+
         /// <summary>A job saved on Job Detail takes the user's branch, so the screen, opened again, finds it with Last (its lists keep the branch's rows).</summary>
         [Fact]
         public void JobDetail_finds_the_job_it_saved_in_the_users_branch()

@@ -102,6 +102,7 @@ namespace Transaction
                                 }
                                 else
                                 {
+                                    intBookId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType,ScheduleId) " +
                                     " values (" + intBookId.ToString() + "," + (strBook).v2c("C") + ",'PURCHASE BOOK'," + intTradingExpense.ToString() + ")";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";
@@ -129,6 +130,7 @@ namespace Transaction
                                 }
                                 else
                                 {
+                                    intAccId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType,ScheduleId) " +
                                     " values (" + intAccId.ToString() + "," + (strAccount).v2c("C") + ",'PURCHASE'," + intSundryCreditor.ToString() + ")";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";
@@ -156,6 +158,7 @@ namespace Transaction
                                 }
                                 else
                                 {
+                                    intAgentId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType) " +
                                     " values (" + intAgentId.ToString() + "," + (strAgent).v2c("C") + ",'AGENT')";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";
@@ -268,6 +271,7 @@ namespace Transaction
                                 }
                                 else
                                 {
+                                    intBookId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType,ScheduleId) " +
                                     " values (" + intBookId.ToString() + "," + (strBook).v2c("C") + ",'SALES BOOK'," + intTradingIncome.ToString() + ")";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";
@@ -295,6 +299,7 @@ namespace Transaction
                                 }
                                 else
                                 {
+                                    intAccId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType,ScheduleId) " +
                                     " values (" + intAccId.ToString() + "," + (strAccount).v2c("C") + ",'SALES'," + intSundryDebtor.ToString() + ")";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";
@@ -322,6 +327,7 @@ namespace Transaction
                                 }
                                 else
                                 {
+                                    intAgentId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType) " +
                                     " values (" + intAgentId.ToString() + "," + (strAgent).v2c("C") + ",'AGENT')";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";

@@ -547,6 +547,38 @@ namespace Tests
         }
 
         /// <summary>
+        /// Sale opening bills naming a new book, a new agent and two new customers: each name gets
+        /// an account of its own in the common and the year's database, the bills are saved with
+        /// them; a second file of new names imports as well.
+        /// </summary>
+        [Fact]
+        public void Import_makes_an_account_for_each_new_name_of_sale_opening_bills()
+        {
+            if (Rows("select ScheduleId from Y.ScheduleMst where SubSchedule = 'SUNDRY DEBTORS'").Rows.Count == 0)
+            {
+                Rows("insert into Y.ScheduleMst (Schedule,SubSchedule) values ('CURRENT ASSETS','SUNDRY DEBTORS')");
+            }
+            for (int nFile = 0; nFile < 2; nFile++)
+            {
+                Rows("delete from Y.AdjBillMst where Entry = 'SALE' and Code = 'OPEN'; delete from Y.SaleMst where Code = 'OPEN'");
+                string cNew = "F" + DateTime.Now.Ticks % 100000000 + " ";
+                string cFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sale-opening-" + DateTime.Now.Ticks + ".csv");
+                System.IO.File.WriteAllLines(cFile, new[] {
+                    "Book,Account,Agent,InvNo,InvChr,InvDt,NetAmt,PrevRecAmt,PrevRtnAmt",
+                    cNew + "BOOK," + cNew + "CUSTOMER ONE," + cNew + "AGENT,21,A,20/03/2025,5000,0,0",
+                    cNew + "BOOK," + cNew + "CUSTOMER TWO," + cNew + "AGENT,22,A,21/03/2025,7000,0,0" });
+                Form mdi = Mdi();
+                List<string> lstSeen = Import(mdi, "frmImport", "mnuImport_Click", "btnSaleBillOp", cFile);
+                mdi.Close();
+                DataTable tbl = Rows("select S.InvNo, K.AccName BookName, A.AccName, G.AccName AgentName, YA.AccName YearName from Y.SaleMst S left join C.AccMst K on K.AccId = S.BookId" +
+                    " left join C.AccMst A on A.AccId = S.AccId left join C.AccMst G on G.AccId = S.AgentId left join Y.AccMst YA on YA.AccId = S.AccId where S.Code = 'OPEN' order by S.InvNo");
+                Assert.True(tbl.Rows.Count == 2, "imported " + tbl.Rows.Count + ": " + string.Join(" | ", ReportFixture.Messages) + " seen " + string.Join(" | ", lstSeen));
+                Assert.Equal(new[] { cNew + "BOOK", cNew + "CUSTOMER ONE", cNew + "AGENT", cNew + "CUSTOMER ONE" }, tbl.Rows[0].ItemArray.Skip(1).Select(Extension.Tostring));
+                Assert.Equal(new[] { cNew + "BOOK", cNew + "CUSTOMER TWO", cNew + "AGENT", cNew + "CUSTOMER TWO" }, tbl.Rows[1].ItemArray.Skip(1).Select(Extension.Tostring));
+            }
+        }
+
+        /// <summary>
         /// Transaction import, bank payments: the CSV in the columns the screen names (BookName,
         /// AccName, VoucherChr, Voucher, Date, SlipNo, ChqBankName, ChqNo, ChqDate, ChqName, ClrDate,
         /// Amount, Remarks) becomes one BankMst voucher a row, with its book and party made by

@@ -72,6 +72,41 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>A Job Invoice takes its type from the demo customer's category (Regular): an Agency Head typed on a line gets SGST+CGST in GUJARAT, IGST in MAHARASHTRA.</summary>
+        [Fact]
+        public void JobInvoice_puts_GST_on_a_typed_head_for_a_demo_customer()
+        {
+            Program.LoadSettings();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            string cJob = "T" + DateTime.Now.Ticks % 100000000;
+            // Two jobs: SHREE GANESH TRADERS (9, GUJARAT) and MAHALAXMI STORES (10, MAHARASHTRA).
+            foreach (int nAccId in new[] { 9, 10 })
+            {
+                BaseClass.ExecuteSQL("insert into " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst (Entry,Code,InvNo,ChlDt,AccId,BranchId) values ('SCHL','JOBC','" + cJob + nAccId + "','2025-05-17'," + nAccId + ",1)");
+            }
+            Form mdi = Screen.Mdi();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmClearingInvoice", "JOBI", null, "mnuJobInvoice");
+            Screen.Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single();
+            Screen.Click(frm, "btnAdd");
+            Screen.Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
+            ComboBox cboJob = Screen.Field<ComboBox>(frm, "cboSaleChlnId");
+            DataGridView grd = Screen.Field<DataGridView>(frm, "grdPurc");
+            foreach (var job in new[] { Tuple.Create(9, new[] { 2.5, 2.5, 0 }), Tuple.Create(10, new[] { 0, 0, 5.0 }) })
+            {
+                cboJob.Focus();
+                cboJob.SelectedIndex = cboJob.FindStringExact(cJob + job.Item1);
+                Screen.Field<Control>(frm, "txtInvDt").Focus();
+                Screen.Settle();
+                Assert.Equal("Regular", Screen.Field<ComboBox>(frm, "cboTaxType").Text);
+                int nRow = grd.Rows.Count - 1;
+                Screen.TypeCell(grd, "ColItemId", nRow, "LADIES KURTI");
+                Assert.Equal(job.Item2, new[] { "ColSGstPer", "ColCGstPer", "ColIGstPer" }.Select(c => grd[c, nRow].Value.ToDouble()));
+            }
+            Screen.Click(frm, "btnCancel");
+            mdi.Close();
+        }
+
         /// <summary>General Purchase's add/less heads come with the demo seed: the Less % typed on its row takes off the gross, GST rows are there.</summary>
         [Fact]
         public void GeneralPurchase_takes_the_less_and_GST_heads_of_the_demo_seed()
@@ -88,6 +123,40 @@ namespace Tests
             Screen.TypeCell(grd, "ColPerc", 0, "5", Keys.Return);
             Assert.Equal(950, Screen.Field<Control>(frm, "txtNetAmt").Text.ToDouble());
             Screen.Click(frm, "btnCancel");
+            mdi.Close();
+        }
+
+        /// <summary>General Purchase on the demo company posts its SGST and CGST heads to the S-GST and C-GST accounts, not into the purchase book.</summary>
+        [Fact]
+        public void GeneralPurchase_posts_its_GST_to_the_GST_accounts()
+        {
+            Program.LoadSettings();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            Form mdi = Screen.Mdi();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmGenPurcMst", "GPRC", null, "mnuGenPurchase");
+            Screen.Settle();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single();
+            frm.msgInsertAfterSave = false;
+            Screen.Click(frm, "btnAdd");
+            Screen.Field<Control>(frm, "txtSerialDt").Text = Screen.Field<Control>(frm, "txtInvDt").Text = "20/05/2025";
+            Screen.Field<Control>(frm, "txtInvNo").Text = "R" + DateTime.Now.Ticks % 1000000;
+            Screen.Field<ComboBox>(frm, "cboBookId").SelectedValue = 2;
+            Screen.Field<ComboBox>(frm, "cboAccId").SelectedValue = 11;
+            Screen.Field<Control>(frm, "txtTGAmt").Text = "10000";
+            DataGridView grd = (DataGridView)frm.Controls["grdAddLessGrid"];
+            string[] aPerc = { "2", "1", "9", "9" };
+            for (int i = 0; i < aPerc.Length; i++) { Screen.TypeCell(grd, "ColPerc", i, aPerc[i], Keys.Return); }
+            Assert.Equal(11682, Screen.Field<Control>(frm, "txtNetAmt").Text.ToDouble());
+            DialogAnswerer answerer = new DialogAnswerer(Tests.ReportFixture.CloseMessageBoxes);
+            Application.AddMessageFilter(answerer);
+            try { Screen.Click(frm, "btnSave"); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Assert.Equal(0, frm.nAddEditMode);
+            var jrnl = BaseClass.FillTable("Select J.DrAcId, J.CrAcId, J.Amount from " + GlobalVars.gCurDatabase + ".dbo.JournalMst J where J.Entry = 'PURC' and J.RecordId = (Select max(PurcId) from " + GlobalVars.gCurDatabase + ".dbo.PurcMst where Code = 'GPRC')", null)
+                .Rows.Cast<System.Data.DataRow>().Select(r => Extension.ToInt32(r["DrAcId"]) + ">" + Extension.ToInt32(r["CrAcId"]) + ":" + Extension.ToDouble(r["Amount"])).ToList();
+            // S-GST A/C (16) and C-GST A/C (17) against PURCHASE A/C (2).
+            Assert.Contains("16>2:891", jrnl);
+            Assert.Contains("17>2:891", jrnl);
             mdi.Close();
         }
 

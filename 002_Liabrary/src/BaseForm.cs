@@ -35,7 +35,8 @@ namespace Liabrary
         public bool lPrintAlert = true;
         public bool lPreviewAlert, lPrintCriteriaAlert, lEMailAlert, leWayBillAlert;
         public bool lInclusiveVat = false;
-        public bool lVatAcEffect = false;
+        // The bills post their GST to the S-GST, C-GST and I-GST accounts (no setting of the program turns it off).
+        public bool lVatAcEffect = true;
 
         public BaseForm()
         {

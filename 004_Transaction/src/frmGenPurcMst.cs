@@ -49,8 +49,6 @@ namespace Transaction
         private void frmPurcOrdMst_OnLoadNav(EventArgs e)
         {
             Code = Param_NewInstance.Tostring();
-            // The GST heads post to the S-GST, C-GST and I-GST accounts (Save, lVatAcEffect): no setting of the program turns it on.
-            lVatAcEffect = true;
             if (Code == "GOPN")
             {
                 this.Text = "General Purchase Opening";

@@ -527,8 +527,6 @@ namespace Tests
         {
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "Transaction.frmGenPurcMst", "GPRC", "mnuGenPurchase");
-            // The screen set to post its GST to the tax accounts.
-            frm.lVatAcEffect = true;
             Add(frm, "txtSerialDt", "txtInvDt");
             Field<Control>(frm, "txtInvNo").Text = NewInvNo();
             // The gross amount typed; the screen works out its add/less lines (SGST and CGST at

@@ -332,7 +332,10 @@ namespace Tests
             // in the cash account's name.
             int nCashAcId = Extension.ToInt32(Query("select AccId from Y.AccMst where AccName = 'CASH A/C'").Rows[0]["AccId"]);
             Assert.Equal(nCashAcId, Extension.ToInt32(mst["AccId"]));
-            DataRow jrnl = Query("select DrAcId,CrAcId,Amount from Y.JournalMst where Entry = 'SALE' and Code = 'BSAL' and RecordId = @p0", nSaleId).Rows.Cast<DataRow>().Single();
+            DataRow[] jrnls = Query("select DrAcId,CrAcId,Amount from Y.JournalMst where Entry = 'SALE' and Code = 'BSAL' and RecordId = @p0", nSaleId).Rows.Cast<DataRow>().ToArray();
+            DataRow jrnl = jrnls.Single(r => Extension.ToInt32(r["DrAcId"]) == nCashAcId);
+            // The GST goes from the book to the S-GST and C-GST accounts.
+            Assert.Equal(new[] { "1>S-GST A/C:16.25", "1>C-GST A/C:16.25" }, jrnls.Where(r => r != jrnl).Select(r => r["DrAcId"] + ">" + Query("select AccName from Y.AccMst where AccId = @p0", r["CrAcId"]).Rows[0][0] + ":" + Extension.ToDouble(r["Amount"])).ToArray());
             Assert.Equal(new object[] { nCashAcId, 1, 682.5 }, new object[] { Extension.ToInt32(jrnl["DrAcId"]), Extension.ToInt32(jrnl["CrAcId"]), Extension.ToDouble(jrnl["Amount"]) });
             DataRow adj = Query("select Mode,DrAcId,Amount from Y.AdjBillMst where Entry = 'SALE' and Code = 'BSAL' and RecordId = @p0", nSaleId).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "RCPT", nCashAcId, 682.5 }, new object[] { Extension.Tostring(adj["Mode"]), Extension.ToInt32(adj["DrAcId"]), Extension.ToDouble(adj["Amount"]) });

@@ -26,6 +26,12 @@ namespace Transaction
         protected Transaction.Models.SaleMst.SaleMst Salemst = new Transaction.Models.SaleMst.SaleMst();
         protected Transaction.Models.SaleMst.SaleDet Saledet = new Transaction.Models.SaleMst.SaleDet();
 
+        /// <summary>The id a new account takes: one past the highest of the common and the year's AccMst.</summary>
+        private static int NextAccId()
+        {
+            return BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
+        }
+
         private void btnPurcBillOp_Click(object sender, EventArgs e)
         {
             if (DialogResult.Yes == MessageBox.Show(this, "Are you sure to Import Purchase Opening Bills?", "Ledgerworks : Import Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
@@ -102,7 +108,7 @@ namespace Transaction
                                 }
                                 else
                                 {
-                                    intBookId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
+                                    intBookId = NextAccId();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType,ScheduleId) " +
                                     " values (" + intBookId.ToString() + "," + (strBook).v2c("C") + ",'PURCHASE BOOK'," + intTradingExpense.ToString() + ")";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";
@@ -130,7 +136,7 @@ namespace Transaction
                                 }
                                 else
                                 {
-                                    intAccId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
+                                    intAccId = NextAccId();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType,ScheduleId) " +
                                     " values (" + intAccId.ToString() + "," + (strAccount).v2c("C") + ",'PURCHASE'," + intSundryCreditor.ToString() + ")";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";
@@ -158,7 +164,7 @@ namespace Transaction
                                 }
                                 else
                                 {
-                                    intAgentId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
+                                    intAgentId = NextAccId();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType) " +
                                     " values (" + intAgentId.ToString() + "," + (strAgent).v2c("C") + ",'AGENT')";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";
@@ -271,7 +277,7 @@ namespace Transaction
                                 }
                                 else
                                 {
-                                    intBookId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
+                                    intBookId = NextAccId();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType,ScheduleId) " +
                                     " values (" + intBookId.ToString() + "," + (strBook).v2c("C") + ",'SALES BOOK'," + intTradingIncome.ToString() + ")";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";
@@ -299,7 +305,7 @@ namespace Transaction
                                 }
                                 else
                                 {
-                                    intAccId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
+                                    intAccId = NextAccId();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType,ScheduleId) " +
                                     " values (" + intAccId.ToString() + "," + (strAccount).v2c("C") + ",'SALES'," + intSundryDebtor.ToString() + ")";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";
@@ -327,7 +333,7 @@ namespace Transaction
                                 }
                                 else
                                 {
-                                    intAgentId = BaseClass.FillTable("Select isnull(max(AccId),0) + 1 AccId from (Select AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst union all Select AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst) a", null).Rows[0]["AccId"].ToInt32();
+                                    intAgentId = NextAccId();
                                     string sql1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst (AccId,AccName,AccType) " +
                                     " values (" + intAgentId.ToString() + "," + (strAgent).v2c("C") + ",'AGENT')";
                                     sql = "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst ON;" + sql1 + "SET IDENTITY_INSERT " + GlobalVars.gComDatabase + ".dbo.AccMst OFF;";

@@ -213,6 +213,9 @@ namespace Transaction
                     // The job's net amount is kept in TVatAmt; it is not the invoice's own net,
                     // which UpdateValues works out from the grid.
                     bindingSource.Current.To<SaleMst>().TVatAmt = dr["NetAmt"].ToDouble();
+                    // The bound boxes are refreshed from the record, so they show the job's
+                    // details and Save keeps them instead of writing the empty boxes back.
+                    bindingSource.ResetBindings(false);
 
                     // The grid is filled before the account and tax-type handlers run, so the
                     // handlers see the job's lines and the account just set.

@@ -362,7 +362,6 @@ namespace Tests
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmClearingInvoice", "JOBI", "mnuJobInvoice");
             Click(frm, "btnAdd");
-            Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
             Field<Control>(frm, "txtChlDt").Text = "18/05/2025";
             ComboBox cboSaleChlnId = Field<ComboBox>(frm, "cboSaleChlnId");
             cboSaleChlnId.Focus();
@@ -371,6 +370,8 @@ namespace Tests
             cboSaleChlnId.SelectedItem = drJob;
             Field<Control>(frm, "txtInvDt").Focus();
             Settle();
+            // The date is typed after the job is picked, as picking it refreshes the boxes from the bill.
+            Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
             BindingSource bsDet = Field<BindingSource>(frm, "bindingSourceDet");
             Assert.True(bsDet.Count > 0, "no lines from the job: " + string.Join(" | ", ReportFixture.Messages));
             Save(frm);
@@ -381,12 +382,12 @@ namespace Tests
             Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
             // Add with the bill shown, and a second job billed: the first bill keeps its job.
             Click(frm, "btnAdd");
-            Field<Control>(frm, "txtInvDt").Text = "19/05/2025";
             cboSaleChlnId.Focus();
             Settle();
             cboSaleChlnId.SelectedItem = cboSaleChlnId.Items.Cast<DataRowView>().First(r => Extension.Tostring(r["ContainerNo"]) == cContainer + "B");
             Field<Control>(frm, "txtInvDt").Focus();
             Settle();
+            Field<Control>(frm, "txtInvDt").Text = "19/05/2025";
             Save(frm);
             Assert.Equal(Extension.ToInt32(drJob["SaleChlnId"]), Extension.ToInt32(Rows("select SaleChlnId from Y.SaleMst where SaleId = @p0", tbl.Rows[0]["SaleId"]).Rows[0]["SaleChlnId"]));
             mdi.Close();
@@ -394,6 +395,45 @@ namespace Tests
             DataTable tblRep = ShowReport("RepClearingBillSum", "RepClearingBillExp");
             DataRow drBill = tblRep.Rows.Cast<DataRow>().Single(r => Extension.ToInt32(r["SaleId"]) == Extension.ToInt32(tbl.Rows[0]["SaleId"]));
             Assert.Equal(1000, Extension.ToDouble(drBill["COTTON_SHIRT_"]), 2);
+        }
+
+        /// <summary>
+        /// Job invoice: the job picked in its combo shows its details in the invoice's boxes at
+        /// once, and the bill keeps them; a detail typed over before Save is kept as typed.
+        /// </summary>
+        [Theory]
+        [InlineData("Import", "I")]
+        [InlineData("Export", "E")]
+        public void ClearingInvoice_keeps_the_job_details(string cMode, string cInvChr)
+        {
+            string cBe = "BE-" + DateTime.Now.Ticks % 1000000;
+            Rows("insert into Y.SaleChlnMst (Entry,Code,InvNo,Mode,ChlDt,AccId,DoorDelivery,LrNo,OrderNo,Remarks,Qty,CurrencyAmt,NetAmt,ContainerNo) values ('SCHL','JOBC',@p0,@p1,'2025-05-05',3,10,@p0,'POLYESTER YARN','INV-F5-1',100,2500,212500,'MAWB-1')", cBe, cMode);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmClearingInvoice", "JOBI", "mnuJobInvoice");
+            Click(frm, "btnAdd");
+            ComboBox cboSaleChlnId = Field<ComboBox>(frm, "cboSaleChlnId");
+            cboSaleChlnId.Focus();
+            Settle();
+            cboSaleChlnId.SelectedItem = cboSaleChlnId.Items.Cast<DataRowView>().First(r => Extension.Tostring(r["LrNo"]) == cBe);
+            Field<Control>(frm, "txtInvDt").Focus();
+            Settle();
+            Assert.Equal("POLYESTER YARN", Field<Control>(frm, "txtOrdNo").Text);
+            Assert.Equal(cBe, Field<Control>(frm, "txtLrNo").Text);
+            Field<Control>(frm, "txtInvDt").Text = "20/05/2025";
+            Control txtRefName = Field<Control>(frm, "txtRefName");
+            txtRefName.Focus();
+            txtRefName.Text = "INV-TYPED";
+            Field<Control>(frm, "txtRemarks").Focus();
+            Settle();
+            Save(frm);
+            DataTable tbl = Rows("select InvChr, ChlDt, DoorDelivery, Wt, OrdNo, RefName, CurrencyAmt, TVatAmt, ContainerNo from Y.SaleMst where Code = 'JOBI' and LrNo = @p0", cBe);
+            Assert.Equal(1, tbl.Rows.Count);
+            Assert.Equal(cInvChr, Extension.Tostring(tbl.Rows[0]["InvChr"]));
+            Assert.Equal(new DateTime(2025, 5, 5), Extension.ToDateTime(tbl.Rows[0]["ChlDt"]).Date);
+            Assert.Equal(new object[] { 10.0, 100.0, "POLYESTER YARN", "INV-TYPED", 2500.0, 212500.0, "MAWB-1" },
+                new object[] { Extension.ToDouble(tbl.Rows[0]["DoorDelivery"]), Extension.ToDouble(tbl.Rows[0]["Wt"]), Extension.Tostring(tbl.Rows[0]["OrdNo"]), Extension.Tostring(tbl.Rows[0]["RefName"]),
+                    Extension.ToDouble(tbl.Rows[0]["CurrencyAmt"]), Extension.ToDouble(tbl.Rows[0]["TVatAmt"]), Extension.Tostring(tbl.Rows[0]["ContainerNo"]) });
+            mdi.Close();
         }
 
         /// <summary>Opens the report as the MDI menu does, presses Show and gives back the rows the grid is bound to.</summary>

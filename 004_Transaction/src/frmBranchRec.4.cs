@@ -190,7 +190,7 @@ namespace Transaction
             this.cboAccId.Location = new System.Drawing.Point(110, 36);
             this.cboAccId.Mendatory = true;
             this.cboAccId.Name = "cboAccId";
-            this.cboAccId.Size = new System.Drawing.Size(350, 26);
+            this.cboAccId.Size = new System.Drawing.Size(250, 26);
             this.cboAccId.SQLQuery.Add("select  AM.AccName, isnull(StateMst.StateName,'') StateName, isnull(AM.Range,'') Range,");
             this.cboAccId.SQLQuery.Add("isnull(AM.BlackList,'') BlackList, isnull(AM.CurBal,0) CurBal, isnull(AM.CurCrDr,'') CurCrDr, AM.AccId");
             this.cboAccId.SQLQuery.Add("from CurrDb.AccMst AM");
@@ -206,7 +206,7 @@ namespace Transaction
             this.zalverioLabel5.AutoSize = true;
             this.zalverioLabel5.BackColor = System.Drawing.Color.Transparent;
             this.zalverioLabel5.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zalverioLabel5.Location = new System.Drawing.Point(470, 40);
+            this.zalverioLabel5.Location = new System.Drawing.Point(370, 40);
             this.zalverioLabel5.Name = "zalverioLabel5";
             this.zalverioLabel5.Text = "Issue No. :";
             // 
@@ -218,7 +218,7 @@ namespace Transaction
             this.txtChlNo.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtChlNo.DisplayFormat = "N0";
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtChlNo.Location = new System.Drawing.Point(570, 36);
+            this.txtChlNo.Location = new System.Drawing.Point(470, 36);
             this.txtChlNo.MaxLength = 20;
             this.txtChlNo.Name = "txtChlNo";
             this.txtChlNo.Size = new System.Drawing.Size(80, 25);

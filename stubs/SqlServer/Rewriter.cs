@@ -358,9 +358,31 @@ namespace SqlServerStandIn
                 }
                 if (x.K == TK.Ident && x.IsAny("sysobjects", "sysindexes", "syscolumns") && o.Count > 0 && o[o.Count - 1].IsAny("from", "join"))
                 { o.AddRange(SysView("main", x.V, nx)); continue; }
+                // A number compared (=, <>, <, >, <=, >=, BETWEEN) is cast, which makes SQLite compare the other side as a number,
+                // as SQL Server converts a text meeting a number (SQLite leaves isnull(TextCol,0) text and makes the number text).
+                if (x.K == TK.Num && Compared(t, i, from, to)) { o.Add(Tok.Raw("cast(" + x.T + (x.T.All(char.IsDigit) ? " as numeric)" : " as real)"))); continue; }
                 o.Add(x);
             }
             return o;
+        }
+
+        static readonly HashSet<string> CompareOps = new HashSet<string> { "=", "<>", "!=", "<", ">", "<=", ">=" };
+
+        // t[i] is an operand of a comparison: beside its operator, after BETWEEN or after the AND of a BETWEEN.
+        static bool Compared(List<Tok> t, int i, int from, int to)
+        {
+            if (i + 1 < to && t[i + 1].K == TK.Op && CompareOps.Contains(t[i + 1].T)) return true;
+            if (i == from) return false;
+            if ((t[i - 1].K == TK.Op && CompareOps.Contains(t[i - 1].T)) || t[i - 1].Is("between")) return true;
+            if (!t[i - 1].Is("and")) return false;
+            for (int k = i - 2, d = 0; k >= from; k--)
+            {
+                if (t[k].K == TK.RP) d++;
+                else if (t[k].K == TK.LP) { if (d == 0) return false; d--; }
+                else if (d == 0 && t[k].Is("between")) return true;
+                else if (d == 0 && t[k].IsAny("and", "or", "where", "on", "when", "then", "else", "select", "having", "set")) return false;
+            }
+            return false;
         }
 
         string Schema(string db)

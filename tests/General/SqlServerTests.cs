@@ -46,6 +46,17 @@ namespace Tests
         }
 
         [Fact]
+        public void A_text_meeting_a_number_compares_as_a_number_as_SQL_Server()
+        {
+            // frmBranchRec's print of receipts From 2 To 10: isnull(RcvdMst.ChlNo,0) between 2 And 10, ChlNo being nVarChar.
+            string y = ReportFixture.CurDb + ".dbo.";
+            BaseClass.ExecuteSQL("insert into " + y + "RcvdMst (ChlNo,Remarks) values ('2','TEXT NO'); insert into " + y + "RcvdMst (ChlNo,Remarks) values ('10','TEXT NO')");
+            DataTable dt = BaseClass.FillTable("select RcvdMst.ChlNo from " + y + "RcvdMst where isnull(RcvdMst.ChlNo,0) between 2 And 10 And RcvdMst.Remarks = 'TEXT NO' order by RcvdMst.RcvdId", null);
+            BaseClass.ExecuteSQL("delete from " + y + "RcvdMst where Remarks = 'TEXT NO'");
+            Assert.Equal(new[] { "2", "10" }, dt.Rows.Cast<DataRow>().Select(r => r["ChlNo"]));
+        }
+
+        [Fact]
         public void An_EF_context_saves_a_row_that_FillTable_reads()
         {
             using (Transaction.Models.SaleOrdMst.SaleOrdMstContext db = new Transaction.Models.SaleOrdMst.SaleOrdMstContext(GlobalVars.connectionString))

@@ -942,6 +942,24 @@ namespace Transaction
             }
         }
 
+        private void grdPurc_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
+            {
+                return;
+            }
+            // The bill cells are unbound, so a receipt's lines shown again are filled from their
+            // bills here. The binding position is moved to each row so Current is that row's line.
+            for (int i = e.RowIndex; i <= e.RowIndex + e.RowCount - 1; i++)
+            {
+                if (!grdPurc.Rows[i].IsNewRow)
+                {
+                    bindingSourceDet.Position = i;
+                    CalcDiffAmt(grdPurc.Rows[i]);
+                }
+            }
+        }
+
         private bool ListFromChallan(int nInvNo, string InvChr, bool lFromKeyPress = false)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
@@ -2077,6 +2095,7 @@ namespace Transaction
             this.grdPurc.TabOnEnterKey = true;
             this.grdPurc.CellValidated += new DataGridViewCellEventHandler(this.grdPurc_CellValidated);
             this.grdPurc.CellValidating += new DataGridViewCellValidatingEventHandler(this.grdPurc_CellValidating);
+            this.grdPurc.RowsAdded += new DataGridViewRowsAddedEventHandler(this.grdPurc_RowsAdded);
             this.grdPurc.UserDeletingRow += new DataGridViewRowCancelEventHandler(this.grdPurc_UserDeletingRow);
             this.grdPurc.Paint += new PaintEventHandler(this.grdPurc_Paint);
             this.grdPurc.KeyPress += new KeyPressEventHandler(this.grdPurc_KeyPress);

@@ -674,6 +674,40 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// A receipt opened again (Last) shows its line's bill, and Edit takes a higher amount typed
+        /// into the cell: the bill's received amount and balance follow it.
+        /// </summary>
+        [Fact]
+        public void SaleRcptMst_EditTypedAmount_OnReceiptOpenedByLast()
+        {
+            Form mdi = Mdi();
+            int nSaleId = SaveBill(mdi, "16/05/2025");
+            DataRow bil = Query("select AdjBillId,VouNo from Y.AdjBillMst where Entry = 'SALE' and RecordId = @p0", nSaleId).Rows[0];
+            BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND");
+            frmNavigation frm = Open(mdi, "frmSaleRcptMst", "RCPT", "mnuSaleRcptMst");
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtSerialDt").Text = "17/05/2025";
+            TypeCell(grd, "ColBillNo", 0, Extension.Tostring(bil["VouNo"]));
+            TypeCell(grd, "ColBookId", 0, "CASH A/C");
+            TypeCell(grd, "ColAdjAmt", 0, "100");
+            Click(frm, "btnSave");
+            frm.Close();
+            frm = Open(mdi, "frmSaleRcptMst", "RCPT", "mnuSaleRcptMst");
+            grd = Field<DataGridView>(frm, "grdPurc");
+            Click(frm, "btnLast");
+            Assert.Equal(Extension.ToInt32(bil["VouNo"]), Extension.ToInt32(grd["ColBillNo", 0].Value));
+            Assert.Equal(110, Extension.ToDouble(grd["ColNetOsAmt", 0].Value), 2);
+            Click(frm, "btnEdit");
+            ReportFixture.Messages.Clear();
+            TypeCell(grd, "ColAdjAmt", 0, "150");
+            Assert.Empty(ReportFixture.Messages);
+            Click(frm, "btnSave");
+            Assert.Equal("150|60", string.Join("|", Query("select RecAmt, BalAmt from Y.AdjBillMst where AdjBillId = @p0", bil["AdjBillId"]).Rows[0].ItemArray.Select(v => Extension.ToDouble(v))));
+            mdi.Close();
+        }
+
         /// <summary>Transaction > Receipt Module opens the sale receipt screen.</summary>
         [Fact]
         public void ReceiptModule_menu_opens_the_sale_receipt()

@@ -89,7 +89,6 @@ namespace Tests
             Screen.Settle();
             frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single();
             Screen.Click(frm, "btnAdd");
-            Screen.Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
             ComboBox cboJob = Screen.Field<ComboBox>(frm, "cboSaleChlnId");
             DataGridView grd = Screen.Field<DataGridView>(frm, "grdPurc");
             foreach (var job in new[] { Tuple.Create(9, new[] { 2.5, 2.5, 0 }), Tuple.Create(10, new[] { 0, 0, 5.0 }) })
@@ -98,6 +97,8 @@ namespace Tests
                 cboJob.SelectedIndex = cboJob.FindStringExact(cJob + job.Item1);
                 Screen.Field<Control>(frm, "txtInvDt").Focus();
                 Screen.Settle();
+                // The date is typed after the job, which shows the job's details in the boxes.
+                Screen.Field<Control>(frm, "txtInvDt").Text = "18/05/2025";
                 Assert.Equal("Regular", Screen.Field<ComboBox>(frm, "cboTaxType").Text);
                 int nRow = grd.Rows.Count - 1;
                 Screen.TypeCell(grd, "ColItemId", nRow, "LADIES KURTI");

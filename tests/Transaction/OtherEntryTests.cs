@@ -420,6 +420,10 @@ namespace Tests
             Assert.Equal("POLYESTER YARN", Field<Control>(frm, "txtOrdNo").Text);
             Assert.Equal(cBe, Field<Control>(frm, "txtLrNo").Text);
             Field<Control>(frm, "txtInvDt").Text = "20/05/2025";
+            // This company has no branch row to give the party's invoice type: it is picked in its box.
+            Control cboTaxType = Field<Control>(frm, "cboTaxType");
+            cboTaxType.Focus();
+            cboTaxType.Text = "Regular";
             Control txtRefName = Field<Control>(frm, "txtRefName");
             txtRefName.Focus();
             txtRefName.Text = "INV-TYPED";

@@ -381,6 +381,7 @@ namespace Transaction
 			txtTGAmt.Enabled = txtNetAmt.Enabled = false;
 
 			grdPurc.Enabled = true;
+			grdPurc.ReadOnly = false;
 			colAmount.ReadOnly = true;
 			// The first purchase book is chosen and also written straight to the current record.
 			// The new order then carries a BookId even if the user never touches the combo.

@@ -317,6 +317,38 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>After an order is found with View (its grid then read-only), Add takes typed lines.</summary>
+        [Fact]
+        public void PurcOrd_AddAfterViewTakesLines()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcOrdMst", "PORD", "mnuPurchaseOrder");
+            Add(frm, "txtOrdDt");
+            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 } });
+            Save(frm);
+            int nFound = LastId("PurcOrdMst", "PurcOrdId");
+            DialogAnswerer pick = new DialogAnswerer(() => Application.OpenForms.OfType<frmSelectionList>().Where(f => f.Visible).ToList().ForEach(f =>
+            {
+                DataGridView list = Field<DataGridView>(f, "grdList");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Extension.ToInt32(((DataRowView)r.DataBoundItem)["PurcOrdId"]) == nFound).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Key(Field<Control>(f, "txtFind"), Keys.Return, false);
+            }));
+            Application.AddMessageFilter(pick);
+            try { Click(frm, "btnView"); }
+            finally { Application.RemoveMessageFilter(pick); }
+            Assert.Equal(nFound, Extension.ToInt32(frm.bindingSource.Current.GetType().GetProperty("PurcOrdId").GetValue(frm.bindingSource.Current)));
+            Add(frm, "txtOrdDt");
+            EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
+            Save(frm);
+            int nId = LastId("PurcOrdMst", "PurcOrdId");
+            Assert.NotEqual(nFound, nId);
+            DataRow[] det = Rows("PurcOrdDet", "PurcOrdId", nId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
+            Assert.Equal(new[] { 1, 2 }, det.Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
+            Assert.Equal(new[] { 480.0, 150.0 }, det.Select(r => Extension.ToDouble(r["Amount"])).ToArray());
+            Assert.Equal(630, Extension.ToDouble(Rows("PurcOrdMst", "PurcOrdId", nId).Single()["TAmt"]), 2);
+            mdi.Close();
+        }
+
         [Theory]
         [InlineData("PRTN", "mnuPurcReturn")]
         [InlineData("DRNT", "mnuPurcDebitNote")]

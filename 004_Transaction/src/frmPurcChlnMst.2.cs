@@ -438,7 +438,7 @@ namespace Transaction
                     }
                 }
             }
-            // ChlNo is assigned only for a new entry with no serial typed in. It takes the max for
+            // SerialNo is assigned only for a new entry with no serial typed in. It takes the max for
             // the same Entry, Code and SerialChr, and also the same book when numbering is per
             // book.
             if (nAddEditMode == 1 && txtSerialNo.Text.ToInt32() == 0)
@@ -448,8 +448,8 @@ namespace Transaction
                 {
                     tWhere = tWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
                 }
-                int Serial = BaseClass.GetMaxNumber("PurcChlnMst", "ChlNo", tWhere);
-                ((PurcChlnMst)bindingSource.Current).ChlNo = Serial;
+                int Serial = BaseClass.GetMaxNumber("PurcChlnMst", "SerialNo", tWhere);
+                ((PurcChlnMst)bindingSource.Current).SerialNo = Serial;
             }
             // Detail rows are renumbered 1..n in grid order; the current cell is moved to each row
             // so that bindingSourceDet.Current points to it.

@@ -522,6 +522,39 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// Two challans typed with the supplier's Challan No, the Serial No box never entered:
+        /// each keeps its Challan No and takes the next Serial No (shown in its box), and Previous
+        /// and Last reach each.
+        /// </summary>
+        [Fact]
+        public void PurcChln_NumbersSerialNoKeepsChallanNo()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan");
+            int[] ids = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                Add(frm, "txtSerialDt", "txtChlDt");
+                Field<Control>(frm, "txtChlNo").Text = (701 + i).ToString();
+                EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
+                Save(frm);
+                ids[i] = LastId("PurcChlnMst", "PurcChlnId");
+            }
+            DataRow[] mst = ids.Select(n => Rows("PurcChlnMst", "PurcChlnId", n).Single()).ToArray();
+            Assert.Equal(new[] { 701, 702 }, mst.Select(r => Extension.ToInt32(r["ChlNo"])).ToArray());
+            int nSerial = Extension.ToInt32(mst[0]["SerialNo"]);
+            Assert.True(nSerial > 0, "SerialNo not numbered");
+            Assert.Equal(nSerial + 1, Extension.ToInt32(mst[1]["SerialNo"]));
+            Assert.Equal((nSerial + 1).ToString(), Field<Control>(frm, "txtSerialNo").Text);
+            Func<int> current = () => Extension.ToInt32(frm.bindingSource.Current.GetType().GetProperty("PurcChlnId").GetValue(frm.bindingSource.Current));
+            Click(frm, "btnPrevious");
+            Assert.Equal(ids[0], current());
+            Click(frm, "btnLast");
+            Assert.Equal(ids[1], current());
+            mdi.Close();
+        }
+
         [Fact]
         public void GenPurc_SavesBillWithTaxLines()
         {

@@ -327,12 +327,7 @@ namespace Tests
             EnterLines(frm, new[] { new object[] { 1, 4.0, 120.0 } });
             Save(frm);
             int nFound = LastId("PurcOrdMst", "PurcOrdId");
-            DialogAnswerer pick = new DialogAnswerer(() => Application.OpenForms.OfType<frmSelectionList>().Where(f => f.Visible).ToList().ForEach(f =>
-            {
-                DataGridView list = Field<DataGridView>(f, "grdList");
-                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Extension.ToInt32(((DataRowView)r.DataBoundItem)["PurcOrdId"]) == nFound).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                Key(Field<Control>(f, "txtFind"), Keys.Return, false);
-            }));
+            DialogAnswerer pick = new DialogAnswerer(() => PickBill(nFound, "PurcOrdId"));
             Application.AddMessageFilter(pick);
             try { Click(frm, "btnView"); }
             finally { Application.RemoveMessageFilter(pick); }
@@ -447,13 +442,13 @@ namespace Tests
             mdi.Close();
         }
 
-        /// <summary>Answers the return's pick lists: the bill nPurcId in the first, all its lines in the second.</summary>
-        private static void PickBill(int nPurcId)
+        /// <summary>Answers the screen's pick lists: the bill nPurcId (or the row whose cIdField is nPurcId) in the first, all its lines in the second.</summary>
+        private static void PickBill(int nPurcId, string cIdField = "PurcId")
         {
             foreach (frmSelectionList f in Application.OpenForms.OfType<frmSelectionList>().Where(f => f.Visible).ToList())
             {
                 DataGridView grdList = Field<DataGridView>(f, "grdList");
-                DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((DataRowView)r.DataBoundItem).Row.Table.Columns.Contains("PurcId") && Extension.ToInt32(((DataRowView)r.DataBoundItem)["PurcId"]) == nPurcId);
+                DataGridViewRow row = grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((DataRowView)r.DataBoundItem).Row.Table.Columns.Contains(cIdField) && Extension.ToInt32(((DataRowView)r.DataBoundItem)[cIdField]) == nPurcId);
                 if (row != null) { grdList.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible); }
                 else { grdList.SelectAll(); }
                 Key(Field<Control>(f, "txtFind"), Keys.Return, false);

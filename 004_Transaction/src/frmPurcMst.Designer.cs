@@ -927,7 +927,8 @@ namespace Transaction
             this.cboFromOrdChl.Items.AddRange(new object[]
             {
                 "Direct",
-                "Bill"
+                "Order",
+                "Challan"
             });
             this.cboFromOrdChl.Location = new Point(668, 93);
             this.cboFromOrdChl.Name = "cboFromOrdChl";

@@ -582,6 +582,40 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// A bill made from a challan with "Challan" picked from the From box's own list: the
+        /// challan's lines fill the grid, and the saved lines point at the challan's lines.
+        /// </summary>
+        [Fact]
+        public void PurcMst_BillFromChallanPickedInFromList()
+        {
+            Form mdi = Mdi();
+            frmNavigation chln = Open(mdi, "Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan");
+            Add(chln, "txtSerialDt", "txtChlDt");
+            Field<Control>(chln, "txtChlNo").Text = "801";
+            EnterLines(chln, new[] { new object[] { 1, 4.0, 120.0 }, new object[] { 2, 3.0, 50.0 } });
+            Save(chln);
+            int nChlnId = LastId("PurcChlnMst", "PurcChlnId");
+            chln.Close();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            Add(frm, "txtSerialDt", "txtInvDt");
+            Field<Control>(frm, "txtInvNo").Text = NewInvNo();
+            ComboBox cboFrom = Field<ComboBox>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.SelectedIndex = cboFrom.Items.IndexOf("Challan");
+            Assert.Equal("Challan", cboFrom.Text);
+            DialogAnswerer answerer = new DialogAnswerer(() => PickBill(nChlnId, "PurcChlnId"));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Assert.Equal(new[] { 1, 2 }, Field<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToInt32(r.Cells["ColItemId"].Value)).ToArray());
+            Save(frm);
+            DataRow[] det = Rows("PurcDet", "PurcId", LastId("PurcMst", "PurcId")).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
+            Assert.Equal(new[] { 480.0, 150.0 }, det.Select(r => Extension.ToDouble(r["Amt"])).ToArray());
+            Assert.Equal(Rows("PurcChlnDet", "PurcChlnId", nChlnId).OrderBy(r => Extension.ToInt32(r["SrNo"])).Select(r => Extension.ToInt32(r["PurcChlnDetId"])), det.Select(r => Extension.ToInt32(r["PurcChlnDetId"])));
+            mdi.Close();
+        }
+
         [Fact]
         public void GenPurc_SavesBillWithTaxLines()
         {

@@ -238,6 +238,7 @@ namespace Transaction
                     if(f.Result.Count > 0 && bindingSource .Current != null)
                     {
                         ((Models.PurcMst.PurcMst)bindingSource.Current).OrdNo = f.Result[0]["OrdNo"].Tostring().Trim();
+                        txtOrdNo.Text = ((Models.PurcMst.PurcMst)bindingSource.Current).OrdNo;
                     }
                     foreach (DataRowView dr in f.Result)
                     {                       

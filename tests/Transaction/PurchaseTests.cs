@@ -616,6 +616,35 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>A bill made from an order picked in the From box keeps the order's number.</summary>
+        [Fact]
+        public void PurcMst_BillFromOrderKeepsOrderNo()
+        {
+            Form mdi = Mdi();
+            frmNavigation ord = Open(mdi, "Transaction.frmPurcOrdMst", "PORD", "mnuPurchaseOrder");
+            Add(ord, "txtOrdDt");
+            EnterLines(ord, new[] { new object[] { 1, 4.0, 120.0 } });
+            Save(ord);
+            int nOrdId = LastId("PurcOrdMst", "PurcOrdId");
+            ord.Close();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            Add(frm, "txtSerialDt", "txtInvDt");
+            Field<Control>(frm, "txtInvNo").Text = NewInvNo();
+            ComboBox cboFrom = Field<ComboBox>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.SelectedIndex = cboFrom.Items.IndexOf("Order");
+            DialogAnswerer answerer = new DialogAnswerer(() => PickBill(Extension.ToInt32(Rows("PurcOrdDet", "PurcOrdId", nOrdId).Single()["PurcOrdDetId"]), "PurcOrdDetId"));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            string cOrdNo = Extension.Tostring(Rows("PurcOrdMst", "PurcOrdId", nOrdId).Single()["OrdNo"]);
+            Assert.Equal(cOrdNo, Field<Control>(frm, "txtOrdNo").Text);
+            Save(frm);
+            DataRow mst = Rows("PurcMst", "PurcId", LastId("PurcMst", "PurcId")).Single();
+            Assert.Equal(new[] { cOrdNo, "Order" }, new[] { Extension.Tostring(mst["OrdNo"]), Extension.Tostring(mst["FromOrdChl"]) });
+            mdi.Close();
+        }
+
         [Fact]
         public void GenPurc_SavesBillWithTaxLines()
         {

@@ -583,6 +583,26 @@ namespace Tests
         }
 
         /// <summary>
+        /// A new bill on Purchase Invoice with cFrom picked from the From box's own items and the
+        /// box left with Tab; its pick list is answered with the row whose cIdField is nId.
+        /// </summary>
+        private static frmNavigation BillFrom(Form mdi, string cFrom, int nId, string cIdField)
+        {
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            Add(frm, "txtSerialDt", "txtInvDt");
+            Field<Control>(frm, "txtInvNo").Text = NewInvNo();
+            ComboBox cboFrom = Field<ComboBox>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.SelectedIndex = cboFrom.Items.IndexOf(cFrom);
+            Assert.Equal(cFrom, cboFrom.Text);
+            DialogAnswerer answerer = new DialogAnswerer(() => PickBill(nId, cIdField));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            return frm;
+        }
+
+        /// <summary>
         /// A bill made from a challan with "Challan" picked from the From box's own list: the
         /// challan's lines fill the grid, and the saved lines point at the challan's lines.
         /// </summary>
@@ -597,17 +617,7 @@ namespace Tests
             Save(chln);
             int nChlnId = LastId("PurcChlnMst", "PurcChlnId");
             chln.Close();
-            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-            Add(frm, "txtSerialDt", "txtInvDt");
-            Field<Control>(frm, "txtInvNo").Text = NewInvNo();
-            ComboBox cboFrom = Field<ComboBox>(frm, "cboFromOrdChl");
-            cboFrom.Focus();
-            cboFrom.SelectedIndex = cboFrom.Items.IndexOf("Challan");
-            Assert.Equal("Challan", cboFrom.Text);
-            DialogAnswerer answerer = new DialogAnswerer(() => PickBill(nChlnId, "PurcChlnId"));
-            Application.AddMessageFilter(answerer);
-            try { Key(cboFrom, Keys.Tab); }
-            finally { Application.RemoveMessageFilter(answerer); }
+            frmNavigation frm = BillFrom(mdi, "Challan", nChlnId, "PurcChlnId");
             Assert.Equal(new[] { 1, 2 }, Field<DataGridView>(frm, "grdPurc").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToInt32(r.Cells["ColItemId"].Value)).ToArray());
             Save(frm);
             DataRow[] det = Rows("PurcDet", "PurcId", LastId("PurcMst", "PurcId")).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
@@ -627,16 +637,7 @@ namespace Tests
             Save(ord);
             int nOrdId = LastId("PurcOrdMst", "PurcOrdId");
             ord.Close();
-            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-            Add(frm, "txtSerialDt", "txtInvDt");
-            Field<Control>(frm, "txtInvNo").Text = NewInvNo();
-            ComboBox cboFrom = Field<ComboBox>(frm, "cboFromOrdChl");
-            cboFrom.Focus();
-            cboFrom.SelectedIndex = cboFrom.Items.IndexOf("Order");
-            DialogAnswerer answerer = new DialogAnswerer(() => PickBill(Extension.ToInt32(Rows("PurcOrdDet", "PurcOrdId", nOrdId).Single()["PurcOrdDetId"]), "PurcOrdDetId"));
-            Application.AddMessageFilter(answerer);
-            try { Key(cboFrom, Keys.Tab); }
-            finally { Application.RemoveMessageFilter(answerer); }
+            frmNavigation frm = BillFrom(mdi, "Order", Extension.ToInt32(Rows("PurcOrdDet", "PurcOrdId", nOrdId).Single()["PurcOrdDetId"]), "PurcOrdDetId");
             string cOrdNo = Extension.Tostring(Rows("PurcOrdMst", "PurcOrdId", nOrdId).Single()["OrdNo"]);
             Assert.Equal(cOrdNo, Field<Control>(frm, "txtOrdNo").Text);
             Save(frm);

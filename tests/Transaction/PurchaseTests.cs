@@ -247,6 +247,27 @@ namespace Tests
         }
 
         /// <summary>
+        /// A bill saved with no lines (its Save removes the grid's blank line with SQL) is deleted
+        /// on the screen that saved it, and a bill of two lines then saves there.
+        /// </summary>
+        [Fact]
+        public void PurcMst_EmptyBillDeletedOnItsScreen()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            Add(frm, "txtSerialDt", "txtInvDt");
+            Field<Control>(frm, "txtInvNo").Text = NewInvNo();
+            Save(frm);
+            int nPurcId = LastId("PurcMst", "PurcId");
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 100 && Rows("PurcMst", "PurcId", nPurcId).Length > 0; i++) { Settle(); }
+            Assert.Empty(Rows("PurcMst", "PurcId", nPurcId));
+            int nNextId = SaveBill(frm, NewInvNo());
+            Assert.Equal(2, Rows("PurcDet", "PurcId", nNextId).Length);
+            mdi.Close();
+        }
+
+        /// <summary>
         /// Answers frmPrintOption with Preview for the bill's serial number, and closes the
         /// print preview once it shows the bill's pages.
         /// </summary>
@@ -390,38 +411,9 @@ namespace Tests
         public void PurcRtn_FromBillAdjusted_ShownAgainOnLast()
         {
             Form mdi = Mdi();
-            frmNavigation bill = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-            int nPurc1 = SaveBill(bill, NewInvNo()), nPurc2 = SaveBill(bill, NewInvNo());
-            bill.Close();
-            Func<int, string> billNo = id => Extension.Tostring(Posted("AdjBillMst", id, "PURC").Single()["BillNoChr"]);
-            frmNavigation frm = Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
-            Add(frm, "txtSerialDt");
-            Control cboFrom = Field<Control>(frm, "cboFromOrdChl");
-            cboFrom.Focus();
-            cboFrom.Text = "Bill";
-            DialogAnswerer answerer = new DialogAnswerer(() => PickBill(nPurc2));
-            Application.AddMessageFilter(answerer);
-            try { Key(cboFrom, Keys.Tab); }
-            finally { Application.RemoveMessageFilter(answerer); }
-            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            Assert.Equal(new[] { 1, 2 }, Field<BindingSource>(frm, "bindingSourceDet").Cast<object>().Select(d => Extension.ToInt32(d.GetType().GetProperty("ItemId").GetValue(d))).ToArray());
-            Assert.Equal(billNo(nPurc2), Field<Control>(frm, "txtDocNo").Text);
-            // The bill's lines come without the unit the rate is on: typed.
-            for (int i = 0; i < 2; i++) { TypeCell(grd, "ColRateApp", i, "Pcs"); }
-            ((Button)Field<Control>(frm, "btnAdjust")).PerformClick();
-            Settle();
-            DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
-            Func<DataGridViewRow, int> purcId = r => Extension.ToInt32(r.DataBoundItem.GetType().GetProperty("PurcId").GetValue(r.DataBoundItem));
-            foreach (int nPurcId in new[] { nPurc1, nPurc2 })
-            {
-                DataGridViewRow row = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && purcId(r) == nPurcId);
-                Assert.Equal(billNo(nPurcId), Extension.Tostring(row.Cells["ColInvNo"].Value));
-            }
-            string cNetAmt = Field<Control>(frm, "txtNetAmt").Text;
-            TypeCell(grdAdj, "ColAdjAmt", grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && purcId(r) == nPurc2).Index, cNetAmt);
-            Save(frm);
+            frmNavigation frm = SaveReturnFromBill(mdi, out int nPurc2, out string cNetAmt);
             int nId = LastId("PurcRtnMst", "PurcRtnId");
-            Assert.Equal(billNo(nPurc2), Extension.Tostring(Rows("PurcRtnMst", "PurcRtnId", nId).Single()["DocNo"]));
+            Assert.Equal(BillNo(nPurc2), Extension.Tostring(Rows("PurcRtnMst", "PurcRtnId", nId).Single()["DocNo"]));
             DataRow[] det = Rows("PurcRtnDet", "PurcRtnId", nId).OrderBy(r => Extension.ToInt32(r["SrNo"])).ToArray();
             Assert.Equal(new[] { 1, 2 }, det.Select(r => Extension.ToInt32(r["ItemId"])).ToArray());
             Assert.Equal(new[] { 10.0, 5.0 }, det.Select(r => Extension.ToDouble(r["Pcs"])).ToArray());
@@ -433,12 +425,88 @@ namespace Tests
             frm.Close();
             frm = Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
             Click(frm, "btnLast");
-            grd = Field<DataGridView>(frm, "grdPurc");
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
             Assert.Equal(new[] { 1, 2 }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Extension.ToInt32(r.Cells["ColItemId"].Value)).ToArray());
-            grdAdj = Field<DataGridView>(frm, "grdAdjBill");
+            DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
             DataGridViewRow shown = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
-            Assert.Equal(nPurc2, purcId(shown));
+            Assert.Equal(nPurc2, PurcIdOf(shown));
             Assert.Equal(Extension.ToDouble(cNetAmt), Extension.ToDouble(shown.Cells["ColAdjAmt"].Value), 2);
+            mdi.Close();
+        }
+
+        /// <summary>The purchase an adjustment grid row is set against.</summary>
+        private static int PurcIdOf(DataGridViewRow r)
+        {
+            return Extension.ToInt32(r.DataBoundItem.GetType().GetProperty("PurcId").GetValue(r.DataBoundItem));
+        }
+
+        /// <summary>The supplier's bill number of purchase nPurcId.</summary>
+        private static string BillNo(int nPurcId)
+        {
+            return Extension.Tostring(Posted("AdjBillMst", nPurcId, "PURC").Single()["BillNoChr"]);
+        }
+
+        /// <summary>
+        /// Two bills saved, then on frmPurcRtnMst a return made from the second as a user makes
+        /// it (From = Bill, both lines picked, the unit typed), adjusted against it of the two
+        /// open bills listed, and saved; gives the return's screen.
+        /// </summary>
+        private static frmNavigation SaveReturnFromBill(Form mdi, out int nPurc2, out string cNetAmt)
+        {
+            frmNavigation bill = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurc1 = SaveBill(bill, NewInvNo());
+            nPurc2 = SaveBill(bill, NewInvNo());
+            bill.Close();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn");
+            Add(frm, "txtSerialDt");
+            int nBill = nPurc2;
+            Control cboFrom = Field<Control>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Bill";
+            DialogAnswerer answerer = new DialogAnswerer(() => PickBill(nBill));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            Assert.Equal(new[] { 1, 2 }, Field<BindingSource>(frm, "bindingSourceDet").Cast<object>().Select(d => Extension.ToInt32(d.GetType().GetProperty("ItemId").GetValue(d))).ToArray());
+            Assert.Equal(BillNo(nPurc2), Field<Control>(frm, "txtDocNo").Text);
+            // The bill's lines come without the unit the rate is on: typed.
+            for (int i = 0; i < 2; i++) { TypeCell(grd, "ColRateApp", i, "Pcs"); }
+            ((Button)Field<Control>(frm, "btnAdjust")).PerformClick();
+            Settle();
+            DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
+            foreach (int nPurcId in new[] { nPurc1, nPurc2 })
+            {
+                DataGridViewRow row = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && PurcIdOf(r) == nPurcId);
+                Assert.Equal(BillNo(nPurcId), Extension.Tostring(row.Cells["ColInvNo"].Value));
+            }
+            cNetAmt = Field<Control>(frm, "txtNetAmt").Text;
+            TypeCell(grdAdj, "ColAdjAmt", grdAdj.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && PurcIdOf(r) == nBill).Index, cNetAmt);
+            Save(frm);
+            return frm;
+        }
+
+        /// <summary>
+        /// The return deleted on the screen that saved it (its Save removed the adjustment row
+        /// of the other bill with SQL): its rows, postings and adjustment are gone, and the bill
+        /// has no return amount again.
+        /// </summary>
+        [Fact]
+        public void PurcRtn_FromBillDeletedOnItsScreen()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = SaveReturnFromBill(mdi, out int nPurc2, out _);
+            int nId = LastId("PurcRtnMst", "PurcRtnId");
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 100 && Rows("PurcRtnAdjDet", "PurcRtnId", nId).Length > 0; i++) { Settle(); }
+            Settle();
+            foreach (string cTable in new[] { "PurcRtnMst", "PurcRtnDet", "PurcRtnAdjDet" })
+            {
+                Assert.Empty(Rows(cTable, "PurcRtnId", nId));
+            }
+            Assert.Empty(Posted("JournalMst", nId, "PRTN"));
+            Assert.Empty(Posted("AdjBillMst", nId, "PRTN"));
+            Assert.Equal(0, Extension.ToDouble(Rows("PurcMst", "PurcId", nPurc2).Single()["ReturnAmt"]));
             mdi.Close();
         }
 

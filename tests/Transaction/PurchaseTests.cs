@@ -246,24 +246,49 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>A bill with no lines saved on frmPurcMst (its Save removes the grid's blank line with SQL); gives its PurcId.</summary>
+        private static int SaveEmptyBill(frmNavigation frm)
+        {
+            Add(frm, "txtSerialDt", "txtInvDt");
+            Field<Control>(frm, "txtInvNo").Text = NewInvNo();
+            Save(frm);
+            return LastId("PurcMst", "PurcId");
+        }
+
         /// <summary>
-        /// A bill saved with no lines (its Save removes the grid's blank line with SQL) is deleted
-        /// on the screen that saved it, and a bill of two lines then saves there.
+        /// A bill saved with no lines is deleted on the screen that saved it, and a bill of two
+        /// lines then saves there.
         /// </summary>
         [Fact]
         public void PurcMst_EmptyBillDeletedOnItsScreen()
         {
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-            Add(frm, "txtSerialDt", "txtInvDt");
-            Field<Control>(frm, "txtInvNo").Text = NewInvNo();
-            Save(frm);
-            int nPurcId = LastId("PurcMst", "PurcId");
+            int nPurcId = SaveEmptyBill(frm);
             Click(frm, "btnDelete");
             for (int i = 0; i < 100 && Rows("PurcMst", "PurcId", nPurcId).Length > 0; i++) { Settle(); }
             Assert.Empty(Rows("PurcMst", "PurcId", nPurcId));
             int nNextId = SaveBill(frm, NewInvNo());
             Assert.Equal(2, Rows("PurcDet", "PurcId", nNextId).Length);
+            mdi.Close();
+        }
+
+        /// <summary>
+        /// A bill saved with no lines is edited on the screen that saved it: two lines typed into
+        /// the grid, from its first row (the blank line the Save removed), are saved with the bill.
+        /// </summary>
+        [Fact]
+        public void PurcMst_EmptyBillEditedOnItsScreen()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurcId = SaveEmptyBill(frm);
+            Click(frm, "btnEdit");
+            EnterLines(frm, new[] { new object[] { 1, 10.0, 100.0 }, new object[] { 2, 5.0, 80.5 } });
+            Save(frm);
+            for (int i = 0; i < 100 && Rows("PurcDet", "PurcId", nPurcId).Length < 2; i++) { Settle(); }
+            Assert.Equal(2, Rows("PurcDet", "PurcId", nPurcId).Length);
+            Assert.Equal(1402.5, Extension.ToDouble(Rows("PurcMst", "PurcId", nPurcId).Single()["TAmt"]), 2);
             mdi.Close();
         }
 

@@ -35,6 +35,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.PurcRtnMst.Update(entity);
             }
+            RemovedRows.AddAgain(db);
             db.SaveChanges();
         }
 

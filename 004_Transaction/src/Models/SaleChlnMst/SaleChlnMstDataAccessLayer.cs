@@ -33,6 +33,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.SaleChlnMst.Update(entity);
             }
+            RemovedRows.AddAgain(db);
             db.SaveChanges();
         }
 

@@ -32,6 +32,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.SaleMst.Update(entity);
             }
+            RemovedRows.AddAgain(db);
             db.SaveChanges();
         }
 

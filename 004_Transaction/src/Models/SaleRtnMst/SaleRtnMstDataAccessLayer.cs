@@ -35,6 +35,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.SaleRtnMst.Update(entity);
             }
+            RemovedRows.AddAgain(db);
             db.SaveChanges();
         }
 

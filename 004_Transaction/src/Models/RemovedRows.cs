@@ -11,6 +11,18 @@ namespace Transaction.Models.DataAccessLayer
     static class RemovedRows
     {
         /// <summary>
+        /// Called before a record is deleted: the context lets go of all it holds, so the record is
+        /// read afresh and only the rows the database holds are removed.
+        /// </summary>
+        public static void ForgetAll(DbContext db)
+        {
+            foreach (var entry in db.ChangeTracker.Entries().ToList())
+            {
+                entry.State = EntityState.Detached;
+            }
+        }
+
+        /// <summary>
         /// Called before SaveChanges: a changed line whose row the database no longer holds is added
         /// again as a new row, with a key of its own, and a removed one is let go.
         /// </summary>

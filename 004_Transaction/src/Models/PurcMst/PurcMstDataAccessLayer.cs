@@ -38,12 +38,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public void DeletePurcMst(int id)
         {
-            // The screen's Save removes blank lines with SQL that this context does not see, so the
-            // record is read afresh and only the rows the database holds are removed.
-            foreach (var entry in db.ChangeTracker.Entries().ToList())
-            {
-                entry.State = EntityState.Detached;
-            }
+            RemovedRows.ForgetAll(db);
             Transaction.Models.PurcMst.PurcMst Purcmst = GetPurcMstData(id);
             if (Purcmst == null)
             {

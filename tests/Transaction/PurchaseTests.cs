@@ -137,12 +137,15 @@ namespace Tests
             }
         }
 
+        /// <summary>The two lines of SaveBill: 10 of item 1 at 100 and 5 of item 2 at 80.5 (1402.5).</summary>
+        private static readonly object[][] TwoLines = new[] { new object[] { 1, 10.0, 100.0 }, new object[] { 2, 5.0, 80.5 } };
+
         /// <summary>A purchase bill of two lines added and saved on frmPurcMst; gives its PurcId.</summary>
         internal static int SaveBill(frmNavigation frm, string cInvNo)
         {
             Add(frm, "txtSerialDt", "txtInvDt");
             Field<Control>(frm, "txtInvNo").Text = cInvNo;
-            EnterLines(frm, new[] { new object[] { 1, 10.0, 100.0 }, new object[] { 2, 5.0, 80.5 } });
+            EnterLines(frm, TwoLines);
             Save(frm);
             return LastId("PurcMst", "PurcId");
         }
@@ -284,7 +287,7 @@ namespace Tests
             frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
             int nPurcId = SaveEmptyBill(frm);
             Click(frm, "btnEdit");
-            EnterLines(frm, new[] { new object[] { 1, 10.0, 100.0 }, new object[] { 2, 5.0, 80.5 } });
+            EnterLines(frm, TwoLines);
             Save(frm);
             for (int i = 0; i < 100 && Rows("PurcDet", "PurcId", nPurcId).Length < 2; i++) { Settle(); }
             Assert.Equal(2, Rows("PurcDet", "PurcId", nPurcId).Length);

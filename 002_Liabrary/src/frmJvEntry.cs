@@ -2108,6 +2108,7 @@ namespace Liabrary
 
         private async void FrmJvEntry_CancelAfter_Click(object sender, CancelEventArgs e)
         {
+            BankmstService.RefreshDbContext();
             nSearchId = 0;
             await FilterBankMst();
         }

@@ -296,6 +296,25 @@ namespace Tests
         }
 
         /// <summary>
+        /// An edit taken back with Cancel is not saved later: a saved bill's Pcs changed, Cancel,
+        /// and another bill saved on the same screen leave the first bill as it was saved.
+        /// </summary>
+        [Fact]
+        public void PurcMst_CancelledEditNotSavedWithNextBill()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurcId = SaveBill(frm, NewInvNo());
+            Click(frm, "btnEdit");
+            TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColPcs", 0, "12");
+            Click(frm, "btnCancel");
+            SaveBill(frm, NewInvNo());
+            Assert.Equal(10, Extension.ToDouble(Rows("PurcDet", "PurcId", nPurcId).Single(r => Extension.ToInt32(r["SrNo"]) == 1)["Pcs"]), 2);
+            Assert.Equal(1402.5, Extension.ToDouble(Rows("PurcMst", "PurcId", nPurcId).Single()["TAmt"]), 2);
+            mdi.Close();
+        }
+
+        /// <summary>
         /// Answers frmPrintOption with Preview for the bill's serial number, and closes the
         /// print preview once it shows the bill's pages.
         /// </summary>

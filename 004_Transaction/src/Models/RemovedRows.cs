@@ -11,8 +11,9 @@ namespace Transaction.Models.DataAccessLayer
     static class RemovedRows
     {
         /// <summary>
-        /// Called before a record is deleted: the context lets go of all it holds, so the record is
-        /// read afresh and only the rows the database holds are removed.
+        /// Called before a record is read, also to be deleted: the context lets go of all it holds,
+        /// so the record comes as the database holds it (nothing of an edit left by Cancel is saved
+        /// later) and only the rows the database holds are removed.
         /// </summary>
         public static void ForgetAll(DbContext db)
         {

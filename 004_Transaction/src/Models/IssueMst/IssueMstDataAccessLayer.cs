@@ -15,6 +15,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.IssueMst.IssueMst GetIssueMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.IssueMst
                 .Include(e => e.IssueDet)
                 .FirstOrDefault(e => e.IssueId == id);

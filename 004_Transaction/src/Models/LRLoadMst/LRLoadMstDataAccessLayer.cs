@@ -15,6 +15,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.LRLoadMst.LRLoadMst GetLRLoadMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.LRLoadMst
                 .Include(e => e.LRLoadDet)
                 .FirstOrDefault(e => e.LRLoadId == id);

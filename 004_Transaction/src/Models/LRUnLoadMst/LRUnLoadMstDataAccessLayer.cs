@@ -15,6 +15,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.LRUnLoadMst.LRUnLoadMst GetLRUnLoadMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.LRUnLoadMst
                 .Include(e => e.LRUnLoadDet)
                 .FirstOrDefault(e => e.LRUnLoadId == id);

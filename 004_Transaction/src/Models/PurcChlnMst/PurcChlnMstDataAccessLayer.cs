@@ -16,6 +16,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.PurcChlnMst.PurcChlnMst GetPurcChlnMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.PurcChlnMst
                 .Include(e => e.PurcChlnDet).ThenInclude(d => d.PurcChlnSubDet)
                 .FirstOrDefault(e => e.PurcChlnId == id);

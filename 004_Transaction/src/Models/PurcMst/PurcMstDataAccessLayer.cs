@@ -15,6 +15,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.PurcMst.PurcMst GetPurcMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.PurcMst
                 .Include(e => e.PurcDet).ThenInclude(d => d.PurcSubDet)
                 .FirstOrDefault(e => e.PurcId == id);
@@ -38,7 +39,6 @@ namespace Transaction.Models.DataAccessLayer
 
         public void DeletePurcMst(int id)
         {
-            RemovedRows.ForgetAll(db);
             Transaction.Models.PurcMst.PurcMst Purcmst = GetPurcMstData(id);
             if (Purcmst == null)
             {

@@ -15,6 +15,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.PurcOrdMst.PurcOrdMst GetPurcOrdMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.PurcOrdMst
                 .Include(e => e.PurcOrdDet)
                 .FirstOrDefault(e => e.PurcOrdId == id);

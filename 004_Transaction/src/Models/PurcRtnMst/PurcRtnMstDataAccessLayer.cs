@@ -16,6 +16,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.PurcRtnMst.PurcRtnMst GetPurcRtnMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.PurcRtnMst
                 .Include(e => e.PurcRtnDet).ThenInclude(d => d.PurcRtnSubDet)
                 .Include(e => e.PurcRtnAdjDet).ThenInclude(a => a.AdjBill)
@@ -41,7 +42,6 @@ namespace Transaction.Models.DataAccessLayer
 
         public void DeletePurcRtnMst(int id)
         {
-            RemovedRows.ForgetAll(db);
             Transaction.Models.PurcRtnMst.PurcRtnMst PurcRtnmst = GetPurcRtnMstData(id);
             if (PurcRtnmst == null)
             {

@@ -15,6 +15,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.RcvdMst.RcvdMst GetRcvdMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.RcvdMst
                 .Include(e => e.RcvdDet)
                 .FirstOrDefault(e => e.RcvdId == id);

@@ -16,6 +16,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.SaleChlnMst.SaleChlnMst GetSaleChlnMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.SaleChlnMst
                 .Include(e => e.SaleChlnDet).ThenInclude(d => d.SaleChlnSubDet)
                 .FirstOrDefault(e => e.SaleChlnId == id);
@@ -39,7 +40,6 @@ namespace Transaction.Models.DataAccessLayer
 
         public void DeleteSaleChlnMst(int id)
         {
-            RemovedRows.ForgetAll(db);
             Transaction.Models.SaleChlnMst.SaleChlnMst SaleChlnmst = GetSaleChlnMstData(id);
             if (SaleChlnmst == null)
             {

@@ -15,6 +15,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.SaleMst.SaleMst GetSaleMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.SaleMst
                 .Include(e => e.SaleDet).ThenInclude(d => d.SaleSubDet)
                 .FirstOrDefault(e => e.SaleId == id);
@@ -38,7 +39,6 @@ namespace Transaction.Models.DataAccessLayer
 
         public void DeleteSaleMst(int id)
         {
-            RemovedRows.ForgetAll(db);
             Transaction.Models.SaleMst.SaleMst Salemst = GetSaleMstData(id);
             if (Salemst == null)
             {

@@ -15,6 +15,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.SaleOrdMst.SaleOrdMst GetSaleOrdMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.SaleOrdMst
                 .Include(e => e.SaleOrdDet)
                 .FirstOrDefault(e => e.SaleOrdId == id);

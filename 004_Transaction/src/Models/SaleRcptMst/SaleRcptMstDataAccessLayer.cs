@@ -15,6 +15,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.SaleRcptMst.SaleRcptMst GetSaleRcptMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.SaleRcptMst
                 .Include(e => e.SaleRcptDet)
                 .FirstOrDefault(e => e.SaleRcptId == id);

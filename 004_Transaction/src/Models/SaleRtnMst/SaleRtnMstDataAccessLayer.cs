@@ -16,6 +16,7 @@ namespace Transaction.Models.DataAccessLayer
 
         public Transaction.Models.SaleRtnMst.SaleRtnMst GetSaleRtnMstData(int id)
         {
+            RemovedRows.ForgetAll(db);
             return db.SaleRtnMst
                 .Include(e => e.SaleRtnDet).ThenInclude(d => d.SaleRtnSubDet)
                 .Include(e => e.SaleRtnAdjDet).ThenInclude(a => a.AdjBill)
@@ -41,7 +42,6 @@ namespace Transaction.Models.DataAccessLayer
 
         public void DeleteSaleRtnMst(int id)
         {
-            RemovedRows.ForgetAll(db);
             Transaction.Models.SaleRtnMst.SaleRtnMst SaleRtnmst = GetSaleRtnMstData(id);
             if (SaleRtnmst == null)
             {

@@ -315,6 +315,37 @@ namespace Tests
         }
 
         /// <summary>
+        /// The Delete key on a line of a bill in Edit asks the screen's own question: answered Yes,
+        /// the line goes and the total is worked out at once, and the bill saves with the other line.
+        /// </summary>
+        [Fact]
+        public void PurcMst_LineDeletedByKeyInEdit()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
+            int nPurcId = SaveBill(frm, NewInvNo());
+            Click(frm, "btnEdit");
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            // As a click on the second line's row header: the line current and selected.
+            grd.CurrentCell = grd["ColPcs", 1];
+            grd.ClearSelection();
+            grd.Rows[1].Selected = true;
+            List<string> asked = new List<string>();
+            ReportFixture.Hold = true;
+            DialogAnswerer answerer = new DialogAnswerer(() => Application.OpenForms.Cast<Form>().Where(f => f.DialogResult == DialogResult.None && f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null).ToList()
+                .ForEach(f => { asked.Add(Extension.Tostring(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))); f.DialogResult = DialogResult.Yes; }));
+            Application.AddMessageFilter(answerer);
+            try { Key(grd, Keys.Delete); }
+            finally { Application.RemoveMessageFilter(answerer); ReportFixture.Hold = false; }
+            Assert.Equal(new[] { "Are you sure to delete this record ?" }, asked.ToArray());
+            Assert.Equal(1000, Extension.ToDouble(Field<Control>(frm, "txtTAmt").Text), 2);
+            Save(frm);
+            Assert.Single(Rows("PurcDet", "PurcId", nPurcId));
+            Assert.Equal(1000, Extension.ToDouble(Rows("PurcMst", "PurcId", nPurcId).Single()["TAmt"]), 2);
+            mdi.Close();
+        }
+
+        /// <summary>
         /// Answers frmPrintOption with Preview for the bill's serial number, and closes the
         /// print preview once it shows the bill's pages.
         /// </summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -157,7 +158,39 @@ namespace Liabrary
                 MoveNextCell();
                 return true;
             }
+            if (e.KeyCode == Keys.Delete)
+            {
+                return DeleteSelectedRows();
+            }
             return base.ProcessDataGridViewKey(e);
+        }
+        /// <summary>
+        /// The Delete key asks the screen first, as on .NET: UserDeletingRow for each selected line,
+        /// which is removed only when no handler cancelled it, and then UserDeletedRow (Mono removed
+        /// the lines with neither, so no screen asked, deleted through its service or worked out its
+        /// totals again).
+        /// </summary>
+        private bool DeleteSelectedRows()
+        {
+            if (!AllowUserToDeleteRows || SelectedRows.Count == 0) { return false; }
+            foreach (DataGridViewRow row in new List<DataGridViewRow>(SelectedRows.Cast<DataGridViewRow>()))
+            {
+                if (row.IsNewRow || Rows.IndexOf(row) < 0) { continue; }
+                DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+                OnUserDeletingRow(args);
+                int index = Rows.IndexOf(row);
+                if (args.Cancel || index < 0) { continue; }
+                if (DataSource != null)
+                {
+                    ((CurrencyManager)BindingContext[DataSource, DataMember]).RemoveAt(index);
+                }
+                else
+                {
+                    Rows.RemoveAt(index);
+                }
+                OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+            }
+            return true;
         }
         #endregion
         #region "New row"

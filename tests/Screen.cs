@@ -70,6 +70,15 @@ namespace Tests
             if (settle) { Settle(); }
         }
 
+        /// <summary>A click of the left mouse button at the point of the control, sent to its window.</summary>
+        public static void ClickAt(Control ctl, System.Drawing.Point p)
+        {
+            IntPtr at = (IntPtr)((p.Y << 16) | (p.X & 0xFFFF));
+            Send(ctl, Message.Create(ctl.Handle, 0x201, (IntPtr)1, at));
+            Send(ctl, Message.Create(ctl.Handle, 0x202, IntPtr.Zero, at));
+            Settle();
+        }
+
         private static void Send(Control ctl, Message m)
         {
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { m });

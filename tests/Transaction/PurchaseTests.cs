@@ -315,8 +315,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// The Delete key on a line of a bill in Edit asks the screen's own question: answered Yes,
-        /// the line goes and the total is worked out at once, and the bill saves with the other line.
+        /// The Delete key on a line of a bill in Edit, picked by its row header, asks the screen's own
+        /// question: answered Yes, that line goes and the total is worked out at once, and the bill
+        /// saves with the other line.
         /// </summary>
         [Fact]
         public void PurcMst_LineDeletedByKeyInEdit()
@@ -326,10 +327,10 @@ namespace Tests
             int nPurcId = SaveBill(frm, NewInvNo());
             Click(frm, "btnEdit");
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            // As a click on the second line's row header: the line current and selected.
-            grd.CurrentCell = grd["ColPcs", 1];
-            grd.ClearSelection();
-            grd.Rows[1].Selected = true;
+            // The first line current, then a click on the second line's row header (its top found by HitTest).
+            grd.CurrentCell = grd["ColPcs", 0];
+            int y = Enumerable.Range(0, grd.Height).First(i => grd.HitTest(grd.RowHeadersWidth / 2, i).Type == DataGridViewHitTestType.RowHeader && grd.HitTest(grd.RowHeadersWidth / 2, i).RowIndex == 1);
+            ClickAt(grd, new System.Drawing.Point(grd.RowHeadersWidth / 2, y + 2));
             List<string> asked = new List<string>();
             ReportFixture.Hold = true;
             DialogAnswerer answerer = new DialogAnswerer(() => Application.OpenForms.Cast<Form>().Where(f => f.DialogResult == DialogResult.None && f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null).ToList()
@@ -340,7 +341,7 @@ namespace Tests
             Assert.Equal(new[] { "Are you sure to delete this record ?" }, asked.ToArray());
             Assert.Equal(1000, Extension.ToDouble(Field<Control>(frm, "txtTAmt").Text), 2);
             Save(frm);
-            Assert.Single(Rows("PurcDet", "PurcId", nPurcId));
+            Assert.Equal(1000, Extension.ToDouble(Rows("PurcDet", "PurcId", nPurcId).Single()["Amt"]), 2);
             Assert.Equal(1000, Extension.ToDouble(Rows("PurcMst", "PurcId", nPurcId).Single()["TAmt"]), 2);
             mdi.Close();
         }

@@ -165,6 +165,22 @@ namespace Liabrary
             return base.ProcessDataGridViewKey(e);
         }
         /// <summary>
+        /// A click on a line's row header gives the grid the keyboard and makes that line the
+        /// current one, as on .NET: Mono only selected it (and left the keyboard elsewhere after a
+        /// screen's question), while the screens' Delete key handlers work on the current line.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!Focused) { Focus(); }
+            base.OnMouseDown(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex < 0 || Rows[hit.RowIndex].IsNewRow || !Rows[hit.RowIndex].Selected || (CurrentCell != null && CurrentCell.RowIndex == hit.RowIndex)) { return; }
+            DataGridViewColumn col = CurrentCell != null ? Columns[CurrentCell.ColumnIndex] : Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (col == null) { return; }
+            CurrentCell = Rows[hit.RowIndex].Cells[col.Index];
+            Rows[hit.RowIndex].Selected = true;
+        }
+        /// <summary>
         /// The Delete key asks the screen first, as on .NET: UserDeletingRow for each selected line,
         /// which is removed only when no handler cancelled it, and then UserDeletedRow (Mono removed
         /// the lines with neither, so no screen asked, deleted through its service or worked out its

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
@@ -70,12 +71,14 @@ namespace Tests
             if (settle) { Settle(); }
         }
 
-        /// <summary>A click of the left mouse button at the point of the control, sent to its window.</summary>
-        public static void ClickAt(Control ctl, System.Drawing.Point p)
+        /// <summary>A click of the left mouse button on the line's row header (its top found by HitTest), sent to the grid's window.</summary>
+        public static void ClickRowHeader(DataGridView grd, int row)
         {
-            IntPtr at = (IntPtr)((p.Y << 16) | (p.X & 0xFFFF));
-            Send(ctl, Message.Create(ctl.Handle, 0x201, (IntPtr)1, at));
-            Send(ctl, Message.Create(ctl.Handle, 0x202, IntPtr.Zero, at));
+            int x = grd.RowHeadersWidth / 2;
+            int y = Enumerable.Range(0, grd.Height).First(i => grd.HitTest(x, i).Type == DataGridViewHitTestType.RowHeader && grd.HitTest(x, i).RowIndex == row) + 2;
+            IntPtr at = (IntPtr)((y << 16) | x);
+            Send(grd, Message.Create(grd.Handle, 0x201, (IntPtr)1, at));
+            Send(grd, Message.Create(grd.Handle, 0x202, IntPtr.Zero, at));
             Settle();
         }
 

@@ -375,6 +375,23 @@ namespace Tests
             Assert.Equal(remarks[0], Field<Control>(frm, "txtRemarks").Text);
             Assert.Equal(new[] { bill + 1000 + "|01/06/2025|1000|500", bill + 2000 + "|01/06/2025|2000|1000" }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => string.Join("|", r.Cells["ColBillNo"].Value, Extension.ToDateTime(r.Cells["ColBillDate"].Value).ToString("dd/MM/yyyy"), r.Cells["ColBillAmt"].Value, r.Cells["ColAdjAmt"].Value)).ToArray());
+
+            // In Edit, the second bill's line picked by its row header and taken off with the Delete key: the
+            // journal is saved with the first line only, no line is left without its journal, and the bill is open again.
+            Click(frm, "btnEdit");
+            Control adjBill = Field<Control>(frm, "txtAdjBill"), billFrom = Field<Control>(frm, "cboBillType");
+            adjBill.Focus();
+            adjBill.Text = "Y";
+            Key(adjBill, Keys.Tab);
+            billFrom.Text = "Income";
+            Key(billFrom, Keys.Tab);
+            grd.CurrentCell = grd["ColAdjAmt", 0];
+            ClickRowHeader(grd, 1);
+            Key(grd, Keys.Delete);
+            Save(frm);
+            Assert.Equal(new[] { aBills[0] }, Rows("select AdjBillId from Y.BankDet where BankId = @p0", mst["BankId"]).Rows.Cast<DataRow>().Select(r => Extension.ToInt32(r["AdjBillId"])).ToArray());
+            Assert.Empty(Rows("select BankDetId from Y.BankDet where BankId is null").Rows.Cast<DataRow>());
+            Assert.Equal("0|2000", string.Join("|", Rows("select RecAmt, BalAmt from Y.AdjBillMst where AdjBillId = @p0", aBills[1]).Rows[0].ItemArray.Select(v => Extension.ToDouble(v))));
             mdi.Close();
         }
 

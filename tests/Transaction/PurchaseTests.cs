@@ -327,10 +327,9 @@ namespace Tests
             int nPurcId = SaveBill(frm, NewInvNo());
             Click(frm, "btnEdit");
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            // The first line current, then a click on the second line's row header (its top found by HitTest).
+            // The first line current, then a click on the second line's row header.
             grd.CurrentCell = grd["ColPcs", 0];
-            int y = Enumerable.Range(0, grd.Height).First(i => grd.HitTest(grd.RowHeadersWidth / 2, i).Type == DataGridViewHitTestType.RowHeader && grd.HitTest(grd.RowHeadersWidth / 2, i).RowIndex == 1);
-            ClickAt(grd, new System.Drawing.Point(grd.RowHeadersWidth / 2, y + 2));
+            ClickRowHeader(grd, 1);
             List<string> asked = new List<string>();
             ReportFixture.Hold = true;
             DialogAnswerer answerer = new DialogAnswerer(() => Application.OpenForms.Cast<Form>().Where(f => f.DialogResult == DialogResult.None && f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null).ToList()

@@ -175,7 +175,7 @@ namespace Liabrary
             base.OnMouseDown(e);
             HitTestInfo hit = HitTest(e.X, e.Y);
             if (hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex < 0 || Rows[hit.RowIndex].IsNewRow || !Rows[hit.RowIndex].Selected || (CurrentCell != null && CurrentCell.RowIndex == hit.RowIndex)) { return; }
-            DataGridViewColumn col = CurrentCell != null ? Columns[CurrentCell.ColumnIndex] : Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            DataGridViewColumn col = CurrentCell != null && Columns[CurrentCell.ColumnIndex].Visible ? Columns[CurrentCell.ColumnIndex] : Columns.GetFirstColumn(DataGridViewElementStates.Visible);
             if (col == null) { return; }
             CurrentCell = Rows[hit.RowIndex].Cells[col.Index];
             Rows[hit.RowIndex].Selected = true;

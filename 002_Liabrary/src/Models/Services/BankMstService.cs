@@ -33,10 +33,6 @@ namespace Liabrary.Models.Services
             }
             if (Bankdet.BankDetId == 0)
             {
-                if (Bankdet.Bank != null)
-                {
-                    Bankdet.Bank.BankDet.Remove(Bankdet);
-                }
                 if (db.Entry(Bankdet).State != EntityState.Detached)
                 {
                     db.Entry(Bankdet).State = EntityState.Detached;
@@ -46,13 +42,16 @@ namespace Liabrary.Models.Services
             DeleteBankDet(Bankdet.BankDetId);
         }
 
+        /// <summary>
+        /// The line is removed with the voucher's next save (Edit or Delete): the voucher's list still
+        /// holds it, for the screen to take it off its grid's list itself.
+        /// </summary>
         public void DeleteBankDet(int id)
         {
             Liabrary.Models.BankMst.BankDet Bankdet = db.BankDet.Find(id);
             if (Bankdet != null)
             {
                 db.BankDet.Remove(Bankdet);
-                db.SaveChanges();
             }
         }
 

@@ -38,9 +38,9 @@ namespace Liabrary
                 // database.
                 if (bindingSourceDet.Current != null)
                 {
-                    // The grid's own removal is cancelled. The row is deleted in the database
-                    // first and then taken off the binding source, so the grid and the source stay
-                    // in step and the footer totals are worked out again.
+                    // The grid's own removal is cancelled. The row is deleted through the service
+                    // (written with the voucher's Save) and then taken off the binding source, so the
+                    // grid and the source stay in step and the footer totals are worked out again.
                     e.Cancel = true;
                     int BankDetId = ((BankDet)bindingSourceDet.Current).BankDetId.ToInt32();
                      

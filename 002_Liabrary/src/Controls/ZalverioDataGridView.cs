@@ -176,8 +176,15 @@ namespace Liabrary
             HitTestInfo hit = HitTest(e.X, e.Y);
             if (hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex < 0 || Rows[hit.RowIndex].IsNewRow || !Rows[hit.RowIndex].Selected || (CurrentCell != null && CurrentCell.RowIndex == hit.RowIndex)) { return; }
             DataGridViewColumn col = CurrentCell != null && Columns[CurrentCell.ColumnIndex].Visible ? Columns[CurrentCell.ColumnIndex] : Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            if (col == null) { return; }
-            CurrentCell = Rows[hit.RowIndex].Cells[col.Index];
+            if (col != null)
+            {
+                CurrentCell = Rows[hit.RowIndex].Cells[col.Index];
+            }
+            else if (DataSource != null)
+            {
+                // With every column hidden there is no cell to make current: the bound list's line is.
+                ((CurrencyManager)BindingContext[DataSource, DataMember]).Position = hit.RowIndex;
+            }
             Rows[hit.RowIndex].Selected = true;
         }
         /// <summary>
@@ -206,6 +213,8 @@ namespace Liabrary
                 }
                 OnUserDeletedRow(new DataGridViewRowEventArgs(row));
             }
+            // The keyboard comes back to the grid after a screen's question (Mono leaves it nowhere).
+            if (!Focused && CanFocus) { Focus(); }
             return true;
         }
         #endregion

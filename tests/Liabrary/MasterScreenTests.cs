@@ -325,6 +325,16 @@ namespace Tests
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmJvEntry", "JRNL", "mnuJournalEntry");
             DataGridView grd = Field<DataGridView>(frm, "grdBankDet");
+            // Adj.Bill Y and Bill From Income, typed: the grid takes bill lines.
+            void adjustBills()
+            {
+                Control adj = Field<Control>(frm, "txtAdjBill"), from = Field<Control>(frm, "cboBillType");
+                adj.Focus();
+                adj.Text = "Y";
+                Key(adj, Keys.Tab);
+                from.Text = "Income";
+                Key(from, Keys.Tab);
+            }
             string[] remarks = { Unique("JV BILLS"), Unique("JV NEXT") };
             for (int i = 0; i < 2; i++)
             {
@@ -336,12 +346,7 @@ namespace Tests
                 {
                     if (j == 0)
                     {
-                        Control adj = Field<Control>(frm, "txtAdjBill"), from = Field<Control>(frm, "cboBillType");
-                        adj.Focus();
-                        adj.Text = "Y";
-                        Key(adj, Keys.Tab);
-                        from.Text = "Income";
-                        Key(from, Keys.Tab);
+                        adjustBills();
                     }
                     TypeCell(grd, "ColEntry", j, "SALE");
                     // Enter on the bill number lists the party's bills: the bill picked with Enter.
@@ -379,12 +384,7 @@ namespace Tests
             // In Edit, the second bill's line picked by its row header and taken off with the Delete key: the
             // journal is saved with the first line only, no line is left without its journal, and the bill is open again.
             Click(frm, "btnEdit");
-            Control adjBill = Field<Control>(frm, "txtAdjBill"), billFrom = Field<Control>(frm, "cboBillType");
-            adjBill.Focus();
-            adjBill.Text = "Y";
-            Key(adjBill, Keys.Tab);
-            billFrom.Text = "Income";
-            Key(billFrom, Keys.Tab);
+            adjustBills();
             grd.CurrentCell = grd["ColAdjAmt", 0];
             ClickRowHeader(grd, 1);
             Key(grd, Keys.Delete);

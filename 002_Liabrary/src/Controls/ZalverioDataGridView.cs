@@ -180,10 +180,10 @@ namespace Liabrary
             {
                 CurrentCell = Rows[hit.RowIndex].Cells[col.Index];
             }
-            else if (DataSource != null)
+            else if (m_List != null)
             {
                 // With every column hidden there is no cell to make current: the bound list's line is.
-                ((CurrencyManager)BindingContext[DataSource, DataMember]).Position = hit.RowIndex;
+                m_List.Position = hit.RowIndex;
             }
             Rows[hit.RowIndex].Selected = true;
         }
@@ -203,9 +203,9 @@ namespace Liabrary
                 OnUserDeletingRow(args);
                 int index = Rows.IndexOf(row);
                 if (args.Cancel || index < 0) { continue; }
-                if (DataSource != null)
+                if (m_List != null)
                 {
-                    ((CurrencyManager)BindingContext[DataSource, DataMember]).RemoveAt(index);
+                    m_List.RemoveAt(index);
                 }
                 else
                 {

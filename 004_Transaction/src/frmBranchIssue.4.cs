@@ -332,7 +332,7 @@ namespace Transaction
         }
 
         /// <summary>
-        /// The item picked in the current row fills its code, rate and GST rates: SGST and CGST for a
+        /// The item picked in the current row fills its rate and GST rates: SGST and CGST for a
         /// branch account in the company's own state, IGST otherwise.
         /// </summary>
         private void cboGridItemUpdate(int nItemId)
@@ -345,7 +345,6 @@ namespace Transaction
             DataRowView drItem = combo.Items.OfType<DataRowView>().Where(p => p.Row["ItemId"].ToInt32() == nItemId).FirstOrDefault();
             if (drItem == null) return;
             ((IssueDet)bindingSourceDet.Current).ItemId = nItemId;
-            grdPurc.CurrentRow.Cells[ColItemCode.Name].Value = drItem["ItemCode"].Tostring().Trim();
             if (((IssueDet)bindingSourceDet.Current).Rate.ToDouble() == 0)
             {
                 ((IssueDet)bindingSourceDet.Current).Rate = drItem["Rate"].ToDouble();

@@ -30,7 +30,7 @@ namespace Transaction
             this.txtNetAmt = new Liabrary.ZalverioTextBox(this.components);
             this.grdPurc = new Liabrary.ZalverioDataGridView(this.components);
             this.ColSrNo = new Liabrary.ZalverioTextBoxColumn();
-            this.ColItemCode = new Liabrary.ZalverioTextBoxColumn();
+            this.ColItemCode = new Liabrary.ZalverioComboColumn();
             this.ColItemId = new Liabrary.ZalverioComboColumn();
             this.colPCase = new Liabrary.ZalverioTextBoxColumn();
             this.ColBox = new Liabrary.ZalverioTextBoxColumn();
@@ -430,7 +430,13 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.DataType = Liabrary.enumDataType.Normal;
+            this.ColItemCode.Database = Liabrary.enumDatabase.CurrentDb;
+            this.ColItemCode.DataPropertyName = "ItemId";
+            this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColItemCode.DispMember = "ItemCode";
+            this.ColItemCode.EntityName = "ItemMst";
+            this.ColItemCode.FormName_WithDll = "Liabrary.frmItemMstGeneral";
+            this.ColItemCode.ValMember = "ItemId";
             this.ColItemCode.HeaderText = "Code";
             this.ColItemCode.Name = "ColItemCode";
             this.ColItemCode.Width = 70;
@@ -452,6 +458,7 @@ namespace Transaction
                 "isnull(ItemMst.SaleRate,0) Rate, isnull(ItemMst.ItemId,0) ItemId",
                 "from CurrDb.ItemMst left join CurrDb.GstMst on GstMst.GstId = ItemMst.GstId",
                 "order by isnull(ItemMst.ItemName,'')" };
+            this.ColItemCode.SQLQuery = this.ColItemId.SQLQuery;
             this.ColItemId.ValMember = "ItemId";
             this.ColItemId.HeaderText = "Product";
             this.ColItemId.Name = "ColItemId";
@@ -800,7 +807,7 @@ namespace Transaction
         private Liabrary.ZalverioTextBox txtNetAmt;
         private Liabrary.ZalverioDataGridView grdPurc;
         private Liabrary.ZalverioTextBoxColumn ColSrNo;
-        private Liabrary.ZalverioTextBoxColumn ColItemCode;
+        private Liabrary.ZalverioComboColumn ColItemCode;
         private Liabrary.ZalverioComboColumn ColItemId;
         private Liabrary.ZalverioTextBoxColumn colPCase;
         private Liabrary.ZalverioTextBoxColumn ColBox;

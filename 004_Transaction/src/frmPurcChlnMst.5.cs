@@ -97,7 +97,7 @@ namespace Transaction
             if (System.Windows.Forms.MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box",
                MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceSubDet.Current != null)
+                if (bindingSourceDet.Current != null)
                 {
                     // The grid's own removal is always cancelled, even after Yes; the detail is
                     // deleted through the service and dropped from bindingSourceDet instead.

@@ -125,9 +125,7 @@ namespace Transaction
                MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
 
-                // Removal only goes ahead when bindingSourceSubDet has a current item, even though
-                // the row that is deleted is bindingSourceDet.Current.
-                if (this.bindingSourceSubDet.Current != null)
+                if (this.bindingSourceDet.Current != null)
                 {
 
                     e.Cancel = true;

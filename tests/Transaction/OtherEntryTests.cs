@@ -258,7 +258,7 @@ namespace Tests
 
         /// <summary>
         /// Branch issue: the item picked in the grid's cell, rate on pieces, pieces and rate typed, saved with its
-        /// line and amount; the receipt takes the issue's line (From = Issue); then both deleted.
+        /// line and amount, its code shown; the receipt takes the issue's line (From = Issue); then both deleted.
         /// </summary>
         [Fact]
         public void Branch_issue_is_received_and_both_are_deleted()
@@ -284,6 +284,9 @@ namespace Tests
             Assert.Equal(500, Extension.ToDouble(tbl.Rows[0]["Amt"]));
             Assert.Equal(500, Extension.ToDouble(tbl.Rows[0]["NetAmt"]));
             int nIssueId = Extension.ToInt32(tbl.Rows[0]["IssueId"]);
+            // Viewed again, the line shows its item's code.
+            Click(frm, "btnLast");
+            Assert.Equal("CF", grd.Rows[0].Cells["ColItemCode"].FormattedValue);
 
             frmNavigation rec = Open(mdi, "frmBranchRec", "RCVD", "mnuBranchRec");
             Click(rec, "btnAdd");
@@ -315,6 +318,7 @@ namespace Tests
             Assert.Equal(Extension.ToInt32(tbl.Rows[0]["IssueDetId"]), Extension.ToInt32(tblRec.Rows[0]["IssueDetId"]));
             Assert.Equal(10, Extension.ToDouble(tblRec.Rows[0]["Pcs"]));
             Assert.Equal(500, Extension.ToDouble(tblRec.Rows[0]["NetAmt"]));
+            Assert.Equal("CF", Field<DataGridView>(rec, "grdPurc").Rows[0].Cells["ColItemCode"].FormattedValue);
 
             Delete(rec, "select RcvdId from Y.RcvdMst where RcvdId = @p0", Extension.ToInt32(tblRec.Rows[0]["RcvdId"]));
             Delete(frm, "select IssueId from Y.IssueMst where IssueId = @p0", nIssueId);

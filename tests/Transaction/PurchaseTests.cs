@@ -315,16 +315,22 @@ namespace Tests
         }
 
         /// <summary>
-        /// The Delete key on a line of a bill in Edit, picked by its row header, asks the screen's own
-        /// question: answered Yes, that line goes and the total is worked out at once, and the bill
-        /// saves with the other line.
+        /// The Delete key on a line of a bill or a challan in Edit, picked by its row header, asks the
+        /// screen's own question: answered Yes, that line goes and the total is worked out at once, and
+        /// the record saves with the other line.
         /// </summary>
-        [Fact]
-        public void PurcMst_LineDeletedByKeyInEdit()
+        [Theory]
+        [InlineData("Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice", "PurcMst", "PurcDet", "PurcId", "txtInvDt")]
+        [InlineData("Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan", "PurcChlnMst", "PurcChlnDet", "PurcChlnId", "txtChlDt")]
+        public void PurcMstChln_LineDeletedByKeyInEdit(string cForm, string cEntry, string cMenu, string cMst, string cDet, string cId, string cDate)
         {
             Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, "Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice");
-            int nPurcId = SaveBill(frm, NewInvNo());
+            frmNavigation frm = Open(mdi, cForm, cEntry, cMenu);
+            Add(frm, "txtSerialDt", cDate);
+            if (cEntry == "PURC") { Field<Control>(frm, "txtInvNo").Text = NewInvNo(); }
+            EnterLines(frm, TwoLines);
+            Save(frm);
+            int nId = LastId(cMst, cId);
             Click(frm, "btnEdit");
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
             // The first line current, then a click on the second line's row header.
@@ -338,10 +344,10 @@ namespace Tests
             try { Key(grd, Keys.Delete); }
             finally { Application.RemoveMessageFilter(answerer); ReportFixture.Hold = false; }
             Assert.Equal(new[] { "Are you sure to delete this record ?" }, asked.ToArray());
-            Assert.Equal(1000, Extension.ToDouble(Field<Control>(frm, "txtTAmt").Text), 2);
+            Assert.Equal(1000, Extension.ToDouble(frm.bindingSource.Current.GetType().GetProperty("TAmt").GetValue(frm.bindingSource.Current)), 2);
             Save(frm);
-            Assert.Equal(1000, Extension.ToDouble(Rows("PurcDet", "PurcId", nPurcId).Single()["Amt"]), 2);
-            Assert.Equal(1000, Extension.ToDouble(Rows("PurcMst", "PurcId", nPurcId).Single()["TAmt"]), 2);
+            Assert.Equal(1000, Extension.ToDouble(Rows(cDet, cId, nId).Single()["Amt"]), 2);
+            Assert.Equal(1000, Extension.ToDouble(Rows(cMst, cId, nId).Single()["TAmt"]), 2);
             mdi.Close();
         }
 

@@ -201,7 +201,7 @@ namespace Liabrary
                             ",BalAmt = isnull(BalAmt,0) + " + Amount.ToString() + " - isnull(Amount,0)" +
                             ",Status = " + v2c(Status, "C") + ",cType = " + v2c(cType, "C") + ",BillNoChr = " + v2c(BillNoChr, "C") + ",FormName = " + v2c(FormName, "C") +
                             ",ItemId = " + v2c(Extension.Tostring(nItemId), "N") + ",Pcs = " + Pcs.ToString() + ",Qty = " + Qty.ToString() + ",Mtr = " + Mtr.ToString() + ",Wt = " + Wt.ToString() +
-                            ",Cheese = " + Cheese.ToString() + ",TGAmt = " + nTGAmt.ToString() + ",TGAmtUSD = " + nTGAmtUSD.ToString() + ",ExRate = " + nExRate.ToString() + ",CurrencyId = " + v2c(currencyId.ToString(), "N") +
+                            ",Cheese = " + Cheese.ToString() + ",TdsAmt = " + nTdsAmt.ToString() + ",TGAmt = " + nTGAmt.ToString() + ",TGAmtUSD = " + nTGAmtUSD.ToString() + ",ExRate = " + nExRate.ToString() + ",CurrencyId = " + v2c(currencyId.ToString(), "N") +
                             " Where AdjBillId = " + nAdjId.ToString();
                 }
                 ExecuteSQL(strIns);
@@ -346,6 +346,7 @@ namespace Liabrary
                             row["SubSchedule"] = Extension.Tostring(dr["SubSchedule"]);
                             row["Schedule"] = Extension.Tostring(dr["Schedule"]);
                             row["PrnOrd"] = Extension.ToInt32(dr["PrnOrd"]);
+                            row["OpeningAmt"] = nShareAmt;
                             TblBal.Rows.Add(row);
                         }
                         TblBal.DefaultView.RowFilter = null;

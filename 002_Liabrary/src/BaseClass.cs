@@ -231,15 +231,15 @@ namespace Liabrary
       }
       // Rows with zero balance are dropped only when they carry an expiry. Items with no batch row
       // keep ExpDt as an empty string, so they stay in the list even at zero.
-      foreach (DataRow row in dataTable.Select("BalPcs = 0 And ExpDt <> ''"))
+      foreach (DataRow row in dataTable.Select("NetBalPcs = 0 And ExpDt <> ''"))
         row.Delete();
       // Negative-balance rows are dropped when they are also flagged as expiring. The flag must be
       // set by the loop above before this filter runs.
-      foreach (DataRow row in dataTable.Select("BalPcs < 0 And Expired = 'Y'"))
+      foreach (DataRow row in dataTable.Select("NetBalPcs < 0 And Expired = 'Y'"))
         row.Delete();
       // The remaining negative-balance rows are marked "B" instead of being removed, so the picker
       // can still show them. This runs after the "Y" deletions, so a row never carries both marks.
-      foreach (DataRow row in dataTable.Select("BalPcs < 0 And Expired <> 'Y'"))
+      foreach (DataRow row in dataTable.Select("NetBalPcs < 0 And Expired <> 'Y'"))
         row["Expired"] = "B";
       DataTable dataGrpTable = dataTable;
       frmSelectionList frmSelectionList = new frmSelectionList("", FormName, Code, LinkCrtlName, null, '\0', new Point(), null, dataGrpTable);

@@ -51,10 +51,6 @@ namespace Liabrary
                     case enumDataType.AlphabetNumeric:
                     case enumDataType.AlphabetOnly:
                     case enumDataType.Normal:
-                        // AlphabetNumeric and AlphabetOnly are stored as Normal, so the stricter
-                        // key filters for those types in OnKeyPress and the F12 check never see
-                        // them once set through this property.
-                        m_DataType = enumDataType.Normal;
                         TextAlign = HorizontalAlignment.Left;
                         DisplayFormat = "";
                         break;
@@ -251,7 +247,7 @@ namespace Liabrary
                         // Limits decimals to the last digit of DisplayFormat, e.g. "N2" with text
                         // "3.25" blocks a further digit; with "3.20" the value reads back as 3.2,
                         // one place, so the digit is allowed.
-                        if (this.Text.Trim().IndexOf(".") > -1 && SelectedText.Length <= 1 && Extension.IsNumeric(Extension.Right(DisplayFormat, 1).ToString()) && e.Handled == false)
+                        if (this.Text.Trim().IndexOf(".") > -1 && this.SelectionStart > this.Text.IndexOf(".") && SelectedText.Length <= 1 && Extension.IsNumeric(Extension.Right(DisplayFormat, 1).ToString()) && e.Handled == false)
                         {
                             if (System.Text.RegularExpressions.Regex.IsMatch(e.KeyChar.ToString(), @"[0-9]"))
                             {

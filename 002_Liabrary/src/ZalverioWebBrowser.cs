@@ -168,9 +168,9 @@ namespace Liabrary
         }
         public void Open(bool lDPrint)
         {
-            // Needs a form named "frmMDI"; without one openForms is empty and openForms[0] throws.
+            // Needs a form named "frmMDI"; without one openForms is empty and nothing is shown.
             List<Form> openForms = Application.OpenForms.OfType<Form>().Where(p => p.Name == "frmMDI").ToList();
-            if (openForms != null)
+            if (openForms.Count > 0)
             {
                 Form frm0 = openForms[0];
                 frm.MaximizeBox = false;

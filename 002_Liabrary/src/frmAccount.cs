@@ -497,7 +497,7 @@ namespace Liabrary
        
         /// <summary>
         /// Uploads the selected accounts as portal user logins. It matches the local company to a
-        /// portal company, skips accounts already registered as clients for that company, and
+        /// portal company, skips accounts already registered as clients or agents for that company, and
         /// inserts the rest in a single multi-row INSERT.
         /// </summary>
         private void btnUploadonWeb_Click(object sender, EventArgs e)
@@ -577,10 +577,10 @@ namespace Liabrary
                                         // Table2 comes back empty if the portal query fails, and
                                         // in that case every selected account is treated as new.
                                         System.Data.DataTable Table2 = new System.Data.DataTable();
-                                        // Only users with 'Client' rights under this entry email
-                                        // are loaded, so the duplicate check below sees only those
-                                        // AccIds.
-                                        string sqlRecord2P = " Select users.AccId  From users where accrights = 'Client'  "
+                                        // Only users with 'Client' or 'Agent' rights under this entry
+                                        // email are loaded, so the duplicate check below sees only
+                                        // those AccIds.
+                                        string sqlRecord2P = " Select users.AccId  From users where accrights in ('Client','Agent')  "
                                                            + " And entryemail = '" + MySqlHelper.EscapeString(EntryMail) + "'";
 
                                         FillTablePHPSwift(Table2, sqlRecord2P);

@@ -343,7 +343,8 @@ namespace Liabrary
             }
             if (txtExRate.Focused && txtExRate.Text.ToDouble() > 0)
             {
-                txtAmount.Text = Math.Round(txtExRate.Text.ToDouble() * txtAmountUSD.Text.ToDouble(), 2).ToString("0.00");
+                int nTmp = TextRndOff.Text.Tostring().Trim().ToUpper() == "Y" ? 0 : 2;
+                txtAmount.Text = Math.Round(txtExRate.Text.ToDouble() * txtAmountUSD.Text.ToDouble(), nTmp).ToString("0.00");
                 ((Models.BankMst.BankMst)bindingSource.Current).Amount = txtAmount.Text.ToDouble();
             }
         }
@@ -358,9 +359,11 @@ namespace Liabrary
             {
                 return;
             }
-            if (TextRndOff.Focused)
+            if (TextRndOff.Focused && nAddEditMode != 0 && txtExRate.Text.ToDouble() > 0)
             {
-                txtAmountUSD_Validated(null, null);
+                int nTmp = TextRndOff.Text.Tostring().Trim().ToUpper() == "Y" ? 0 : 2;
+                txtAmount.Text = Math.Round(txtExRate.Text.ToDouble() * txtAmountUSD.Text.ToDouble(), nTmp).ToString("0.00");
+                ((Models.BankMst.BankMst)bindingSource.Current).Amount = txtAmount.Text.ToDouble();
             }
         }
 

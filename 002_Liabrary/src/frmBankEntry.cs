@@ -271,7 +271,7 @@ namespace Liabrary
                 "             isnull(sum(AdjBillMst.ReturnAmt),0) ReturnAmt,isnull(sum(AdjBillMst.RecAmt),0) RecAmt,"+
                 "             isnull(sum(AdjBillMst.PrevTotLess),0) PrevTotLess, isnull(sum(AdjBillMst.AcEfctTotLess),0) AcEfctTotLess,"+
                 "             isnull(sum(AdjBillMst.TotLess),0) TotLess, isnull(sum(AdjBillMst.PrevTotAdd),0) PrevTotAdd,"+
-                "             isnull(sum(AdjBillMst.PrevTotAdd),0) TotAdd " +
+                "             isnull(sum(AdjBillMst.TotAdd),0) TotAdd " +
                 "             from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst "+
                 "             left join " + GlobalVars.gCurDatabase + ".dbo.BankDet on BankDet.AdjBillId = AdjBillMst.AdjBillId "+
                 "             group by isnull(BankDet.BankId,0) ) "+
@@ -443,14 +443,8 @@ namespace Liabrary
                     }
                     PrintExcelFile.OpenExcelPrint(InvDetail, FileName, "BankId", bpreview, nCop, false, "", cPtrName, true,
                                                  bPDF, bPDFWA, false, false, SendTo, PDF_BillNoChr);
-
-                }
-                else
-                {
-                    PrintExcelFile.OpenExcelPrint(InvDetail, FileName, "BankId", bpreview, nCop, false, "", cPtrName, true,
-                                                  false, false, false, false, "", "");
-                    // Slips are marked printed only on this branch, which runs when the query gave
-                    // no rows. The update uses the dialog's from–to range and the book chosen on
+                    // Slips are marked printed on this branch, which runs when the query gave
+                    // rows. The update uses the dialog's from–to range and the book chosen on
                     // the form.
                     if (SlipPrint == "Y")
                     {
@@ -464,6 +458,12 @@ namespace Liabrary
                                       " And isnull(BankMst.Multi,'') <> 'Y' ";
                         BaseClass.ExecuteSQL(cSql);
                     }
+
+                }
+                else
+                {
+                    PrintExcelFile.OpenExcelPrint(InvDetail, FileName, "BankId", bpreview, nCop, false, "", cPtrName, true,
+                                                  false, false, false, false, "", "");
                 }
             }
 

@@ -209,7 +209,7 @@ namespace Liabrary
                     int XTabStop = dr.Cells[ColTabStop.Name].Value.ToBool() == true ? 1 : 0;
                     int XTop = dr.Cells[ColTop.Name].Value.ToInt32();
                     int XLeft = dr.Cells[ColLeft.Name].Value.ToInt32();
-                    string XFormat = dr.Cells[ColFormat.Name].Value.Tostring().Trim();
+                    string XFormat = System.Security.SecurityElement.Escape(dr.Cells[ColFormat.Name].Value.Tostring().Trim());
                     int XOpenList = dr.Cells[ColOpenList.Name].Value.ToBool() == true ? 1 : 0;
                     int XMendatory = dr.Cells[ColMendatory.Name].Value.ToBool() == true ? 1 : 0;
                     // The owning form's size and location are repeated on every column element.

@@ -188,6 +188,7 @@ namespace Liabrary
                 nSearchId = TblBankMst.Rows[TblBankMst.Rows.Count - 1]["BankId"].ToInt32();
             }
 
+            var oPrevBankmst = Bankmst;
             Bankmst = null;
             if (nSearchId > 0)
             {
@@ -202,6 +203,7 @@ namespace Liabrary
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Bankmst.BranchId.ToInt32() > 0 && Bankmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Harbor Ledger");
+                Bankmst = oPrevBankmst;
                 return;
             }
 

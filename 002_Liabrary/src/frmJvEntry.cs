@@ -502,6 +502,7 @@ namespace Liabrary
                 }
             }
 
+            var oPrevBankmst = Bankmst;
             if (nSearchId > 0)
             {
                 Bankmst = await BankmstService.Details(nSearchId);
@@ -522,6 +523,7 @@ namespace Liabrary
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Bankmst != null && Bankmst.BranchId.ToInt32() > 0 && Bankmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Northwind Ledger");
+                Bankmst = oPrevBankmst;
                 return;
             }
 

@@ -341,8 +341,7 @@ namespace Liabrary
         }
         /// <summary>
         /// Deletes the row in the database and cancels the grid's own delete, then removes it from
-        /// bindingSourceDet; the BankId is read from bindingSourceDet, not from the grid's
-        /// bindingSource.
+        /// the grid's bindingSource; the BankId is read from that same bindingSource.
         /// </summary>
         private void grdBankDet_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
@@ -352,9 +351,9 @@ namespace Liabrary
             if (this.bindingSource.Current != null)
             {
                 e.Cancel = true;
-                BankmstService.Delete(Extension.ToInt32(((Models.BankMst.BankMst)this.bindingSourceDet.Current).BankId));
-                bindingSourceDet.RemoveCurrent();
-                this.bindingSourceDet.CurrencyManager.Refresh();
+                BankmstService.Delete(Extension.ToInt32(((Models.BankMst.BankMst)this.bindingSource.Current).BankId));
+                bindingSource.RemoveCurrent();
+                this.bindingSource.CurrencyManager.Refresh();
             }
         }
         private void frmJvEntry_InsertBefore_Click(object sender, CancelEventArgs e)
@@ -734,9 +733,10 @@ namespace Liabrary
                     }
                 }
             }
-            // Remembered so the next new slip starts with this date; this runs even when Current
-            // is null.
-            LastDate = Extension.ToDateTime(((Models.BankMst.BankMst)this.bindingSource.Current).Date);
+            // Remembered so the next new slip starts with this date; skipped when Current is
+            // null.
+            if (this.bindingSource.Current != null)
+                LastDate = Extension.ToDateTime(((Models.BankMst.BankMst)this.bindingSource.Current).Date);
         }
         /// <summary>
         /// When a new row is entered while adding or editing, header fields the user left blank are

@@ -170,7 +170,7 @@ namespace Liabrary
                                     {
                                         var dtUsers = new DataTable();
 
-                                        string cSQL3 = " Select users.AccId " + " From users where accrights = 'Client' " + " And entryemail = @entryemail";
+                                        string cSQL3 = " Select users.AccId " + " From users where accrights in ('Client','Agent') " + " And entryemail = @entryemail";
 
                                         FillTablePHPSwift(dtUsers, cSQL3, new MySqlParameter("@entryemail", EntryEmail));
 
@@ -1665,20 +1665,20 @@ namespace Liabrary
                                                 var EntryId = 0;
                                                 var srnochr = Extension.Tostring(dr["SrNoChr"]);
                                                 var SerialDt = Extension.ToDateTime(dr["SerialDt"]);
-                                                var ChlDt = Extension.ToDateTime(dr["SerialDt"]);
+                                                var ChlDt = Extension.ToDateTime(dr["ChlDate"]);
                                                 var OutwardNoChr = Extension.Tostring(dr["OutwardNoChr"]);
                                                 var LotNo = Extension.Tostring(dr["LotNo"]);
                                                 var ItemName = Extension.Tostring(dr["ItemName"]);
                                                 var PartyLot = Extension.Tostring(dr["PartyLot"]);
                                                 var Vakkal = Extension.Tostring(dr["Vakkal"]);
                                                 var ChamberLocation = Extension.Tostring(dr["ChamberLocation"]);
-                                                var Qty = Extension.ToInt32(dr["Qty"]);
-                                                var Weight = Extension.ToInt32(dr["Weight"]);
-                                                var OutQty = Extension.ToInt32(dr["OutQty"]);
-                                                var OutWeight = Extension.ToInt32(dr["OutWeight"]);
-                                                var BalQty = Extension.ToInt32(dr["BalQty"]);
-                                                var BalWeight = Extension.ToInt32(dr["BalWeight"]);
-                                                var NetBalQty = Extension.ToInt32(dr["NetBalQty"]);
+                                                var Qty = Extension.ToDouble(dr["Qty"]);
+                                                var Weight = Extension.ToDouble(dr["Weight"]);
+                                                var OutQty = Extension.ToDouble(dr["OutQty"]);
+                                                var OutWeight = Extension.ToDouble(dr["OutWeight"]);
+                                                var BalQty = Extension.ToDouble(dr["BalQty"]);
+                                                var BalWeight = Extension.ToDouble(dr["BalWeight"]);
+                                                var NetBalQty = Extension.ToDouble(dr["NetBalQty"]);
                                                 var VehicleNo = Extension.Tostring(dr["OutwrdVehicleNo"]);
                                                 var OutwardLrNo = Extension.Tostring(dr["OutwardLrNo"]);
                                                 var OutwardLrDt = Extension.ToDateTime(dr["OutwardLrDt"]);
@@ -1915,7 +1915,7 @@ namespace Liabrary
                                                 var EntryId = 0;
                                                 var srno = Extension.Tostring(dr["SrNoChr"]);
                                                 var SerialDt = Extension.ToDateTime(dr["SerialDt"]);
-                                                var ChlDt = Extension.ToDateTime(dr["SerialDt"]);
+                                                var ChlDt = Extension.ToDateTime(dr["ChlDt"]);
                                                 var LotNo = Extension.Tostring(dr["LotNo"]);
                                                 var ItemName = Extension.Tostring(dr["ItemName"]);
                                                 var PartyLot = Extension.Tostring(dr["PartyLot"]);

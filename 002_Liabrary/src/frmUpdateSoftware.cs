@@ -167,7 +167,7 @@ namespace Liabrary
                                                     string lastValue = string.Format("{0}({1})", FullExePath, count++);
                                                     newFullPath = Path.Combine(path, lastValue);                                                    
                                                     lastValue = path + "\\" + FileDename + "_" + Path.GetFileName(newFullPath);
-                                                    File.Move(fileName, lastValue);
+                                                    File.Move(FullExePath, lastValue);
                                                     File.Move(file.FullName, Path.Combine(strExportFolder, file.Name));
                                                 }
                                                 else if (file.Name == "Liabrary.dll")

@@ -37,8 +37,8 @@ namespace Reports
         }
 
         /// <summary>
-        /// The saved combo state from XML is loaded before RepOptionsLoad rebinds every combo and
-        /// clears its selection.
+        /// FillComboFromXml lists the report styles saved for this report in cboStyle;
+        /// RepOptionsLoad then binds the filter combos.
         /// </summary>
         private void frmGridLedger_Load(object sender, EventArgs e)
         {
@@ -202,8 +202,8 @@ namespace Reports
             // then skipped.
             AccIds = GetIds(cboAccId);
             // Every query in this method shares this base condition, so only sale entries with
-            // code JOBI are reported.
-            string cond = " Where isnull(SaleMst.Entry,'') = 'SALE' And isnull(SaleMst.Code,'') = 'JOBI'";
+            // code JOBI, plus JOPN when the opening box is ticked, are reported.
+            string cond = " Where isnull(SaleMst.Entry,'') = 'SALE' And isnull(SaleMst.Code,'') In ('JOBI'" + (chkOpening.Checked ? ",'JOPN'" : "") + ")";
             if (AccIds != "")
             {
                 cond = cond + " And AccMst.AccId In (" + AccIds + ")";

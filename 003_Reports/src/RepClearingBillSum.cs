@@ -12,7 +12,7 @@ using Liabrary;
 namespace Reports
 {
     /// <summary>
-    /// Job invoice register report. It filters sale invoices with Entry 'SALE' and Code 'JOBI',
+    /// Job invoice register report. It filters sale invoices with Entry 'SALE' and Code 'JOBI' (and 'JOPN' with opening),
     /// turns each item name and each charge account into its own amount column, and shows the rows
     /// with sum, grand total and company title rows on the RepOptions grid.
     /// </summary>
@@ -782,7 +782,7 @@ namespace Reports
             AccIds = GetIds(cboAccId);
             // Every query starts with this base condition. Each non-empty filter then adds an "And
             // ... In (...)" clause.
-            string WhereCond = " Where isnull(SaleMst.Entry,'') = 'SALE' And isnull(SaleMst.Code,'') = 'JOBI'";
+            string WhereCond = " Where isnull(SaleMst.Entry,'') = 'SALE' And isnull(SaleMst.Code,'') " + (this.chkOpening.Checked ? "In ('JOBI','JOPN')" : "= 'JOBI'");
             if (AccIds != "")
             {
                 WhereCond = WhereCond + " And AccMst.AccId In (" + AccIds + ")";

@@ -139,7 +139,7 @@ namespace Reports
             FDate = this.txtFDate.Text.ToDateTime();
             TDate = this.txtTDate.Text.ToDateTime();
             AccIds = GetIds(cboAccId);
-            string Cond = " Where isnull(SaleMst.Entry,'') = 'SALE' And isnull(SaleMst.Code,'') = 'JOBI'";
+            string Cond = " Where isnull(SaleMst.Entry,'') = 'SALE' And isnull(SaleMst.Code,'') In ('JOBI'" + (chkOpening.Checked ? ",'JOPN'" : "") + ")";
             if (AccIds != "")
             {
                 Cond += " And AccMst.AccId In (" + AccIds + ")";

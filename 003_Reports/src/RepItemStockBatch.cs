@@ -228,10 +228,10 @@ namespace Reports
                 int monthCode = txtMonth.Text.Substring(0,2).ToInt32();
                 int monthCode1 = txtMonth.Text.Substring(3,2).ToInt32();
 
-                // The month and year of the stored ExpDt are each compared with <= on their own,
-                // and batches with a blank ExpDt are excluded. ExpDt values of 4 characters or
-                // fewer count as 0 and always pass the comparisons.
-                strWhereCond = strWhereCond + " And ( isnull(ItmStk.ExpDt,'') <> '' And ( isnull(case when len(ltrim(ItmStk.ExpDt)) > 4 then substring(ltrim(ItmStk.ExpDt),0,3) else 0 end,0) <=  " + monthCode.ToString() + " And isnull(case when len(ltrim(ItmStk.ExpDt)) > 4 then substring(ltrim(ItmStk.ExpDt),4,2) else 0 end,0) <= " + monthCode1.ToString() + " ))";
+                // The year and month of the stored ExpDt are compared together with <= as one
+                // year-month value, and batches with a blank ExpDt are excluded. ExpDt values of 4
+                // characters or fewer count as 0 and always pass the comparison.
+                strWhereCond = strWhereCond + " And ( isnull(ItmStk.ExpDt,'') <> '' And ( isnull(case when len(ltrim(ItmStk.ExpDt)) > 4 then substring(ltrim(ItmStk.ExpDt),4,2) else 0 end,0) * 100 + isnull(case when len(ltrim(ItmStk.ExpDt)) > 4 then substring(ltrim(ItmStk.ExpDt),0,3) else 0 end,0) <= " + (monthCode1 * 100 + monthCode).ToString() + " ))";
             }
 
             //Select Main Query
@@ -578,20 +578,21 @@ namespace Reports
                 }
                 else if (this.cboPRate.Text.Trim().ToUpper() == "AVGRATE")
                 {
-                    string strPRate1 = " select A.ItemId,A.Rate from " +
+                    string strPRate1 = " select A.ItemId,isnull(Avg(A.Rate),0) Rate from " +
                                        " ( " +
-                                       " select PurcDet.ItemId,isnull(Avg(PurcDet.Rate),0) Rate  " +
+                                       " select PurcDet.ItemId,isnull(PurcDet.Rate,0) Rate  " +
                                        " from " + GlobalVars.gCurDatabase + ".dbo.PurcDet " +
                                        " left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst on PurcMst.PurcId = PurcDet.PurcId " +
                                        " where isnull(PurcDet.ItemId,0) > 0 And isnull(PurcDet.Rate,0) > 0 And convert(date,PurcMst.InvDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " And " + BaseClass.v2c(TDate.Tostring(), "D") +
-                                       " group by PurcDet.ItemId " +
+                                       " " +
                                        "Union All " +
-                                        " select PurcChlnDet.ItemId,isnull(Avg(PurcChlnDet.Rate), 0) Rate " +
+                                        " select PurcChlnDet.ItemId,isnull(PurcChlnDet.Rate, 0) Rate " +
                                        " from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet " +
                                        " left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId " +
                                        " where isnull(PurcChlnDet.ItemId,0) > 0 And isnull(PurcChlnDet.Rate,0) > 0 And convert(date,PurcChlnMst.SerialDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " And " + BaseClass.v2c(TDate.Tostring(), "D") +
-                                       " group by PurcChlnDet.ItemId " +
+                                       " " +
                                        " ) A " +
+                                       " group by A.ItemId " +
                                        "order by A.ItemId";
 
                     BaseClass.FillTable(dtSrate, strPRate1);
@@ -648,7 +649,7 @@ namespace Reports
                         dr["SPcsValue"] = (dr["PRate"].ToDouble() * dr["SPcs"].ToInt32()).Round(2);
                         dr["SrtnPcsValue"] = (dr["PRate"].ToDouble() * dr["SrtnPcs"].ToInt32()).Round(2);
                     }
-                    else if (dr["Packing"].ToDouble() > 0 && dr["BalPcs"].ToDouble() > 0 && chkOnNetPcs.Checked)
+                    else if (dr["Packing"].ToDouble() > 0 && chkOnNetPcs.Checked)
                     {
                         double calcPcs = (dr["BalPcs"].ToDouble() / dr["Packing"].ToDouble()).Round(2);
 
@@ -1458,7 +1459,7 @@ namespace Reports
                     // Any existing OPEN challan in next year blocks the transfer. Running it again
                     // would otherwise add a second opening.
                     strSqlComp = " Select isnull(PurcChlnMst.PurcChlnId,0) PurcChlnId from " + strNextDb + ".dbo.PurcChlnMst " +
-                                 "where isnull(PurcChlnMst.Entry,'') = 'OPEN' And isnull(PurcChlnMst.Code,'') in ('OPEN') " +
+                                 "where isnull(PurcChlnMst.Entry,'') in ('OPEN','PCHL') And isnull(PurcChlnMst.Code,'') in ('OPEN') " +
                                  " Group by isnull(PurcChlnMst.PurcChlnId,0) ";
 
                     BaseClass.FillTable(dtAssembly, strSqlComp);
@@ -1608,9 +1609,9 @@ namespace Reports
                             dMstRate = TblView[iCnt]["MstRate"].ToDouble();
                         }
 
-                        if (TblView.Table.Columns["PackPer"] != null)
+                        if (TblView.Table.Columns["Packing"] != null)
                         {
-                            dPackPer = TblView[iCnt]["PackPer"].ToDouble();
+                            dPackPer = TblView[iCnt]["Packing"].ToDouble();
                         }
 
                         if (TblView.Table.Columns["PRate"] != null)

@@ -688,7 +688,7 @@ namespace Reports
 
                 using (DataTable dt_DelPurChl = new DataTable())
                 {
-                    strCompCode = " Select isnull(PurcChlnMst.PurcChlnId,0) PurcChlnId from " + nxtdb + ".dbo.PurcChlnMst where isnull(PurcChlnMst.Entry,'') = 'OPEN' And isnull(PurcChlnMst.Code,'') in ('OPEN')  Group by isnull(PurcChlnMst.PurcChlnId,0) ";
+                    strCompCode = " Select isnull(PurcChlnMst.PurcChlnId,0) PurcChlnId from " + nxtdb + ".dbo.PurcChlnMst where isnull(PurcChlnMst.Entry,'') in ('OPEN','PCHL') And isnull(PurcChlnMst.Code,'') in ('OPEN')  Group by isnull(PurcChlnMst.PurcChlnId,0) ";
                     BaseClass.FillTable(dt_DelPurChl, strCompCode);
                     // An existing OPEN challan in the next year stops the transfer. This keeps it
                     // to a single run and keeps the header lookup below unique.

@@ -165,7 +165,7 @@ namespace Reports
             {
                 int MM = Extension.ToInt32( txtMonth.Text.Substring( 0, 2 ) );
                 int YY = Extension.ToInt32( txtMonth.Text.Substring( 3, 2 ) );
-                Whrstr = Whrstr + " And ( isnull(ItmStk.ExpDt,'') <> '' And ( isnull(case when len(ltrim(ItmStk.ExpDt)) > 4 then substring(ltrim(ItmStk.ExpDt),0,3) else 0 end,0) <=  " + MM.ToString() + " And isnull(case when len(ltrim(ItmStk.ExpDt)) > 4 then substring(ltrim(ItmStk.ExpDt),4,2) else 0 end,0) <= " + YY.ToString() + " ))";
+                Whrstr = Whrstr + " And ( isnull(ItmStk.ExpDt,'') <> '' And ( isnull(case when len(ltrim(ItmStk.ExpDt)) > 4 then substring(ltrim(ItmStk.ExpDt),4,2) else 0 end,0) * 100 + isnull(case when len(ltrim(ItmStk.ExpDt)) > 4 then substring(ltrim(ItmStk.ExpDt),0,3) else 0 end,0) <= " + (YY * 100 + MM).ToString() + " ))";
             }
 
             string SqlCommandText1 = "Select  " +
@@ -820,7 +820,7 @@ namespace Reports
 
                 using ( DataTable dtPCHLN = new DataTable() )
                 {
-                    SqlCommandtext = " Select isnull(PurcChlnMst.PurcChlnId,0) PurcChlnId from " + NxtDbName + ".dbo.PurcChlnMst where isnull(PurcChlnMst.Entry,'') = 'OPEN' And isnull(PurcChlnMst.Code,'') in ('OPEN') " +
+                    SqlCommandtext = " Select isnull(PurcChlnMst.PurcChlnId,0) PurcChlnId from " + NxtDbName + ".dbo.PurcChlnMst where isnull(PurcChlnMst.Entry,'') in ('OPEN','PCHL') And isnull(PurcChlnMst.Code,'') in ('OPEN') " +
                                      " Group by isnull(PurcChlnMst.PurcChlnId,0) ";
                     BaseClass.FillTable( dtPCHLN, SqlCommandtext );
                     if ( dtPCHLN.Rows.Count > 0 )

@@ -326,10 +326,10 @@ namespace Reports
             this.cboItemId.Location = new System.Drawing.Point(89, 34);
             this.cboItemId.Name = "cboItemId";
             this.cboItemId.Size = new System.Drawing.Size(211, 24);
-            this.cboItemId.SQLQuery.Add("Select 0 as ColChk,isnull(ItemGrpMst.ItemGrpName,\'\') ItemGrpName,");
-            this.cboItemId.SQLQuery.Add("isnull(ItemGrpMst.ItemGrpId,0) ItemGrpId");
-            this.cboItemId.SQLQuery.Add("From CurrDb.ItemGrpMst ");
-            this.cboItemId.SQLQuery.Add("order by isnull(ItemGrpMst.ItemGrpName,\'\')");
+            this.cboItemId.SQLQuery.Add("Select 0 as ColChk,isnull(ItemMst.ItemName,\'\') ItemName,");
+            this.cboItemId.SQLQuery.Add("isnull(ItemMst.ItemId,0) ItemId");
+            this.cboItemId.SQLQuery.Add("From CurrDb.ItemMst ");
+            this.cboItemId.SQLQuery.Add("order by isnull(ItemMst.ItemName,\'\')");
             this.cboItemId.TabIndex = 2;
             // 
             // zalverioGroupBox1

@@ -195,7 +195,7 @@ namespace Reports
             DCityIds = GetIds(cboDCityId);
             if (DCityIds != "")
             {
-                WhCndt += " And SaleChlnMst.DCityId In (" + DCityIds + ")";
+                WhCndt += " And DAccMst.CityId In (" + DCityIds + ")";
             }
 
             // The date range is applied only when both parsed years are after 1911. Otherwise the

@@ -337,10 +337,10 @@ namespace Reports
                         dtData.Rows[i]["Remarks"] = "";
 
                         // Extra fields from GetAdLsFlds are voucher-level too, so they are zeroed
-                        // under their caption alias fld[1], the same name used in the select list.
+                        // under their trimmed caption alias, the same name used in the select list.
                         foreach (string[] fld in FldNameList)
                         {
-                            dtData.Rows[i][fld[1]] = 0;
+                            dtData.Rows[i][fld[1].Tostring().Trim()] = 0;
                         }
                     }
                     ++i;

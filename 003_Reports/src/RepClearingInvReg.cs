@@ -219,8 +219,8 @@ namespace Reports
             foreach (string[] str in AdLsFlds)
             {
                 fieldsSum += " Round( isnull(sum(BankDet." + str[0] + "),0),0) as [" + str[1].Tostring().Trim() + "],";
-                fields += "isnull(BankDet." + str[1] + ",0) as [" + str[1].Tostring().Trim() + "],";
-                fieldsAs += "isnull(BankDet." + str[1] + ",0),";
+                fields += "isnull(BankDet.[" + str[1].Tostring().Trim() + "],0) as [" + str[1].Tostring().Trim() + "],";
+                fieldsAs += "isnull(BankDet.[" + str[1].Tostring().Trim() + "],0),";
             }
 
             string strSql = "Select isnull(SaleMst.InvChr,'') InvChr,"

@@ -172,8 +172,8 @@ namespace Reports
             foreach (string[] str in FieldsBnk)
             {
                 BankDetSum = BankDetSum + " Round( isnull(sum(BankDet." + str[0] + "),0),0) as [" + str[1].Tostring().Trim() + "],";
-                BankDet1 = BankDet1 + "isnull(BankDet." + str[1] + ",0) as [" + str[1].Tostring().Trim() + "],";
-                BankDet2 = BankDet2 + "isnull(BankDet." + str[1] + ",0),";
+                BankDet1 = BankDet1 + "isnull(BankDet.[" + str[1].Tostring().Trim() + "],0) as [" + str[1].Tostring().Trim() + "],";
+                BankDet2 = BankDet2 + "isnull(BankDet.[" + str[1].Tostring().Trim() + "],0),";
             }
 
             // The extra PurcMst columns returned depend on the vouchers matching cmdWhr1. The same

@@ -250,8 +250,8 @@ namespace Reports
                 // AdjBillId. Because of that, joining them next to the PurcDet lines does not
                 // repeat them per line. The outer query then reads them as plain grouped columns.
                 lBankISnullFlds = lBankISnullFlds + " Round( isnull(sum(BankDet." + lStr[0] + "),0),2) as [" + lStr[1].Tostring().Trim() + "],";
-                lBankTitles = lBankTitles + "isnull(BankDet."+lStr[1]+",0) as [" + lStr[1].Tostring().Trim() + "],";
-                lBankFlds = lBankFlds + "isnull(BankDet."+lStr[1]+",0),";
+                lBankTitles = lBankTitles + "isnull(BankDet.["+lStr[1].Tostring().Trim()+"],0) as [" + lStr[1].Tostring().Trim() + "],";
+                lBankFlds = lBankFlds + "isnull(BankDet.["+lStr[1].Tostring().Trim()+"],0),";
             }
 
 

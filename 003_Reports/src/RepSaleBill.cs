@@ -320,8 +320,8 @@ namespace Reports
             foreach (var item in lstBankFlds)
             {
                 sCToNull = sCToNull + " Round( isnull(sum(BankDet." + item[0] + "),0),0) as [" + item[1].Tostring().Trim() + "],";
-                sCoAmt = sCoAmt + "isnull(BankDet." + item[1] + ",0) as [" + item[1].Tostring().Trim() + "],";
-                sCoampt = sCoampt + "isnull(BankDet." + item[1] + ",0)" + ",";
+                sCoAmt = sCoAmt + "isnull(BankDet.[" + item[1].Tostring().Trim() + "],0) as [" + item[1].Tostring().Trim() + "],";
+                sCoampt = sCoampt + "isnull(BankDet.[" + item[1].Tostring().Trim() + "],0)" + ",";
             }
             #endregion
 

@@ -803,7 +803,7 @@ namespace Reports
                             continue;
                         }
                     }
-                    // Each item transferred is collected once. Its opening pieces in the current
+                    // Each item transferred is collected once. Its opening pieces in the next
                     // year are cleared after the voucher is done.
                     if (!BaseClass.FindInList(GrpId, TblView[i]["ItemId"].Tostring().Trim()))
                     {
@@ -888,9 +888,9 @@ namespace Reports
                 foreach (string str in GrpId)
                 {
                     int ItemId = str.ToInt32();
-                    // OpPcs is cleared in the current-year item master, not the next year. This
-                    // applies only to items that reached this point in the loop.
-                    string SqlStrOqDel = "Update " + GlobalVars.gCurDatabase + ".dbo.ItemMst set OpPcs = 0 "
+                    // OpPcs is cleared in the next-year item master. This applies only to items
+                    // that reached this point in the loop.
+                    string SqlStrOqDel = "Update " + NewDb + ".dbo.ItemMst set OpPcs = 0 "
                                     + " where isnull(ItemId,0) = " + ItemId;
                     BaseClass.ExecuteSQL(SqlStrOqDel);
 

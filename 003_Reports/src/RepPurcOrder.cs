@@ -523,8 +523,8 @@ namespace Reports
                       "left join " + ToDb + ".dbo.PurcOrdDet on PurcOrdDet.PurcOrdId = PurcOrdMst.PurcOrdId " +
                       "left join " + ToDb + ".dbo.PurcChlnDet on PurcChlnDet.PurcOrdDetId = PurcOrdDet.PurcOrdDetId " +
                       "where isnull(PurcOrdMst.Entry,'') = " + Entry.v2c("C") + " And " +
-                      "isnull(PurcOrdMst.Code,'') = " + Code.v2c("C") + " And " +
-                      "isnull(PurcChlnDet.PurcOrdDetId,0) = 0 Group by isnull(PurcOrdMst.PurcOrdId,0) ";
+                      "isnull(PurcOrdMst.Code,'') = " + Code.v2c("C") + " Group by isnull(PurcOrdMst.PurcOrdId,0) " +
+                      "Having max(isnull(PurcChlnDet.PurcOrdDetId,0)) = 0 ";
                 
                 BaseClass.FillTable(TblPart, Qry);
 
@@ -602,7 +602,7 @@ namespace Reports
                               Extension.ToInt32(Row["OrdNo"]).ToString() + "," +
                               OrdChr.v2c("C") + "," +
                               Extension.Tostring(Row["OrdDate"]).Trim().v2c("D") + "," +
-                              Extension.Tostring(Row["PtyRefNo"]).Trim().v2c("D") + "," +
+                              Extension.Tostring(Row["RefBy"]).Trim().v2c("C") + "," +
                               Extension.Tostring(Row["Remarks"]).Trim().v2c("C") + ")";
 
                 BaseClass.ExecuteSQL(UQry);
@@ -615,7 +615,8 @@ namespace Reports
                 using (DataTable TblPart = new DataTable())
                 {
                     string ZQry = "Select isnull(PurcOrdId,0) PurcOrdId from " + ToDb + ".dbo.PurcOrdMst " +
-                                  "Where isnull(PrevPurcOrdId,0) = " + PurcOrdId.ToString();
+                                  "Where isnull(PrevPurcOrdId,0) = " + PurcOrdId.ToString() +
+                                  " order by isnull(PurcOrdId,0) desc";
 
                     BaseClass.FillTable(TblPart, ZQry);
 
@@ -632,8 +633,8 @@ namespace Reports
                 {
                     SrNo++;
                     double ShowPcs = Extension.ToDouble(TblView[j]["BalPcs"]);
-                    double ShowQty = Extension.ToDouble(TblView[j]["BalQty"]);
-                    double ShowWeight = Extension.ToDouble(TblView[j]["BalWeight"]);
+                    double ShowQty = TblView.Table.Columns.Contains("BalQty") ? Extension.ToDouble(TblView[j]["BalQty"]) : 0;
+                    double ShowWeight = TblView.Table.Columns.Contains("BalWeight") ? Extension.ToDouble(TblView[j]["BalWeight"]) : 0;
 
                     // Negative balances are written as zero so an over-delivered line is not
                     // carried over with a negative quantity. For example, 10 pieces ordered and 12
@@ -643,12 +644,12 @@ namespace Reports
                         ShowPcs = 0;
                     }
 
-                    if (Extension.ToDouble(TblView[j]["BalQty"]) < 0)
+                    if (ShowQty < 0)
                     {
                         ShowQty = 0;
                     }
 
-                    if (Extension.ToDouble(TblView[j]["BalWeight"]) < 0)
+                    if (ShowWeight < 0)
                     {
                         ShowWeight = 0;
                     }

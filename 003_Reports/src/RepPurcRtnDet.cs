@@ -317,9 +317,12 @@ namespace Reports
                     if (AddNotShow == false)
                     {
                         OrderBook.Rows[i]["NetAmt"] = 0; OrderBook.Rows[i]["ROff"] = 0; OrderBook.Rows[i]["FinalAmt"] = 0; OrderBook.Rows[i]["Remarks"] = "";
-                        // Additional fields are addressed by their caption (ArrVal[1]), because
-                        // the query aliases them that way.
-                        foreach (string[] ArrVal in AdLst) { OrderBook.Rows[i][ArrVal[1]] = 0; }
+                        OrderBook.Rows[i]["gAmt0"] = 0; OrderBook.Rows[i]["gAmt4"] = 0; OrderBook.Rows[i]["gAmt12"] = 0;
+                        OrderBook.Rows[i]["Vat0Amt"] = 0; OrderBook.Rows[i]["Vat4Amt"] = 0; OrderBook.Rows[i]["Vat12Amt"] = 0;
+                        OrderBook.Rows[i]["Cess0Amt"] = 0; OrderBook.Rows[i]["Cess4Amt"] = 0; OrderBook.Rows[i]["Cess12Amt"] = 0;
+                        // Additional fields are addressed by their trimmed caption (ArrVal[1]),
+                        // because the query aliases them that way.
+                        foreach (string[] ArrVal in AdLst) { OrderBook.Rows[i][ArrVal[1].Tostring().Trim()] = 0; }
                     }
                     i++; AddNotShow = false;
                 }

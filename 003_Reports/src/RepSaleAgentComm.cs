@@ -306,15 +306,16 @@ namespace Reports
                     whereCndAmt = whereCndAmt + " And convert(date,SaleRtnMst.SerialDt,106) between " + FDate.Tostring().v2c("D") + " And " + TDate.Tostring().v2c("D");
                 }
             }
-            // Close and Pending filter on SaleMst.Status whatever the chosen type. All adds no
+            // Close and Pending filter on the Status of the chosen type's header. All adds no
             // condition.
+            string StatusMst = cboType.Text.Trim() == "PURCHASE" ? "PurcMst" : cboType.Text.Trim() == "PURCHASE RTN" ? "PurcRtnMst" : cboType.Text.Trim() == "SALE RTN" ? "SaleRtnMst" : "SaleMst";
             if (rboClose.Checked)
             {
-                whereCndSale = whereCndSale + " And isnull(SaleMst.Status,'') = 'C'";
+                whereCndSale = whereCndSale + " And isnull(" + StatusMst + ".Status,'') = 'C'";
             }
             if (rboPending.Checked)
             {
-                whereCndSale = whereCndSale + " And isnull(SaleMst.Status,'') <> 'C'";
+                whereCndSale = whereCndSale + " And isnull(" + StatusMst + ".Status,'') <> 'C'";
             }
             // The bill range applies only when both numbers are above zero, and the bounds are
             // inclusive. Return types use SerialNo in place of InvNo.

@@ -316,14 +316,16 @@ namespace Reports
                     }
                 }
             }
-            // rboAll adds no condition. Close and Pending test SaleMst.Status.
+            // rboAll adds no condition. Close and Pending test the Status of the chosen type's
+            // header.
+            string StatusMst = cboType.Text.Trim().Tostring() == "PURCHASE" ? "PurcMst" : cboType.Text.Trim().Tostring() == "PURCHASE RTN" ? "PurcRtnMst" : cboType.Text.Trim().Tostring() == "SALE RTN" ? "SaleRtnMst" : "SaleMst";
             if (rboClose.Checked == true)
             {
-                xSQLCriteria = xSQLCriteria + " And isnull(SaleMst.Status,'') = 'C'";
+                xSQLCriteria = xSQLCriteria + " And isnull(" + StatusMst + ".Status,'') = 'C'";
             }
             if (rboPending.Checked == true)
             {
-                xSQLCriteria = xSQLCriteria + " And isnull(SaleMst.Status,'') <> 'C'";
+                xSQLCriteria = xSQLCriteria + " And isnull(" + StatusMst + ".Status,'') <> 'C'";
             }
             // The bill range is applied only when both From and To are above zero, so a single
             // filled end is ignored. Sales and purchases compare InvNo; returns compare SerialNo.

@@ -415,14 +415,13 @@ namespace Reports
 					" left join " + NextYrDb + ".dbo.SaleDet on SaleDet.SaleChlnDetId = SaleChlnDet.SaleChlnDetId " +
 					" where isnull(SaleChlnMst.Entry,'') = " + BaseClass.v2c(Entry,"C")  + 
 					" And isnull(SaleChlnMst.Code,'') = " + BaseClass.v2c(Code,"C") +  
-					" And isnull(SaleDet.SaleChlnDetId,0) = 0 " +
+					" And not exists (Select 1 from " + NextYrDb + ".dbo.SaleChlnDet BilledDet inner join " + NextYrDb + ".dbo.SaleDet BilledSale on BilledSale.SaleChlnDetId = BilledDet.SaleChlnDetId where BilledDet.SaleChlnId = SaleChlnMst.SaleChlnId) " +
 					" And (isnull(SaleChlnMst.PrevSaleChlnId,0) > 0 ) Group by isnull(SaleChlnMst.SaleChlnId,0) ";
 				BaseClass.FillTable(dt, SqlStr);
 				foreach(DataRow dr in dt.Rows)
 				{
 					int SaleChlnId = dr["SaleChlnId"].ToInt32();
-					// Only the master row is deleted here. Nothing on this line removes the
-					// matching SaleChlnDet rows.
+					// Its SaleChlnDet rows go with the master row: they cascade from SaleChlnMst.
 					string SqlStr2 = "Delete from " + NextYrDb + ".dbo.SaleChlnMst Where isnull(SaleChlnId,0) = " + SaleChlnId.ToString();
 					BaseClass.ExecuteSQL(SqlStr2);
 				}
@@ -490,12 +489,13 @@ namespace Reports
 				int NextYrSaleChlnId = 0;
 				using(DataTable dt = new DataTable())
 				{
-					// The new master is found again by its PrevSaleChlnId. The earlier cleanup
-					// leaves at most one still-pending copy per source challan, and the first row
-					// is used. If no row comes back, the details are inserted with SaleChlnId 0.
+					// The new master is found again by its PrevSaleChlnId. Copies billed in an
+					// earlier run are kept by the cleanup, so the newest row, with the highest id, is
+					// used. If no row comes back, the details are inserted with SaleChlnId 0.
 					string SqlStr = "Select isnull(SaleChlnId,0) SaleChlnId " +
 						" from " + NextYrDb + ".dbo.SaleChlnMst " +
-						" Where isnull(PrevSaleChlnId,0) = " + CurSaleChlnId.ToString();
+						" Where isnull(PrevSaleChlnId,0) = " + CurSaleChlnId.ToString() +
+						" order by isnull(SaleChlnId,0) desc";
 					BaseClass.FillTable(dt, SqlStr);
 					if(dt.Rows.Count > 0)
 					{

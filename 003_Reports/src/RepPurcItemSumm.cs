@@ -152,10 +152,10 @@ namespace Reports
                 DBox = 0;
                 RatioPcs = 0;
 
-                // The comparison is strict, so a remainder exactly equal to PcsPerBox stays as
-                // loose pieces and no box is counted. Example: 24 leftover pieces at 24 per box
-                // give 0 boxes and 24 pieces, while 30 give 1 box and 6 pieces.
-                if (DPcs > PcsPerBox && DPcs >0 && PcsPerBox > 0)
+                // A remainder of at least PcsPerBox is counted in whole boxes. Example: 24
+                // leftover pieces at 24 per box give 1 box and 0 pieces, and 30 give 1 box and 6
+                // pieces.
+                if (DPcs >= PcsPerBox && DPcs >0 && PcsPerBox > 0)
                 {
                     // The same 3-place rounding before the floor is used here as for cases, so a
                     // near-whole box count rounds up to the whole box.

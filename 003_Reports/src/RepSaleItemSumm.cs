@@ -176,7 +176,7 @@ namespace Reports
 
                     double DBox = 0;
                     double boxpcs = 0;
-                    if (Pcs > PcsPerBox && Pcs > 0 && PcsPerBox > 0)
+                    if (Pcs >= PcsPerBox && Pcs > 0 && PcsPerBox > 0)
                     {
                         DBox = Math.Round(Pcs / PcsPerBox, 3);
                         DBox = Math.Floor(DBox);

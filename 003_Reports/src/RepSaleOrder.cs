@@ -457,8 +457,8 @@ namespace Reports
                         + "left join " + sNextYrDbName1 + ".dbo.SaleOrdDet on SaleOrdDet.SaleOrdId = SaleOrdMst.SaleOrdId "
                         + "left join " + sNextYrDbName1 + ".dbo.SaleChlnDet on SaleChlnDet.SaleOrdDetId = SaleOrdDet.SaleOrdDetId "
                         + "where isnull(SaleOrdMst.Entry,'') = " + sEntry.v2c("C") + " And isnull(SaleOrdMst.Code,'') = " + sCode.v2c("C")
-                        + " And isnull(SaleChlnDet.SaleOrdDetId,0) = 0 "
-                        + "And (isnull(SaleOrdMst.PrevSaleOrdId,0) > 0 ) Group by isnull(SaleOrdMst.SaleOrdId,0) ";
+                        + " And (isnull(SaleOrdMst.PrevSaleOrdId,0) > 0 ) Group by isnull(SaleOrdMst.SaleOrdId,0) "
+                        + "Having max(isnull(SaleChlnDet.SaleOrdDetId,0)) = 0 ";
                 Liabrary.BaseClass.FillTable(dte, sQry);
 
                 foreach (DataRow dr in dte.Rows)
@@ -514,7 +514,7 @@ namespace Reports
                                             + "," + Liabrary.Extension.Tostring(rView["StationId"]).v2c("N")
                                             + "," + (Liabrary.Extension.ToInt32(rView["OrdNo"])).ToString()
                                             + "," + sOrdChr.v2c("C") + "," + Liabrary.Extension.Tostring(rView["OrdDate"]).Trim().v2c("D")
-                                            + "," + Liabrary.Extension.Tostring(rView["PtyRefNo"]).Trim().v2c("D")
+                                            + "," + Liabrary.Extension.Tostring(rView["PtyRefNo"]).Trim().v2c("C")
                                             + "," + Liabrary.Extension.Tostring(rView["Remark"]).Trim().v2c("C")
                                             + ")";
                 Liabrary.BaseClass.ExecuteSQL(sSql);
@@ -523,10 +523,9 @@ namespace Reports
                 using (DataTable dtz = new System.Data.DataTable())
                 {
                     // The new header's id is read back by PrevSaleOrdId instead of from the
-                    // insert, so this relies on at most one next-year header pointing to each
-                    // source order; the cleanup above is what keeps that true for undelivered
-                    // copies.
-                    string sSQLz = "Select isnull(SaleOrdId,0) SaleOrdId from " + sNextYrDbName1 + ".dbo.SaleOrdMst Where isnull(PrevSaleOrdId,0) = " + iPrevSOrdId.ToString();
+                    // insert; copies kept from an earlier run may also point to the same source
+                    // order, so the newest (highest id) header is taken.
+                    string sSQLz = "Select isnull(SaleOrdId,0) SaleOrdId from " + sNextYrDbName1 + ".dbo.SaleOrdMst Where isnull(PrevSaleOrdId,0) = " + iPrevSOrdId.ToString() + " order by isnull(SaleOrdId,0) desc";
                     Liabrary.BaseClass.FillTable(dtz, sSQLz);
 
                     if (dtz.Rows.Count > 0)

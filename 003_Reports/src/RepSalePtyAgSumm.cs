@@ -287,7 +287,7 @@ namespace Reports
             AcGrpIds = GetIds(cboAcGrpId);
             if (AcGrpIds != "")
             {
-                Filter = Filter + " And AcGrpMst.AcGrpId In (" + AcGrpIds + ")";
+                Filter = Filter + " And AccMst.AcGrpId In (" + AcGrpIds + ")";
             }
 
             AgentIds = GetIds(cboAgentId);
@@ -429,13 +429,14 @@ namespace Reports
                     }
                 }
             }
+            string StatusMst = cboType.Text.Tostring().Trim() == "PURCHASE" ? "PurcMst" : cboType.Text.Tostring().Trim() == "PURCHASE RTN" ? "PurcRtnMst" : cboType.Text.Tostring().Trim() == "SALE RTN" ? "SaleRtnMst" : "SaleMst";
             if (rboClose.Checked)
             {
-                Filter += " And isnull(SaleMst.Status,'') = 'C'";
+                Filter += " And isnull(" + StatusMst + ".Status,'') = 'C'";
             }
             if (rboPending.Checked)
             {
-                Filter += " And isnull(SaleMst.Status,'') <> 'C'";
+                Filter += " And isnull(" + StatusMst + ".Status,'') <> 'C'";
 
             }
             // The bill range is applied only when both the from and to numbers are above zero. A
@@ -512,6 +513,7 @@ namespace Reports
             string cStr = "";
             string stritm = "";
             List<string> List = new List<string>();
+            HashSet<string> CompList = new HashSet<string>();
             // The four branches below differ only in the Det and Mst tables and their key columns.
             // A change to one branch usually needs the same change in the other three.
             if (cboType.Text.Tostring().Trim() == "SALE")
@@ -537,7 +539,7 @@ namespace Reports
                         string CompStr = row["ItemName"].Tostring().Trim();
                         // Companion column name, for example "SOAP_BAR" gives "SOAP_BAR1". It only
                         // exists when Qty and Distribution are both checked, and later it is
-                        // recognised by its trailing "1".
+                        // recognised through CompList.
                         string CompStr1 = row["ItemName"].Tostring().Trim() + "1";
                         // Two item names can sanitise to the same column name, for example "A-B"
                         // and "A.B" both become "A_B". The duplicate check keeps a single pivot
@@ -551,6 +553,7 @@ namespace Reports
                                 // pivot leaves this column empty. The per-row loop further down
                                 // fills it with NetPcs.
                                 List.Add(CompStr1);
+                                CompList.Add(CompStr1);
                             }
                         }
                     }
@@ -794,13 +797,13 @@ namespace Reports
                     dTotal = dTotal + row[vItm].ToDouble();
                     // This runs one extra database query per grid row for each companion column.
                     // For example, 200 parties and 10 items make 2000 queries.
-                    if (rboQty.Checked && chkDistribution.Checked && vItm.Right(1) == "1")
+                    if (rboQty.Checked && chkDistribution.Checked && CompList.Contains(vItm))
                     {
-                        // The plain item name is rebuilt from the column name by turning
-                        // underscores and "1" into spaces. It is then matched exactly against
+                        // The sanitised item name is taken from the column name by dropping its
+                        // trailing "1". It is then matched against the same sanitised form of
                         // ItemMst.ItemName.
-                        string vItemName = vItm.Replace("_", " ");
-                        vItemName = vItemName.Replace("1", " ");
+                        string vItemName = vItm;
+                        vItemName = vItemName.Substring(0, vItemName.Length - 1);
                         string vAccName = row["AccName"].Tostring().Trim();
                         string vAgentName = row["AgentName"].Tostring().Trim();
                         using (DataTable dt1 = new DataTable())
@@ -816,7 +819,7 @@ namespace Reports
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AccMst.AgentId" +
                         Filter + " And isnull(AccMst.AccName,'') = " + vAccName.v2c("C") +
                         " And isnull(AgentMst.AccName,'') = " + vAgentName.v2c("C") +
-                        " And isnull(ItemMst.ItemName,'') = " + vItemName.v2c("C");
+                        " And replace( replace( replace( replace( replace( replace(ItemMst.ItemName,' ','_'),'.','_'),'-','_'),'(','_'),')','_'),'&','_') = " + vItemName.v2c("C");
                             dt1.FillTable(sqlDtlgrp);
                             // A sum with no matching lines still returns one row, and isnull turns
                             // each null line into 0.
@@ -1354,6 +1357,7 @@ namespace Reports
             this.cboType.Size = new System.Drawing.Size(165, 28);
             this.cboType.TabIndex = 2;
             this.cboType.ValueMember = "Type";
+            this.cboType.Validated += new System.EventHandler(this.cboType_Validated);
             // 
             // zalverioLabel21
             // 

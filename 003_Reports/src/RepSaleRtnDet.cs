@@ -337,9 +337,18 @@ namespace Reports
                         dt.Rows[rowPos]["ROff"] = 0;
                         dt.Rows[rowPos]["FinalAmt"] = 0;
                         dt.Rows[rowPos]["Remark"] = "";
+                        dt.Rows[rowPos]["gAmt0"] = 0;
+                        dt.Rows[rowPos]["gAmt4"] = 0;
+                        dt.Rows[rowPos]["gAmt12"] = 0;
+                        dt.Rows[rowPos]["Vat0Amt"] = 0;
+                        dt.Rows[rowPos]["Vat4Amt"] = 0;
+                        dt.Rows[rowPos]["Vat12Amt"] = 0;
+                        dt.Rows[rowPos]["Cess0Amt"] = 0;
+                        dt.Rows[rowPos]["Cess4Amt"] = 0;
+                        dt.Rows[rowPos]["Cess12Amt"] = 0;
                         foreach (string[] strAd in mAdLs)
                         {
-                            dt.Rows[rowPos][strAd[1]] = 0;
+                            dt.Rows[rowPos][strAd[1].Tostring().Trim()] = 0;
                         }
                     }
                     rowPos = rowPos + 1;

@@ -359,7 +359,7 @@ namespace Reports
                         "isnull(LotMst.LotNo,'') ProdSr," +
                         "isnull(DAccMst.AccName,'') Supplier, " +
                         "isnull(VehicleMst.VehicleNumber,'') Vehicle, " +
-                        "isnull(SaleMst.NetAmt,0) NetAmt, " +
+                        "isnull(SaleMst.NetAmt,0) NetAmt, " + FldsStr +
                         "Round( isnull(AdjBillMst.PrevTotAdd,0) + isnull(AdjBillMst.TotAdd,0),2) as TotAdd, " +
                         "Round( isnull(AdjBillMst.PrevTotLess,0) + isnull(AdjBillMst.AcEfctTotLess,0) + isnull(AdjBillMst.TotLess,0),2) as TotLess, " +
                         "Round( isnull(AdjBillMst.PrevReturnAmt,0) + isnull(AdjBillMst.ReturnAmt,0),2) as ReturnAmt, " +

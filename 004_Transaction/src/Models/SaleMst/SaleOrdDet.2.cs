@@ -7,7 +7,7 @@ namespace Transaction.Models.SaleMst
     /// <summary>
     /// Child table for SaleOrdMst — sales order line items
     /// </summary>
-    public class SaleOrdDet
+    public partial class SaleOrdDet
     {
         public SaleOrdDet()
         {

@@ -193,7 +193,7 @@ namespace Transaction
                                 {
                                     sVal = this.grdPurc.CurrentRow.Cells[val].Value.ToDouble().ToString("0.000000");
                                 }
-                                s = s.Replace("#" + val + "#", sVal);
+                                s = s.Replace("#" + s.Between("#", "#") + "#", sVal);
 
                             }
 
@@ -252,7 +252,7 @@ namespace Transaction
                                 // Rate is per box. With net pieces shown, the amount is prorated
                                 // by the per-box piece count. For example, with rate 60, 6 pieces
                                 // per box and 71 net pieces: 60 / 6 * 71 = 710.
-                                if (this.ColNetPcs.Visible && this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value.ToDouble() > 0)
+                                if (this.ColNetPcs.Visible && this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value.ToDouble() > 0 && nPcsPerBox > 0)
                                 {
                                     this.grdPurc.CurrentRow.Cells[this.colAmt.Name].Value = Math.Round(nRate1 / nPcsPerBox * this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value.ToDouble(), 2);
                                 }
@@ -276,7 +276,7 @@ namespace Transaction
                         if (this.grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                         {
                             nDisc1Amt = this.grdPurc.CurrentRow.Cells[this.ColDiscAmt.Name].Value.ToDouble();
-                            if (nDisc1Amt > 0)
+                            if (nDisc1Amt > 0 && nAmt > 0)
                             {
                                 ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).DiscPer = Math.Round(nDisc1Amt * 100 / nAmt, 2);
                             }
@@ -303,7 +303,7 @@ namespace Transaction
                         // Editing the amount cell instead derives the percent from that same base.
                         nDisc1Per = this.grdPurc.CurrentRow.Cells[this.ColDisc1Per.Name].Value.ToDouble();
                         nDisc1Amt = this.grdPurc.CurrentRow.Cells[this.ColDisc1Amt.Name].Value.ToDouble();
-                        if (nDisc1Per > 0 && this.grdPurc.CurrentCell.OwningColumn.Name != this.ColDisc1Amt.Name)
+                        if (this.grdPurc.CurrentCell.OwningColumn.Name != this.ColDisc1Amt.Name)
                         {
                             if (nAmt > 0 && nDisc1Per > 0)
                             {
@@ -316,7 +316,7 @@ namespace Transaction
                         }
                         else if (nDisc1Amt > 0 && this.grdPurc.CurrentCell.OwningColumn.Name == this.ColDisc1Amt.Name)
                         {
-                            if (nDisc1Amt > 0)
+                            if (nDisc1Amt > 0 && nAmt > 0)
                             {
                                 ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).Disc1Per = Math.Round(nDisc1Amt * 100 / (nAmt - ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                             }
@@ -330,7 +330,7 @@ namespace Transaction
                         // discounts. For example, (1000 - 50 - 19) * 1% = 9.31.
                         nDisc2Per = this.grdPurc.CurrentRow.Cells[this.ColDisc2Per.Name].Value.ToDouble();
                         nDisc2Amt = this.grdPurc.CurrentRow.Cells[this.ColDisc2Amt.Name].Value.ToDouble();
-                        if (nDisc2Per > 0 && this.grdPurc.CurrentCell.OwningColumn.Name != this.ColDisc2Amt.Name)
+                        if (this.grdPurc.CurrentCell.OwningColumn.Name != this.ColDisc2Amt.Name)
                         {
                             if (nAmt > 0 && nDisc2Per > 0)
                             {
@@ -343,7 +343,7 @@ namespace Transaction
                         }
                         else if (nDisc2Amt > 0 && this.grdPurc.CurrentCell.OwningColumn.Name == this.ColDisc2Amt.Name)
                         {
-                            if (nDisc2Amt > 0)
+                            if (nDisc2Amt > 0 && nAmt > 0)
                             {
                                 ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).Disc2Per = Math.Round(nDisc2Amt * 100 / (nAmt - (((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() + ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                             }
@@ -356,15 +356,13 @@ namespace Transaction
                         // This is the taxable base after all three discounts. Every tax below is
                         // computed on it.
                         nAmt = Math.Round(nAmt - (((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() + ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).Disc1Amt.ToDouble() + ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).Disc2Amt.ToDouble()), 2);
-                        // For inclusive pricing, VAT and cess are stripped first, then GST. Each
-                        // divisor is rounded to two places before dividing. For example, 1180 at
-                        // 18% GST gives a divisor of 1.18 and a result of 1000. A rate such as
-                        // 12.5% becomes a divisor of 1.13.
+                        // For inclusive pricing, VAT and cess are stripped first, then GST. For
+                        // example, 1180 at 18% GST gives a divisor of 1.18 and a result of 1000.
                         if (this.lInclusiveVat && nAmt > 0)
                         {
                             double nExclTax;
 
-                            nExclTax = Math.Round((100 + this.grdPurc.CurrentRow.Cells[this.ColVatPer.Name].Value.ToDouble()+ this.grdPurc.CurrentRow.Cells[this.ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            nExclTax = (100 + this.grdPurc.CurrentRow.Cells[this.ColVatPer.Name].Value.ToDouble()+ this.grdPurc.CurrentRow.Cells[this.ColCessPer.Name].Value.ToDouble()) / 100;
 
                             nAmt = Math.Round(nAmt / nExclTax, 2);
 
@@ -372,7 +370,7 @@ namespace Transaction
 
                             if (this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble() > 0)
                             {
-                                nExclTax = Math.Round((100 + this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                                nExclTax = (100 + this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) / 100;
                                 nAmt = Math.Round(nAmt / nExclTax, 2);
 
                                 nRate = Math.Round(nRate / nExclTax, 2);
@@ -386,7 +384,7 @@ namespace Transaction
                         if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColVatAmt.Name)
                         {
                             nVatAmt = this.grdPurc.CurrentRow.Cells[this.ColVatAmt.Name].Value.ToDouble();
-                            if (nVatAmt > 0)
+                            if (nVatAmt > 0 && nAmt > 0)
                             {
                                 ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).VatPer = Math.Round(nVatAmt * 100 / nAmt, 2);
                             }
@@ -411,7 +409,7 @@ namespace Transaction
                         if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColCessAmt.Name)
                         {
                             nCessAmt = this.grdPurc.CurrentRow.Cells[this.ColCessAmt.Name].Value.ToDouble();
-                            if (nCessAmt > 0)
+                            if (nCessAmt > 0 && nAmt > 0)
                             {
                                 ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).CessPer = Math.Round(nCessAmt * 100 / nAmt, 2);
                             }
@@ -436,7 +434,7 @@ namespace Transaction
                         if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColSGstAmt.Name)
                         {
                             nSGstAmt = this.grdPurc.CurrentRow.Cells[this.ColSGstAmt.Name].Value.ToDouble();
-                            if (nSGstAmt > 0)
+                            if (nSGstAmt > 0 && nAmt > 0)
                             {
                                 ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).SGstPer = Math.Round(nSGstAmt * 100 / nAmt, 3);
                             }
@@ -462,7 +460,7 @@ namespace Transaction
                         if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColCGstAmt.Name)
                         {
                             nCGstAmt = this.grdPurc.CurrentRow.Cells[this.ColCGstAmt.Name].Value.ToDouble();
-                            if (nCGstAmt > 0)
+                            if (nCGstAmt > 0 && nAmt > 0)
                             {
                                 ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).CGstPer = Math.Round(nCGstAmt * 100 / nAmt, 3);
                             }
@@ -487,7 +485,7 @@ namespace Transaction
                         if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColIGstAmt.Name)
                         {
                             nIGstAmt = this.grdPurc.CurrentRow.Cells[this.ColIGstAmt.Name].Value.ToDouble();
-                            if (nIGstAmt > 0)
+                            if (nIGstAmt > 0 && nAmt > 0)
                             {
                                 ((Transaction.Models.IssueMst.IssueDet)this.bindingSourceDet.Current).IGstPer = Math.Round(nIGstAmt * 100 / nAmt, 3);
                             }

@@ -25,7 +25,7 @@ namespace Transaction
             // In EDIT mode, the lines of the issue already linked to the current detail row are
             // added to the list. That issue stays selectable even though its lines now have
             // RcvdDet rows.
-            if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT && bindingSource.Current != null && ((RcvdMst.RcvdDet)bindingSourceDet.Current).IssueDet != null)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT && bindingSourceDet.Current != null && ((RcvdMst.RcvdDet)bindingSourceDet.Current).IssueDet != null)
             {
                 using (DataTable dt1 = new DataTable())
                 {
@@ -244,7 +244,7 @@ namespace Transaction
                         strSearch = strSearch + " And isnull(BookId,0) = " + ((ZalverioMultiCombo)cboBookId).SelectedValue;
                     }
 
-                    object iID = BaseClass.FindByPrimKey("RcvdMst", "SerialNo", txtChlNo.Text.ToInt32(), GlobalVars.gCurDatabase, strSearch);
+                    object iID = BaseClass.FindByPrimKey("RcvdMst", "SerialNo", i, GlobalVars.gCurDatabase, strSearch);
 
                     if (iID != null)
                     {

@@ -145,7 +145,8 @@ namespace Transaction
                         {
                             // The loop ends only when no #...# token remains; every token found is
                             // replaced, so each round removes at least one.
-                            string sFld = sFormula.Between("#", "#").Trim();
+                            string sTok = sFormula.Between("#", "#");
+                            string sFld = sTok.Trim();
                             if (sFld == "")
                             {
                                 break;
@@ -159,7 +160,7 @@ namespace Transaction
                             {
                                 sRepValue = grdPurc.CurrentRow.Cells[sFld].Value.ToDouble().ToString("0.000000");
                             }
-                            sFormula = sFormula.Replace("#" + sFld + "#", sRepValue);
+                            sFormula = sFormula.Replace("#" + sTok + "#", sRepValue);
                         }
                         // Both branches store the evaluated value unrounded; the N0 format only
                         // changes how the cell is displayed.
@@ -198,7 +199,7 @@ namespace Transaction
                         else if (sColName == ColBox.Name.ToUpper())
                         {
                             grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round((grdPurc.CurrentRow.Cells[ColBox.Name].Value.ToDouble() / nPerPcs) * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
-                            if (ColNetPcs.Visible && grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble() > 0)
+                            if (ColNetPcs.Visible && grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble() > 0 && pcsPerBox > 0)
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(nBilledRate / pcsPerBox * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
                         }
                         else if (sColName == ColPcs.Name.ToUpper())
@@ -221,7 +222,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nDiscAmt > 0)
+                        if (nDiscAmt > 0 && nTotal > 0)
                         {
                             rcvddet.DiscPer = Math.Round(((nDiscAmt * 100) / nTotal), 2);
                         }
@@ -246,7 +247,7 @@ namespace Transaction
                     double nDisc1Amt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
                     // Second discount applies to the amount after the first. Example: total 1000,
                     // first discount 50, 10% gives 95.
-                    if (nDisc1Per > 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
                     {
                         if (nTotal > 0 && nDisc1Per > 0)
                         {
@@ -259,7 +260,7 @@ namespace Transaction
                     } //discper and disc amount funda
                     else if (nDisc1Amt > 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
-                        if (nDisc1Amt > 0)
+                        if (nDisc1Amt > 0 && nTotal > 0)
                         {
                             rcvddet.Disc1Per = Math.Round((nDisc1Amt * 100) / (nTotal - rcvddet.DiscAmt.ToDouble()), 2);
                         }
@@ -272,7 +273,7 @@ namespace Transaction
                     double nDisc2Amt = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
                     // Third discount applies after both earlier discounts. Example: 1000 - 50 - 95
                     // = 855, 10% gives 85.50.
-                    if (nDisc2Per > 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
                     {
                         if (nTotal > 0 && nDisc2Per > 0)
                         {
@@ -285,7 +286,7 @@ namespace Transaction
                     } //discper and disc amount funda
                     else if (nDisc2Amt > 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
-                        if (nDisc2Amt > 0)
+                        if (nDisc2Amt > 0 && nTotal > 0)
                         {
                             rcvddet.Disc2Per = Math.Round((nDisc2Amt * 100) / (nTotal - ((rcvddet.DiscAmt.ToDouble() + rcvddet.Disc1Amt.ToDouble()))), 2);
                         }
@@ -301,16 +302,15 @@ namespace Transaction
 
                     // For tax-inclusive rates, the tax is backed out first with VAT plus cess,
                     // then again with the GST total when any GST is set. Example: 1180 with 18%
-                    // GST gives 1180 / 1.18 = 1000. The divisor is rounded to two places, so a
-                    // rate such as 12.5% becomes 1.13.
+                    // GST gives 1180 / 1.18 = 1000.
                     if (lInclusiveVat && nTotal > 0)
                     {
-                        double nValue = Math.Round((100.00 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        double nValue = (100.00 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                         nTotal = Math.Round(nTotal / nValue, 2);
                         if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            nValue = Math.Round((100.00 + (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble()) +
-                                (grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble()) + (grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble())) / 100, 2);
+                            nValue = (100.00 + (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble()) +
+                                (grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble()) + (grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble())) / 100;
                             nTotal = Math.Round(nTotal / nValue, 2);
                             nGAmt = Math.Round(nGAmt / nValue, 2);
                         }
@@ -323,7 +323,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         double nVatAmt = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (nVatAmt > 0)
+                        if (nVatAmt > 0 && nTotal > 0)
                         {
                             rcvddet.VatPer = Math.Round((nVatAmt * 100) / nTotal, 2);
                         }
@@ -349,7 +349,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         double nCessAmt = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (nCessAmt > 0)
+                        if (nCessAmt > 0 && nTotal > 0)
                         {
                             rcvddet.CessPer = Math.Round((nCessAmt * 100) / nTotal, 2);
                         }
@@ -375,7 +375,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nSGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nSGstAmt > 0)
+                        if (nSGstAmt > 0 && nTotal > 0)
                         {
                             rcvddet.SGstPer = Math.Round((nSGstAmt * 100) / nTotal, 3);
                         }
@@ -401,7 +401,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nCGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nCGstAmt > 0)
+                        if (nCGstAmt > 0 && nTotal > 0)
                         {
                             rcvddet.CGstPer = Math.Round((nCGstAmt * 100) / nTotal, 3);
                         }
@@ -427,7 +427,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nIGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nIGstAmt > 0)
+                        if (nIGstAmt > 0 && nTotal > 0)
                         {
                             rcvddet.IGstPer = Math.Round((nIGstAmt * 100) / nTotal, 3);
                         }

@@ -185,8 +185,11 @@ namespace Transaction
             {
             System.Windows.Forms.MessageBox.Show("Some Problem found in Transaction\n Transaction will not save", "Contoso Clearing");
 
-            string sSql = "Delete from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(SaleMst.SaleId,0) = " + SaleId.ToString();
-            Liabrary.BaseClass.ExecuteSQL(sSql);
+            if (this.nAddEditMode == 1)
+            {
+                string sSql = "Delete from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(SaleMst.SaleId,0) = " + SaleId.ToString();
+                Liabrary.BaseClass.ExecuteSQL(sSql);
+            }
             throw;
             }
 

@@ -269,14 +269,14 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                if (e.Row.DataBoundItem != null)
                 {
                     // The grid's own delete is cancelled; the line is removed from storage and
                     // from the detail binding source here instead. Answering No also cancels, so
                     // the row stays.
                     e.Cancel = true;
-                    SalemstService.DeleteSaleDet(((Transaction.Models.SaleMst.SaleDet)bindingSourceDet.Current));
-                    bindingSourceDet.RemoveCurrent();
+                    SalemstService.DeleteSaleDet(((Transaction.Models.SaleMst.SaleDet)e.Row.DataBoundItem));
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     // Totals are recalculated only while rows remain.
                     if (grdPurc.Rows.Count > 0)
                     {

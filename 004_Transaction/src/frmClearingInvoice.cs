@@ -262,6 +262,7 @@ namespace Transaction
             // is excluded, so re-saving an existing invoice does not flag itself. Answering Yes
             // clears the box so the block below assigns a fresh number; answering No cancels the
             // save.
+            bool lNewNum = false;
             if (this.txtInvNo.Text.ToInt32() > 0)
             {
                 string FilterStr = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C")
@@ -277,6 +278,7 @@ namespace Transaction
                     if (MessageBox.Show(this, "This number already Exists. \n Generate New Number ?", "Harbor Cargo", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                     {
                         this.txtInvNo.Text = "";
+                        lNewNum = true;
                     }
                     else
                     {
@@ -285,11 +287,11 @@ namespace Transaction
                     }
                 }
             }
-            // Runs only in add mode (nAddEditMode 1) and only while the number is still 0. That
+            // Runs in add mode (nAddEditMode 1), or after Yes to the duplicate prompt, and only while the number is still 0. That
             // covers a blank box and the box cleared by the duplicate prompt above. The next
             // number is drawn per Entry, Code, Mode and BranchId, with no InvChr. It is written
             // both to the bound record and to the text box so the two agree.
-            if (nAddEditMode == 1 && this.txtInvNo.Text.ToInt32() == 0)
+            if ((nAddEditMode == 1 || lNewNum) && this.txtInvNo.Text.ToInt32() == 0)
             {
                 string FilterStr = " where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C")
                                  + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C")

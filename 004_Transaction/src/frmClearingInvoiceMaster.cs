@@ -156,6 +156,8 @@ namespace Transaction
                     MessageBox.Show("Branch Differ\n" +
                                         "Please modify record from " + GlobalVars.gcBranchName
                                         , "Sample Company");
+                    e.Cancel = true;
+                    return;
                 }
 
                 // When other records refer to this invoice, the user must confirm before editing.

@@ -231,6 +231,7 @@ namespace Transaction
 
         protected async System.Threading.Tasks.Task FilterSaleChlnMst()
         {
+            Transaction.Models.SaleChlnMst.SaleChlnMst oPrevSaleChlnmst = SaleChlnmst;
             // Zero means nothing has been chosen, so the last list row is used. The value -1 set
             // by the insert handler skips both lookups and ends in a blank entity.
             if (nSearchId == 0)
@@ -259,6 +260,7 @@ namespace Transaction
             if (Liabrary.Extension.ToInt32(Liabrary.GlobalVars.gnBranchId) > 0 && SaleChlnmst != null && Liabrary.Extension.ToInt32(SaleChlnmst.BranchId) > 0 && Liabrary.Extension.ToInt32(SaleChlnmst.BranchId) != Liabrary.Extension.ToInt32(Liabrary.GlobalVars.gnBranchId))
             {
                 MessageBox.Show("Branch differ", "Demo Office");
+                SaleChlnmst = oPrevSaleChlnmst;
                 return;
             }
 
@@ -644,7 +646,7 @@ namespace Transaction
                                   "              where SumDet.SaleChlnId = SaleChlnMst.SaleChlnId " +
                                   "              group by SumDet.SaleChlnId,isnull(SaleMst.BillNoStr,'')) " +
                                   "             SumDet on SumDet.SaleChlnId = SaleChlnMst.SaleChlnId" +
-                                  " where isnull(SaleChlnMst.InvNo,0) = " + Liabrary.BaseClass.v2c(Liabrary.Extension.Tostring(nFInvNo), "C") + " And isnull(SaleChlnMst.ChlChr,'') = " + Liabrary.BaseClass.v2c(cInvChr, "C") + " And isnull(SaleChlnMst.Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") + " And isnull(SaleChlnMst.Code,'') = " + Liabrary.BaseClass.v2c(Code, "C") + " And isnull(SaleChlnMst.TaxType,'') = " + Liabrary.BaseClass.v2c(cTaxType, "C") + " order by isnull(SaleChlnMst.InvNo,''),isnull(SaleChlnMst.ChlChr,''),isnull(SaleChlnDet.SrNo,0) ";
+                                  " where isnull(SaleChlnMst.InvNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() + " And isnull(SaleChlnMst.ChlChr,'') = " + Liabrary.BaseClass.v2c(cInvChr, "C") + " And isnull(SaleChlnMst.Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") + " And isnull(SaleChlnMst.Code,'') = " + Liabrary.BaseClass.v2c(Code, "C") + " And isnull(SaleChlnMst.TaxType,'') = " + Liabrary.BaseClass.v2c(cTaxType, "C") + " order by isnull(SaleChlnMst.InvNo,''),isnull(SaleChlnMst.ChlChr,''),isnull(SaleChlnDet.SrNo,0) ";
 
             Liabrary.BaseClass.FillTable(dtPurcChlnPrint, cPurcChlnSql);
 

@@ -174,6 +174,7 @@ namespace Transaction
                     nSearchId = TblPurcMst.Rows[nRows]["PurcId"].ToInt32();
                 }
             }
+            PurcMst prevPurcmst = Purcmst;
             if (nSearchId > 0)
             {
                 Purcmst = await PurcmstService.Details(nSearchId);
@@ -185,6 +186,7 @@ namespace Transaction
             // A record from another branch is not shown. The previous record stays bound.
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Purcmst != null &&  Purcmst.BranchId.ToInt32() > 0  && Purcmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
+                Purcmst = prevPurcmst;
                 MessageBox.Show("Branch differ", "Brightway Ledger"); return;
             } 
 
@@ -356,7 +358,9 @@ namespace Transaction
             // 210.00.
             if (txtTDSAmt.Text.ToDouble() == 0 && txtTDSPer.Text.ToDouble() != 0)
             {
-                txtTDSAmt.Text = (Math.Round((txtTDSPer.Text.ToDouble() * netAmt / 100), 0, MidpointRounding.AwayFromZero)).ToString("0.00");
+                double nTdsBase = txtTGAmt.Text.ToDouble();
+                if (txtTdsOnNetAmt.Text.Trim().ToUpper() == "Y") { nTdsBase = netAmt; }
+                txtTDSAmt.Text = (Math.Round((txtTDSPer.Text.ToDouble() * nTdsBase / 100), 0, MidpointRounding.AwayFromZero)).ToString("0.00");
                 ((PurcMst)bindingSource.Current).TDSAmt = txtTDSAmt.Text.ToDouble();
             }
             double TdsAmt = txtTDSAmt.Text.ToDouble();
@@ -641,7 +645,7 @@ namespace Transaction
                                 // A typed amount sets the percentage against the formula base. For
                                 // example, 180 on a base of 1000 gives 18. The amount itself
                                 // becomes the row value, so a zero base cannot feed the amount.
-                                drAdLs.Cells["ColPerc"].Value = Math.Round(drAdLs.Cells["ColAmount"].Value.ToDouble() * 100 / numberValue,5,MidpointRounding.AwayFromZero);
+                                drAdLs.Cells["ColPerc"].Value = numberValue != 0 ? Math.Round(drAdLs.Cells["ColAmount"].Value.ToDouble() * 100 / numberValue,5,MidpointRounding.AwayFromZero) : 0;
                                 // A result of exactly 100% means the amount equals its base, so it
                                 // is stored as 0%. Otherwise a later recalculation would scale the
                                 // row again.

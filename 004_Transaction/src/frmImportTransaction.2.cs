@@ -513,6 +513,7 @@ namespace Transaction
                                     i = i + 1;
                                     nSrno = nSrno + 1;
                                 }
+                                if (nSrno == 1) i = i + 1;
 
                                 // Header totals from the file win, and a zero there falls back to
                                 // the sum of the item lines. NetAmt falls back to the gross total,

@@ -14,6 +14,12 @@ namespace Transaction
 {
     public partial class frmImportTransaction : BaseForm
     {
+        private static double GetAdLsPerc(DataTable dt, int i, int fld)
+        {
+            string mCol = "AdLsFld" + fld + "Perc";
+            if (dt.Columns[mCol] == null) mCol = "AdLsFld" + fld + "Per";
+            return dt.DefaultView[i][mCol].ToDouble();
+        }
 
         private void btnSaleImport_Click(object sender, EventArgs e)
         {
@@ -55,7 +61,7 @@ DueDays DueDate TransportName LrNo LrDt LocalOgs FormNo RdUrd StateName City Rem
 
                 var dt = BaseClass.GetDataTableFromCsv(FilePath, true);
                 dt.DefaultView.RowFilter = "BookName <> ''";
-                dt.DefaultView.Sort = "InvNo";
+                dt.DefaultView.Sort = "InvNo, InvChr";
 
                 int i = 0;
                 var mCount = dt.DefaultView.Count;
@@ -189,55 +195,55 @@ DueDays DueDate TransportName LrNo LrDt LocalOgs FormNo RdUrd StateName City Rem
                     //Adl
                     var mAdLsFld1Caption = dt.DefaultView[i]["AdLsFld1Caption"].Tostring().Trim();
                     var mAdLsFld1Sign = dt.DefaultView[i]["AdLsFld1Sign"].Tostring().Trim();
-                    var mAdLsFld1Perc = dt.DefaultView[i]["AdLsFld1Perc"].ToDouble();
+                    var mAdLsFld1Perc = GetAdLsPerc(dt, i, 1);
                     var mAdLsFld1AcId = dt.DefaultView[i]["AdLsFld1AcId"].ToInt32();
                     var mAdLsFld1Amt = dt.DefaultView[i]["AdLsFld1Amt"].ToDouble();
 
                     var mAdLsFld2Caption = dt.DefaultView[i]["AdLsFld2Caption"].Tostring().Trim();
                     var mAdLsFld2Sign = dt.DefaultView[i]["AdLsFld2Sign"].Tostring().Trim();
-                    var mAdLsFld2Perc = dt.DefaultView[i]["AdLsFld2Perc"].ToDouble();
+                    var mAdLsFld2Perc = GetAdLsPerc(dt, i, 2);
                     var mAdLsFld2AcId = dt.DefaultView[i]["AdLsFld2AcId"].ToInt32();
                     var mAdLsFld2Amt = dt.DefaultView[i]["AdLsFld2Amt"].ToDouble();
 
                     var mAdLsFld3Caption = dt.DefaultView[i]["AdLsFld3Caption"].Tostring().Trim();
                     var mAdLsFld3Sign = dt.DefaultView[i]["AdLsFld3Sign"].Tostring().Trim();
-                    var mAdLsFld3Perc = dt.DefaultView[i]["AdLsFld3Perc"].ToDouble();
+                    var mAdLsFld3Perc = GetAdLsPerc(dt, i, 3);
                     var mAdLsFld3AcId = dt.DefaultView[i]["AdLsFld3AcId"].ToInt32();
                     var mAdLsFld3Amt = dt.DefaultView[i]["AdLsFld3Amt"].ToDouble();
 
                     var mAdLsFld4Caption = dt.DefaultView[i]["AdLsFld4Caption"].Tostring().Trim();
                     var mAdLsFld4Sign = dt.DefaultView[i]["AdLsFld4Sign"].Tostring().Trim();
-                    var mAdLsFld4Perc = dt.DefaultView[i]["AdLsFld4Perc"].ToDouble();
+                    var mAdLsFld4Perc = GetAdLsPerc(dt, i, 4);
                     var mAdLsFld4AcId = dt.DefaultView[i]["AdLsFld4AcId"].ToInt32();
                     var mAdLsFld4Amt = dt.DefaultView[i]["AdLsFld4Amt"].ToDouble();
 
                     var mAdLsFld5Caption = dt.DefaultView[i]["AdLsFld5Caption"].Tostring().Trim();
                     var mAdLsFld5Sign = dt.DefaultView[i]["AdLsFld5Sign"].Tostring().Trim();
-                    var mAdLsFld5Perc = dt.DefaultView[i]["AdLsFld5Perc"].ToDouble();
+                    var mAdLsFld5Perc = GetAdLsPerc(dt, i, 5);
                     var mAdLsFld5AcId = dt.DefaultView[i]["AdLsFld5AcId"].ToInt32();
                     var mAdLsFld5Amt = dt.DefaultView[i]["AdLsFld5Amt"].ToDouble();
 
                     var mAdLsFld6Caption = dt.DefaultView[i]["AdLsFld6Caption"].Tostring().Trim();
                     var mAdLsFld6Sign = dt.DefaultView[i]["AdLsFld6Sign"].Tostring().Trim();
-                    var mAdLsFld6Perc = dt.DefaultView[i]["AdLsFld6Perc"].ToDouble();
+                    var mAdLsFld6Perc = GetAdLsPerc(dt, i, 6);
                     var mAdLsFld6AcId = dt.DefaultView[i]["AdLsFld6AcId"].ToInt32();
                     var mAdLsFld6Amt = dt.DefaultView[i]["AdLsFld6Amt"].ToDouble();
 
                     var mAdLsFld7Caption = dt.DefaultView[i]["AdLsFld7Caption"].Tostring().Trim();
                     var mAdLsFld7Sign = dt.DefaultView[i]["AdLsFld7Sign"].Tostring().Trim();
-                    var mAdLsFld7Perc = dt.DefaultView[i]["AdLsFld7Perc"].ToDouble();
+                    var mAdLsFld7Perc = GetAdLsPerc(dt, i, 7);
                     var mAdLsFld7AcId = dt.DefaultView[i]["AdLsFld7AcId"].ToInt32();
                     var mAdLsFld7Amt = dt.DefaultView[i]["AdLsFld7Amt"].ToDouble();
 
                     var mAdLsFld8Caption = dt.DefaultView[i]["AdLsFld8Caption"].Tostring().Trim();
                     var mAdLsFld8Sign = dt.DefaultView[i]["AdLsFld8Sign"].Tostring().Trim();
-                    var mAdLsFld8Perc = dt.DefaultView[i]["AdLsFld8Perc"].ToDouble();
+                    var mAdLsFld8Perc = GetAdLsPerc(dt, i, 8);
                     var mAdLsFld8AcId = dt.DefaultView[i]["AdLsFld8AcId"].ToInt32();
                     var mAdLsFld8Amt = dt.DefaultView[i]["AdLsFld8Amt"].ToDouble();
 
                     var mAdLsFld9Caption = dt.DefaultView[i]["AdLsFld9Caption"].Tostring().Trim();
                     var mAdLsFld9Sign = dt.DefaultView[i]["AdLsFld9Sign"].Tostring().Trim();
-                    var mAdLsFld9Perc = dt.DefaultView[i]["AdLsFld9Perc"].ToDouble();
+                    var mAdLsFld9Perc = GetAdLsPerc(dt, i, 9);
                     var mAdLsFld9AcId = dt.DefaultView[i]["AdLsFld9AcId"].ToInt32();
                     var mAdLsFld9Amt = dt.DefaultView[i]["AdLsFld9Amt"].ToDouble();
 
@@ -702,6 +708,7 @@ DueDays DueDate TransportName LrNo LrDt LocalOgs FormNo RdUrd StateName City Rem
 
                             Salemst.NetAmt = mNetAmt;
                             Salemst.FinalAmt = mFinalAmt;
+                            if (chkNetAmtRndOff.Checked == true) Salemst.RndOffAmt = Math.Round(mFinalAmt - mNetAmt, 2);
 
                             SalemstService.Create(Salemst);
 

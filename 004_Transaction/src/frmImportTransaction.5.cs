@@ -103,7 +103,7 @@ namespace Transaction
                         DateTime DocDt = Liabrary.Extension.ToDateTime(tbl.DefaultView[i]["DocDt"]);
                         string LrNo = Liabrary.Extension.Tostring(tbl.DefaultView[i]["LrNo"]).Trim().ToUpper();
                         DateTime LrDt = Liabrary.Extension.ToDateTime(tbl.DefaultView[i]["LrDt"]);
-                        string eBillNo = Liabrary.Extension.Tostring(tbl.DefaultView[i]["eBillNo"]).Trim().ToUpper();
+                        string eBillNo = tbl.Columns["eBillNo"] != null ? Liabrary.Extension.Tostring(tbl.DefaultView[i]["eBillNo"]).Trim().ToUpper() : "";
                         DateTime eBillDt = Liabrary.Extension.ToDateTime(tbl.DefaultView[i]["eBillDt"]);
                         string Remarks = Liabrary.Extension.Tostring(tbl.DefaultView[i]["Remarks"]).Trim().ToUpper();
 
@@ -250,9 +250,9 @@ namespace Transaction
                                     int iScreenId = GetAccId(ScreenName, "ScreenName", "ScreenMst", "ScreenId", "", "", 0, 0, 0);
                                     int iLotId = GetAccId(LotNo, "LotNo", "LotMst", "LotId", "", "", 0, 0, 0);
                                     int iItemSubGrpId = GetAccId(ItemSubGroupName, "ItemSubGrpName", "ItemSubGrpMst", "ItemSubGrpId", "", "", 0, 0, 0);
-                                    string HsnCode = Liabrary.Extension.Tostring(tbl.DefaultView[i]["HsnCode"]).Trim().ToUpper();
+                                    string HsnCode = tbl.Columns["HsnCode"] != null ? Liabrary.Extension.Tostring(tbl.DefaultView[i]["HsnCode"]).Trim().ToUpper() : "";
                                     ItemId = GetAccId(ItemName, "ItemName", "ItemMst", "ItemId", HsnCode, ItemCode, 0, 0, 0);
-                                    string ExpDt = Liabrary.Extension.Tostring(tbl.DefaultView[i]["ExpDt"]).Trim();
+                                    string ExpDt = tbl.Columns["ExpDt"] != null ? Liabrary.Extension.Tostring(tbl.DefaultView[i]["ExpDt"]).Trim() : "";
 
                                     double Pcs = Liabrary.Extension.ToDouble(tbl.DefaultView[i]["Pcs"]);
                                     PcsQty += Pcs;
@@ -261,7 +261,7 @@ namespace Transaction
                                     QtyQty += Qty;
                                     double Weight = Liabrary.Extension.ToDouble(tbl.DefaultView[i]["Weight"]);
                                     WeightQty += Weight;
-                                    double MstRate = Liabrary.Extension.ToDouble(tbl.DefaultView[i]["MstRate"]);
+                                    double MstRate = tbl.Columns["MstRate"] != null ? Liabrary.Extension.ToDouble(tbl.DefaultView[i]["MstRate"]) : 0;
                                     double PackPer = Liabrary.Extension.ToDouble(tbl.DefaultView[i]["PackPer"]);
                                     double Rate = Liabrary.Extension.ToDouble(tbl.DefaultView[i]["Rate"]);
                                     // A rate-basis text that contains "PCS" is stored as "P";
@@ -295,7 +295,7 @@ namespace Transaction
                                     double _IGstAmt = Liabrary.Extension.ToDouble(tbl.DefaultView[i]["IGstAmt"]);
                                     IGstAmt += _IGstAmt;
 
-                                    double RatePerUnit = Liabrary.Extension.ToDouble(tbl.DefaultView[i]["RatePerUnit"]);
+                                    double RatePerUnit = tbl.Columns["RatePerUnit"] != null ? Liabrary.Extension.ToDouble(tbl.DefaultView[i]["RatePerUnit"]) : 0;
                                     double Mrp = Liabrary.Extension.ToDouble(tbl.DefaultView[i]["Mrp"]);
 
                                     double AddPer = Liabrary.Extension.ToDouble(tbl.DefaultView[i]["AddPer"]);

@@ -55,7 +55,7 @@ namespace Transaction
                     dtData.DefaultView.RowFilter = "BookName <> ''";
                     // Sorting by InvNo is what makes an invoice's rows contiguous for the inner
                     // loop. Invoices with the same number but different parties can interleave.
-                    dtData.DefaultView.Sort = "InvNo";
+                    dtData.DefaultView.Sort = "InvNo, AccName";
 
                     int i = 0;
                     int nSrNo = 0;
@@ -565,6 +565,7 @@ namespace Transaction
                                 Purcmst.IGst18Amt = nItmIgstAmt18;
                                 Purcmst.IGst28Amt = nItmIgstAmt28;
                                 Purcmst.NetAmt = Math.Round(lNetAmt, 0);
+                                if (chkNetAmtRndOff.Checked) Purcmst.RndOffAmt = Math.Round(lNetAmt - lTGAmt, 2);
 
                                 // PurcId is read back after Create and used as the key for every
                                 // journal and bill-adjustment row of this invoice.
@@ -604,7 +605,7 @@ namespace Transaction
                                         if (chkNetAmtRndOff.Checked)
                                         {
                                             nRoundOffAmt = Math.Round(nRoundOffAmt, 2);
-                                            Salemst.RndOffAmt = nRoundOffAmt;
+                                            Purcmst.RndOffAmt = nRoundOffAmt;
 
                                         }
                                         // A difference of exactly zero takes the else branch and

@@ -489,6 +489,7 @@ namespace Transaction
                                 SaleRtnmst.IGst18Amt = IGst18Amt;
                                 SaleRtnmst.IGst28Amt = IGst28Amt;
                                 SaleRtnmst.NetAmt = NetAmt;
+                                if (chkNetAmtRndOff.Checked) SaleRtnmst.RndOffAmt = Math.Round(NetAmt - TGAmt, 2);
 
                                 // The return has to be saved first, so that SaleRtnId exists
                                 // before the journal and bill-adjustment rows that refer to it are
@@ -518,7 +519,7 @@ namespace Transaction
                                         if (chkNetAmtRndOff.Checked)
                                         {
                                             dRndOffAmt = Math.Round(dRndOffAmt, 2);
-                                            Salemst.RndOffAmt = dRndOffAmt;
+                                            SaleRtnmst.RndOffAmt = dRndOffAmt;
                                         }
                                         // A positive difference is posted with the round-off
                                         // account first and the book second; otherwise the

@@ -93,7 +93,7 @@ namespace Transaction
                         string vTransportName = dt.DefaultView[i]["TransportName"].Tostring().Trim().ToUpper();
                         string LrNo = dt.DefaultView[i]["LrNo"].Tostring().Trim().ToUpper();
                         DateTime LrDt = dt.DefaultView[i]["LrDt"].ToDateTime();
-                        string eBillNo = dt.DefaultView[i]["eBillNo"].Tostring().Trim().ToUpper();
+                        string eBillNo = dt.Columns["eBillNo"] != null ? dt.DefaultView[i]["eBillNo"].Tostring().Trim().ToUpper() : "";
                         DateTime eBillDt = dt.DefaultView[i]["eBillDt"].ToDateTime();
                         string Remarks = dt.DefaultView[i]["Remarks"].Tostring().Trim().ToUpper();
 
@@ -226,18 +226,18 @@ namespace Transaction
                                     int ScreenId = GetAccId(vScreenName, "ScreenName", "ScreenMst", "ScreenId", "", "", 0, 0, 0);
                                     int LotId = GetAccId(LotNo, "LotNo", "LotMst", "LotId", "", "", 0, 0, 0);
                                     int ItemSubGroupId = GetAccId(ItemSubGroupName, "ItemSubGrpName", "ItemSubGrpMst", "ItemSubGrpId", "", "", 0, 0, 0);
-                                    string HsnCode = dt.DefaultView[i]["HsnCode"].Tostring().Trim().ToUpper();
+                                    string HsnCode = dt.Columns["HsnCode"] != null ? dt.DefaultView[i]["HsnCode"].Tostring().Trim().ToUpper() : "";
                                     // ItemId is kept outside the loop so that the last line's item
                                     // is still available for the adjustment entry.
                                     ItemId = GetAccId(ItemName, "ItemName", "ItemMst", "ItemId", HsnCode, ItemCode, 0, 0, 0);
-                                    string ExpDt = dt.DefaultView[i]["ExpDt"].Tostring().Trim();
+                                    string ExpDt = dt.Columns["ExpDt"] != null ? dt.DefaultView[i]["ExpDt"].Tostring().Trim() : "";
                                     double Pcs = dt.DefaultView[i]["Pcs"].ToDouble();
                                     vGPcs += Pcs;
                                     double Qty = dt.DefaultView[i]["Qty"].ToDouble();
                                     vGQty += Qty;
                                     double Weight = dt.DefaultView[i]["Weight"].ToDouble();
                                     vGWeight += Weight;
-                                    double MstRate = dt.DefaultView[i]["MstRate"].ToDouble();
+                                    double MstRate = dt.Columns["MstRate"] != null ? dt.DefaultView[i]["MstRate"].ToDouble() : 0;
                                     double PackPer = dt.DefaultView[i]["PackPer"].ToDouble();
                                     double Rate = dt.DefaultView[i]["Rate"].ToDouble();
                                     string RateApp = dt.DefaultView[i]["RateApp"].Tostring().Trim().ToUpper();
@@ -272,7 +272,7 @@ namespace Transaction
                                     double IGstPer = dt.DefaultView[i]["IGstPer"].ToDouble();
                                     double IGstAmt = dt.DefaultView[i]["IGstAmt"].ToDouble();
                                     vIGST += IGstAmt;
-                                    double RatePerUnit = dt.DefaultView[i]["RatePerUnit"].ToDouble();
+                                    double RatePerUnit = dt.Columns["RatePerUnit"] != null ? dt.DefaultView[i]["RatePerUnit"].ToDouble() : 0;
                                     double Mrp = dt.DefaultView[i]["Mrp"].ToDouble();
                                     double AddPer = dt.DefaultView[i]["AddPer"].ToDouble();
                                     double AddAmt = dt.DefaultView[i]["AddAmt"].ToDouble();
@@ -469,6 +469,10 @@ namespace Transaction
                                 PurcRtnmst.IGst18Amt = vIgstable18;
                                 PurcRtnmst.IGst28Amt = vIgstable28;
                                 PurcRtnmst.NetAmt = NetAmt;
+                                if (chkNetAmtRndOff.Checked)
+                                {
+                                    PurcRtnmst.RndOffAmt = Math.Round(NetAmt - TGAmt, 2);
+                                }
                                 PurcRtnmstService.Create(PurcRtnmst);
 
                                 // The id is read back from the entity after Create, so it is only
@@ -499,7 +503,7 @@ namespace Transaction
                                         if (chkNetAmtRndOff.Checked)
                                         {
                                             vRndOff = Math.Round(vRndOff, 2);
-                                            Salemst.RndOffAmt = vRndOff;
+                                            PurcRtnmst.RndOffAmt = vRndOff;
                                         }
                                         if (vRndOff > 0)
                                         {

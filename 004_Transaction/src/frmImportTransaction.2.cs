@@ -390,9 +390,8 @@ namespace Transaction
                                         // For tax-inclusive rates the amount is divided by 1 +
                                         // total GST rate to get the taxable value. Example: SGst 9
                                         // and CGst 9 give a divisor of 1.18, so 1180 becomes
-                                        // 1000.00. Because the divisor is rounded to two places, a
-                                        // rate like 2.25 percent total gives 1.02, not 1.0225.
-                                        var nPerc = Math.Round((100 + (nSGstPer + nCGstPer + nIGstPer)) / 100, 2);
+                                        // 1000.00.
+                                        var nPerc = (100 + (nSGstPer + nCGstPer + nIGstPer)) / 100;
                                         nAmt = Math.Round(nAmt / nPerc, 2);
                                     }
 

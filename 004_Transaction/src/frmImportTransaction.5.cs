@@ -318,9 +318,7 @@ namespace Transaction
                                     // result of 100.00.
                                     if (lInclusiveVat && num > 0)
                                     {
-                                        // The divisor is rounded to two decimals, so a rate sum
-                                        // with more decimals yields a rounded divisor.
-                                        double num2 = Math.Round((100.0 + (SGstPer + CGstPer + IGstPer)) / 100.0, 2);
+                                        double num2 = (100.0 + (SGstPer + CGstPer + IGstPer)) / 100.0;
                                         num = Math.Round(num / num2, 2);
                                     }
                                     double num4 = 0;

@@ -290,10 +290,9 @@ namespace Transaction
                                     double vTaxableAmt = Math.Round((Amt + AddAmt) - DiscAmt - Disc1Amt, 2);
                                     if (lInclusiveVat && vTaxableAmt > 0)
                                     {
-                                        // For inclusive prices the tax is divided out. The divisor
-                                        // is rounded to 2 decimals, so SGST 6 plus CGST 6 gives
-                                        // 1.12, and 950 / 1.12 = 848.21.
-                                        double vt = Math.Round((100 + (SGstPer + CGstPer + IGstPer)) / 100, 2);
+                                        // For inclusive prices the tax is divided out. SGST 6 plus
+                                        // CGST 6 gives 1.12, and 950 / 1.12 = 848.21.
+                                        double vt = (100 + (SGstPer + CGstPer + IGstPer)) / 100;
                                         vTaxableAmt = Math.Round(vTaxableAmt / vt, 2);
                                     }
                                     double vtotalGAmt = 0;

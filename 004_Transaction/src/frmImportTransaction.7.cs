@@ -247,14 +247,14 @@ private void BtnBranchIssue_Click(object sender, EventArgs e)
 								double Amt1 = System.Math.Round(Amt - DiscAmt - Disc1Amt, 2);
 								// With inclusive tax, Amt1 is reduced to its taxable base. For
 								// example, Amt1 1180 with SGst 9 and CGst 9 gives tmp 1.18 and
-								// Amt1 1000.00. The divisor is rounded to 2 places first.
+								// Amt1 1000.00.
 								if(lInclusiveVat)
 									{
 									// Zero or negative net amounts are not divided, so they keep
 									// their sign and value.
 									if(Amt1 > 0)
 										{
-										double tmp = System.Math.Round((100 + (SGstPer + CGstPer + IGstPer)) / 100, 2);
+										double tmp = (100 + (SGstPer + CGstPer + IGstPer)) / 100;
 										Amt1 = System.Math.Round((Amt1 / tmp), 2);
 										}
 									}
@@ -559,7 +559,7 @@ private void BtnBranchIssue_Click(object sender, EventArgs e)
 								this.SaleOrddet.PCase = Qty;
 								this.SaleOrddet.Box = Weight;
 
-								this.SaleRtnmst.SaleRtnDet.Add(SaleRtndet);
+								this.SaleOrdmst.SaleOrdDet.Add(SaleOrddet);
 
 								rowCnt = rowCnt + 1;
 								nSrNo = nSrNo + 1;

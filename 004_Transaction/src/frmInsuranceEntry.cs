@@ -727,6 +727,7 @@ namespace Transaction
             {
                 MessageBox.Show(this, "Ins.Name should not be blank...", "Bluepeak Software", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 this.cboInsCompId.Focus();
+                return;
             }
 
             if (this.cboInsCompId.Focused == true)

@@ -315,6 +315,7 @@ namespace Transaction
             }
             
 
+            LRLoadMst prevLRLoadmst = LRLoadmst;
             if (nSearchId > 0)
             {
                 LRLoadmst = await LRLoadmstService.Details(nSearchId);
@@ -335,6 +336,7 @@ namespace Transaction
                         if (LRLoadmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
                         {
                             MessageBox.Show("Branch differ", "Bluepeak Logistics");
+                            LRLoadmst = prevLRLoadmst;
                             return;
                         }
                     }

@@ -307,11 +307,11 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                if (e.Row.DataBoundItem != null)
                 {
                     e.Cancel = true;
-                    IssuemstService.DeleteIssueDet((IssueDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    IssuemstService.DeleteIssueDet((IssueDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     if (grdPurc.Rows.Count > 0)
                     {
                         UpdateValues();

@@ -287,10 +287,11 @@ namespace Transaction
                     }
                 }
             }
-            // Runs in add mode (nAddEditMode 1), or after Yes to the duplicate prompt, and only while the number is still 0. That
-            // covers a blank box and the box cleared by the duplicate prompt above. The next
-            // number is drawn per Entry, Code, Mode and BranchId, with no InvChr. It is written
-            // both to the bound record and to the text box so the two agree.
+            // Runs in add mode (nAddEditMode 1), or after Yes to the duplicate prompt, and only
+            // while the number is still 0. That covers a blank box and the box cleared by the
+            // duplicate prompt above. The next number is drawn per Entry, Code, Mode and BranchId,
+            // with no InvChr. It is written both to the bound record and to the text box so the
+            // two agree.
             if ((nAddEditMode == 1 || lNewNum) && this.txtInvNo.Text.ToInt32() == 0)
             {
                 string FilterStr = " where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C")

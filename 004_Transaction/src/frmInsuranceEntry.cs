@@ -206,6 +206,7 @@ namespace Transaction
             ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).CityId = null;
             ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).AreaId = null;
 
+            bool lNewNo = false;
             if (txtChlNo.Text.ToInt32() > 0)
             {
                 string SQuery = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(LRLoadId,0) <> " + ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).LRLoadId.ToInt32().ToString();
@@ -217,10 +218,11 @@ namespace Transaction
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Bluepeak Software",  MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         this.txtChlNo.Text = "";
+                        lNewNo = true;
                     }
                 }
             }
-            if (this.nAddEditMode == 1 && this.txtChlNo.Text.ToInt32() == 0)
+            if ((this.nAddEditMode == 1 || lNewNo) && this.txtChlNo.Text.ToInt32() == 0)
             {
                 string Where = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 
@@ -259,12 +261,12 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                if (e.Row.DataBoundItem != null)
                 {
                     e.Cancel = true;
-                    LRLoadmstService.DeleteLRLoadDet((Models.LRLoadMst.LRLoadDet)this.bindingSourceDet.Current);
+                    LRLoadmstService.DeleteLRLoadDet((Models.LRLoadMst.LRLoadDet)e.Row.DataBoundItem);
 
-                    bindingSourceDet.RemoveCurrent();
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     if (this.grdPurc.Rows.Count > 0)
                     {
                         UpdateValues();

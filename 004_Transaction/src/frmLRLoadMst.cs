@@ -403,7 +403,7 @@ namespace Transaction
 
         private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
-            
+            bool lNewNo = false;
             if (txtChlNo.Text.ToInt32() > 0)
             {
                 string cmdMaxNo = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(LRLoadId,0) <> " + ((LRLoadMst)bindingSource.Current).LRLoadId.ToInt32().ToString();
@@ -413,11 +413,12 @@ namespace Transaction
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Bluepeak logistics", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         txtChlNo.Text = "";
+                        lNewNo = true;
                     }
                 }
             }
 
-            if (nAddEditMode == 1 && txtChlNo.Text.ToInt32() == 0)
+            if ((nAddEditMode == 1 || lNewNo) && txtChlNo.Text.ToInt32() == 0)
             {
 
                 string cmd = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
@@ -570,11 +571,11 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                if (e.Row.DataBoundItem != null)
                 {
                     e.Cancel = true;
-                    LRLoadmstService.DeleteLRLoadDet((LRLoadDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    LRLoadmstService.DeleteLRLoadDet((LRLoadDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     if (grdPurc.Rows.Count > 0)
                     {
                         UpdateValues();

@@ -184,6 +184,7 @@ namespace Transaction
                     nSearchId = Extension.ToInt32(TblLRUnLoadMst.Rows[ro]["LRUnLoadId"]);
                 }
             }
+            Transaction.Models.LRUnLoadMst.LRUnLoadMst oPrevMst = LRUnLoadmst;
             if (nSearchId > 0)
                 LRUnLoadmst = await LRUnLoadmstService.Details(nSearchId);
             if ((ReferenceEquals(LRUnLoadmst, null)) || (nSearchId < 1) )
@@ -194,6 +195,7 @@ namespace Transaction
             }
             if (Extension.ToInt32(GlobalVars.gnBranchId) > 0 && !ReferenceEquals(LRUnLoadmst, null) && Extension.ToInt32(LRUnLoadmst.BranchId) > 0 && Extension.ToInt32(LRUnLoadmst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
             {
+                LRUnLoadmst = oPrevMst;
                 MessageBox.Show("Branch differ", "Contoso Freight");
                 return;
             }
@@ -243,6 +245,11 @@ namespace Transaction
                     if (msgres == System.Windows.Forms.DialogResult.Yes)
                     {
                         txtChlNo.Text = "";
+                        if (nAddEditMode == 2)
+                        {
+                            string cWhereNo = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
+                            (bindingSource.Current as LRUnLoadMst).ChlNo = BaseClass.GetMaxNumber("LRUnLoadMst", "ChlNo", cWhereNo);
+                        }
                     }
                 }
             }
@@ -367,11 +374,11 @@ namespace Transaction
             DialogResult dr = MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (dr == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current == null)
+                if (e.Row.DataBoundItem == null)
                     return;
                 e.Cancel = true;
-                LRUnLoadmstService.DeleteLRUnLoadDet(bindingSourceDet.Current as LRUnLoadDet);
-                bindingSourceDet.RemoveCurrent();
+                LRUnLoadmstService.DeleteLRUnLoadDet(e.Row.DataBoundItem as LRUnLoadDet);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 if (grdPurc.Rows.Count > 0)
                 {
                     UpdateValues();

@@ -144,11 +144,11 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                if (e.Row.DataBoundItem != null)
                 {
                     e.Cancel = true;
-                    PurcmstService.DeletePurcDet((PurcDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    PurcmstService.DeletePurcDet((PurcDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     if (grdPurc.Rows.Count > 0)
                     {
                         UpdateValues();

@@ -505,6 +505,7 @@ namespace Transaction
                 e.Cancel = true;
                 return;
             }
+            bool lNewNo = false;
             if (txtInvNo.Text.ToInt32() > 0)
             {
                 // The duplicate check matches Entry, Code, number and suffix, and leaves out the
@@ -520,12 +521,13 @@ namespace Transaction
                 object FindRow = BaseClass.FindByPrimKey("SaleMst", "InvNo", txtInvNo.Text.ToInt32(), GlobalVars.gCurDatabase, cFilterCondition);
                 if (FindRow != null && MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Harbor Ledger", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // Clearing the number lets the Add branch below assign the next one; answering
+                    // Clearing the number lets the branch below assign the next one; answering
                     // No saves the duplicate as is.
                     txtInvNo.Text = "";
+                    lNewNo = true;
                 }
             }
-            if (nAddEditMode == (int)BaseClass.EnumAddEditMode.ADD)
+            if (nAddEditMode == (int)BaseClass.EnumAddEditMode.ADD || lNewNo)
             {
                 if (txtInvNo.Text.ToInt32() == 0)
                 {

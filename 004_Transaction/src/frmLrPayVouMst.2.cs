@@ -73,7 +73,7 @@ namespace Transaction
                     {
                         left = Extension.ToDouble(((DataGridView)base.Controls["grdFooter_" + this.grdPurc.Name])[text, 0].Value).ToString("0.00");
                     }
-                    Formula = Formula.Replace("#" + text + "#", left);
+                    Formula = Formula.Replace("#" + Formula.Between("#", "#") + "#", left);
                 }
                 double num3 = Extension.ToDouble(BaseClass.Evaluate(Formula, false));
                 if (dataGridViewRow != null)
@@ -90,12 +90,16 @@ namespace Transaction
                                 // When the amount was typed in, the percentage is derived back
                                 // from the formula result. For example, an amount of 50 on a base
                                 // of 1000 gives 5%.
-                                dataGridViewRow.Cells["ColPerc"].Value = Math.Round((double)((Extension.ToDouble(dataGridViewRow.Cells["ColAmount"].Value) * 100.0) / num3), 5, MidpointRounding.AwayFromZero);
+                                dataGridViewRow.Cells["ColPerc"].Value = (num3 == 0.0) ? 0.0 : Math.Round((double)((Extension.ToDouble(dataGridViewRow.Cells["ColAmount"].Value) * 100.0) / num3), 5, MidpointRounding.AwayFromZero);
                                 num3 = Extension.ToDouble(dataGridViewRow.Cells["ColAmount"].Value);
                             }
                             else if ((Extension.ToDouble(dataGridViewRow.Cells["ColAmount"].Value) == 0.0) && ((Extension.ToDouble(dataGridViewRow.Cells["ColPerc"].Value) > 0.0) && (AdLsGrdColumn.ToUpper() == "COLAMOUNT")))
                             {
                                 num3 = Math.Round((double)((Extension.ToDouble(dataGridViewRow.Cells["ColPerc"].Value) * num3) / 100.0), 2, MidpointRounding.AwayFromZero);
+                            }
+                            else if ((Extension.ToDouble(dataGridViewRow.Cells["ColAmount"].Value) == 0.0) && (dataGridViewRow.Cells["ColPerc"].Tag.Tostring().Trim() != "NOCHANGE"))
+                            {
+                                num3 = 0.0;
                             }
                         }
                         else if (dataGridViewRow.Cells["ColPerc"].Tag.Tostring().Trim() != "NOCHANGE")

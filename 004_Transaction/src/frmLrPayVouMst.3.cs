@@ -156,7 +156,7 @@ namespace Transaction
                     }
                     else if (lFldName == ColWt.Name.ToUpper())
                     {
-                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = (Math.Round((grdPurc.CurrentRow.Cells[ColWt.Name].Value.ToInt32() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble()), 2));
+                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = (Math.Round((grdPurc.CurrentRow.Cells[ColWt.Name].Value.ToDouble() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble()), 2));
                     }
                     else if (lFldName == ColQty.Name.ToUpper())
                     {
@@ -203,7 +203,7 @@ namespace Transaction
                             {
                                 lFormulaFieldValue = grdPurc.CurrentRow.Cells[lFormulaFieldName].Value.ToDouble().ToString("0.0000");
                             }
-                            lFormulaExpression = lFormulaExpression.Replace("#" + lFormulaFieldName + "#", lFormulaFieldValue);
+                            lFormulaExpression = lFormulaExpression.Replace("#" + lFormulaExpression.Between("#", "#") + "#", lFormulaFieldValue);
                         }
                         if (grdPurc.Columns[lFormula.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
@@ -224,7 +224,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double lDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (lDiscAmt != 0)
+                        if (lDiscAmt != 0 && lBaseAmt != 0)
                         {
                             ((PurcDet)bindingSourceDet.Current).DiscPer = Math.Round(((lDiscAmt * 100) / lBaseAmt), 2);
                         }
@@ -255,7 +255,7 @@ namespace Transaction
                     // to the gross amount. Example: base 1000, DiscAmt 50, Disc1Per 2 gives (1000
                     // - 50) * 2 / 100 = 19.00. Editing the Disc1Amt cell instead back-computes the
                     // percentage on the same reduced base.
-                    if (lDisc1Per != 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
                     {
                         if (lBaseAmt != 0 && lDisc1Per != 0)
                         {
@@ -268,7 +268,7 @@ namespace Transaction
                     }
                     else if (lDisc1Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
-                        if (lDisc1Amt != 0)
+                        if (lDisc1Amt != 0 && lBaseAmt != 0)
                         {
                             ((PurcDet)bindingSourceDet.Current).Disc1Per = Math.Round((lDisc1Amt * 100) / (lBaseAmt - ((PurcDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -286,7 +286,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         double lVatAmt = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (lVatAmt != 0)
+                        if (lVatAmt != 0 && lBaseAmt != 0)
                         {
                             ((PurcDet)bindingSourceDet.Current).VatPer = Math.Round(((lVatAmt * 100) / lBaseAmt), 2);
                         }
@@ -314,7 +314,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         double lCessAmt = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (lCessAmt != 0)
+                        if (lCessAmt != 0 && lBaseAmt != 0)
                         {
                             ((PurcDet)bindingSourceDet.Current).CessPer = Math.Round(((lCessAmt * 100) / lBaseAmt), 2);
                         }
@@ -351,6 +351,8 @@ namespace Transaction
 
                     grdPurc.CurrentRow.Cells[ColGAmt.Name].Value = lGAmt;
                     ((PurcDet)bindingSourceDet.Current).GAmt = lGAmt;
+
+                    lBaseAmt = ((PurcDet)bindingSourceDet.Current).Amt.ToDouble();
 
                     i += 1;
                 } while (i < 2);

@@ -331,6 +331,7 @@ namespace Transaction
             // nSearchId of -1, set by insert, skips the lookup and yields an empty record. A
             // record that comes back null is also replaced with an empty one, so binding never
             // gets null.
+            SaleChlnMst oPrevSaleChlnmst = SaleChlnmst;
             if (nSearchId > 0) SaleChlnmst = await SaleChlnmstService.Details(nSearchId);            
             if (SaleChlnmst == null || nSearchId < 1) SaleChlnmst = new SaleChlnMst();
             
@@ -340,6 +341,7 @@ namespace Transaction
                     SaleChlnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Freight Office");
+                SaleChlnmst = oPrevSaleChlnmst;
                 return;
             }
             // Position is reset before the data source is swapped, so the navigator does not keep

@@ -273,6 +273,7 @@ namespace Transaction
                     this.nSearchId = TblPurcMst.Rows[nLastRow]["PurcId"].ToInt32();
             }
 
+            Transaction.Models.PurcMst.PurcMst oPrevPurcmst = this.Purcmst;
             if (this.nSearchId > 0)
                 this.Purcmst = await PurcmstService.Details(this.nSearchId);
 
@@ -291,6 +292,7 @@ namespace Transaction
                     if (this.Purcmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
                     {
                         MessageBox.Show("Branch differ", "Bluefield Systems");
+                        this.Purcmst = oPrevPurcmst;
                         return;
                     }
 
@@ -410,6 +412,7 @@ namespace Transaction
 
             // Looks for another voucher with the same Entry, Code, number and suffix. The current
             // PurcId is excluded so that re-saving a voucher does not match itself.
+            bool lNewNo = false;
             if (txtSerialNo.Text.ToInt32() > 0)
             {
                 string sqlwhere = " And isnull(Entry,'') = " + BaseClass.v2c(this.Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(this.Code, "C") + " And isnull(SerialNo,0) = " + txtSerialNo.Text.ToInt32().ToString() + " And isnull(SerialChr,'') = " + BaseClass.v2c(txtSerialChr.Text.Tostring().Trim(), "C") + " And isnull(PurcId,0) <> " + ((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).PurcId.ToInt32().ToString();
@@ -420,16 +423,19 @@ namespace Transaction
                 object obj = BaseClass.FindByPrimKey("PurcMst", "SerialNo", this.txtSerialNo.Text.ToInt32(), GlobalVars.gCurDatabase, sqlwhere);
                 if (obj != null)
                 {
-                    // Answering Yes clears the number so the add-mode block below assigns a fresh
+                    // Answering Yes clears the number so the block below assigns a fresh
                     // one. Answering No leaves the duplicate number and the save carries on.
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Bluefield Systems", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    {
                         txtSerialNo.Text = "";
+                        lNewNo = true;
+                    }
                 }
             }
 
-            // A number is generated only when adding (mode 1) and the number is empty or zero. On
-            // edit a cleared number stays zero.
-            if (this.nAddEditMode == 1)
+            // A number is generated when adding (mode 1) or after a duplicate was cleared, and the
+            // number is empty or zero.
+            if (this.nAddEditMode == 1 || lNewNo)
             {
                 if (txtSerialNo.Text.ToInt32() == 0)
                 {

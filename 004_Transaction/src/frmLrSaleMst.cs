@@ -335,6 +335,7 @@ namespace Transaction
                     nSearchId = TblSaleMst.Rows[nPos]["SaleId"].ToInt32();
                 }
             }
+            Transaction.Models.SaleMst.SaleMst oPrevSalemst = Salemst;
             if (nSearchId > 0)
             {
                 Salemst = await SalemstService.Details(nSearchId);
@@ -353,6 +354,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Salemst != null && Salemst.BranchId.ToInt32() > 0 && Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Harbor Ledger");
+                Salemst = oPrevSalemst;
                 return;
             }
             // Same rebinding order as on load: reset positions, then master, then the chained

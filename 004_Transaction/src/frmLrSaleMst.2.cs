@@ -105,7 +105,7 @@ namespace Transaction
                         }
 
                     }
-                    Exp = Exp.Replace("#" + Variable + "#", vValue);
+                    Exp = Exp.Replace("#" + Extension.Between(Exp, "#", "#") + "#", vValue);
                 }
 
                 // The evaluated formula is the base that the row's percentage applies to.
@@ -128,7 +128,7 @@ namespace Transaction
                                 // The user typed an amount, so the percentage is worked back from
                                 // it. For example, 50 on a base of 1000 gives 5.00000. The typed
                                 // amount then stands as the row's value.
-                                AdLsRow.Cells["ColPerc"].Value = Math.Round((Extension.ToDouble(AdLsRow.Cells["ColAmount"].Value) * 100) / Val, 5, MidpointRounding.AwayFromZero);
+                                AdLsRow.Cells["ColPerc"].Value = Val == 0 ? 0 : Math.Round((Extension.ToDouble(AdLsRow.Cells["ColAmount"].Value) * 100) / Val, 5, MidpointRounding.AwayFromZero);
 
                                 // A result of exactly 100 is stored as 0, so later passes no
                                 // longer treat the row as percentage-driven (Perc > 0).
@@ -143,6 +143,11 @@ namespace Transaction
                                 // is rebuilt from the percentage to 2 decimals. For example, 5% of
                                 // 1000 gives 50.00.
                                 Val = Math.Round((Extension.ToDouble(AdLsRow.Cells["ColPerc"].Value) * Val) / 100, 2, MidpointRounding.AwayFromZero);
+                            }
+                            else if (Extension.ToDouble(AdLsRow.Cells["ColAmount"].Value) == 0 && (Extension.Tostring(AdLsRow.Cells["ColPerc"].Tag)).Trim() != "NOCHANGE")
+                            {
+                                // The amount was cleared with no percentage, so the row adds nothing.
+                                Val = 0;
                             }
                         }
                         else

@@ -69,7 +69,7 @@ namespace Transaction
                     }
                     else if (fName == ColWt.Name.ToUpper())
                     {
-                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[ColWt.Name].Value.ToInt32() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
+                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[ColWt.Name].Value.ToDouble() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
                     }
                 }
                 double dAmt = grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToDouble();
@@ -95,6 +95,7 @@ namespace Transaction
                 // formulas that depend on later steps settle on consistent values.
                 do
                 {
+                    dAmt = grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToDouble();
                     // Formula base calculation
                     foreach (Tuple<string, string, string> aFormula in aFormulas)
                     {
@@ -122,7 +123,7 @@ namespace Transaction
                             {
                                 s = grdPurc.CurrentRow.Cells[current].Value.ToDouble().ToString("0.0000");
                             }
-                            sFormula = sFormula.Replace("#" + current + "#", s);
+                            sFormula = sFormula.Replace("#" + sFormula.Between("#", "#") + "#", s);
                         }
                         if (grdPurc.Columns[aFormula.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
@@ -142,7 +143,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double dDisc = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (dDisc != 0)
+                        if (dDisc != 0 && dAmt != 0)
                             ((SaleDet)bindingSourceDet.Current).DiscPer = Math.Round((dDisc * 100) / dAmt,2);
                         else
                             ((SaleDet)bindingSourceDet.Current).DiscPer = 0;
@@ -160,7 +161,7 @@ namespace Transaction
                     // Disc1 applies to the amount left after the first discount. Its percent
                     // drives the amount unless the user edited the disc1 amount, in which case the
                     // percent is back-computed from that amount.
-                    if (dDisc1 != 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
+                    if (grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
                     {
                         if (dAmt != 0 && dDisc1 != 0)
                             ((SaleDet)bindingSourceDet.Current).Disc1Amt = Math.Round(((dAmt - ((SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble()) * dDisc1) / 100, 2);
@@ -169,7 +170,7 @@ namespace Transaction
                     }
                     else if (dDisc1Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
-                        if (dDisc1Amt != 0)
+                        if (dDisc1Amt != 0 && dAmt != 0)
                             ((SaleDet)bindingSourceDet.Current).Disc1Per = Math.Round((dDisc1Amt * 100) / (dAmt - ((SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         else
                             ((SaleDet)bindingSourceDet.Current).Disc1Per = 0;
@@ -183,7 +184,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         double dVat = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (dVat != 0)
+                        if (dVat != 0 && dAmt != 0)
                             ((SaleDet)bindingSourceDet.Current).VatPer = Math.Round((dVat * 100) / dAmt,2);
                         else
                             ((SaleDet)bindingSourceDet.Current).VatPer = 0;
@@ -200,7 +201,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         double dCess = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (dCess != 0)
+                        if (dCess != 0 && dAmt != 0)
                             ((SaleDet)bindingSourceDet.Current).CessPer = Math.Round((dCess * 100) / dAmt,2);
                         else
                             ((SaleDet)bindingSourceDet.Current).CessPer = 0;

@@ -112,11 +112,12 @@ namespace Transaction
                         string input = o.GetData(DataFormats.Text).ToString().TrimEnd("\r\n".ToCharArray());
                         string[] lines = System.Text.RegularExpressions.Regex.Split(input, "\r\n");
                         int nR = grdSubDet.CurrentRow.Index;
-                        // Each pasted line becomes one new sub-row with its own SrNo, starting
-                        // from the current row index.
+                        // Each pasted line becomes one new sub-row with its own SrNo, taken from
+                        // the position of the row that was added.
                         foreach (string line in lines)
                         {
                             bindingSourceSubDet.AddNew();
+                            nR = bindingSourceSubDet.Position;
                             grdSubDet.Rows[nR].Cells["SrNo"].Value = nR + 1;
                             grdSubDet.CurrentCell = grdSubDet["ProdNo", nR];
                             grdSubDet.Rows[nR].Cells["ProdNo"].Value = line.Tostring().Trim();

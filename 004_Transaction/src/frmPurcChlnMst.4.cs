@@ -314,7 +314,7 @@ namespace Transaction
                             grdPurc.CurrentRow.Cells[colAmt.Name].Value = 
                                 Math.Round((grdPurc.CurrentRow.Cells[colPCase.Name].Value.ToDouble()/rPerUnit*grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble()), 2);
                             nFAmt = Math.Round(grdPurc.CurrentRow.Cells[ColFCase.Name].Value.ToDouble() / rPerUnit * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && nPcsInCase > 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = 
                                     Math.Round((nRate/nPcsInCase)*grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
@@ -326,7 +326,7 @@ namespace Transaction
                                     Math.Round((grdPurc.CurrentRow.Cells[ColBox.Name].Value.ToDouble() / rPerUnit * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble()), 2);
                             nFAmt = Math.Round(grdPurc.CurrentRow.Cells[ColFBox.Name].Value.ToDouble() /
                                          rPerUnit * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
-                            if (ColNetPcs.Visible)
+                            if (ColNetPcs.Visible && nPcsInBox > 0)
                             {
                                 grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round((nRate / nPcsInBox) * grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value.ToDouble(), 2);
                             }
@@ -356,7 +356,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         var nDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nDiscAmt > 0)
+                        if (nDiscAmt > 0 && nAmt > 0)
                         {
                             ((PurcChlnMst.PurcChlnDet) bindingSourceDet.Current).DiscPer =
                                 Math.Round(nDiscAmt*100/nAmt, 2);
@@ -383,7 +383,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         var nDisc1Amt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (nDisc1Amt != 0)
+                        if (nDisc1Amt != 0 && nAmt > 0)
                         {
                             ((PurcChlnMst.PurcChlnDet) bindingSourceDet.Current).Disc1Per =
                                 Math.Round(nDisc1Amt*100/(nAmt -
@@ -411,7 +411,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         var nDisc2Amt = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (nDisc2Amt != 0)
+                        if (nDisc2Amt != 0 && nAmt > 0)
                         {
                             ((PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Disc2Per =
                                 Math.Round(nDisc2Amt * 100 / (nAmt -
@@ -487,7 +487,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         var nVatAmt = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (nVatAmt > 0)
+                        if (nVatAmt > 0 && nAmt > 0)
                         {
                             ((PurcChlnMst.PurcChlnDet) bindingSourceDet.Current).VatPer =
                                 Math.Round(nVatAmt*100/nAmt, 2);
@@ -514,7 +514,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         var nCessAmt = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (nCessAmt > 0)
+                        if (nCessAmt > 0 && nAmt > 0)
                         {
                             ((PurcChlnMst.PurcChlnDet) bindingSourceDet.Current).CessPer =
                                 Math.Round(nCessAmt*100/nAmt, 2);
@@ -540,7 +540,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         var nSGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nSGstAmt > 0)
+                        if (nSGstAmt > 0 && nAmt > 0)
                         {
                             ((PurcChlnMst.PurcChlnDet) bindingSourceDet.Current).SGstPer =
                                 Math.Round(nSGstAmt*100/nAmt, 3);
@@ -574,7 +574,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         var nCGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nCGstAmt > 0)
+                        if (nCGstAmt > 0 && nAmt > 0)
                         {
                             ((PurcChlnMst.PurcChlnDet) bindingSourceDet.Current).CGstPer =
                                 Math.Round(nCGstAmt*100/nAmt, 3);
@@ -607,7 +607,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         var nIGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nIGstAmt > 0)
+                        if (nIGstAmt > 0 && nAmt > 0)
                         {
                             ((PurcChlnMst.PurcChlnDet) bindingSourceDet.Current).IGstPer =
                                 Math.Round(nIGstAmt*100/nAmt, 3);

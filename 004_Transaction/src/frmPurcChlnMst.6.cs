@@ -176,6 +176,7 @@ namespace Transaction
                    "  where SumDet.PurcChlnId = PurcChlnMst.PurcChlnId group by SumDet.PurcChlnId) " +
                    "SumDet on SumDet.PurcChlnId = PurcChlnMst.PurcChlnId " +
                    "where isnull(PurcChlnMst.ChlNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() + " " +
+                   "And isnull(PurcChlnMst.ChlChr,'') = " + v2c(cInvChr, "C") + " " +
                    "And isnull(PurcChlnMst.Entry,'') = " + v2c(Entry, "C") + " And isnull(PurcChlnMst.Code,'') = " + v2c(Code, "C");
 
             FillTable(dt_Print, cSql);

@@ -901,7 +901,7 @@ namespace Transaction
             {
                 return;
             }
-            if (cboVehicleId.Focused)
+            if (sender == cboVehicleId)
             {
                 DataRowView row1 = cboVehicleId.SelectedItem as DataRowView;
                 if (row1 != null)

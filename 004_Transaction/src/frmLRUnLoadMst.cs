@@ -586,7 +586,7 @@ namespace Transaction
         private void cboVehicleId_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
-            if (cboVehicleId.Focused)
+            if (sender == cboVehicleId)
             {
                 DataRowView view = cboVehicleId.SelectedItem as DataRowView;
                 if (view != null)

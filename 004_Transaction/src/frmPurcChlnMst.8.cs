@@ -104,9 +104,9 @@ namespace Transaction
         {
             // Skips work while a save or cancel is running.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            // Runs only while the vehicle combo has focus, not when focus leaves through other
-            // code.
-            if (cboVehicleId.Focused)
+            // Validated fires only when focus leaves the vehicle combo, so changes to the vehicle
+            // made by other code do not reset the driver.
+            if (sender == cboVehicleId)
             {
                 // The driver is read before rebinding, since setting DataSource resets the
                 // selection.

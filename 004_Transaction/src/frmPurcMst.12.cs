@@ -388,9 +388,9 @@ namespace Transaction
             {
                 return;
             }
-            // Acting only while the vehicle box has focus keeps programmatic changes to the
-            // vehicle from resetting the driver.
-            if (cboVehicleId.Focused == true)
+            // Validated fires only when focus leaves the vehicle box, so programmatic changes to
+            // the vehicle do not reset the driver.
+            if (sender == cboVehicleId)
             {
                 // The selected driver is read before the list is rebound, because rebinding
                 // changes SelectedValue.

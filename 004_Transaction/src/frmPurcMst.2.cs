@@ -290,6 +290,7 @@ namespace Transaction
                         foreach (string pastedRow in pastedRows)
                         {
                             bindingSourceSubDet.AddNew();
+                            nrIndex = bindingSourceSubDet.Position;
                             grdSubDet.Rows[nrIndex].Cells["SrNo"].Value = nrIndex + 1;
                             grdSubDet.CurrentCell = grdSubDet["ProdNo", nrIndex];
 

@@ -94,7 +94,7 @@ namespace Transaction
                                 // percentage of the formula result, kept to 5 decimals. For
                                 // example, 50 on a base of 1000 gives 5. This divides by the
                                 // formula result.
-                                rowLs.Cells["ColPerc"].Value = Math.Round(rowLs.Cells["ColAmount"].Value.ToDouble() * 100 / db2, 5, MidpointRounding.AwayFromZero);
+                                rowLs.Cells["ColPerc"].Value = db2 != 0 ? Math.Round(rowLs.Cells["ColAmount"].Value.ToDouble() * 100 / db2, 5, MidpointRounding.AwayFromZero) : 0;
                                 // A derived percentage of exactly 100 is stored as 0 rather than
                                 // 100.
                                 if (rowLs.Cells["ColPerc"].Value.ToDouble() == 100)

@@ -514,7 +514,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double vDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (vDiscAmt > 0)
+                        if (vDiscAmt > 0 && vNetAmt > 0)
                         {
                             prd.DiscPer = Math.Round(((vDiscAmt * 100) / vNetAmt), 2);
                         }
@@ -621,7 +621,7 @@ namespace Transaction
                         {
                             nvalne = Math.Round(
                                            (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble()
-                                           + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                                           + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 4);
                             vNetAmt = Math.Round((double)vNetAmt / nvalne, 2);
                         }
                         else
@@ -642,7 +642,7 @@ namespace Transaction
                             nvalne = Math.Round(
                                    (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble()
                                    + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble()
-                                   + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                                   + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 4);
                             vNetAmt = Math.Round((double)vNetAmt / nvalne, 2);
                             vLAmt = Math.Round((double)vLAmt / nvalne, 2);
                         }
@@ -722,9 +722,9 @@ namespace Transaction
                     {
                         // When the cess column is owned by a formula, the item's special cess
                         // figure is used as the cess amount. The percentage is derived from it
-                        // against the net amount. The item is looked up by the current cell's
-                        // value.
-                        int nItemId = grdPurc.CurrentCell.Value.ToInt32();
+                        // against the net amount. The item is looked up by the line's item
+                        // id.
+                        int nItemId = grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32();
 
                         DataGridViewComboBoxCell celItem = (grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell);
                         DataRowView rowItem = null;

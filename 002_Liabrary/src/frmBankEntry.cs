@@ -42,11 +42,11 @@ namespace Liabrary
                     // (written with the voucher's Save) and then taken off the binding source, so the
                     // grid and the source stay in step and the footer totals are worked out again.
                     e.Cancel = true;
-                    int BankDetId = ((BankDet)bindingSourceDet.Current).BankDetId.ToInt32();
+                    int BankDetId = ((BankDet)e.Row.DataBoundItem).BankDetId.ToInt32();
                      
                     BankmstService.DeleteBankDet(BankDetId);
                   
-                    bindingSourceDet.RemoveCurrent();
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     bindingSourceDet.CurrencyManager.Refresh();
                     CallFooterTotal();
                 }

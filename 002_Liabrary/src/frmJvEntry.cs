@@ -1838,9 +1838,9 @@ namespace Liabrary
             {
                 e.Cancel = true;
 
-                BankmstService.DeleteBankDet((BankDet)bindingSourceDet.Current);
+                BankmstService.DeleteBankDet((BankDet)e.Row.DataBoundItem);
 
-                bindingSourceDet.RemoveCurrent();
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
             }
         }

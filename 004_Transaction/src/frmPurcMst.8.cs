@@ -25,8 +25,8 @@ namespace Transaction
                     // and removed from the binding source instead, so the grid and the data list
                     // stay in step.
                     e.Cancel = true;
-                    PurcmstService.DeletePurcDet((PurcMst.PurcDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    PurcmstService.DeletePurcDet((PurcMst.PurcDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     // Totals are recalculated only while rows remain; when the last line is
                     // deleted, UpdateValues and CallFooterTotal are skipped.
                     if (grdPurc.Rows.Count > 0)
@@ -233,7 +233,7 @@ namespace Transaction
                 // and Code.
                 if (BookWise_InvNo == "Y")
                 {
-                    SqlStr = SqlStr + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    SqlStr = SqlStr + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString();
                 }
                 // The value comes from GetMaxNumber for rows with the same Entry and Code. It is
                 // written to both the text box and the bound record so the two agree.

@@ -482,8 +482,8 @@ namespace Transaction
                     // stay in step.
                     e.Cancel = true;
 
-                    SalemstService.DeleteSaleDet((bindingSourceDet.Current as SaleDet));
-                    bindingSourceDet.RemoveCurrent();
+                    SalemstService.DeleteSaleDet((e.Row.DataBoundItem as SaleDet));
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
 
                    // Totals are recalculated only while rows remain. Deleting the last row leaves
                    // the old footer figures.

@@ -400,8 +400,8 @@ namespace Transaction
 					// the grid in step.
 					e.Cancel = true;
 					e.Cancel = true;
-                    SaleRtnmstService.DeleteSaleRtnDet((SaleRtnDet)bindingSourceDet.Current);
-					bindingSourceDet.RemoveCurrent();
+                    SaleRtnmstService.DeleteSaleRtnDet((SaleRtnDet)e.Row.DataBoundItem);
+					bindingSourceDet.Remove(e.Row.DataBoundItem);
 					// Totals are recalculated only while lines remain, so removing the last line
 					// keeps the previous footer values.
 					if (grdPurc.Rows.Count > 0)

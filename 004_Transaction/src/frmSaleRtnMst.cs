@@ -418,10 +418,9 @@ namespace Transaction
                     e.Cancel = true;
                     e.Cancel = true;
                     // The delete goes to the service first and the row is removed from the bound
-                    // list afterwards. Reversing this order would pass the wrong item, because
-                    // Current would already have moved.
-                    SaleRtnmstService.DeleteSaleRtnSubDet((SaleRtnSubDet)bindingSourceProdDet.Current);
-                    bindingSourceProdDet.RemoveCurrent();
+                    // list afterwards.
+                    SaleRtnmstService.DeleteSaleRtnSubDet((SaleRtnSubDet)e.Row.DataBoundItem);
+                    bindingSourceProdDet.Remove(e.Row.DataBoundItem);
                     // Totals are recomputed only while detail lines remain. With an empty grdPurc,
                     // UpdateValues and CallFooterTotal are skipped.
                     if (grdPurc.Rows.Count > 0)

@@ -101,6 +101,7 @@ namespace Transaction
                         ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).GAmt = AmtVal;
                     }
                     grdPurc.Enabled = TmpEnabled;
+                    grdPurc.AllowUserToAddRows = true;
                     // Commits the last added row before the totals are worked out again.
                     bindingSourceDet.EndEdit();
                     UpdateValues();

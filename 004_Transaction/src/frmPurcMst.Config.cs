@@ -180,6 +180,7 @@ namespace Transaction
                     // Restores the grid's enabled state. EndEdit then commits the last new line
                     // before the totals are worked out.
                     grdPurc.Enabled = nEnabledGrd;
+                    grdPurc.AllowUserToAddRows = true;
                     bindingSourceDet.EndEdit();
                     UpdateValues();
                     dt.Dispose();

@@ -50,9 +50,9 @@ namespace Transaction
             }
 
             string OrderMonth = txtOrdDt.Text.ToDateTime().ToString("MMM");
-            // The year span always covers the order year and the next, so an order dated March
-            // 2024 gets "2024-2025", whatever month it falls in.
-            string YearNo = txtOrdDt.Text.ToDateTime().Year.Tostring().Trim() + "-" + txtOrdDt.Text.ToDateTime().AddYears(1).Year.Tostring().Trim();
+            // The year span follows the April-March financial year, so an order dated March
+            // 2024 gets "2023-2024" and one dated April 2024 gets "2024-2025".
+            string YearNo = txtOrdDt.Text.ToDateTime().AddMonths(-3).Year.Tostring().Trim() + "-" + txtOrdDt.Text.ToDateTime().AddMonths(-3).AddYears(1).Year.Tostring().Trim();
             string uINVOICENO = "";
             // Numbers shorter than five digits are zero-padded, so order 42 becomes "00042";
             // longer numbers are kept as they are, so the segment is never cut.

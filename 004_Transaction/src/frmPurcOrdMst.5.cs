@@ -136,7 +136,7 @@ namespace Transaction
             // can retry.
             if (CommonFunctions.IsNullOrEmpty(txtOrdDt, this.GetNextControl(txtOrdDt, true), "Invoice Date")) { blnSaveButtonPressed = false; return; }
             if (CommonFunctions.IsNullOrEmpty(cboAccId, this.GetNextControl(cboAccId, true), "A/C Name")) { blnSaveButtonPressed = false; return; }
-            if (CommonFunctions.IsNullOrEmpty("", this.GetNextControl(cboAccId, true), (int)Variable.TabMenu.GeneralDetail, grdPurc, colPCase.Index, "Pcs")) { blnSaveButtonPressed = false; return; }
+            if (CommonFunctions.IsNullOrEmpty("", this.GetNextControl(cboAccId, true), (int)Variable.TabMenu.GeneralDetail, grdPurc, ColPcs.Index, "Pcs")) { blnSaveButtonPressed = false; return; }
 
             #endregion BlankDataField
 
@@ -220,10 +220,15 @@ namespace Transaction
         {
         
             // The order number and its suffix are locked in edit mode. Calling cboBookId_Validated
-            // below also rewrites txtOrdNo and txtOrdDt from the book row whenever one is found.
+            // below also rewrites txtOrdNo and txtOrdDt from the book row whenever one is found,
+            // so both are put back afterwards and the loaded order keeps its number and date.
             txtOrdNo.Enabled = false;
             txtOrdChr.Enabled = false;
+            string strOrdNo = txtOrdNo.Text;
+            string strOrdDt = txtOrdDt.Text;
             cboBookId_Validated(cboBookId, new EventArgs());
+            txtOrdNo.Text = strOrdNo;
+            txtOrdDt.Text = strOrdDt;
 
             grdPurc.Enabled = true;
 

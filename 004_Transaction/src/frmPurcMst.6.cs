@@ -541,7 +541,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double vDisc1Amt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (vDisc1Amt != 0)
+                        if (vDisc1Amt != 0 && vNetAmt > 0)
                         {
                             // The second discount is a percentage of the amount left after the
                             // first discount. For example, on 1000 with 100 off, an amount of 45
@@ -570,7 +570,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double vDisc2Amt = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (vDisc2Amt != 0)
+                        if (vDisc2Amt != 0 && vNetAmt > 0)
                         {
                             // The third discount is a percentage of the amount left after both
                             // earlier discounts.
@@ -654,7 +654,7 @@ namespace Transaction
                         {
 
                             double vVatAmt = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                            if (vVatAmt > 0)
+                            if (vVatAmt > 0 && vNetAmt > 0)
                             {
                                 prd.VatPer = Math.Round(((vVatAmt * 100) / vNetAmt), 2);
                             }
@@ -696,7 +696,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name && nSpLstBox == 0)
                         {
                             double vCessAmt = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                            if (vCessAmt > 0)
+                            if (vCessAmt > 0 && vBaseAmt > 0)
                             {
                                 prd.CessPer = Math.Round(((vCessAmt * 100) / vBaseAmt), 2);
                             }
@@ -755,7 +755,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double vGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (vGstAmt > 0)
+                        if (vGstAmt > 0 && vNetAmt > 0)
                         {
                             prd.SGstPer = Math.Round(((vGstAmt * 100) / vNetAmt), 3);
                         }
@@ -792,7 +792,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double vGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (vGstAmt > 0)
+                        if (vGstAmt > 0 && vNetAmt > 0)
                         {
                             prd.CGstPer = Math.Round(((vGstAmt * 100) / vNetAmt), 2);
                         }
@@ -827,7 +827,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double vGStAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (vGStAmt > 0)
+                        if (vGStAmt > 0 && vNetAmt > 0)
                         {
                             prd.IGstPer = Math.Round(((vGStAmt * 100) / vNetAmt), 3);
                         }

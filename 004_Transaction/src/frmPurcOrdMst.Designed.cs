@@ -118,9 +118,9 @@ namespace Transaction
                         // box, plus loose pieces. For example, 2 cases at 24, 3 boxes at 6 and 5
                         // pieces give 48 + 18 + 5 = 71.
                         this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value = Math.Round(nBoxPerCase * nCase + nPcsPerBox * nBox + nPcs, 2);
-                        // Free net pieces are only rewritten when free loose pieces are above
-                        // zero.
-                        if (nFpcs > 0)
+                        // Free net pieces are only rewritten when free cases, free boxes or free
+                        // loose pieces are above zero.
+                        if (nFpcs > 0 || nFCase > 0 || nFBox > 0)
                         {
                             this.grdPurc.CurrentRow.Cells[this.ColFNetPcs.Name].Value = Math.Round(nBoxPerCase * nFCase + nPcsPerBox * nFBox + nFpcs, 2);
                         }
@@ -248,7 +248,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColSGstAmt.Name)
                     {
                         double nGstAmt = (this.grdPurc.CurrentRow.Cells[this.ColSGstAmt.Name].Value.ToDouble());
-                        if (nGstAmt > 0)
+                        if (nGstAmt > 0 && nAmount > 0)
                             ((Models.PurcOrdMst.PurcOrdDet)this.bindingSourceDet.Current).SGstPer = Math.Round(nGstAmt * 100 / nAmount, 2);
                         else
                             ((Models.PurcOrdMst.PurcOrdDet)this.bindingSourceDet.Current).SGstPer = 0;
@@ -266,7 +266,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColCGstAmt.Name)
                     {
                         double nGstAmt = (this.grdPurc.CurrentRow.Cells[this.ColCGstAmt.Name].Value.ToDouble());
-                        if (nGstAmt > 0)
+                        if (nGstAmt > 0 && nAmount > 0)
                             ((Models.PurcOrdMst.PurcOrdDet)this.bindingSourceDet.Current).CGstPer = Math.Round(nGstAmt * 100 / nAmount, 2);
                         else
                             ((Models.PurcOrdMst.PurcOrdDet)this.bindingSourceDet.Current).CGstPer = 0;
@@ -282,7 +282,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColIGstAmt.Name)
                     {
                         double nGstAmt = (this.grdPurc.CurrentRow.Cells[this.ColIGstAmt.Name].Value.ToDouble());
-                        if (nGstAmt > 0)
+                        if (nGstAmt > 0 && nAmount > 0)
                             ((Models.PurcOrdMst.PurcOrdDet)this.bindingSourceDet.Current).IGstPer = Math.Round(nGstAmt * 100 / nAmount, 2);
                         else
                             ((Models.PurcOrdMst.PurcOrdDet)this.bindingSourceDet.Current).IGstPer = 0;

@@ -363,7 +363,8 @@ namespace Transaction
                 int PurcId = item.Purc.PurcId.ToInt32();
                 string Remarks = item.Purc.Remarks.Tostring().Trim();
                 string SqlStr = " Update " + GlobalVars.gCurDatabase + ".dbo.PurcMst set ReturnAmt = ( select isnull(sum(AdjAmt),0) from " + GlobalVars.gCurDatabase + ".dbo.PurcRtnAdjDet " +
-                    " where isnull(PurcRtnAdjDet.PurcId,0) = " + PurcId + " ) " +
+                    " where isnull(PurcRtnAdjDet.PurcId,0) = " + PurcId + " and isnull(PurcRtnAdjDet.PurcRtnId,0) in " +
+                    " (Select isnull(PurcRtnMst.PurcRtnId,0) from " + GlobalVars.gCurDatabase + ".dbo.PurcRtnMst) ) " +
                     " where isnull(PurcMst.PurcId,0) = " + PurcId + "";
                 BaseClass.ExecuteSQL(SqlStr);
             }

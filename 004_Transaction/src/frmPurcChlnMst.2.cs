@@ -28,6 +28,7 @@ namespace Transaction
                     nSearchId = TblPurcChlnMst.Rows[nIndex]["PurcChlnId"].ToInt32();
                 }
             }
+            PurcChlnMst prevPurcChlnmst = PurcChlnmst;
             if (nSearchId > 0)
             {
                 PurcChlnmst = await PurcChlnmstService.Details(nSearchId);
@@ -51,6 +52,7 @@ namespace Transaction
                         if (PurcChlnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
                         {
                             MessageBox.Show("Branch differ", "Sample Traders");
+                            PurcChlnmst = prevPurcChlnmst;
                             // The return comes before rebinding, so the form keeps showing its
                             // previous record instead of the other branch's challan.
                             return;

@@ -204,6 +204,7 @@ namespace Transaction
                 }
             }
 
+            PurcMst prevPurcmst = Purcmst;
             if (nSearchId > 0)
             {
 
@@ -226,6 +227,7 @@ namespace Transaction
                     if (Extension.ToInt32(Purcmst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
                     {
                         MessageBox.Show("Branch differ", "Pinecrest Services");
+                        Purcmst = prevPurcmst;
                         return;
 
                     }

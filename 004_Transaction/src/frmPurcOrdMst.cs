@@ -290,6 +290,7 @@ namespace Transaction
 					nSearchId = TblPurcOrdMst.Rows[lLastRow]["PurcOrdId"].ToInt32();
 			}
 
+			Transaction.Models.PurcOrdMst.PurcOrdMst prevPurcOrdmst = PurcOrdmst;
 			if (nSearchId > 0)
 			PurcOrdmst = await PurcOrdmstService.Details(nSearchId);
 
@@ -309,6 +310,7 @@ namespace Transaction
 			if (GlobalVars.gnBranchId.ToInt32() > 0 && PurcOrdmst!= null &&PurcOrdmst.BranchId.ToInt32() > 0 && PurcOrdmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
 			{
 				MessageBox.Show("Branch differ", "Contoso Software");
+				PurcOrdmst = prevPurcOrdmst;
 				return;
 			}
 

@@ -33,20 +33,20 @@ namespace Transaction
                     // The trailing line break is trimmed before splitting, so a copied block
                     // ending in CRLF does not add an empty row at the end.
                     var aRows = Regex.Split(aData.GetData(DataFormats.Text).ToString().TrimEnd("\r\n".ToCharArray()), "\r\n");
-                    // Pasting starts at the current row and writes downward, one row per pasted
-                    // line.
+                    // Each pasted line becomes one new row.
                     var i = grdSubDet.CurrentRow.Index;
                     foreach (var aCol in aRows)
                     {
-                        // A new binding item is added for each line. Row i is then filled, which
-                        // assumes the new row lands at index i.
-                        bindingSourceSubDet.AddNew();
+                        // A new binding item is added for each line, and row i is the row it
+                        // landed on.
+                        bindingSourceProdDet.AddNew();
+                        i = bindingSourceProdDet.Position;
                         // In this mode SrNo holds the row position plus one. For example, the
                         // third row gets 3.
                         grdSubDet.Rows[i].Cells["SrNo"].Value = i + 1;
                         grdSubDet.CurrentCell = grdSubDet["ProdNo", i];
                         grdSubDet.Rows[i].Cells["ProdNo"].Value = aCol.Tostring().Trim();
-                        ((PurcRtnSubDet)bindingSourceSubDet.Current).ProdNo = aCol.Tostring().Trim();
+                        ((PurcRtnSubDet)bindingSourceProdDet.Current).ProdNo = aCol.Tostring().Trim();
                         i += 1;
                     }
                     // Pcs on the purchase row is the count of sub rows with a positive SrNo. Rows
@@ -77,7 +77,7 @@ namespace Transaction
                         " isnull(PurcSubDet.ChasisNo,'') ChasisNo, isnull(PurcSubDet.Colour,'') Colour, " +
                         " isnull(PurcSubDet.KeyNo,'') KeyNo, isnull( PurcSubDet.Remarks,'') Remarks, " +
                         " isnull(PurcSubdet.PurcSubDetId,0) PurcSubDetId,0 PurcChlnSubDetId "+
-                        " From " + GlobalVars.gCurDatabase + ".dbo.PurcSubDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcRtnSubDet on PurcRtnSubDet.PurcSubDetId = PurcSubDet.PurcSubDetId left join " + GlobalVars.gCurDatabase + ".dbo.PurcRtnDet on PurcRtnDet.ItemId = "+ nItemId.ToString()+" where isnull(PurcRtnSubDet.PurcSubDetId,0) = 0  and isnull(PurcRtnDet.ItemId,0) =  " + nItemId.ToString() + ") A " +
+                        " From " + GlobalVars.gCurDatabase + ".dbo.PurcSubDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcRtnSubDet on PurcRtnSubDet.PurcSubDetId = PurcSubDet.PurcSubDetId left join " + GlobalVars.gCurDatabase + ".dbo.PurcDet on PurcDet.PurcDetId = PurcSubDet.PurcDetId where isnull(PurcRtnSubDet.PurcSubDetId,0) = 0  and isnull(PurcDet.ItemId,0) =  " + nItemId.ToString() + ") A " +
                         " order by A.ProdNo ";
                     // The current column name is passed so the selection list can key on ProdNo.
                     var fSelectionList = new frmSelectionList(sqlString, Name,Code, grdSubDet.CurrentCell.OwningColumn.Name);
@@ -421,6 +421,7 @@ namespace Transaction
                     nSearchId = Extension.ToInt32(TblPurcRtnMst.Rows[nC]["PurcRtnId"]);
                 }
             }
+            PurcRtnMst prevPurcRtnmst = PurcRtnmst;
             if(nSearchId > 0)
             {
             PurcRtnmst = await PurcRtnmstService.Details(nSearchId);
@@ -439,6 +440,7 @@ namespace Transaction
             if ((GlobalVars.gnBranchId.ToInt32() > 0) && (PurcRtnmst != null) && (PurcRtnmst.BranchId.ToInt32() > 0) && (PurcRtnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32()))
             {
                 MessageBox.Show("Branch differ", "Sample Softworks");
+                PurcRtnmst = prevPurcRtnmst;
                 return;
             }
 

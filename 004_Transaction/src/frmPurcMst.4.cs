@@ -192,28 +192,6 @@ namespace Transaction
             string pApplyTcs = "";
             UpdateAddLessGridValues("", 0);
 
-            // The default TDS base is the ColGstGAmt total, whatever the reverse-charge flag says.
-            double tdsAmt = gAmtg;
-            if (Liabrary.Extension.Tostring(txtTdsOnNetAmt.Text).Trim().ToUpper() == "Y")
-            {
-
-                // This reads txtFinalAmt before it is overwritten further down, so the base is
-                // whatever final amount is on screen at this point, not the one this call works
-                // out.
-                tdsAmt = txtFinalAmt.Text.ToDouble();
-            }
-            // The TDS amount is worked out only while it is zero and a rate is set, so an amount
-            // typed by the user, or one already worked out, is kept even when the base changes
-            // later.
-            if (txtTDSAmt.Text.ToDouble() == 0 && txtTDSPer.Text.ToDouble() != 0)
-            {
-                // The TDS amount is rounded to a whole number away from zero. For example, 1% of
-                // 15,050 is 150.5, which becomes 151.00.
-                txtTDSAmt.Text = Math.Round((txtTDSPer.Text.ToDouble() * tdsAmt) / 100, 0, MidpointRounding.AwayFromZero).ToString("0.00");
-
-                ((PurcMst)bindingSource.Current).TDSAmt = txtTDSAmt.Text.ToDouble();
-            }
-            double vTdsAmt = txtTDSAmt.Text.ToDouble();
             double fAmt = 0;
             // With no book selected, pApplyTcs stays empty and TCS is not added.
             var fSelectedBook = cboBookId.SelectedItem as DataRowView;
@@ -252,6 +230,26 @@ namespace Transaction
 
             // This must be set before the payable line, which reads this text box back.
             txtFinalAmt.Text = fAmt.ToString("0.00");
+            // The default TDS base is the ColGstGAmt total, whatever the reverse-charge flag says.
+            double tdsAmt = gAmtg;
+            if (Liabrary.Extension.Tostring(txtTdsOnNetAmt.Text).Trim().ToUpper() == "Y")
+            {
+
+                // txtFinalAmt already holds the final amount this call worked out.
+                tdsAmt = txtFinalAmt.Text.ToDouble();
+            }
+            // The TDS amount is worked out only while it is zero and a rate is set, so an amount
+            // typed by the user, or one already worked out, is kept even when the base changes
+            // later.
+            if (txtTDSAmt.Text.ToDouble() == 0 && txtTDSPer.Text.ToDouble() != 0)
+            {
+                // The TDS amount is rounded to a whole number away from zero. For example, 1% of
+                // 15,050 is 150.5, which becomes 151.00.
+                txtTDSAmt.Text = Math.Round((txtTDSPer.Text.ToDouble() * tdsAmt) / 100, 0, MidpointRounding.AwayFromZero).ToString("0.00");
+
+                ((PurcMst)bindingSource.Current).TDSAmt = txtTDSAmt.Text.ToDouble();
+            }
+            double vTdsAmt = txtTDSAmt.Text.ToDouble();
             // Payable is read back from the formatted text, so it uses the final amount at two
             // decimals. For example, 10,000.00 final less 100.00 TDS gives 9,900.00.
             double payAmt = Math.Round(txtFinalAmt.Text.ToDouble() - vTdsAmt, 2, MidpointRounding.AwayFromZero);

@@ -231,11 +231,10 @@ namespace Transaction
                 lFinalAmt = Extension.ToDouble(Math.Round(Extension.ToDouble(txtNetAmt.Text), 2));
                 ((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).FinalAmt = lFinalAmt;
             }
-            // txtFinalAmt is read here before it is rewritten further down. The TDS base is
-            // therefore the final amount shown before this pass.
+            // The TDS base is the final amount of this pass, rounded the same way as below.
             if (Extension.Tostring(txtTdsOnNetAmt.Text).Trim().ToUpper() == "Y")
             {
-                lNetAmt1 = Extension.ToDouble(txtFinalAmt.Text);
+                lNetAmt1 = lNetAmtRndOff ? Math.Round(lFinalAmt, 0, MidpointRounding.AwayFromZero) : Math.Round(lFinalAmt, 2);
             }
             // TDS is filled in only when the amount is 0 and a rate is set, so a nonzero amount
             // typed by the user is kept. Once filled, it is not recomputed on later calls even if
@@ -254,12 +253,12 @@ namespace Transaction
             // rounded to whole units away from zero: 10234.50 becomes 10235.00.
             if (lNetAmtRndOff == false)
             {
-                lFinalAmt = Math.Round(Extension.ToDouble(txtNetAmt.Text) + Extension.ToDouble(txtTCSAmt.Text), 2);
+                lFinalAmt = Math.Round(lFinalAmt, 2);
                 ((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).FinalAmt = (lFinalAmt);
             }
             else
             {
-                lFinalAmt = Math.Round(Extension.ToDouble(txtNetAmt.Text) + Extension.ToDouble(txtTCSAmt.Text), 0, MidpointRounding.AwayFromZero);
+                lFinalAmt = Math.Round(lFinalAmt, 0, MidpointRounding.AwayFromZero);
                 ((Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).FinalAmt = (lFinalAmt);
             }
             // The text is written before the payable line reads it back, so payable is worked out

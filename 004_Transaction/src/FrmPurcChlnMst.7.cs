@@ -133,7 +133,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    strCondition = strCondition + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    strCondition = strCondition + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 }
                 var x = BaseClass.FindByPrimKey("PurcChlnMst", "SerialNo", txtSerialNo.Text.ToInt32(), Liabrary.GlobalVars.gCurDatabase, strCondition);
 
@@ -162,7 +162,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    strCondition = strCondition + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    strCondition = strCondition + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 }
 
                 int lNo = Liabrary.BaseClass.GetMaxNumber("PurcChlnMst", "SerialNo", strCondition);

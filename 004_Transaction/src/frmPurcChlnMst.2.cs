@@ -449,7 +449,7 @@ namespace Transaction
                 string tWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(SerialChr,'') = " + BaseClass.v2c(txtSerialChr.Text.Tostring().Trim(), "C");
                 if (BookWise_InvNo == "Y")
                 {
-                    tWhere = tWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    tWhere = tWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 }
                 int Serial = BaseClass.GetMaxNumber("PurcChlnMst", "SerialNo", tWhere);
                 ((PurcChlnMst)bindingSource.Current).SerialNo = Serial;

@@ -115,7 +115,7 @@ namespace Transaction
                     // When numbering is per book, the same serial may repeat across books, so the
                     // search is narrowed to the selected book.
                     if (BookWise_InvNo == "Y")
-                        bStr += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                        bStr += " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString();
 
                     System.Object value = BaseClass.FindByPrimKey("PurcMst", "SerialNo", txtSerialNo.Text.ToInt32(), GlobalVars.gCurDatabase, bStr);
 

@@ -216,7 +216,7 @@ namespace Transaction
                 // With book-wise numbering on, the duplicate check is limited to the selected
                 // book, so the same serial may repeat across books.
                 if (BookWise_InvNo == "Y")
-                { sqry += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString(); }
+                { sqry += " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString(); }
 
                 // A clash only blanks the serial when the user answers Yes; answering No keeps the
                 // duplicate and saving continues.
@@ -230,7 +230,7 @@ namespace Transaction
             {
                 string sqry = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 if (BookWise_InvNo == "Y")
-                { sqry += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString(); }
+                { sqry += " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString(); }
                 int nslno = BaseClass.GetMaxNumber("PurcMst", "SerialNo", sqry);
                 ((PurcMst)bindingSource.Current).SerialNo = nslno;
             }

@@ -227,7 +227,7 @@ namespace Transaction
                 // serial number may repeat across books.
                 if (this.BookWise_InvNo == "Y")
                 {
-                    filter = filter + " And isnull(BookId,0) = " + this.cboBookId.SelectedValue;
+                    filter = filter + " And isnull(BookId,0) = " + Extension.ToInt32(this.cboBookId.SelectedValue).ToString();
                 }
                 object obj = BaseClass.FindByPrimKey("PurcMst", "SerialNo", this.txtSerialNo.Text.ToInt32(), GlobalVars.gCurDatabase, filter);
                 if (obj != null)

@@ -136,7 +136,7 @@ namespace Transaction
 				string strCondition = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 				if (BookWise_InvNo == "Y")
 				{
-					strCondition += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+					strCondition += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
 				}
 				int nSerialNo = BaseClass.GetMaxNumber("PurcRtnMst", "SerialNo", strCondition);
 				((PurcRtnMst)bindingSource.Current).SerialNo = nSerialNo;

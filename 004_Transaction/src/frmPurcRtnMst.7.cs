@@ -107,7 +107,7 @@ namespace Transaction
 				string filter = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 				if (BookWise_InvNo == "Y")
 				{
-					filter = filter + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+					filter = filter + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString();
 				}
 				int maxNumber = BaseClass.GetMaxNumber("PurcRtnMst", "SerialNo", filter);
 				txtSerialNo.Text = Extension.Tostring(maxNumber);
@@ -283,8 +283,8 @@ namespace Transaction
 					grdPurc.Enabled = false;
 					foreach (DataRowView item in itemList.Result)
 					{
-						// Rows are added only for a new return.
-						if (nAddEditMode == 1)
+						// Rows are added for a new or edited return.
+						if (nAddEditMode != 0)
 						{
 							bindingSourceDet.AddNew();
 							if (Extension.ToInt32(item["ItemId"]) > 0)
@@ -321,6 +321,7 @@ namespace Transaction
 				// Totals are refreshed even when no items were picked from the second list.
 				UpdateValues();
 			}
+			grdPurc.AllowUserToAddRows = true;
 			return result;
 		}
 

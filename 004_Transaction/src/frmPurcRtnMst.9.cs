@@ -150,7 +150,7 @@ namespace Transaction
                 // When invoice numbers are kept per book, the same serial may be reused in a
                 // different book.
                 if (BookWise_InvNo == "Y")
-                    cSql += " And isnull(BookId,0) = " + this.cboBookId.SelectedValue;
+                    cSql += " And isnull(BookId,0) = " + Extension.ToInt32(this.cboBookId.SelectedValue).ToString();
 
                 object oValue = BaseClass.FindByPrimKey("PurcRtnMst", "SerialNo", Extension.ToInt32(((ZalverioTextBox)this.txtSerialNo).Text), GlobalVars.gCurDatabase, cSql);
                 if (oValue != null)

@@ -245,7 +245,7 @@ namespace Transaction
                         {
                             grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round((((nPcsInCase*nQty) +
                                                                                   (nPcsInBox * nBQty)) + nBit), 2);
-                            if (nFBit > 0)
+                            if (nFBit > 0 || nFQty > 0 || nFBQty > 0)
                             {
                                 grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value =
                                     Math.Round((((nPcsInCase * nFQty) +
@@ -459,7 +459,7 @@ namespace Transaction
                         {
                             nDiv = Math.Round(
                                 (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() +
-                                 grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble())/100, 2);
+                                 grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble())/100, 4);
                             nAmt = Math.Round(nAmt/nDiv, 2);
                         }
                         else
@@ -478,7 +478,7 @@ namespace Transaction
                             nDiv = Math.Round(
                                 (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() +
                                  grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() +
-                                 grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble())/100, 2);
+                                 grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble())/100, 4);
                             nAmt = Math.Round(nAmt / nDiv, 2);
                             nFAmt = Math.Round(nFAmt / nDiv, 2);
                         }

@@ -102,8 +102,8 @@ namespace Transaction
                     // The grid's own removal is always cancelled, even after Yes; the detail is
                     // deleted through the service and dropped from bindingSourceDet instead.
                     e.Cancel = true;
-                    this.PurcChlnmstService.DeletePurcChlnDet((PurcChlnDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    this.PurcChlnmstService.DeletePurcChlnDet((PurcChlnDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     // Totals are recalculated only if rows remain.
                     if (grdPurc.Rows.Count > 0)
                     {

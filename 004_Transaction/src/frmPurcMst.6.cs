@@ -312,7 +312,8 @@ namespace Transaction
                     // Net pieces are recalculated only when a quantity or item column was left and
                     // the type column is hidden. The formula is pieces per case × cases + pieces
                     // per box × boxes + pieces. For example, 10 × 2 + 5 × 3 + 4 = 39. The free
-                    // quantity is worked out the same way, but only when free pieces are positive.
+                    // quantity is worked out the same way, but only when some free quantity is
+                    // positive.
                     if (colname == colPCase.Name || colname == ColItemCode.Name || colname == ColItemId.Name || colname == ColBox.Name || colname == ColPcs.Name || colname == ColFBox.Name || colname == ColFCase.Name || colname == ColFPcs.Name)
                     {
                         double npCase = grdPurc.CurrentRow.Cells[colPCase.Name].Value.ToDouble();
@@ -326,7 +327,7 @@ namespace Transaction
                         {
                             grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(
                                         (((double)(nPurPtnt) * (double)(npCase)) + ((double)(nPurBox * npBox)) + (double)(npPcs)), 2);
-                            if (nfPcs > 0) grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(
+                            if (nfPcs > 0 || nfCase > 0 || nfBox > 0) grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(
                                 (((double)(nPurPtnt) * (double)(nfCase)) + ((double)(nPurBox * nfBox)) + (double)(nfPcs)), 2);
                         }
                     }

@@ -236,7 +236,7 @@ namespace Transaction
                     if (lInclusiveVat && nAmount > 0)
                     {
 
-                        double nOnPer = Math.Round((100 + (this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble()) + (this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble()) + (this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble())) / 100, 2);
+                        double nOnPer = Math.Round((100 + (this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble()) + (this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble()) + (this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble())) / 100, 4);
                         nAmount = Math.Round(nAmount / nOnPer, 2);
                     }
 
@@ -384,9 +384,9 @@ namespace Transaction
 
                     e.Cancel = true;
 
-                    PurcOrdmstService.DeletePurcOrdDet((Models.PurcOrdMst.PurcOrdDet)this.bindingSourceDet.Current);
+                    PurcOrdmstService.DeletePurcOrdDet((Models.PurcOrdMst.PurcOrdDet)e.Row.DataBoundItem);
 
-                    bindingSourceDet.RemoveCurrent();
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     // Totals are only recalculated while rows remain.
                     if (grdPurc.Rows.Count > 0)
                     {

@@ -264,8 +264,8 @@ namespace Transaction
                     e.Cancel = true;
 
                     e.Cancel = true;
-                    this.PurcRtnmstService.DeletePurcRtnDet((Transaction.Models.PurcRtnMst.PurcRtnDet)this.bindingSourceDet.Current);
-                    this.bindingSourceDet.RemoveCurrent();
+                    this.PurcRtnmstService.DeletePurcRtnDet((Transaction.Models.PurcRtnMst.PurcRtnDet)e.Row.DataBoundItem);
+                    this.bindingSourceDet.Remove(e.Row.DataBoundItem);
 
                     // Totals are recalculated only while detail rows remain.
                     if (this.grdPurc.Rows.Count > 0)

@@ -465,8 +465,8 @@ namespace Transaction
                     e.Cancel = true;
 
                     PurcRtnmstService.DeletePurcRtnSubDet(
-                        (Transaction.Models.PurcRtnMst.PurcRtnSubDet)bindingSourceProdDet.Current);
-                    bindingSourceProdDet.RemoveCurrent();
+                        (Transaction.Models.PurcRtnMst.PurcRtnSubDet)e.Row.DataBoundItem);
+                    bindingSourceProdDet.Remove(e.Row.DataBoundItem);
                     // Line values and footer totals are recalculated only when return lines exist,
                     // because there is nothing to total otherwise.
                     if (grdPurc.Rows.Count > 0)

@@ -215,7 +215,7 @@ namespace Transaction
                         if (ColType.Visible == false)
                         {
                             grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(nNetPcs * nCase + nPcsPerBox * nBox + nPcs, 2);
-                            if (nFPcs > 0)
+                            if (nFPcs > 0 || nFCase > 0 || nFBox > 0)
                             {
                                 grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(nNetPcs * nFCase + nPcsPerBox * nFBox + nFPcs, 2);
                             }
@@ -334,7 +334,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColAddAmt.Name)
                     {
                         var nAmt = grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && dAmt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).AddPer = Math.Round(nAmt * 100 / dAmt, 2);
                         }
@@ -360,7 +360,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDiscAmt.Name)
                     {
                         var nAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && dAmt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).DiscPer = Math.Round(nAmt * 100 / dAmt, 2);
                         }
@@ -386,7 +386,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDisc1Amt.Name)
                     {
                         var nAmt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (nAmt != 0)
+                        if (nAmt != 0 && dAmt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).Disc1Per = Math.Round(nAmt * 100 / (dAmt - ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -411,7 +411,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDisc2Amt.Name)
                     {
                         var nAmt = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (nAmt != 0)
+                        if (nAmt != 0 && dAmt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).Disc2Per = Math.Round(nAmt * 100 / (dAmt - (((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         }
@@ -443,19 +443,19 @@ namespace Transaction
                         var nDiv = 0.0;
                         if (lPetrolCess == false)
                         {
-                            nDiv = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            nDiv = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 4);
                             dAmt = Math.Round(dAmt / nDiv, 2);
                         }
                         else
                         {
-                            nDiv = Math.Round((100 + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            nDiv = Math.Round((100 + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 4);
                             dAmt = Math.Round(dAmt / nDiv, 2);
-                            nDiv = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble()) / 100, 2);
+                            nDiv = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble()) / 100, 4);
                             dAmt = Math.Round(dAmt / nDiv, 2);
                         }
                         if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            nDiv = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            nDiv = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 4);
                             dAmt = Math.Round(dAmt / nDiv, 2);
                             nFAmt = Math.Round(nFAmt / nDiv, 2);
                         }
@@ -466,7 +466,7 @@ namespace Transaction
                         if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColVatAmt.Name)
                         {
                             var nAmt = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                            if (nAmt > 0)
+                            if (nAmt > 0 && dAmt != 0)
                             {
                                 ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).VatPer = Math.Round(nAmt * 100 / dAmt, 2);
                             }
@@ -499,7 +499,7 @@ namespace Transaction
                         if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColCessAmt.Name)
                         {
                             var nAmt = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                            if (nAmt > 0)
+                            if (nAmt > 0 && dVatAmt != 0)
                             {
                                 ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).CessPer = Math.Round(nAmt * 100 / dVatAmt, 2);
                             }
@@ -523,7 +523,7 @@ namespace Transaction
                     }
                     else
                     {
-                        var nItemId = grdPurc.CurrentCell.Value.ToInt32();
+                        var nItemId = grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32();
                         DataGridViewComboBoxCell cmb = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
                         DataRowView drSelected = null;
                         try
@@ -557,7 +557,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColSGstAmt.Name)
                     {
                         var nAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && dAmt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).SGstPer = Math.Round(nAmt * 100 / dAmt, 3);
                         }
@@ -590,7 +590,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColCGstAmt.Name)
                     {
                         var nAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && dAmt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).CGstPer = Math.Round(nAmt * 100 / dAmt, 3);
                         }
@@ -622,7 +622,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColIGstAmt.Name)
                     {
                         var nAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && dAmt != 0)
                         {
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).IGstPer = Math.Round(nAmt * 100 / dAmt, 3);
                         }

@@ -164,9 +164,9 @@ namespace Transaction
                         if (_td.Rows.Count > 0)
                         {
                             DataGridViewRow? dr1 = grdPurc.Rows.Cast<DataGridViewRow>().
-                                                    Where(q => q.Cells[ColPurcSubDetId.Name].Value.ToInt32() == Id).FirstOrDefault() as DataGridViewRow;
+                                                    Where(q => q.Cells[ColPurcSubDetId.Name].Value.ToInt32() == _td.Rows[0]["PurcSubDetId"].ToInt32()).FirstOrDefault() as DataGridViewRow;
 
-                            if (dr1 == null && grdPurc.CurrentRow.IsNewRow)
+                            if (dr1 == null && (grdPurc.CurrentRow.IsNewRow || grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32() > 0))
                             {
                                 bindingSourceDet.AddNew();
                                 grdPurc.CurrentCell = grdPurc[ColSrNo.Name, bindingSourceDet.Count - 1];
@@ -301,7 +301,7 @@ namespace Transaction
             }
 
             // An empty scan box moves focus on to remarks, which ends the scanning run.
-            if (TextPurcSubDetId.Focused && (TextPurcSubDetId.Text.Tostring().Trim() == ""))
+            else if (TextPurcSubDetId.Focused && (TextPurcSubDetId.Text.Tostring().Trim() == ""))
             {
                 txtRemarks.Focus();
             }

@@ -119,13 +119,17 @@ namespace Transaction
                             grdSubDet.CurrentRow.Cells["Remarks"].Value = frm.Result[0]["Remarks"].Tostring().Trim();
 
                             // Only the id from the matching branch is copied. The other id cell
-                            // keeps whatever it held before, so picking again on the same row does
-                            // not clear an id set by an earlier pick.
+                            // is reset to 0, so picking again on the same row does not keep an
+                            // id set by an earlier pick.
                             if (frm.Result[0]["PurcSubDetId"].ToInt32() > 0)
                                 grdSubDet.CurrentRow.Cells["PurcSubDetId"].Value = Liabrary.BaseClass.v2c(frm.Result[0]["PurcSubDetId"].ToString(), "N");
+                            else
+                                grdSubDet.CurrentRow.Cells["PurcSubDetId"].Value = Liabrary.BaseClass.v2c("0", "N");
 
                             if (frm.Result[0]["PurcChlnSubDetId"].ToInt32() > 0)
                                 grdSubDet.CurrentRow.Cells["PurcChlnSubDetId"].Value = Liabrary.BaseClass.v2c(frm.Result[0]["PurcChlnSubDetId"].ToString(), "N");
+                            else
+                                grdSubDet.CurrentRow.Cells["PurcChlnSubDetId"].Value = Liabrary.BaseClass.v2c("0", "N");
                         }
 
                     }

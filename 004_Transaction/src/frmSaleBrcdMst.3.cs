@@ -92,7 +92,7 @@ namespace Transaction
             {
                 // Taxable amount per row is the amount minus all three discounts. For example,
                 // 1000 - (50 + 20 + 10) = 920.
-                gAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0).Sum(p => (p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()))));
+                gAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0 && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => (p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()))));
                 if (gAmt0 == 0)
                 {
                     // Same fallback rule as the inclusive branch: GST rows count only when the

@@ -79,8 +79,8 @@ namespace Transaction
             // they are rebuilt as amount minus the three discounts.
             if (lInclusiveVat || vSaleType == "INCLUSIVE")
             {
-                // A row is placed in the zero slab by its VAT rate first.
-                dGAmt0 = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[((DataGridViewColumn)ColVatPer).Name].Value.ToDouble() == 0).Sum(p => p.Cells[((DataGridViewColumn)ColVatGAmt).Name].Value.ToDouble());
+                // A row is placed in the zero slab by its VAT rate first, when no GST rate is set.
+                dGAmt0 = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[((DataGridViewColumn)ColVatPer).Name].Value.ToDouble() == 0 && p.Cells[((DataGridViewColumn)ColSGstPer).Name].Value.ToDouble() == 0 && p.Cells[((DataGridViewColumn)ColCGstPer).Name].Value.ToDouble() == 0 && p.Cells[((DataGridViewColumn)ColIGstPer).Name].Value.ToDouble() == 0).Sum(p => p.Cells[((DataGridViewColumn)ColVatGAmt).Name].Value.ToDouble());
                 // The GST zero-rate query runs only when the VAT-based zero total is exactly 0, so
                 // a non-zero VAT zero slab always wins. The GST test needs all three GST rates at
                 // zero.
@@ -112,7 +112,7 @@ namespace Transaction
             {
                 // The exclusive base is the amount less the three discounts. For example, amount
                 // 1000 with discounts 50, 20 and 10 gives a base of 920.
-                dGAmt0 = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[((DataGridViewColumn)ColVatPer).Name].Value.ToDouble() == 0).Sum(p => p.Cells[((DataGridViewColumn)colAmt).Name].Value.ToDouble() - (p.Cells[((DataGridViewColumn)ColDiscAmt).Name].Value.ToDouble() + p.Cells[((DataGridViewColumn)ColDisc1Amt).Name].Value.ToDouble() + p.Cells[((DataGridViewColumn)ColDisc2Amt).Name].Value.ToDouble()));
+                dGAmt0 = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[((DataGridViewColumn)ColVatPer).Name].Value.ToDouble() == 0 && p.Cells[((DataGridViewColumn)ColSGstPer).Name].Value.ToDouble() == 0 && p.Cells[((DataGridViewColumn)ColCGstPer).Name].Value.ToDouble() == 0 && p.Cells[((DataGridViewColumn)ColIGstPer).Name].Value.ToDouble() == 0).Sum(p => p.Cells[((DataGridViewColumn)colAmt).Name].Value.ToDouble() - (p.Cells[((DataGridViewColumn)ColDiscAmt).Name].Value.ToDouble() + p.Cells[((DataGridViewColumn)ColDisc1Amt).Name].Value.ToDouble() + p.Cells[((DataGridViewColumn)ColDisc2Amt).Name].Value.ToDouble()));
                 if (dGAmt0 == 0)
                 {
                     dGAmt0 = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[((DataGridViewColumn)ColSGstPer).Name].Value.ToDouble() == 0 && p.Cells[((DataGridViewColumn)ColCGstPer).Name].Value.ToDouble() == 0 && p.Cells[((DataGridViewColumn)ColIGstPer).Name].Value.ToDouble() == 0).Sum(p => p.Cells[((DataGridViewColumn)colAmt).Name].Value.ToDouble() - (p.Cells[((DataGridViewColumn)ColDiscAmt).Name].Value.ToDouble() + p.Cells[((DataGridViewColumn)ColDisc1Amt).Name].Value.ToDouble() + p.Cells[((DataGridViewColumn)ColDisc2Amt).Name].Value.ToDouble()));

@@ -112,6 +112,7 @@ namespace Transaction
             }
 
             // *** To Check Whether The Current Invoice Number Already Exist Or Not ***
+            bool bNewInvNo = false;
             if (Extension.ToInt32(txtInvNo.Text) > 0)
             {
                 // The current SaleId is excluded so that re-saving an existing invoice does not
@@ -133,18 +134,19 @@ namespace Transaction
 
                 if (result != null)
                 {
-                    // If the user answers Yes, the number is cleared and the add-mode block below
+                    // If the user answers Yes, the number is cleared and the block below
                     // assigns a fresh one. If the user answers No, the duplicate number is kept
                     // and saving goes on.
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Ledgerline systems", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         txtInvNo.Text = "";
+                        bNewInvNo = true;
                     }
                 }
             } // End of If txtInvNo.Text > 0
 
             // *** If Is Is Add Mode and No Inv Number Found*** 
-            if (nAddEditMode == 1 && Extension.ToInt32(txtInvNo.Text) == 0)
+            if ((nAddEditMode == 1 || bNewInvNo) && Extension.ToInt32(txtInvNo.Text) == 0)
             {
                 //*** To Get Max Invoice Number ***
                 string strW = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");

@@ -430,11 +430,11 @@ namespace Transaction
                     nValue1 = 0;
                 if (lInclusiveVat == true && nAmt > 0)
                 {
-                    double nGridTotal = Math.Round((100 + (Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColVatPer).Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColCessPer).Name].Value))) / 100, 2);
+                    double nGridTotal = (100 + (Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColVatPer).Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColCessPer).Name].Value))) / 100;
                     nAmt = Math.Round(nAmt / nGridTotal, 2);
                     if (Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColSGstPer).Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColCGstPer).Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColIGstPer).Name].Value) > 0)
                     {
-                        nGridTotal = Math.Round((100 + (Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColSGstPer).Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColCGstPer).Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColIGstPer).Name].Value))) / 100, 2);
+                        nGridTotal = (100 + (Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColSGstPer).Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColCGstPer).Name].Value) + Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColIGstPer).Name].Value))) / 100;
                         nAmt = Math.Round(nAmt / nGridTotal, 2);
                         nValue1 = Math.Round(nValue1 / nGridTotal, 2);
                     }

@@ -368,7 +368,7 @@ namespace Transaction
                             grdPurc.CurrentRow.Cells[this.colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[this.colPCase.Name].Value.ToDouble() / RatePerUnit * grdPurc.CurrentRow.Cells[this.ColRate.Name].Value.ToDouble(), 2);
                             nFAmt = Math.Round(grdPurc.CurrentRow.Cells[this.ColFCase.Name].Value.ToDouble() / RatePerUnit * grdPurc.CurrentRow.Cells[this.ColRate.Name].Value.ToDouble(), 2);
                             //Amount is calculated on Netpcs for few customer so condition below
-                            if (this.ColNetPcs.Visible)
+                            if (this.ColNetPcs.Visible && ItemNetPcs != 0D)
                             {
                                 // While net pieces are shown, the amount is re-priced per piece:
                                 // the case rate divided by pieces per case, times net pieces.
@@ -380,7 +380,7 @@ namespace Transaction
                         {
                             grdPurc.CurrentRow.Cells[this.colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[this.ColBox.Name].Value.ToDouble() / RatePerUnit * grdPurc.CurrentRow.Cells[this.ColRate.Name].Value.ToDouble(), 2);
                             nFAmt = Math.Round(grdPurc.CurrentRow.Cells[this.ColFBox.Name].Value.ToDouble() / RatePerUnit * grdPurc.CurrentRow.Cells[this.ColRate.Name].Value.ToDouble(), 2);
-                            if (this.ColNetPcs.Visible)
+                            if (this.ColNetPcs.Visible && ItemPcsPerBox != 0D)
                             {
                                 // Here the box rate is divided by pieces per box, times net
                                 // pieces.
@@ -504,7 +504,7 @@ namespace Transaction
 
                             if (!lPetrolCess)
                             {
-                                vGstAmt = Math.Round((100 + (grdPurc.CurrentRow.Cells[this.ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[this.ColCessPer.Name].Value.ToDouble())) / 100, 2);
+                                vGstAmt = (100 + (grdPurc.CurrentRow.Cells[this.ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[this.ColCessPer.Name].Value.ToDouble())) / 100;
                                 Amt = Math.Round(Amt / vGstAmt, 2);
                             }
                             else

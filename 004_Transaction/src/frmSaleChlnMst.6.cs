@@ -302,14 +302,14 @@ namespace Transaction
                 "left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst VehicleMst on VehicleMst.VehicleId = SaleChlnMst.VehicleId " +
                 "left join " + GlobalVars.gCurDatabase + ".dbo.DriverMst DriverMst on DriverMst.DriverId = SaleChlnMst.DriverId " +
                 "left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst TransportMst on TransportMst.TransportId = SaleChlnMst.TransportId " +
-                "left join ( select isnull(SaleMst.BillNoStr,'') BillNoStr,sumDet.SaleChlnId,isnull(sum(SumDet.PCase),0) TotPCase,isnull(Sum(SumDet.Box),0) TotBox,isnull(Sum(SumDet.Pcs),0) TotPcs,isnull(Sum(SumDet.NetPcs),0) TotNetPcs, " +
+                "left join ( select max(isnull(SaleMst.BillNoStr,'')) BillNoStr,sumDet.SaleChlnId,isnull(sum(SumDet.PCase),0) TotPCase,isnull(Sum(SumDet.Box),0) TotBox,isnull(Sum(SumDet.Pcs),0) TotPcs,isnull(Sum(SumDet.NetPcs),0) TotNetPcs, " +
                 "                  isnull(sum(SumDet.FCase),0) TotFCase,isnull(Sum(SumDet.FBox),0) TotFBox,isnull(Sum(SumDet.FPcs),0) TotFPcs,isnull(Sum(SumDet.FNetPcs),0) TotFNetPcs,isnull(Sum(SumDet.Amt),0) TotAmt " +
                 "             From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet SumDet " +
                 "              left join " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst on SaleChlnMst.SaleChlnId = SumDet.SaleChlnId " +
                 "             left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleChlnDetId = SumDet.SaleChlnDetId " +
                 "             left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId " +
                 "             where SumDet.SaleChlnId = SaleChlnMst.SaleChlnId " +
-                "             group by SumDet.SaleChlnId,isnull(SaleMst.BillNoStr,''))" +
+                "             group by SumDet.SaleChlnId)" +
 
                 "              SumDet on SumDet.SaleChlnId = SaleChlnMst.SaleChlnId " +
                 "where isnull(SaleChlnMst.ChlNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() + " And isnull(SaleChlnMst.ChlChr,'') = " + BaseClass.v2c(cInvChr, "C") +

@@ -328,7 +328,10 @@ namespace Transaction
                                 {
                                     double nDisAmt = Math.Round(nDiscAmt * nPcs, 2);
                                     double nAmt = grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToDouble();
-                                    ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).Disc1Per = Math.Round((nDisAmt * 100) / nAmt, 2);
+                                    if (nAmt != 0)
+                                    {
+                                        ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).Disc1Per = Math.Round((nDisAmt * 100) / nAmt, 2);
+                                    }
                                     ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).Disc1Amt = nDisAmt;
                                 }
                                 ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).ScmDiscPer = nDiscPer;
@@ -337,8 +340,11 @@ namespace Transaction
                                 ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).ScmDTDate = dDTDt;
                             }
                         }
-                        ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).VatPer = oDataRecord["VatPer"].ToDouble();
-                        ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).CessPer = oDataRecord["CessPer"].ToDouble();
+                        if (txtChlDt.Text.ToDateTime() >= tVatFDate && txtChlDt.Text.ToDateTime() <= tVatTDate)
+                        {
+                            ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).VatPer = oDataRecord["VatPer"].ToDouble();
+                            ((Models.SaleChlnMst.SaleChlnDet)bindingSourceDet.Current).CessPer = oDataRecord["CessPer"].ToDouble();
+                        }
                     }
                 }
 

@@ -314,11 +314,12 @@ namespace Transaction
                         int nRow = grdSubDet.CurrentRow.Index;
                         foreach (string sCol in sData)
                         {
-                            // Every clipboard line adds a new sub-row starting at the current row
-                            // index. SrNo and ProdNo are written to the grid cell and also to the
+                            // Every clipboard line adds a new sub-row and fills that added row.
+                            // SrNo and ProdNo are written to the grid cell and also to the
                             // bound object so the value reaches the entity even if the cell edit
                             // is not committed.
                             bindingSourceSubDet.AddNew();
+                            nRow = bindingSourceSubDet.Position;
                             grdSubDet.Rows[nRow].Cells["SrNo"].Value = (nRow + 1);
                             grdSubDet.CurrentCell = grdSubDet["ProdNo", nRow];
                             grdSubDet.Rows[nRow].Cells["ProdNo"].Value = sCol.Tostring().Trim();

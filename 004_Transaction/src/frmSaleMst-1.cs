@@ -409,13 +409,13 @@ namespace Transaction
         /// </summary>
         private void GrdSubDet_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            // Answering No cancels the delete. Answering Yes while a detail line is current also
+            // Answering No cancels the delete. Answering Yes with no detail line current also
             // cancels it and returns early.
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                      MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                if (bindingSourceDet.Current == null)
                 {
                     e.Cancel = true;
                     return;

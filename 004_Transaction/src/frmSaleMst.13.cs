@@ -551,10 +551,10 @@ namespace Transaction
                                     }
                                     else
                                     {
-                                        // Declining the prompt cancels the delete, but execution
-                                        // continues to the related-data check and the service
-                                        // cleanup below.
+                                        // Declining the prompt cancels the delete and skips the
+                                        // related-data check and the service cleanup below.
                                         e.Cancel = true;
+                                        return;
                                     }
                                 }
                             }

@@ -71,6 +71,8 @@ namespace Transaction
                         ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColPRate).Name].Value = (object)Extension.ToDouble((object)dr["PurchRate"]);
                 }
                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Rate = new double?(Extension.ToDouble((object)dr["SaleRate"]));
+                if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value) != Extension.ToDouble((object)dr["SaleRate"]))
+                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value = (object)Extension.ToDouble((object)dr["SaleRate"]);
                 // The RatePerUnit cell is synced to the item's value again here, even when that
                 // column is hidden.
                 if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRatePerUnit).Name].Value) != Extension.ToDouble((object)dr["RatePerUnit"]))
@@ -240,7 +242,8 @@ namespace Transaction
                                     // The amount is read from the grid cell as it stands at this
                                     // point.
                                     double dAmt = Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmt).Name].Value);
-                                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Per = new double?(Math.Round(dTotDiscAmt * 100.0 / dAmt, 2));
+                                    if (dAmt > 0.0)
+                                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Per = new double?(Math.Round(dTotDiscAmt * 100.0 / dAmt, 2));
                                     ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt = new double?(dTotDiscAmt);
                                 }
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).ScmDiscPer = new double?(dDiscPer);

@@ -627,7 +627,7 @@ namespace Transaction
                         // substituted.
                         cColVal = Controls[cCol].Text.ToDouble().ToString("0.00");
                     }
-                    cFormula = cFormula.Replace("#" + cCol + "#", cColVal);
+                    cFormula = cFormula.Replace("#" + cFormula.Between("#", "#") + "#", cColVal);
                 }
                 double numberValue = BaseClass.Evaluate(cFormula).ToDouble();
                 if (drAdLs != null)

@@ -278,7 +278,7 @@ namespace Transaction
                             {
                                 sValue = grdPurc.CurrentRow.Cells[nControl].Value.ToDouble().ToString("0.000000");
                             }
-                            nFormula = nFormula.Replace("#" + nControl + "#", sValue);
+                            nFormula = nFormula.Replace("#" + nFormula.Between("#", "#") + "#", sValue);
                         }
 
                         if (grdPurc.Columns[aItem.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")

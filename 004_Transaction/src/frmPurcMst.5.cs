@@ -74,7 +74,7 @@ namespace Transaction
                                 SReplaceVal = ((DataGridView)Controls[gridname]).Rows[0].Cells[mid1].Value.ToDouble().ToString("0.00");
                             }
                         }
-                        sformula = sformula.Replace("#" + mid1 + "#", SReplaceVal);
+                        sformula = sformula.Replace("#" + sformula.Between("#", "#") + "#", SReplaceVal);
                     }
                     // The formula text, with all tokens substituted, is evaluated and converted to
                     // a number.

@@ -363,7 +363,7 @@ namespace Transaction
                             {
                                 vValue = grdPurc.CurrentRow.Cells[sColName].Value.ToDouble().ToString("0.000000");
                             }
-                            sF = sF.Replace("#" + sColName + "#", vValue);
+                            sF = sF.Replace("#" + sF.Between("#", "#") + "#", vValue);
                         }
                         // A column formatted N0 is evaluated without the NOCHANGE check, so its
                         // value is always overwritten by the formula.

@@ -151,7 +151,7 @@ namespace Transaction
                             else
                                 sFld = this.grdPurc.CurrentRow.Cells[sCol].Value.ToDouble().ToString("0.0000");
 
-                            sSourceForm = sSourceForm.Replace("#" + sCol + "#", sFld);
+                            sSourceForm = sSourceForm.Replace("#" + sSourceForm.Between("#", "#") + "#", sFld);
                         }
 
 

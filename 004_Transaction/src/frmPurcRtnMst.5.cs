@@ -52,7 +52,7 @@ namespace Transaction
                         // the column named like the placeholder.
                         sAdLValue = ((ZalverioDataGridView)this.Controls[sGridFooterName]).Rows[0].Cells[sAdLFld].Value.ToDouble().ToString("0.00");
                     }
-                    sAdLessFrml = sAdLessFrml.Replace("#" + sAdLFld + "#", sAdLValue);
+                    sAdLessFrml = sAdLessFrml.Replace("#" + sAdLessFrml.Between("#", "#") + "#", sAdLValue);
                 }
                 double nAmount = BaseClass.Evaluate(sAdLessFrml, false).ToDouble();
                 if (oAdLsRow != null)

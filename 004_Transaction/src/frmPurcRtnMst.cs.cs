@@ -245,7 +245,7 @@ namespace Transaction
                             {
                                 strValue = grdPurc.CurrentRow.Cells[strCalc].Value.ToDouble().ToString("0.000000");
                             }
-                            strEval = strEval.Replace("#" + strCalc + "#", strValue);
+                            strEval = strEval.Replace("#" + strEval.Between("#", "#") + "#", strValue);
                         }
                         if (grdPurc.Columns[t.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {

@@ -37,7 +37,8 @@ namespace Transaction
                 {
                     // Each pass takes one #name# token and replaces every occurrence of it. The
                     // loop ends when no token is left.
-                    string strFld = strFormula.Between("#", "#").Trim();
+                    string strRawFld = strFormula.Between("#", "#");
+                    string strFld = strRawFld.Trim();
 
                     if (strFld == "")
                         break;
@@ -72,7 +73,7 @@ namespace Transaction
                     // Values are substituted as text with 2 decimals, so the formula only ever
                     // sees values rounded to 2 places. A token that matches none of the branches
                     // is replaced with empty text.
-                    strFormula = strFormula.Replace("#" + strFld + "#", strVal);
+                    strFormula = strFormula.Replace("#" + strRawFld + "#", strVal);
                 }
 
                 dResult = BaseClass.Evaluate(strFormula, false).ToDouble();
@@ -92,7 +93,7 @@ namespace Transaction
                                 // Back-calculates the percent from the typed amount against the
                                 // formula base. For example, an amount of 50 on a base of 2000
                                 // gives 2.5.
-                                dr.Cells["ColPerc"].Value = Math.Round((dr.Cells["ColAmount"].Value.ToDouble() * 100) / dResult, 5, MidpointRounding.AwayFromZero);
+                                dr.Cells["ColPerc"].Value = dResult == 0 ? 0d : Math.Round((dr.Cells["ColAmount"].Value.ToDouble() * 100) / dResult, 5, MidpointRounding.AwayFromZero);
 
                                 // A percent of exactly 100 means the amount equals the whole base,
                                 // so the percent is cleared and the amount is kept as a fixed

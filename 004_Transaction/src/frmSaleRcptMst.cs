@@ -839,13 +839,14 @@ namespace Transaction
                 // 1000 becomes "1000.000". The loop ends when Between finds no more placeholders.
                 // A name that is not a grid column makes the cell lookup throw outside the try
                 // block.
-                string cFld = cFormula.Between("#", "#").Trim();
+                string cRawFld = cFormula.Between("#", "#");
+                string cFld = cRawFld.Trim();
                 if (cFld == "")
                 {
                     break;
                 }
                 string cFldValue = grdPurc.CurrentRow.Cells[cFld].Value.ToDouble().ToString("0.000");
-                cFormula = cFormula.Replace("#" + cFld + "#", cFldValue);
+                cFormula = cFormula.Replace("#" + cRawFld + "#", cFldValue);
             }
             // An empty formula takes the row's outstanding amount as its base, formatted to two
             // decimals. Placeholder replacement always leaves numbers, so this branch only runs

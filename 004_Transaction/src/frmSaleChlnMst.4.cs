@@ -273,9 +273,9 @@ namespace Transaction
                                 // 10 per box with 2 cases, 3 boxes and 5 pieces gives 235. This
                                 // runs only while the measure-type column is hidden.
                                 grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value = Math.Round(ItemNetPcs * fCase + ItemPcsPerBox * fBox + fPcs, 2);
-                                // Free net pieces are worked out only when some free pieces were
+                                // Free net pieces are worked out only when some free quantity was
                                 // entered.
-                                if (fFPcs > 0)
+                                if (fFPcs > 0 || fFCase > 0 || fFBox > 0)
                                 {
                                     grdPurc.CurrentRow.Cells[this.ColFNetPcs.Name].Value = Math.Round(ItemNetPcs * fFCase + ItemPcsPerBox * fFBox + fFPcs, 2);
                                 }
@@ -315,7 +315,7 @@ namespace Transaction
                             {
                                 sStringMultiple = Extension.ToDouble(grdPurc.CurrentRow.Cells[sFormula].Value).ToString("0.000000");
                             }
-                            strFormula = strFormula.Replace("#" + sFormula + "#", sStringMultiple);
+                            strFormula = strFormula.Replace("#" + Extension.Between(strFormula, "#", "#") + "#", sStringMultiple);
                         }
                         // Both branches evaluate and store the value the same way, whatever the
                         // column's number format.
@@ -516,7 +516,7 @@ namespace Transaction
                             }
                             if (grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble() > 0)
                             {
-                                vGstAmt = Math.Round((100 + grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                                vGstAmt = Math.Round((100 + grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) / 100, 4);
                                 Amt = Math.Round(Amt / vGstAmt, 2);
                                 nFAmt = Math.Round(nFAmt / vGstAmt, 2);
                             }

@@ -104,9 +104,9 @@ namespace Transaction
                     // Expiry is read as two month digits, one separator, then two year digits.
                     // "05/26" gives month 5 and year 2026. Input shorter than five characters is
                     // skipped.
-                    int nExpMonth = sExpDate.Trim().Substring(0, 2).ToInt32();
                     if (sExpDate.Length > 4)
                     {
+                        int nExpMonth = sExpDate.Trim().Substring(0, 2).ToInt32();
                         int nExpYear = ("20" + sExpDate.Trim().Substring(3, 2)).ToInt32();
                         if (nExpMonth > 0 & nExpYear > 2000)
                         {
@@ -259,7 +259,7 @@ namespace Transaction
                     // L, I, P and G need all four values positive. C and S need only FCase, FPcs
                     // and PCase. For any other combination Box is written as 0. Example for L: 12
                     // × 6 × 2 = 144, divided by 144 gives 1, times PCase 10 gives 10.
-                    if (nFCase > 0 && nFBox > 0 && nFPcs > 0 && nPCase > 0)
+                    if (nFCase > 0 && nFBox > 0 && nFPcs > 0 && nPCase > 0 && sType != "C" && sType != "S")
                     {
                         if (sType == "L")
                         {
@@ -560,10 +560,10 @@ namespace Transaction
                         {
                             // Net pieces = cases × pieces per case + boxes × pieces per box +
                             // loose pieces. 2 × 24 + 3 × 6 + 5 gives 71. The free net count is
-                            // written only when free pieces are positive.
+                            // written only when some free quantity is positive.
                             grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = ((nNetPcs * nFNetPcs) + (nQty1 * nQtyPerBox) + nQty2).RoundOff(2);
                             ((Models.SaleMst.SaleDet)this.bindingSourceDet.Current).NetPcs = new double?(((nNetPcs * nFNetPcs) + (nQty1 * nQtyPerBox) + nQty2).RoundOff(2));
-                            if (nFQty2 > 0)
+                            if (nFQty2 > 0 || nFNetPcs1 > 0 || nFQty1 > 0)
                             {
                                 grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = ((nFNetPcs1 * nFNetPcs) + (nFQty1 * nQtyPerBox) + nFQty2).RoundOff(2);
                                 ((Models.SaleMst.SaleDet)this.bindingSourceDet.Current).FNetPcs = new double?(((nFNetPcs1 * nFNetPcs) + (nFQty1 * nQtyPerBox) + nFQty2).RoundOff(2));
@@ -598,7 +598,7 @@ namespace Transaction
                             {
                                 val = grdPurc.CurrentRow.Cells[sfld].Value.ToDouble().ToString("0.000000");
                             }
-                            lpFomula = lpFomula.Replace("#" + sfld + "#", val);
+                            lpFomula = lpFomula.Replace("#" + lpFomula.Between("#", "#") + "#", val);
                         }
                         // An N0-formatted target is evaluated before the NOCHANGE test.
                         if (grdPurc.Columns[tValue.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
@@ -884,7 +884,7 @@ namespace Transaction
                             double nPer = 0;
                             if (lPetrolCess == false)
                             {
-                                nPer = ((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100).RoundOff(2);
+                                nPer = ((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100).RoundOff(4);
                                 nAmt = (nAmt / nPer).RoundOff(2);
                             }
                             else
@@ -898,7 +898,7 @@ namespace Transaction
                             }
                             if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                             {
-                                nPer = ((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100).RoundOff(2);
+                                nPer = ((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100).RoundOff(4);
                                 nAmt = (nAmt / nPer).RoundOff(2);
                                 FAmt = (FAmt / nPer).RoundOff(2);
                             }
@@ -972,7 +972,7 @@ namespace Transaction
                     }
                     else
                     {
-                        int nItemId = grdPurc.CurrentCell.Value.ToInt32();
+                        int nItemId = grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32();
                         var cboItem = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
                         Debug.Assert(cboItem != null, "cboItem != null");
 

@@ -119,9 +119,9 @@ namespace Transaction
                         // box, plus loose pieces. For example, 2 cases at 24, 3 boxes at 6 and 5
                         // pieces give 48 + 18 + 5 = 71.
                         this.grdPurc.CurrentRow.Cells[this.ColNetPcs.Name].Value = Math.Round(nBoxPerCase * nCase + nPcsPerBox * nBox + nPcs, 2);
-                        // Free net pieces are only rewritten when free loose pieces are above
-                        // zero.
-                        if (nFpcs > 0)
+                        // Free net pieces are only rewritten when free cases, free boxes or free
+                        // loose pieces are above zero.
+                        if (nFpcs > 0 || nFCase > 0 || nFBox > 0)
                         {
                             this.grdPurc.CurrentRow.Cells[this.ColFNetPcs.Name].Value = Math.Round(nBoxPerCase * nFCase + nPcsPerBox * nFBox + nFpcs, 2);
                         }
@@ -152,7 +152,7 @@ namespace Transaction
                             else
                                 sFld = this.grdPurc.CurrentRow.Cells[sCol].Value.ToDouble().ToString("0.0000");
 
-                            sSourceForm = sSourceForm.Replace("#" + sCol + "#", sFld);
+                            sSourceForm = sSourceForm.Replace("#" + sSourceForm.Between("#", "#") + "#", sFld);
                         }
 
 
@@ -232,12 +232,12 @@ namespace Transaction
                     ((Models.SaleOrdMst.SaleOrdDet)this.bindingSourceDet.Current).Amount = nAmount;
 
                     // For tax-inclusive entry, the taxable base is the amount divided by 1 plus
-                    // the GST rates. The divisor is rounded to 2 places. For example, 1180 with 9%
+                    // the GST rates. The divisor is rounded to 4 places. For example, 1180 with 9%
                     // SGST and 9% CGST gives 1180 / 1.18 = 1000.
                     if (lInclusiveVat && nAmount > 0)
                     {
 
-                        double nOnPer = Math.Round((100 + (this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble()) + (this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble()) + (this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble())) / 100, 2);
+                        double nOnPer = Math.Round((100 + (this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble()) + (this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble()) + (this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble())) / 100, 4);
                         nAmount = Math.Round(nAmount / nOnPer, 2);
                     }
 

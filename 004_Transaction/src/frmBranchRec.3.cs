@@ -206,7 +206,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    strWhr = strWhr + " And isnull(BookId,0) = " + ((ZalverioMultiCombo)cboBookId).SelectedValue;
+                    strWhr = strWhr + " And isnull(BookId,0) = " + ((ZalverioMultiCombo)cboBookId).SelectedValue.ToInt32().ToString();
                 }
 
                 int MaxNo = BaseClass.GetMaxNumber("RcvdMst", "SerialNo", strWhr);
@@ -241,7 +241,7 @@ namespace Transaction
 
                     if (BookWise_InvNo == "Y")
                     {
-                        strSearch = strSearch + " And isnull(BookId,0) = " + ((ZalverioMultiCombo)cboBookId).SelectedValue;
+                        strSearch = strSearch + " And isnull(BookId,0) = " + ((ZalverioMultiCombo)cboBookId).SelectedValue.ToInt32().ToString();
                     }
 
                     object iID = BaseClass.FindByPrimKey("RcvdMst", "SerialNo", i, GlobalVars.gCurDatabase, strSearch);

@@ -295,7 +295,7 @@ namespace Transaction
                 string cndtn = " Where isnull(Entry,'') = " + BaseClass.v2c(this.Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(this.Code, "C");
                 if (this.BookWise_InvNo == "Y")
                 {
-                    cndtn = cndtn + " And isnull(BookId,0) = " + this.cboBookId.SelectedValue;
+                    cndtn = cndtn + " And isnull(BookId,0) = " + Extension.ToInt32(this.cboBookId.SelectedValue).ToString();
                 }
                 // Writes the number to both the text box and the bound record, so the two agree
                 // even if binding does not carry the text across.

@@ -343,7 +343,7 @@ namespace Transaction
                     // check is limited to the chosen book.
                     if (BookWise_InvNo == "Y")
                     {
-                        cWhereStr += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                        cWhereStr += " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString();
                     }
 
                     System.Object cVal = BaseClass.FindByPrimKey("PurcMst", "SerialNo", Extension.ToInt32(txtSerialNo.Text), GlobalVars.gCurDatabase, cWhereStr);
@@ -428,7 +428,7 @@ namespace Transaction
                                               BaseClass.v2c(cInvChr, "C") + " And isnull(PurcId,0) <> " + Extension.ToInt32(((PurcMst)bindingSource.Current).PurcId).ToString();
                     if (BookWise_InvNo == "Y")
                     {
-                        cWhereStr += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                        cWhereStr += " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString();
                     }
 
                     System.Object cVal = BaseClass.FindByPrimKey("PurcMst", "SerialNo", Extension.ToInt32(txtSerialNo.Text), GlobalVars.gCurDatabase, cWhereStr);

@@ -111,7 +111,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    whereStr = whereStr + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    whereStr = whereStr + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString();
                 }
 
                 // The result is written to the bound SaleMst, not to the text box, so the binding

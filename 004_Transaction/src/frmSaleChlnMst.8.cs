@@ -414,7 +414,7 @@ namespace Transaction
             {
                 return;
             }
-            if (cboVehicleId.Focused)
+            if (sender == cboVehicleId)
             {
                 int nDrvrId = cboDriverId.SelectedValue.ToInt32();
                 DataTable dt = new DataTable();
@@ -467,7 +467,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    where += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    where += " And isnull(BookId,0) = " + (cboBookId.SelectedValue?.ToString() ?? "0");
                 }
                 int nMax = BaseClass.GetMaxNumber("SaleChlnMst", "ChlNo", where);
                 txtChlNo.Text = nMax.Tostring();

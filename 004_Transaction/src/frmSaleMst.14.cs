@@ -288,12 +288,12 @@ namespace Transaction
 
         }
         /// <summary>
-        /// The driver list is reloaded only when the vehicle combo itself still has focus, and not
-        /// during Save or Cancel.
+        /// The driver list is reloaded when focus leaves the vehicle combo, and not during Save or
+        /// Cancel.
         /// </summary>
         private void cboVehicleId_Validated(object sender, EventArgs e)
         {
-            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked || !((Control)this.cboVehicleId).Focused)
+            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked || sender != this.cboVehicleId)
                 return;
             // The current driver is read before rebinding, because setting DataSource resets the
             // selection.

@@ -413,7 +413,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    WhereCls += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    WhereCls += " And isnull(BookId,0) = " + (cboBookId.SelectedValue?.ToString() ?? "0");
                 }
                 // The number is written to both the text box and the bound record, so it is saved
                 // even if the text box binding does not push the value back.

@@ -233,6 +233,7 @@ namespace Transaction
                     nSearchId = TblSaleChlnMst.Rows[LastIndex]["SaleChlnId"].ToInt32();
                 }
             }
+            Models.SaleChlnMst.SaleChlnMst prevSaleChlnmst = SaleChlnmst;
             if (nSearchId > 0)
             {
                 SaleChlnmst = await SaleChlnmstService.Details(nSearchId);
@@ -252,6 +253,7 @@ namespace Transaction
                 if (SaleChlnmst != null && SaleChlnmst.BranchId.ToInt32() > 0 && SaleChlnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
                 {
                     MessageBox.Show("Branch differ", "Contoso Billing");
+                    SaleChlnmst = prevSaleChlnmst;
                     return;
                 }
             }

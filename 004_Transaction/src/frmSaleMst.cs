@@ -190,6 +190,7 @@ namespace Transaction
                 if (_Cnt > -1)
                     nSearchId = Extension.ToInt32(TblSaleMst.Rows[_Cnt]["SaleId"]);
             }
+            Transaction.Models.SaleMst.SaleMst prevSalemst = Salemst;
             if (nSearchId > 0)
             {
                 Salemst = await SalemstService.Details(nSearchId);
@@ -209,6 +210,7 @@ namespace Transaction
             if (Extension.ToInt32(GlobalVars.gnBranchId) > 0 && Salemst != null && Extension.ToInt32(Salemst.BranchId) > 0 && Extension.ToInt32(Salemst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
             {
                 MessageBox.Show("Branch differ", "Contoso Trading");
+                Salemst = prevSalemst;
                 return;
             }
 
@@ -259,10 +261,13 @@ namespace Transaction
                 {
                     // Pasted text is split on CRLF after trailing line breaks are trimmed, so a
                     // final newline yields no empty row. Each line becomes one new sub-row
-                    // starting at the current row index; for three pasted lines and a current
+                    // starting at the current row index, or after the last bound row when the
+                    // current row already holds a ProdNo; for three pasted lines and a current
                     // index of 2, rows 2, 3 and 4 get SrNo 3, 4 and 5.
                     string[] pastedRows = Regex.Split(o.GetData(DataFormats.Text).ToString().TrimEnd("\r\n".ToCharArray()), "\r\n");
                     int n = ((DataGridView)grdSubDet).CurrentRow.Index;
+                    if (n < bindingSourceSubDet.Count && Extension.Tostring(grdSubDet.Rows[n].Cells["ProdNo"].Value).Trim() != "")
+                        n = bindingSourceSubDet.Count;
                     foreach (string pastedRow in pastedRows)
                     {
                         // A new bound row is added before the cells are written, so row n must
@@ -290,7 +295,7 @@ namespace Transaction
             }
             // F3 For Paste Data End
             // F2 For ProdNo Selection Grid Start
-            else if ((e.KeyCode == Keys.F2) && (((DataGridView)grdSubDet).CurrentCell.OwningColumn.Name == "ProdNo") && (((DataGridView)grdPurc).CurrentRow != null))
+            else if ((e.KeyCode == Keys.F2) && (((DataGridView)grdSubDet).CurrentCell != null) && (((DataGridView)grdSubDet).CurrentCell.OwningColumn.Name == "ProdNo") && (((DataGridView)grdPurc).CurrentRow != null))
             {
                 Int32 nItemId = Extension.ToInt32(((DataGridView)grdPurc).CurrentRow.Cells[this.ColItemId.Name].Value);
                 // Available stock for the current item comes from two sources joined by UNION ALL:
@@ -320,9 +325,9 @@ namespace Transaction
                                           " left join " + GlobalVars.gCurDatabase + ".dbo.SaleChlnSubDet on SaleChlnSubDet.PurcChlnSubDetId = PurcChlnSubDet.PurcChlnSubDetId" +
                                           " left join " + GlobalVars.gCurDatabase + ".dbo.PurcRtnSubDet on PurcRtnSubDet.ProdNo = PurcChlnSubDet.ProdNo" +
                                                                     " And PurcChlnDet.ItemId = " + nItemId.ToString() +
-                                          " left join " + GlobalVars.gCurDatabase + ".dbo.SaleRtnSubDet on SaleRtnSubDet.ProdNo = SaleChlnSubDet.ProdNo" +
+                                          " left join " + GlobalVars.gCurDatabase + ".dbo.SaleRtnSubDet on SaleRtnSubDet.ProdNo = PurcChlnSubDet.ProdNo" +
                                                                     " And PurcChlnDet.ItemId = " + nItemId.ToString() +
-                                          " where isnull(SaleSubDet.SaleSubDetId,0) = 0  And (isnull(SaleChlnSubDet.PurcChlnSubDetId,0) = 0 or isnull(SaleRtnSubDet.SaleRtnSubDetId,0) > 0) and isnull(PurcChlnDet.ItemId,0) =  " + nItemId.ToString() +
+                                          " where ((isnull(SaleSubDet.SaleSubDetId,0) = 0  And isnull(SaleChlnSubDet.PurcChlnSubDetId,0) = 0) or isnull(SaleRtnSubDet.SaleRtnSubDetId,0) > 0) and isnull(PurcChlnDet.ItemId,0) =  " + nItemId.ToString() +
                                           " and isnull(PurcRtnSubDet.PurcRtnSubDetId,0) =  0 " +
                                         " ) A order by A.ProdNo ";
                 // The list opens modally, and only the first selected row is used.

@@ -385,6 +385,7 @@ namespace Transaction
                 }
             }
 
+            SaleOrdMst prevSaleOrdmst = SaleOrdmst;
             if (nSearchId > 0)
             {
                 SaleOrdmst = await SaleOrdmstService.Details(nSearchId);
@@ -398,12 +399,12 @@ namespace Transaction
                 SaleOrdmst.SaleOrdDet.Add(SaleOrddet);
             }
 
-            // An order from another branch is not bound. Because return exits before rebinding,
-            // the form keeps showing the previous record even though SaleOrdmst now holds the
-            // other one.
+            // An order from another branch is not bound. The form keeps showing the previous
+            // record.
             if (GlobalVars.gnBranchId.ToInt32() > 0 && SaleOrdmst != null && SaleOrdmst.BranchId.ToInt32() > 0 && SaleOrdmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Order Desk");
+                SaleOrdmst = prevSaleOrdmst;
                 return;
             }
 

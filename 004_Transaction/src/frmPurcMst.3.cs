@@ -210,6 +210,7 @@ namespace Transaction
                 }
 
             }
+            bool bNewNumber = false;
             if (txtSerialNo.Text.ToInt32() > 0)
             {
                 string sqry = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(SerialNo,0) = " + txtSerialNo.Text.ToInt32().ToString() + " And isnull(SerialChr,'') = " + BaseClass.v2c(Extension.Tostring(txtSerialChr.Text).Trim(), "C") + " And isnull(PurcId,0) <> " + ((PurcMst)bindingSource.Current).PurcId.ToInt32().ToString();
@@ -222,11 +223,11 @@ namespace Transaction
                 // duplicate and saving continues.
                 var ob = BaseClass.FindByPrimKey("PurcMst", "SerialNo", txtSerialNo.Text.ToInt32(), GlobalVars.gCurDatabase, sqry);
                 if (ob != null && MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Bluefield Soft", MessageBoxButtons.YesNo) == DialogResult.Yes)
-                { txtSerialNo.Text = ""; }
+                { txtSerialNo.Text = ""; bNewNumber = true; }
             }
-            // A blank or zero serial on a new entry takes the next number from PurcMst for this
-            // Entry and Code, and also per book when book-wise numbering is on.
-            if (nAddEditMode == 1 && txtSerialNo.Text.ToInt32() == 0)
+            // A blank or zero serial on a new entry, or one cleared above, takes the next number
+            // from PurcMst for this Entry and Code, and also per book when book-wise numbering is on.
+            if ((nAddEditMode == 1 || bNewNumber) && txtSerialNo.Text.ToInt32() == 0)
             {
                 string sqry = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 if (BookWise_InvNo == "Y")

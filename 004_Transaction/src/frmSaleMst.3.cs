@@ -214,6 +214,7 @@ namespace Transaction
                 }
             }
 
+            bool bNewNumber = false;
             if (Extension.ToInt32(txtInvNo.Text) > 0)
             {
                 // Excludes this record's own SaleId so that an edit does not clash with itself.
@@ -231,19 +232,20 @@ namespace Transaction
                 object findData = Liabrary.BaseClass.FindByPrimKey("SaleMst", "InvNo", Extension.ToInt32(txtInvNo.Text), GlobalVars.gCurDatabase, strWhereCond);
                 if (findData != null)
                 {
-                    // Answering Yes clears the number so the add-mode block below assigns a fresh
+                    // Answering Yes clears the number so the block below assigns a fresh
                     // one; answering No keeps the duplicate number and the save goes on.
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Contoso Billing", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                     {
                         txtInvNo.Text = "";
+                        bNewNumber = true;
                     }
                 }
             }
 
-            if (nAddEditMode == 1)
+            if (nAddEditMode == 1 || bNewNumber)
             {
-                // Only new records with no number get one; the filters match the duplicate check
-                // above so both use the same number series.
+                // Only new records, or ones whose number was cleared above, get one; the filters
+                // match the duplicate check above so both use the same number series.
                 if (Extension.ToInt32(txtInvNo.Text) == 0)
                 {
                     string strWhereCond = " Where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code, "C");

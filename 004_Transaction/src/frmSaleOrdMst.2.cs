@@ -32,6 +32,7 @@ namespace Transaction
 
             
 
+            bool bNewNumber = false;
             if (txtOrdNo.Text.ToInt32()>0)
             {
                 // The current order's own SaleOrdId is excluded so that an order being edited does
@@ -47,6 +48,7 @@ namespace Transaction
                     if (MessageBox.Show(this, "This number alreay Exists. " + '\n' + " Generate New Number ?", "Meridian Works", MessageBoxButtons.YesNo) ==DialogResult.Yes)
                     {
                         txtOrdNo.Text ="";
+                        bNewNumber = true;
                     }
 
 
@@ -54,9 +56,9 @@ namespace Transaction
 		        }
             }
 
-		    // A new number is assigned only when adding, and only while the number is blank or
-		    // zero, so a number the user typed is kept.
-		    if(nAddEditMode==1 && txtOrdNo.Text.ToInt32()==0)
+		    // A new number is assigned only when adding or when the user asked for one, and only
+		    // while the number is blank or zero, so a number the user typed is kept.
+		    if((nAddEditMode==1 || bNewNumber) && txtOrdNo.Text.ToInt32()==0)
 		    {
                 string strCondition = " Where isnull(Entry,'') = " + Entry.v2c("C") + " And isnull(Code,'') = " + Code.v2c("C");
                 int nMaxNum = BaseClass.GetMaxNumber("SaleOrdMst", "OrdNo", strCondition);

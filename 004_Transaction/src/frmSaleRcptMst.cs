@@ -215,6 +215,7 @@ namespace Transaction
 
         private void frmPurcChlnMst_SaveBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
+            bool bNewNumber = false;
             if (this.txtSerialNo.Text.ToInt32() > 0)
             {
                 // The duplicate check is scoped to this form's Entry and Code and excludes the
@@ -226,12 +227,13 @@ namespace Transaction
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Delta Ledgers", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                     {
                         txtSerialNo.Text = "";
+                        bNewNumber = true;
                     }
                 }
             }
-            // A new receipt with no serial takes the next number from GetMaxNumber for the same
-            // Entry and Code.
-            if (nAddEditMode == 1 && this.txtSerialNo.Text.ToInt32() == 0)
+            // A new receipt, or one whose number was cleared above, with no serial takes the next
+            // number from GetMaxNumber for the same Entry and Code.
+            if ((nAddEditMode == 1 || bNewNumber) && this.txtSerialNo.Text.ToInt32() == 0)
             {
                 string cFilter = " Where isnull(Entry,'') = " + Entry.v2c() + " And isnull(Code,'') = " + Code.v2c();
                 int nMaxNo = BaseClass.GetMaxNumber("SaleRcptMst", "SerialNo", cFilter);

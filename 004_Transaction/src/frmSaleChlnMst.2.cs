@@ -423,7 +423,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    sqlWhere = sqlWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    sqlWhere = sqlWhere + " And isnull(BookId,0) = " + (cboBookId.SelectedValue?.ToString() ?? "0");
                 }
                 int Id = GlobalClass.GetMaxNumber("SaleChlnMst", "ChlNo", sqlWhere);
                 ((Models.SaleChlnMst.SaleChlnMst)this.bindingSource.Current).ChlNo = Id;

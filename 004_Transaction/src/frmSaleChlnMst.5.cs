@@ -130,9 +130,9 @@ namespace Transaction
 
                     e.Cancel = true;
 
-                    SaleChlnmstService.DeleteSaleChlnDet((SaleChlnMst.SaleChlnDet)this.bindingSourceDet.Current);
+                    SaleChlnmstService.DeleteSaleChlnDet((SaleChlnMst.SaleChlnDet)e.Row.DataBoundItem);
 
-                    this.bindingSourceDet.RemoveCurrent();
+                    this.bindingSourceDet.Remove(e.Row.DataBoundItem);
 
                     // Totals are recalculated only while rows remain. Deleting the last row leaves
                     // the previous footer values in place.
@@ -571,7 +571,7 @@ namespace Transaction
                    " AM.AccId as DAccId, isnull(AM.TransportId,0) TransportId,isnull(StationMst.CityId,0) StationId " +
                    "from " + GlobalVars.gCurDatabase + ".dbo.AccMst AM " +
                    "left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CM on CM.CityId = AM.CityId " +
-                   "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AccId " +
+                   "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AgentId " +
                    "left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AM.CategoryId " +
                    "left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = AM.TransportId " +
                    "left join " + GlobalVars.gCurDatabase + ".dbo.CityMst StationMst on StationMst.CityId = AM.StationId " +

@@ -276,7 +276,7 @@ namespace Transaction
                     }
                     if (BookWise_InvNo == "Y")
                     {
-                        strWhere = strWhere + " And isnull(BookId,0) = " + Extension.Tostring(cboBookId.SelectedValue);
+                        strWhere = strWhere + " And isnull(BookId,0) = " + (cboBookId.SelectedValue?.ToString() ?? "0");
                     }
                     var v = BaseClass.FindByPrimKey("SaleMst", "InvNo", Extension.ToInt32(txtInvNo.Text), GlobalVars.gCurDatabase, strWhere);
                     if (v != null)

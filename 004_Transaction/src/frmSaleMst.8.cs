@@ -42,9 +42,7 @@ namespace Transaction
                             {
                                 if (nAddEditMode == 2)
                                 {
-                                    // These values are read before the delete below, because
-                                    // bindingSourceDet.Current moves to another line once
-                                    // RemoveCurrent runs.
+                                    // These values are read before the delete below.
                                     string _UserName = GlobalVars.gCurrUserName.ToString();
                                     int _SaleId = ((SaleMst)bindingSource.Current).SaleId.ToInt32();
                                     string _InvChr = ((SaleMst)bindingSource.Current).InvChr.Tostring();
@@ -61,14 +59,14 @@ namespace Transaction
                                     int _AreaId = ((SaleMst)bindingSource.Current).AreaId.ToInt32();
                                     int _VehicleId = ((SaleMst)bindingSource.Current).VehicleId.ToInt32();
                                     int _ItemGrpId = ((SaleMst)bindingSource.Current).ItemGrpId.ToInt32();
-                                    int _SaleDetId = ((SaleDet)bindingSourceDet.Current).SaleDetId.ToInt32();
-                                    int _SrNo = ((SaleDet)bindingSourceDet.Current).SrNo.ToInt32();
-                                    int _ItemId = ((SaleDet)bindingSourceDet.Current).ItemId.ToInt32();
-                                    int _LotId = ((SaleDet)bindingSourceDet.Current).LotId.ToInt32();
-                                    double _PCase = ((SaleDet)bindingSourceDet.Current).PCase.ToDouble();
-                                    double _Box = ((SaleDet)bindingSourceDet.Current).Box.ToDouble();
-                                    double _PCS = ((SaleDet)bindingSourceDet.Current).Pcs.ToDouble();
-                                    double _NetPcs = ((SaleDet)bindingSourceDet.Current).NetPcs.ToDouble();
+                                    int _SaleDetId = ((SaleDet)e.Row.DataBoundItem).SaleDetId.ToInt32();
+                                    int _SrNo = ((SaleDet)e.Row.DataBoundItem).SrNo.ToInt32();
+                                    int _ItemId = ((SaleDet)e.Row.DataBoundItem).ItemId.ToInt32();
+                                    int _LotId = ((SaleDet)e.Row.DataBoundItem).LotId.ToInt32();
+                                    double _PCase = ((SaleDet)e.Row.DataBoundItem).PCase.ToDouble();
+                                    double _Box = ((SaleDet)e.Row.DataBoundItem).Box.ToDouble();
+                                    double _PCS = ((SaleDet)e.Row.DataBoundItem).Pcs.ToDouble();
+                                    double _NetPcs = ((SaleDet)e.Row.DataBoundItem).NetPcs.ToDouble();
 
                                     mySql = "Insert into " + GlobalVars.gCurDatabase + ".dbo.SaleDet_DelRec(" +
                                     "  SaleId,SaleDetId,InvNo,InvChr,InvNoChr,InvDt,SrNo,BookId, AccId,AgentId,CityId,AreaId,ItemId,ItemGrpId,LotId,VehicleId,PCase,Box,Pcs,NetPcs, CurrUserName)" +
@@ -85,8 +83,8 @@ namespace Transaction
                     // the service and the detail binding source instead, so the database and the
                     // bound list stay in step.
                     e.Cancel = true;
-                    SalemstService.DeleteSaleDet((SaleDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    SalemstService.DeleteSaleDet((SaleDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     UpdateValues();
                     CallFooterTotal();
                     return;

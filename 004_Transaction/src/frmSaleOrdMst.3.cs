@@ -59,7 +59,7 @@ namespace Transaction
                                         "isnull(AM.Range,'') Range " +
                                       "from " + GlobalVars.gCurDatabase + ".dbo." + "AccMst AM " +
                                       " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CM on AM.CityId = CM.CityId" +
-                                      " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AccId " +
+                                      " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AM.AgentId " +
                                       " left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst AcGrpMst on AcGrpMst.AcGrpId = AM.AcGrpId " +
                                       " left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AM.CategoryId " +
                                       " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = AM.TransportId " +
@@ -288,9 +288,8 @@ namespace Transaction
                     }
 
                     // Order matters for Rate. It takes the sale rate, then the wholesale rate for
-                    // WHOLESALER customers, then the last rate when lLastRate is set. After that,
-                    // all three are overwritten by SaleRate below, so the final value is always
-                    // SaleRate.
+                    // WHOLESALER customers, then the last rate when lLastRate is set. The last of
+                    // these that applies is the final value.
                     DataRowView AccDataRowView = null;
                     AccDataRowView = (DataRowView)cboAccId.SelectedItem;
 
@@ -311,8 +310,6 @@ namespace Transaction
                     ((Models.SaleOrdMst.SaleOrdDet)bindingSourceDet.Current).SGstPer = 0;
                     ((Models.SaleOrdMst.SaleOrdDet)bindingSourceDet.Current).CGstPer = 0;
                     ((Models.SaleOrdMst.SaleOrdDet)bindingSourceDet.Current).IGstPer = 0;
-
-                    ((Models.SaleOrdMst.SaleOrdDet)bindingSourceDet.Current).Rate = Extension.ToDouble(myDataRowView["SaleRate"]);
 
                     // Cells are written only when the value differs, to avoid raising grid change
                     // events that have no effect.

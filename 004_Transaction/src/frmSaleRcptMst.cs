@@ -1219,7 +1219,7 @@ namespace Transaction
                     string cMode = "BVR";
                     using (DataTable TblDel = new DataTable())
                     {
-                        int nBankDetId = ((SaleRcptDet)bindingSourceDet.Current).BankDetId.ToInt32();
+                        int nBankDetId = ((SaleRcptDet)e.Row.DataBoundItem).BankDetId.ToInt32();
                         string cSql = "Select isnull(BankMst.Entry,'') Entry,isnull(BankMst.Mode,'') Mode, isnull(BankDet.BankId,0) BankId from " + GlobalVars.gCurDatabase + ".dbo.BankDet left join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId Where isnull(BankDet.BankDetId,0) = " + nBankDetId.ToString();
                         BaseClass.FillTable(TblDel, cSql);
                         if (TblDel.Rows.Count > 0)
@@ -1230,7 +1230,7 @@ namespace Transaction
                         }
                         // SaleRcptDet.BankDetId refers to the voucher line: the link is saved cleared
                         // before the line is deleted.
-                        ((SaleRcptDet)bindingSourceDet.Current).BankDetId = null;
+                        ((SaleRcptDet)e.Row.DataBoundItem).BankDetId = null;
                         SaleRcptmstService.Edit(SaleRcptmst);
                         cSql = "Delete from " + GlobalVars.gCurDatabase + ".dbo.BankDet Where isnull(BankDetId,0) = " + nBankDetId.ToString();
                         BaseClass.ExecuteSQL(cSql);
@@ -1238,8 +1238,8 @@ namespace Transaction
                     // The grid's own delete is cancelled and the item is removed through the
                     // service and binding source, so the entity is deleted in storage too.
                     e.Cancel = true;
-                    SaleRcptmstService.DeleteSaleRcptDet((SaleRcptDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    SaleRcptmstService.DeleteSaleRcptDet((SaleRcptDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     bindingSourceDet.CurrencyManager.Refresh();
                     if (this.grdPurc.Rows.Count > 0)
                     {

@@ -215,7 +215,7 @@ namespace Transaction
                 + "isnull(SaleMst.TCSPer, 0) TCSPer,isnull(SaleMst.TCSAmt, 0) TCSAmt,isnull(SaleMst.FinalAmt, 0) FinalAmt, "
                 + "isnull(SaleMst.gAmt0,0) gAmt0,isnull(SaleMst.gAmt4,0) gAmt4, isnull(SaleMst.gAmt12,0) gAmt12,isnull(SaleMst.Vat0Amt,0) Vat0Amt,isnull(SaleMst.Vat4Amt,0) Vat4Amt,"
                 + "isnull(SaleMst.Vat12Amt,0) Vat12Amt, isnull(SaleMst.Cess0Amt,0) Cess0Amt,isnull(SaleMst.Cess4Amt,0) Cess4Amt,isnull(SaleMst.Cess12Amt,0) Cess12Amt, "
-                + "( select eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleMst.SaleId = "+(((SaleMst)bindingSource.Current).SaleId).ToInt32()+") as eInvoiceImg, "
+                + "SaleMst.eInvoiceImg as eInvoiceImg, "
                 + "isnull(SaleMst.eInvoiceAckNo,'') eInvoiceAckNo,convert(varchar(10),SaleMst.eInvoiceAckDt,105) eInvoiceAckDt,isnull(SaleMst.eInvoiceIrn,'') eInvoiceIrn, "
                 + "isnull(ItemMst.ItemName,'') ItemName,isnull(ItemMst.ItemCode,'') ItemCode,isnull(ItemGrpMst.ItemGrpName,'') ItemGrpName, isnull(GstMst.GstName,'') GstName, "
                 + "isnull(HasteMst.HasteName,'') HasteName,isnull(HasteMst.MobNo,'') HasteMobNo, isnull(ItemSubGrpMst.ItemSubGrpName,'') ManufName,"

@@ -78,7 +78,7 @@ namespace Transaction
             + ", ( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompLogo"
             + ", ( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompStamp"
             + ", ( select isnull(CIN,'') From  " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompCIN"
-            + ", ( select eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SaleRtnMst.SaleRtnId = " + ((SaleRtnMst)bindingSource.Current).SaleRtnId.ToInt32().ToString() + ") as eInvoiceImg"
+            + ", SaleRtnMst.eInvoiceImg as eInvoiceImg"
             + ", isnull(SaleRtnMst.eInvoiceAckNo,'') eInvoiceAckNo"
             + ",convert(varchar(10),SaleRtnMst.eInvoiceAckDt,105) eInvoiceAckDt"
             + ",isnull(SaleRtnMst.eInvoiceIrn,'') eInvoiceIrn"            

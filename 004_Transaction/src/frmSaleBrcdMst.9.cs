@@ -144,7 +144,7 @@ namespace Transaction
                 // When numbering is per book, the book id joins the filter, and numbers may then
                 // repeat across books.
                 if (BookWise_InvNo == "Y")
-                    str += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    str += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
 
                 var OldVal = BaseClass.FindByPrimKey("SaleMst", "InvNo", txtInvNo.Text.ToInt32(), GlobalVars.gCurDatabase, str);
                 if (OldVal != null)

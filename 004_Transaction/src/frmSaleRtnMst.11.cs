@@ -192,7 +192,8 @@ namespace Transaction
 
                 foreach (DataRowView dr in dttemp.DefaultView)
                 {
-                    dr[xMYfld] = xMYVal;
+                    // Amounts of groups sharing one rate column are summed.
+                    dr[xMYfld] = xMYfld.Contains("Amt_") ? dr[xMYfld].ToDouble() + xMYVal : xMYVal;
                 }
             }
 
@@ -381,7 +382,7 @@ namespace Transaction
                 // 0 is compared against all existing ones.
                 string cOptionFilterString = " And isnull(Entry,'') = " + Entry.v2c("C") + " And isnull(Code,'') = " + Code.v2c("C") + " And isnull(SerialNo,0) = " + nNoValue + " And isnull(SaleRtnId,0) <> " + ((SaleRtnMst)bindingSource.Current).SaleRtnId.ToInt32().ToString();
                 // With book-wise numbering, the same serial number may be used once in each book.
-                if (BookWise_InvNo == "Y") { cOptionFilterString = cOptionFilterString + " And isnull(BookId,0) = " + cboBookId.SelectedValue; }
+                if (BookWise_InvNo == "Y") { cOptionFilterString = cOptionFilterString + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString(); }
 
                 object yValue = BaseClass.FindByPrimKey("SaleRtnMst", "SerialNo", ((Control)txtSerialNo).Text.ToInt32(), GlobalVars.gCurDatabase, cOptionFilterString);
 

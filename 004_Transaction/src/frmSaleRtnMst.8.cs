@@ -215,7 +215,7 @@ namespace Transaction
                 // the selected book when book-wise numbering is on, so each series counts on its
                 // own.
                 string Condition = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
-                if (BookWise_InvNo == "Y") { Condition = Condition + " And isnull(BookId,0) = " + ((ComboBox)cboBookId).SelectedValue; }
+                if (BookWise_InvNo == "Y") { Condition = Condition + " And isnull(BookId,0) = " + ((ComboBox)cboBookId).SelectedValue.ToInt32().ToString(); }
 
                 int nMaxValue = BaseClass.GetMaxNumber("SaleRtnMst", "SerialNo", Condition);
                 txtSerialNo.Text = nMaxValue.Tostring();

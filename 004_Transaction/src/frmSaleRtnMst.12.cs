@@ -134,7 +134,7 @@ namespace Transaction
             {
                 // If the grid already holds adjusted bills with a voucher number, the list is not
                 // rebuilt. This keeps entered adjustments from being wiped.
-                if (grdAdjBill.Rows.Count > 0 && grdAdjBill.CurrentRow != null && grdAdjBill.CurrentRow.Cells[ColInvNo.Name].Value.ToInt32() > 0)
+                if (grdAdjBill.Rows.Count > 0 && grdAdjBill.CurrentRow != null && grdAdjBill.CurrentRow.Cells[ColInvNo.Name].Value.Tostring().Trim() != "")
                 {
                     return;
                 }

@@ -33,11 +33,11 @@ namespace Transaction
                     {
                         // AddNew runs before the cells are written so row j exists; pasting starts
                         // at the current row and appends one row per pasted line.
-                        bindingSourceSubDet.AddNew();
+                        bindingSourceProdDet.AddNew();
                         grdSubDet.Rows[j].Cells["SrNo"].Value = j + 1;
                         grdSubDet.CurrentCell = grdSubDet["ProdNo", j];
                         grdSubDet.Rows[j].Cells["ProdNo"].Value = Extension.Tostring(line).Trim();
-                        ((SaleRtnSubDet)bindingSourceSubDet.Current).ProdNo = Extension.Tostring(line).Trim();
+                        ((SaleRtnSubDet)bindingSourceProdDet.Current).ProdNo = Extension.Tostring(line).Trim();
                         j++;
                     }
 
@@ -62,7 +62,7 @@ namespace Transaction
                 int nItemId = Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value);
                 // Only sale sub-detail rows with no matching SaleRtnSubDet row are listed, so a
                 // serial that has already been returned is not offered again.
-                string Str = " select A.ProdNo,A.EngineNo,A.ChasisNo,A.Colour,A.KeyNo,A.Remarks,A.SaleSubDetId From (  Select isnull( SaleSubDet.ProdNo,'') ProdNo, isnull(SaleSubDet.EngineNo,'') EngineNo, isnull(SaleSubDet.ChasisNo,'') ChasisNo,isnull(SaleSubDet.Colour,'') Colour,isnull(SaleSubDet.KeyNo,'') KeyNo, isnull( SaleSubDet.Remarks,'') Remarks, isnull(SaleSubdet.SaleSubDetId,0) SaleSubDetId,0 SaleChlnSubDetId  From " + GlobalVars.gCurDatabase + ".dbo.SaleSubDet left join " + GlobalVars.gCurDatabase + ".dbo.SaleRtnSubDet on SaleRtnSubDet.SaleSubDetId = SaleSubDet.SaleSubDetId left join " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet on SaleRtnDet.ItemId = " + nItemId + " where isnull(SaleRtnSubDet.SaleSubDetId,0) = 0  and isnull(SaleRtnDet.ItemId,0) =  " + nItemId + ") A order by A.ProdNo ";
+                string Str = " select A.ProdNo,A.EngineNo,A.ChasisNo,A.Colour,A.KeyNo,A.Remarks,A.SaleSubDetId From (  Select isnull( SaleSubDet.ProdNo,'') ProdNo, isnull(SaleSubDet.EngineNo,'') EngineNo, isnull(SaleSubDet.ChasisNo,'') ChasisNo,isnull(SaleSubDet.Colour,'') Colour,isnull(SaleSubDet.KeyNo,'') KeyNo, isnull( SaleSubDet.Remarks,'') Remarks, isnull(SaleSubdet.SaleSubDetId,0) SaleSubDetId,0 SaleChlnSubDetId  From " + GlobalVars.gCurDatabase + ".dbo.SaleSubDet left join " + GlobalVars.gCurDatabase + ".dbo.SaleRtnSubDet on SaleRtnSubDet.SaleSubDetId = SaleSubDet.SaleSubDetId left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleDetId = SaleSubDet.SaleDetId where isnull(SaleRtnSubDet.SaleSubDetId,0) = 0  and isnull(SaleDet.ItemId,0) =  " + nItemId + ") A order by A.ProdNo ";
 
 
 
@@ -114,7 +114,7 @@ namespace Transaction
 
                 if (grdSubDet.Columns[e.ColumnIndex].Name == "ProdNo")
                 {
-                    if (bindingSourceSubDet.Current != null)
+                    if (bindingSourceProdDet.Current != null)
                     {
                         // The id is read from bindingSourceProdDet, not bindingSourceSubDet, and
                         // the current row is left out of the duplicate check so editing a saved
@@ -401,6 +401,7 @@ namespace Transaction
                 }
             }
 
+            SaleRtnMst prevSaleRtnmst = SaleRtnmst;
             if (nSearchId > 0)
             {
                 SaleRtnmst = await SaleRtnmstService.Details(nSearchId);
@@ -421,6 +422,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && SaleRtnmst != null && SaleRtnmst.BranchId.ToInt32() > 0 && SaleRtnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Demo Soft");
+                SaleRtnmst = prevSaleRtnmst;
                 return;
             }
 

@@ -65,7 +65,7 @@ namespace Transaction
                 // VAT rows are tried first. The GST lookup below runs only when this sum is
                 // exactly zero, so an invoice holding both kinds of zero-rated rows reports only
                 // the VAT ones.
-                gAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColVatGAmt.Name].Value.ToDouble()));
+                gAmt0 = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0 && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColVatGAmt.Name].Value.ToDouble()));
                 if (gAmt0 == 0)
                 {
                     // For the zero slab all three GST rates must be zero. The other slabs need

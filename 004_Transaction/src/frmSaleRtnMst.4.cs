@@ -42,7 +42,7 @@ namespace Transaction
             // row. Otherwise each row's value is its amount less all three discounts.
             if (lInclusiveVat)
             {
-                lngVATGAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColVatGAmt.Name].Value.ToDouble());
+                lngVATGAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0 && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColVatGAmt.Name].Value.ToDouble());
                 // The GST zero-rate rows are used only when the 0% VAT rows sum to exactly zero,
                 // so the two sources are never added together.
                 if (lngVATGAmt0 == 0)
@@ -69,7 +69,7 @@ namespace Transaction
             {
                 // The taxable value is the row amount less Disc, Disc1 and Disc2. Example: 1000
                 // less 50, 20 and 0 gives 930.
-                lngVATGAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()));
+                lngVATGAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0 && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()));
                 if (lngVATGAmt0 == 0)
                 {
                     lngVATGAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()));
@@ -209,9 +209,9 @@ namespace Transaction
 
             if (txtTdsOnNetAmt.Text.Tostring().Trim().ToUpper() == "Y")
             {
-                // txtFinalAmt is written only near the end of this method, so here it still holds
-                // the final amount shown before this call, not lngFinalAmt.
-                lngTaxableAmt = ((txtFinalAmt.Text).ToDouble());
+                // txtFinalAmt is written only near the end of this method, so the final amount
+                // worked out above for this call is used instead.
+                lngTaxableAmt = lngFinalAmt;
             }
             // TDS is filled in only while the amount is zero and a rate is set. Once it is
             // nonzero, whether typed or worked out earlier, it is kept even if the taxable amount

@@ -76,9 +76,9 @@ namespace Transaction
                             if (row.Cells["ColAmount"].Value.ToDouble() > 0)
                             {
                                 row.Cells["ColPerc"].Value = dAmount == 0 ? 0 : Math.Round(row.Cells["ColAmount"].Value.ToDouble() * 100 / dAmount,5,MidpointRounding.AwayFromZero);
-                                // An amount equal to the whole formula result is kept as a fixed
-                                // amount, with a percentage of 0 rather than 100.
-                                if (row.Cells["ColPerc"].Value.ToDouble() == 100)
+                                // An amount equal to the whole formula result on a NOCHANGE row is
+                                // kept as a fixed amount, with a percentage of 0 rather than 100.
+                                if (row.Cells["ColPerc"].Value.ToDouble() == 100 && row.Cells["ColPerc"].Tag.Tostring().Trim() == "NOCHANGE")
                                     row.Cells["ColPerc"].Value = 0;
                                 dAmount = row.Cells["ColAmount"].Value.ToDouble();
                             }

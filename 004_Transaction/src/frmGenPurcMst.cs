@@ -646,10 +646,9 @@ namespace Transaction
                                 // example, 180 on a base of 1000 gives 18. The amount itself
                                 // becomes the row value, so a zero base cannot feed the amount.
                                 drAdLs.Cells["ColPerc"].Value = numberValue != 0 ? Math.Round(drAdLs.Cells["ColAmount"].Value.ToDouble() * 100 / numberValue,5,MidpointRounding.AwayFromZero) : 0;
-                                // A result of exactly 100% means the amount equals its base, so it
-                                // is stored as 0%. Otherwise a later recalculation would scale the
-                                // row again.
-                                if (drAdLs.Cells["ColPerc"].Value.ToDouble() == 100) {drAdLs.Cells["ColPerc"].Value = 0;}
+                                // A result of exactly 100% on a NOCHANGE row means the amount is
+                                // its own fixed amount, so it is stored as 0%.
+                                if (drAdLs.Cells["ColPerc"].Value.ToDouble() == 100 && drAdLs.Cells["ColPerc"].Tag.Tostring().Trim() == "NOCHANGE") {drAdLs.Cells["ColPerc"].Value = 0;}
                                 numberValue = drAdLs.Cells["ColAmount"].Value.ToDouble();
                             }
                             else if (drAdLs.Cells["ColAmount"].Value.ToDouble() == 0 && drAdLs.Cells["ColPerc"].Value.ToDouble() > 0 && AdLsGrdColumn.ToUpper() == "COLAMOUNT")

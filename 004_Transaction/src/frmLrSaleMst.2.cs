@@ -130,9 +130,10 @@ namespace Transaction
                                 // amount then stands as the row's value.
                                 AdLsRow.Cells["ColPerc"].Value = Val == 0 ? 0 : Math.Round((Extension.ToDouble(AdLsRow.Cells["ColAmount"].Value) * 100) / Val, 5, MidpointRounding.AwayFromZero);
 
-                                // A result of exactly 100 is stored as 0, so later passes no
-                                // longer treat the row as percentage-driven (Perc > 0).
-                                if (Extension.ToDouble(AdLsRow.Cells["ColPerc"].Value) == 100)
+                                // A result of exactly 100 on a NOCHANGE row is stored as 0, so
+                                // later passes no longer treat the row as percentage-driven
+                                // (Perc > 0).
+                                if (Extension.ToDouble(AdLsRow.Cells["ColPerc"].Value) == 100 && (Extension.Tostring(AdLsRow.Cells["ColPerc"].Tag)).Trim() == "NOCHANGE")
                                     AdLsRow.Cells["ColPerc"].Value = 0;
 
                                 Val = Extension.ToDouble(AdLsRow.Cells["ColAmount"].Value);

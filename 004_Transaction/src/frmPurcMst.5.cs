@@ -95,9 +95,9 @@ namespace Transaction
                                 // example, 50 on a base of 1000 gives 5. This divides by the
                                 // formula result.
                                 rowLs.Cells["ColPerc"].Value = db2 != 0 ? Math.Round(rowLs.Cells["ColAmount"].Value.ToDouble() * 100 / db2, 5, MidpointRounding.AwayFromZero) : 0;
-                                // A derived percentage of exactly 100 is stored as 0 rather than
-                                // 100.
-                                if (rowLs.Cells["ColPerc"].Value.ToDouble() == 100)
+                                // A derived percentage of exactly 100 on a NOCHANGE row is stored
+                                // as 0 rather than 100.
+                                if (rowLs.Cells["ColPerc"].Value.ToDouble() == 100 && rowLs.Cells["ColPerc"].Tag.Tostring().Trim() == "NOCHANGE")
                                 {
                                     rowLs.Cells["ColPerc"].Value = 0;
                                 }

@@ -68,10 +68,10 @@ namespace Transaction
                             {
                                 // The user typed an amount, so the percentage is derived from it
                                 // instead. For example, 50 on a formula result of 1000 gives 5. A
-                                // result of exactly 100 is stored as 0, so later passes treat the
-                                // row as a fixed amount.
+                                // result of exactly 100 on a NOCHANGE row is stored as 0, so later
+                                // passes treat the row as a fixed amount.
                                 oAdLsRow.Cells["ColPerc"].Value = nAmount == 0 ? 0 : (Math.Round(oAdLsRow.Cells["ColAmount"].Value.ToDouble() * 100 / nAmount, 5, MidpointRounding.AwayFromZero));
-                                if (oAdLsRow.Cells["ColPerc"].Value.ToDouble() == 100)
+                                if (oAdLsRow.Cells["ColPerc"].Value.ToDouble() == 100 && oAdLsRow.Cells["ColPerc"].Tag.Tostring().Trim() == "NOCHANGE")
                                     oAdLsRow.Cells["ColPerc"].Value = 0;
                                 nAmount = oAdLsRow.Cells["ColAmount"].Value.ToDouble();
                             }

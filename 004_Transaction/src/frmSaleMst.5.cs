@@ -95,10 +95,10 @@ namespace Transaction
                                 // gives 2.5.
                                 dr.Cells["ColPerc"].Value = dResult == 0 ? 0d : Math.Round((dr.Cells["ColAmount"].Value.ToDouble() * 100) / dResult, 5, MidpointRounding.AwayFromZero);
 
-                                // A percent of exactly 100 means the amount equals the whole base,
-                                // so the percent is cleared and the amount is kept as a fixed
-                                // value.
-                                if (dr.Cells["ColPerc"].Value.ToDouble() == 100)
+                                // A percent of exactly 100 on a NOCHANGE row means the amount equals
+                                // the whole base, so the percent is cleared and the amount is kept
+                                // as a fixed value.
+                                if (dr.Cells["ColPerc"].Value.ToDouble() == 100 && dr.Cells["ColPerc"].Tag.Tostring().Trim() == "NOCHANGE")
                                     dr.Cells["ColPerc"].Value = 0;
 
                                 dResult = dr.Cells["ColAmount"].Value.ToDouble();

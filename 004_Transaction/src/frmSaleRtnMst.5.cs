@@ -90,11 +90,11 @@ namespace Transaction
                                 // The user typed an amount, so the percentage is worked back from
                                 // the formula result. For example, 50 typed against a result of
                                 // 2000 gives 2.5.
-                                row.Cells["ColPerc"].Value = Math.Round((row.Cells["ColAmount"].Value.ToDouble() * 100.00) / AdLsAdjAmt, 5, MidpointRounding.AwayFromZero);
-                                // 100% means the typed amount equals the whole formula result, so
-                                // it is stored as 0 and the row keeps the typed amount as a fixed
-                                // value.
-                                if (row.Cells["ColPerc"].Value.ToDouble() == 100) row.Cells["ColPerc"].Value = 0;
+                                if (AdLsAdjAmt != 0)
+                                    row.Cells["ColPerc"].Value = Math.Round((row.Cells["ColAmount"].Value.ToDouble() * 100.00) / AdLsAdjAmt, 5, MidpointRounding.AwayFromZero);
+                                // 100% on a NOCHANGE row means the typed amount is the row's own
+                                // fixed amount, so it is stored as 0.
+                                if (row.Cells["ColPerc"].Value.ToDouble() == 100 && row.Cells["ColPerc"].Tag.Tostring().Trim() == "NOCHANGE") row.Cells["ColPerc"].Value = 0;
                                 AdLsAdjAmt = row.Cells["ColAmount"].Value.ToDouble();
                             }
                             else if (row.Cells["ColAmount"].Value.ToDouble() == 0 && row.Cells["ColPerc"].Value.ToDouble() > 0 && AdLsGrdColumn.ToUpper() == "COLAMOUNT")

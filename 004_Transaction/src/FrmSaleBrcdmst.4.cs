@@ -58,7 +58,7 @@ namespace Transaction
                     // Values go in as two-decimal text, so the formula works on rounded inputs. A
                     // placeholder that matched none of the branches is replaced by an empty
                     // string.
-                    FormulaString = FormulaString.Replace("#" + FldString + "#", FldValue).ToString();
+                    FormulaString = FormulaString.Replace("#" + FormulaString.Between("#", "#") + "#", FldValue).ToString();
                 }
 
                 dAmount = BaseClass.Evaluate(FormulaString,false).ToDouble();

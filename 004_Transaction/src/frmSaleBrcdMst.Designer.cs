@@ -173,7 +173,7 @@ namespace Transaction
                     double nPCase = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)colPCase).Name].Value), nPBox = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColBox).Name].Value), nFCase = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColFCase).Name].Value), nFBox = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColFBox).Name].Value), nPPcs = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColPcs).Name].Value), nFPcs = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColFPcs).Name].Value);
                     grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColNetPcs).Name].Value = Math.Round(nNetPerItem * nPCase + nPcsPerBox * nPBox + nPPcs, 2);
                     ((Transaction.Models.SaleMst.SaleDet)bindingSourceDet.Current).NetPcs = Math.Round(nNetPerItem * nPCase + nPcsPerBox * nPBox + nPPcs, 2);
-                    if (nFPcs > 0)
+                    if (nFPcs > 0 || nFCase > 0 || nFBox > 0)
                     {
                         grdPurc.CurrentRow.Cells[((System.Windows.Forms.DataGridViewColumn)ColFNetPcs).Name].Value = Math.Round(nNetPerItem * nFCase + nPcsPerBox * nFBox + nFPcs, 2);
                         ((Transaction.Models.SaleMst.SaleDet)bindingSourceDet.Current).FNetPcs = Math.Round(nNetPerItem * nFCase + nPcsPerBox * nFBox + nFPcs, 2);
@@ -204,7 +204,7 @@ namespace Transaction
                         {
                             sValue = grdPurc.CurrentRow.Cells[sVar].Value.ToDouble().ToString("0.000000");
                         }
-                        sFormula = sFormula.Replace("#" + sVar + "#", sValue);
+                        sFormula = sFormula.Replace("#" + sFormula.Between("#", "#") + "#", sValue);
                     }
                     if (Liabrary.Extension.Tostring(grdPurc.Columns[sV.Item1].DefaultCellStyle.Format).Trim() == "N0")
                     {

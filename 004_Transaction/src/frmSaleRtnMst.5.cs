@@ -36,8 +36,7 @@ namespace Transaction
                 double AdLsAdjAmt = 0;
                 while (true)
                 {
-                    // The loop ends only when no #name# token is left. Replace uses the trimmed
-                    // name, so tokens must be written without spaces inside the # marks.
+                    // The loop ends only when no #name# token is left.
                     string Variable = strFormula.Between("#", "#").Trim();
                     if (Variable == "")
                         break;
@@ -71,7 +70,7 @@ namespace Transaction
                     }
                     // A name that matches none of the branches is replaced with an empty string,
                     // which drops that operand from the expression.
-                    strFormula = strFormula.Replace("#" + Variable + "#", value);
+                    strFormula = strFormula.Replace("#" + strFormula.Between("#", "#") + "#", value);
                 }
                 //#Value computation logic ends here# 
                 AdLsAdjAmt = Liabrary.BaseClass.Evaluate(strFormula, false).ToDouble();

@@ -55,7 +55,7 @@ namespace Transaction
             // A read-only item id or code cell still refreshes the item combo.
             if (grdPurc.CurrentCell.ReadOnly)
             {
-                if (grdPurc.Columns[e.ColumnIndex].Name == ColItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name)
+                if (e != null && (grdPurc.Columns[e.ColumnIndex].Name == ColItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name))
                 {
                     cboGridItemUpdate(0);
                 }
@@ -157,7 +157,7 @@ namespace Transaction
                 {
                     if (colPCase.Visible && ColExpDt.Visible)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble() > 0 && grdPurc.CurrentRow.Cells[colPCase.Name].Value.ToDouble() > 0)
+                        if (grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble() > 0 && grdPurc.CurrentRow.Cells[colPCase.Name].Value.ToDouble() > 0 && grdPurc.CurrentRow.Cells[ColPackPer.Name].Value.ToDouble() > 0)
                         {
                             grdPurc.CurrentRow.Cells[colPCase.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble() / grdPurc.CurrentRow.Cells[ColPackPer.Name].Value.ToDouble(), 6);
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).PCase = Math.Round(grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble() / grdPurc.CurrentRow.Cells[ColPackPer.Name].Value.ToDouble(), 6);
@@ -247,7 +247,7 @@ namespace Transaction
                         // Net pieces are recalculated only after a quantity or item column is
                         // edited, and only when the type column is hidden. The formula is case
                         // factor × cases + box factor × boxes + pieces. Free net pieces are
-                        // updated only when there are free pieces.
+                        // updated only when there are free cases, boxes or pieces.
                         if (aa == colPCase.Name || aa == ColItemCode.Name || aa == ColItemId.Name || aa == ColBox.Name || aa == ColPcs.Name || aa == ColFBox.Name || aa == ColFCase.Name || aa == ColFPcs.Name)
                         {
                             double vCase, vBox, vFCase, vFBox, vPcs, vFPcs;
@@ -262,7 +262,7 @@ namespace Transaction
                             {
                                 grdPurc.CurrentRow.Cells[ColNetPcs.Name].Value = Math.Round(((nVat * vCase)
                                             + (nCers * vBox) + vPcs), 2);
-                                if (vFPcs > 0)
+                                if (vFPcs > 0 || vFCase > 0 || vFBox > 0)
                                 {
                                     grdPurc.CurrentRow.Cells[ColFNetPcs.Name].Value = Math.Round(((nVat * vFCase)
                                                 + (nCers * vFBox) + vFPcs), 2);
@@ -298,7 +298,7 @@ namespace Transaction
                             {
                                 xValue = grdPurc.CurrentRow.Cells[xColName].Value.ToDouble().ToString("0.000000");
                             }
-                            xCelName = xCelName.Replace("#" + xColName + "#", xValue);
+                            xCelName = xCelName.Replace("#" + xCelName.Between("#", "#") + "#", xValue);
                         }
                         // An N0 column is always evaluated, even when its expression reads
                         // NOCHANGE. Every other column marked NOCHANGE is only recorded in
@@ -509,8 +509,7 @@ namespace Transaction
                     }
                     // When rates include tax, the net amount is divided back down to a taxable
                     // value. This happens only when the amount is positive. With VAT 12 and cess
-                    // 6, the divisor is 1.18, so 118 becomes 100. The divisor is rounded to two
-                    // decimals before dividing.
+                    // 6, the divisor is 1.18, so 118 becomes 100.
                     if (lInclusiveVat && nAmt > 0)
                     {
                         double nCalc = 0;
@@ -519,14 +518,14 @@ namespace Transaction
                         // 110 / 1.10 = 100. Changing this order changes the result.
                         if (lPetrolCess == false)
                         {
-                            nCalc = Math.Round((100 + (grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble()) + (grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble())) / 100, 2);
+                            nCalc = (100 + (grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble()) + (grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble())) / 100;
                             nAmt = Math.Round((nAmt / nCalc), 2);
                         }
                         else
                         {
-                            nCalc = Math.Round((100 + (grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble())) / 100, 2);
+                            nCalc = (100 + (grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble())) / 100;
                             nAmt = Math.Round((nAmt / nCalc), 2);
-                            nCalc = Math.Round((100 + (grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble())) / 100, 2);
+                            nCalc = (100 + (grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble())) / 100;
                             nAmt = Math.Round((nAmt / nCalc), 2);
                         }
                         // GST is removed after VAT and cess, using the sum of SGST, CGST and IGST.
@@ -534,7 +533,7 @@ namespace Transaction
                         // matches.
                         if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            nCalc = Math.Round((100 + (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble()) + (grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble()) + (grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble())) / 100, 2);
+                            nCalc = (100 + (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble()) + (grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble()) + (grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble())) / 100;
                             nAmt = Math.Round((nAmt / nCalc), 2);
                             nAddAmtRC = Math.Round((nAddAmtRC / nCalc), 2);
                         }
@@ -608,9 +607,9 @@ namespace Transaction
                     }
                     else
                     {
-                        // In this branch the item id comes from the value of the current cell, not
-                        // from the item column.
-                        int nItemId = grdPurc.CurrentCell.Value.ToInt32();
+                        // In this branch the item id comes from the item column of the current
+                        // row.
+                        int nItemId = grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32();
                         DataGridViewComboBoxCell cboCell = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
                         DataRowView var = null;
                         try

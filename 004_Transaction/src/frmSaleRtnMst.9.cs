@@ -115,15 +115,15 @@ namespace Transaction
 
                 if (oItemSearch.Result != null && oItemSearch.Result.Count > 0)
                 {
-                    // Existing lines are cleared only after the user has picked items. Each one is
-                    // deleted through the service and removed from the binding source.
+                    // Existing lines are cleared only in add mode after the user has picked items.
+                    // Each one is deleted through the service and removed from the binding source.
                     grdPurc.AllowUserToAddRows = false;
                     nRows = grdPurc.Rows.Count;
                     // Walks from the last row to the first, because RemoveCurrent shifts every row
                     // after the removed one.
                     for (int i = nRows; i >= 1; i--)
                     {
-                        if (!grdPurc.Rows[i - 1].IsNewRow)
+                        if (nAddEditMode == 1 && !grdPurc.Rows[i - 1].IsNewRow)
                         {
                             // Moving CurrentCell makes that row bindingSourceDet.Current, which is
                             // the row that DeleteSaleRtnDet and RemoveCurrent act on.
@@ -142,7 +142,7 @@ namespace Transaction
                     foreach (DataRowView dr in oItemSearch.Result)
                     {
                         // New lines are added only in add mode (nAddEditMode 1). In any other mode
-                        // the old lines are still deleted above and nothing takes their place.
+                        // the old lines are kept as they are.
                         if (nAddEditMode == 1)
                         {
                             bindingSourceDet.AddNew();

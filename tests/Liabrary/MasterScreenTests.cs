@@ -255,6 +255,17 @@ namespace Tests
             Assert.Equal(1, jrn.Rows.Count);
             Assert.Equal(900, Extension.ToDouble(jrn.Rows[0]["Amount"]));
 
+            // A digit typed with the caret before the point of an amount with decimals goes into its whole part.
+            Click(frm, "btnEdit");
+            TextBox amount = Field<TextBox>(frm, "txtAmount");
+            amount.Text = "900.50";
+            amount.Focus();
+            amount.SelectionStart = 0;
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(amount, new object[] { Message.Create(amount.Handle, 0x102, (IntPtr)'1', IntPtr.Zero) });
+            Assert.Equal("1900.50", amount.Text);
+            Save(frm);
+            Assert.Equal(1900.5, Extension.ToDouble(Rows(sql, remarks).Rows[0]["Amount"]));
+
             Delete(frm, sql, remarks);
             mdi.Close();
         }

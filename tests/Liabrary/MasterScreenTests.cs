@@ -576,5 +576,67 @@ namespace Tests
             Assert.Empty(ReportFixture.Messages.Where(m => m != "No printers are installed."));
             mdi.Close();
         }
+
+        /// <summary>A bank receipt printed as its deposit slip (Slip Print answered Yes, then Preview): the slip is marked printed.</summary>
+        [Fact]
+        public void BankEntry_BankReceipt_SlipPrint_MarksTheSlipPrinted()
+        {
+            if (Rows("select AccId from Y.AccMst where AccName = 'LIB BANK BOOK'").Rows.Count == 0)
+            {
+                Rows("insert into Y.AccMst (AccName,AccType) values ('LIB BANK BOOK','BANK')");
+            }
+            int nBook = AccId("LIB BANK BOOK"), nParty = AccId("LIB PARTY");
+            PrintTests.LoadPrintFormats(ReportFixture.ComDb);
+            string remarks = Unique("BANK RECEIVED");
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmBankEntry", "BVR", "mnuBankReceive");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtDate").Text = "20/06/2025";
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = nBook;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = nParty;
+            Field<Control>(frm, "txtAmount").Text = "420";
+            Field<Control>(frm, "txtRemarks").Text = remarks;
+            Save(frm);
+            string sql = "select IsPrint from Y.BankMst where Entry = 'BANK' and Mode = 'BVR' and Remarks = @p0";
+
+            List<string> seen = new List<string>();
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    FieldInfo fldText = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (fldText != null && f.Visible)
+                    {
+                        seen.Add(Extension.Tostring(fldText.GetValue(f)));
+                        if (seen.Last() == "Slip Print") { f.DialogResult = DialogResult.Yes; } else { f.Close(); }
+                    }
+                    else if (f is frmPrintOption && f.Visible && !seen.Contains("option"))
+                    {
+                        seen.Add("option");
+                        Field<Button>(f, "txtPreviev").PerformClick();
+                    }
+                    else if (f is PrintPreviewDialog && f.Visible)
+                    {
+                        f.Close();
+                    }
+                }
+            };
+            // The fixture's closer leaves the message boxes meanwhile: the timer answers them.
+            ReportFixture.Hold = true;
+            tmr.Start();
+            try
+            {
+                Click(frm, "btnPrint");
+            }
+            finally
+            {
+                tmr.Stop();
+                ReportFixture.Hold = false;
+            }
+            Assert.Equal(new[] { "Slip Print", "option" }, seen.Where(m => m != "No printers are installed.").Take(2));
+            Assert.Equal("Y", Extension.Tostring(Rows(sql, remarks).Rows[0]["IsPrint"]));
+            mdi.Close();
+        }
     }
 }

@@ -45,12 +45,14 @@ namespace Tests
             BaseClass.ExecuteSQL("insert into " + y + "SaleMst (Entry,Code,InvNo,InvDt,BookId,AccId,ItemId,NetAmt) values ('SRVC','SRVC',2,'2025-10-15',1,4,2,250)");
             BaseClass.ExecuteSQL("insert into " + y + "AdjBillMst (RecordId,Entry,Code,RecAmt,TotLess,Status) values (4,'SRVC','SRVC',500,50,'')");
 
-            // Payment vouchers PurcId 2 (two lines, HAMALI 20 added) and 3 (one line); 200 paid against the first.
+            // Payment vouchers PurcId 2 (two lines, HAMALI 20 added) and 3 (one line); 200 paid against the first, with a
+            // BANK CHARGE of 10.
             BaseClass.ExecuteSQL("insert into " + y + "PurcMst (Entry,Code,SerialNo,SerialDt,BookId,AccId,TAmt,AdLsFld1Caption,AdLsFld1Amt,NetAmt) values ('Purc','PVCH',1,'2025-05-15',2,4,300,'HAMALI',20,320)");
             BaseClass.ExecuteSQL("insert into " + y + "PurcMst (Entry,Code,SerialNo,SerialDt,BookId,AccId,TAmt,NetAmt) values ('Purc','PVCH',2,'2025-06-20',2,3,500,500)");
             BaseClass.ExecuteSQL("insert into " + y + "PurcDet (PurcId,SrNo,ItemId,Pcs,Rate,Amt) values (2,1,1,2,100,200); insert into " + y + "PurcDet (PurcId,SrNo,ItemId,Pcs,Rate,Amt) values (2,2,2,1,100,100);" +
                                  " insert into " + y + "PurcDet (PurcId,SrNo,ItemId,Pcs,Rate,Amt) values (3,1,1,5,100,500)");
             BaseClass.ExecuteSQL("insert into " + y + "AdjBillMst (RecordId,Entry,Code,RecAmt,Status) values (2,'Purc','PVCH',200,'')");
+            BaseClass.ExecuteSQL("insert into " + y + "BankDet (AdjBillId,AdjAmt,Fld1Caption,Fld1Amount) values (3,200,'BANK CHARGE',10)");
             Messages.Clear();
         }
     }
@@ -152,6 +154,7 @@ namespace Tests
             Assert.Equal(new[] { 1, 2 }, rows.Select(r => Extension.ToInt32(r["VoucherNo"])));
             Assert.Equal(new[] { 3.0, 5 }, rows.Select(r => Extension.ToDouble(r["Pcs"])));
             Assert.Equal(120, Extension.ToDouble(rows[0]["BalAmt"]), 2);
+            Assert.Equal(10, Extension.ToDouble(rows[0]["BANK CHARGE"]), 2);
             Assert.Equal(820, Extension.ToDouble(drTotal["BillAmt"]), 2);
             Assert.Equal(620, Extension.ToDouble(drTotal["BalAmt"]), 2);
         }

@@ -52,6 +52,7 @@ namespace Tests
             BaseClass.ExecuteSQL("insert into " + c + "CompMst (CompName,DbName,FromDate,ToDate) values ('REPORT TEST CO','" + CurDb + "','2025-04-01','2026-03-31')");
             BaseClass.ExecuteSQL("insert into " + y + "AccMst (AccName) values ('SALES A/C'); insert into " + y + "AccMst (AccName) values ('PURCHASE A/C');" +
                                  " insert into " + y + "AccMst (AccName) values ('SHREE GANESH TRADERS'); insert into " + y + "AccMst (AccName) values ('MAHALAXMI MILLS')");
+            BaseClass.ExecuteSQL("insert into " + y + "AcGrpMst (AcGrpName) values ('SUNDRY DEBTORS'); update " + y + "AccMst set AcGrpId = 1 where AccId = 3");
             BaseClass.ExecuteSQL("insert into " + y + "ItemMst (ItemName,ItemCode) values ('COTTON FABRIC','CF'); insert into " + y + "ItemMst (ItemName,ItemCode) values ('COTTON SHIRT','CS')");
             BaseClass.ExecuteSQL("insert into " + y + "SaleMst (Entry,Code,InvNo,InvDt,BookId,AccId,TAmt,TSGstAmt,TCGstAmt,TGAmt) values ('SALE','SALE',1,'2025-05-10',1,3,1500,45,45,1590)");
             BaseClass.ExecuteSQL("insert into " + y + "SaleDet (SaleId,SrNo,ItemId,PCase,Pcs,NetPcs,Rate,Amt,SGstAmt,CGstAmt,GAmt) values (1,1,1,1,10,10,100,1000,30,30,1060)");
@@ -102,10 +103,11 @@ namespace Tests
     public class ReportTests : IClassFixture<ReportFixture>
     {
         /// <summary>
-        /// Opens the report as the MDI menu does, presses Show and gives back the rows the grid is
-        /// bound to (the grand total row last) and the messages shown meanwhile.
+        /// Opens the report as the MDI menu does, sets the options a test gives, presses Show and
+        /// gives back the rows the grid is bound to (the grand total row last) and the messages
+        /// shown meanwhile.
         /// </summary>
-        internal static DataTable Show(string report, string menu)
+        internal static DataTable Show(string report, string menu, Action<Form> options = null)
         {
             Form mdi = new Form { IsMdiContainer = true };
             mdi.Show();
@@ -113,6 +115,7 @@ namespace Tests
             BaseClass.OpenChildForm(mdi, "Reports." + report, null, null, menu);
             Application.DoEvents();
             Form frm = mdi.MdiChildren.Single(c => c.GetType().Name == report);
+            if (options != null) { options(frm); }
             ((Button)typeof(RepOptions).GetField("btnShow", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
             Application.DoEvents();
             object source = ((Xceed.Grid.GridControl)typeof(RepOptions).GetField("gridControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).DataSource;
@@ -161,6 +164,15 @@ namespace Tests
             DataRow dr = Assert.Single(rows);
             Assert.Equal(1, Extension.ToDouble(dr["COTTON_FABRIC"]), 2);
             Assert.Equal(2, Extension.ToDouble(dr["COTTON_SHIRT"]), 2);
+        }
+
+        [Fact]
+        public void Party_item_summary_keeps_the_parties_of_a_ticked_account_group()
+        {
+            DataRow drTotal;
+            DataRow[] rows = Split(Show("RepSalePtyAgSumm", "RepSalePtyAgSumm",
+                frm => ((DataTable)Screen.Field<ZalverioMultiCombo>(frm, "cboAcGrpId").DataSource).Rows[0]["ColChk"] = 1), out drTotal);
+            Assert.Equal("SHREE GANESH TRADERS", Extension.Tostring(Assert.Single(rows)["AccName"]));
         }
     }
 }

@@ -140,6 +140,39 @@ namespace Tests
             Assert.Equal(Extension.Tostring(prev["Remarks"]), Field<Control>(frm, "txtRemarks").Text);
             mdi.Close();
         }
+
+        /// <summary>A line for a wholesaler customer takes the item's wholesale rate.</summary>
+        [Fact]
+        public void SaleOrdMst_WholesalerGetsWholesaleRate()
+        {
+            string y = SaleFixture.CurDb + ".dbo.";
+            if (BaseClass.FillTable("select AccId from " + y + "AccMst where AccName = 'WHOLESALE HOUSE'", new List<SqlParameter>()).Rows.Count == 0)
+            {
+                foreach (string db in new[] { SaleFixture.ComDb + ".dbo.", y })
+                {
+                    BaseClass.ExecuteSQL("insert into " + db + "AccMst (AccName,AccType,MobNo,StateId,CategoryType) values ('WHOLESALE HOUSE','SALES','',1,'WHOLESALER')");
+                }
+                BaseClass.ExecuteSQL("insert into " + y + "ItemMst (ItemName,ItemCode,GstId,SaleRate,WSaleRate) values ('WOOL YARN','WY',1,100,90)");
+            }
+            int nAccId = Extension.ToInt32(BaseClass.FillTable("select AccId from " + y + "AccMst where AccName = 'WHOLESALE HOUSE'", new List<SqlParameter>()).Rows[0]["AccId"]);
+            Form mdi = new Form { IsMdiContainer = true };
+            mdi.Show();
+            ReportFixture.Messages.Clear();
+            BaseClass.OpenChildForm(mdi, "Transaction.frmSaleOrdMst", "SORD", null, "mnuSaleOrder");
+            Application.DoEvents();
+            frmNavigation frm = (frmNavigation)mdi.MdiChildren.Single(f => f.GetType().Name == "frmSaleOrdMst");
+            frm.msgDeleteAlert = false;
+            Click(frm, "btnAdd");
+            Field<ComboBox>(frm, "cboBookId").SelectedValue = 1;
+            Field<ComboBox>(frm, "cboAccId").SelectedValue = nAccId;
+            Field<Control>(frm, "txtOrdDt").Text = "05/05/2025";
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            TypeCell(grd, "ColItemId", 0, "WOOL YARN");
+            TypeCell(grd, "ColPcs", 0, "10");
+            Assert.Equal(90, Extension.ToDouble(grd.Rows[0].Cells["ColRate"].Value), 2);
+            Click(frm, "btnCancel");
+            mdi.Close();
+        }
     }
 
     /// <summary>

@@ -269,6 +269,13 @@ namespace Tests
             ReportFixture.Messages.Clear();
             Assert.Equal(new[] { "SaleBill" }, PrintPreview(frm).ToArray());
             Assert.Empty(ReportFixture.Messages);
+            // A company name with an apostrophe previews the same.
+            string cCompName = GlobalVars.gcCompName;
+            GlobalVars.gcCompName = "RAM'S TRADERS";
+            List<string> lstShown = PrintPreview(frm);
+            GlobalVars.gcCompName = cCompName;
+            Assert.Equal(new[] { "SaleBill" }, lstShown.ToArray());
+            Assert.Empty(ReportFixture.Messages);
             // Deleted: the bill and its lines are gone.
             Click(frm, "btnDelete");
             for (int i = 0; i < 20 && Query("select SaleId from Y.SaleMst where SaleId = @p0", nSaleId).Rows.Count > 0; i++) { Settle(); }

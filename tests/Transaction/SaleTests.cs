@@ -597,6 +597,33 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>A saved return edited, its bill picked again (From = Bill) with its items: the return keeps its line.</summary>
+        [Fact]
+        public void SaleRtnMst_BillPickedAgainOnEdit_KeepsTheLine()
+        {
+            Form mdi = Mdi();
+            int nSaleId = SaveBill(mdi, "22/05/2025");
+            frmNavigation frm = Return(mdi, nSaleId, true);
+            DataGridView grdAdj = Field<DataGridView>(frm, "grdAdjBill");
+            DataGridViewRow adj = grdAdj.Rows.Cast<DataGridViewRow>().Single(r => Extension.ToInt32(r.DataBoundItem.GetType().GetProperty("SaleId").GetValue(r.DataBoundItem)) == nSaleId);
+            TypeCell(grdAdj, "ColAdjAmt", adj.Index, Field<Control>(frm, "txtNetAmt").Text);
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            int nRtnId = Current<int>(frm, "SaleRtnId");
+            Click(frm, "btnEdit");
+            Control cboFrom = Field<Control>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Bill";
+            DialogAnswerer answerer = new DialogAnswerer(() => PickAll("SaleId", nSaleId));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            Assert.Equal(1, Query("select SaleRtnDetId from Y.SaleRtnDet where SaleRtnId = @p0", nRtnId).Rows.Count);
+            mdi.Close();
+        }
+
         [Fact]
         public void SaleRcptMst_SaveReceiptAgainstBill()
         {

@@ -518,6 +518,28 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// A return made from a bill, edited and its bill picked again in the From box: the bill's
+        /// lines take the place of the old ones.
+        /// </summary>
+        [Fact]
+        public void PurcRtn_FromBillEditedTakesLinesAgain()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = SaveReturnFromBill(mdi, out int nPurc2, out _);
+            Click(frm, "btnEdit");
+            Control cboFrom = Field<Control>(frm, "cboFromOrdChl");
+            cboFrom.Focus();
+            cboFrom.Text = "Bill";
+            DialogAnswerer answerer = new DialogAnswerer(() => PickBill(nPurc2));
+            Application.AddMessageFilter(answerer);
+            try { Key(cboFrom, Keys.Tab); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Assert.Equal(new[] { 1, 2 }, Field<BindingSource>(frm, "bindingSourceDet").Cast<object>().Select(d => Extension.ToInt32(d.GetType().GetProperty("ItemId").GetValue(d))).ToArray());
+            Click(frm, "btnCancel");
+            mdi.Close();
+        }
+
         /// <summary>The purchase an adjustment grid row is set against.</summary>
         private static int PurcIdOf(DataGridViewRow r)
         {

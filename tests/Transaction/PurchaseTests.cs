@@ -851,5 +851,28 @@ namespace Tests
             Assert.Equal(1050, Extension.ToDouble(adj["BalAmt"]), 2);
             mdi.Close();
         }
+
+        /// <summary>
+        /// A general purchase whose TDS percentage is typed before its gross amount: the TDS is
+        /// worked out on the gross amount (not on the net with its tax lines), and the payable
+        /// amount is the net less that TDS.
+        /// </summary>
+        [Fact]
+        public void GenPurc_TdsOnGrossAmount()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "Transaction.frmGenPurcMst", "GPRC", "mnuGenPurchase");
+            Add(frm, "txtSerialDt", "txtInvDt");
+            Field<Control>(frm, "txtInvNo").Text = NewInvNo();
+            Field<Control>(frm, "txtTdsOnNetAmt").Text = "N";
+            Field<Control>(frm, "txtTDSPer").Text = "1";
+            Field<Control>(frm, "txtTGAmt").Text = "1000";
+            frm.GetType().GetMethod("UpdateValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+            Save(frm);
+            DataRow mst = Rows("PurcMst", "PurcId", LastId("PurcMst", "PurcId")).Single();
+            Assert.Equal(10, Extension.ToDouble(mst["TDSAmt"]), 2);
+            Assert.Equal(1040, Extension.ToDouble(mst["PaybleAmt"]), 2);
+            mdi.Close();
+        }
     }
 }

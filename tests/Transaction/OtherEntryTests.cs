@@ -506,6 +506,12 @@ namespace Tests
             Assert.Equal(200, Extension.ToDouble(tbl.Rows[0]["Amt"]));
             Assert.Equal(275.5, Extension.ToDouble(tbl.Rows[1]["Amt"]));
             Assert.Equal(476, Extension.ToDouble(tbl.Rows[0]["NetAmt"]));
+            // A discount percent typed on a line is taken once, on the line's amount.
+            Click(frm, "btnEdit");
+            TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColDiscPer", 0, "10");
+            Save(frm);
+            DataRow drDisc = Rows("select Amt, DiscAmt from Y.SaleDet where SaleId = @p0 and DiscPer = 10", Extension.ToInt32(tbl.Rows[0]["SaleId"])).Rows[0];
+            Assert.Equal(Math.Round(Extension.ToDouble(drDisc["Amt"]) / 10, 2), Extension.ToDouble(drDisc["DiscAmt"]));
             Delete(frm, "select SaleId from Y.SaleMst where SaleId = @p0", Extension.ToInt32(tbl.Rows[0]["SaleId"]));
             Assert.Equal(0, Rows("select SaleId from Y.SaleMst where Remarks = @p0", cRemarks).Rows.Count);
             mdi.Close();

@@ -324,6 +324,19 @@ namespace Tests
             Delete(frm, "select IssueId from Y.IssueMst where IssueId = @p0", nIssueId);
             Assert.Equal(0, Rows("select RcvdId from Y.RcvdMst where Remarks = @p0", cRemarks).Rows.Count);
             Assert.Equal(0, Rows("select IssueDetId from Y.IssueDet where IssueId = @p0", nIssueId).Rows.Count + Rows("select IssueId from Y.IssueMst where IssueId = @p0", nIssueId).Rows.Count);
+            // A new receipt given another receipt's serial number is refused as the box is left.
+            int nSerialNo = 900000 + (int)(DateTime.Now.Ticks / 10000 % 100000);
+            Click(rec, "btnAdd");
+            Rows("insert into Y.RcvdMst (Entry,Code,SerialNo,SerialChr,BookId,Remarks) values ('RCVD','RCVD',@p0,@p1,@p2,@p3)", nSerialNo, Field<Control>(rec, "txtSerialChr").Text.Trim(), Extension.ToInt32(Field<ComboBox>(rec, "cboBookId").SelectedValue), cRemarks);
+            Control txtSerialNo = Field<Control>(rec, "txtSerialNo");
+            txtSerialNo.Focus();
+            txtSerialNo.Text = nSerialNo.ToString();
+            ReportFixture.Messages.Clear();
+            Field<Control>(rec, "txtRemarks").Focus();
+            Settle();
+            Assert.Contains(ReportFixture.Messages, m => m.Contains("This number alreay Exists"));
+            Click(rec, "btnCancel");
+            Rows("delete from Y.RcvdMst where Remarks = @p0", cRemarks);
             mdi.Close();
         }
     

@@ -205,8 +205,8 @@ namespace Transaction
                 }
             }
 
-            // Same sweep for adjustment rows. This runs after ReturnAmt was recomputed above, so
-            // the recomputed totals may still include the adjustment rows of the deleted return.
+            // Same sweep for adjustment rows. The deleted return's own adjustment rows were removed with it
+            // (DeleteSaleRtnMst) before ReturnAmt was recomputed above.
             using (DataTable table = new DataTable())
             {
                 string SQL = "Select isnull(SaleRtnAdjDet.SaleRtnAdjDetId,0) SaleRtnAdjDetId " +

@@ -10,7 +10,7 @@ using static Tests.Screen;
 
 namespace Tests
 {
-    /// <summary>The master screens' checks and new records (issue 20), in MasterScreenFixture's company.</summary>
+    /// <summary>The master screens' checks and new records, in MasterScreenFixture's company.</summary>
     public class MasterFixTests : IClassFixture<MasterScreenFixture>
     {
         private static DataTable Rows(string sql, params object[] values)

@@ -78,7 +78,7 @@ namespace Tests
         }
     }
 
-    /// <summary>The navigator on an entry screen (issue 18): what the screen's Save puts on its record is shown and kept.</summary>
+    /// <summary>The navigator on an entry screen: what the screen's Save puts on its record is shown and kept.</summary>
     public class NavigationEntryTests : IClassFixture<SaleFixture>
     {
         /// <summary>The number Save gives a new order shows in its box, and an Edit saved at once keeps it.</summary>
@@ -109,7 +109,7 @@ namespace Tests
             BaseClass.FillTable("delete from " + SaleFixture.CurDb + ".dbo.SaleOrdMst where SaleOrdId = @Id", new List<SqlParameter> { new SqlParameter("@Id", mst["SaleOrdId"]) });
         }
 
-        /// <summary>First and Last on screens that set no NavigationField of their own (issues 18.3, 21.5): no SQL error, the lowest and the highest number.</summary>
+        /// <summary>First and Last on screens that set no NavigationField of their own: no SQL error, the lowest and the highest number.</summary>
         [Theory]
         [InlineData("frmSaleRcptMst", "RCPT", "mnuSaleRcptMst", "SaleRcptMst", "SerialNo", "SerialDt")]
         [InlineData("frmClearingInvoice", "JOBI", "mnuJobInvoice", "SaleMst", "InvNo", "InvDt")]
@@ -149,7 +149,7 @@ namespace Tests
             return () => { dynamic bill = f.bindingSource.Current; return Extension.Tostring(bill.InvChr) + "-" + Extension.ToInt32(bill.InvNo); };
         }
 
-        /// <summary>Job Invoice (issue 35.1): bills of one number in two series, I-n and E-n, are each reached by Last, Previous and Next, the number then the series.</summary>
+        /// <summary>Job Invoice: bills of one number in two series, I-n and E-n, are each reached by Last, Previous and Next, the number then the series.</summary>
         [Fact]
         public void ClearingInvoice_TwoSeriesOfOneNumber_EachReached()
         {
@@ -173,7 +173,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// First and Last of the user's branch (issue 35.2): Job Invoice lists the branch's bills only; another
+        /// First and Last of the user's branch: Job Invoice lists the branch's bills only; another
         /// branch's bills and those saved without a branch come before and after them.
         /// </summary>
         [Fact]
@@ -208,7 +208,7 @@ namespace Tests
 
 namespace Tests
 {
-    /// <summary>LR Entry (issue 21.7): Add after a Cancel asks for nothing; a save with the mandatory fields empty shows one message.</summary>
+    /// <summary>LR Entry: Add after a Cancel asks for nothing; a save with the mandatory fields empty shows one message.</summary>
     public class NavigationLrTests : IClassFixture<OtherEntryFixture>
     {
         [Fact]
@@ -230,7 +230,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Branch Receive opened after Branch Issue (issue 35.4), a receipt typed in tab order (the Issue Dt box puts
+        /// Branch Receive opened after Branch Issue, a receipt typed in tab order (the Issue Dt box puts
         /// today's date in as it is entered, typed over): saved with its party and the party's journal row.
         /// </summary>
         [Fact]

@@ -220,11 +220,11 @@ namespace Liabrary
             }
             else
               ++num1;
-            DateTime dateTime = Extension.ToDateTime("01/" + Extension.Tostring((object) num1).Trim().PadLeft(2, '0') + "/" + Extension.Tostring((object) num2).Trim());
+            DateTime dateTime = Extension.ToDateTime("01/" + Extension.Tostring( num1).Trim().PadLeft(2, '0') + "/" + Extension.Tostring( num2).Trim());
             // A batch counts as expiring when that day falls less than 90 days after the invoice
             // date. It also counts when the day is already past. When invdt is null, the
             // comparison uses whatever Extension.ToDateTime returns for null.
-            if ((Extension.ToDateTime((object) dateTime) - Extension.ToDateTime((object) invdt)).TotalDays < 90.0)
+            if ((Extension.ToDateTime( dateTime) - Extension.ToDateTime( invdt)).TotalDays < 90.0)
               row["Expired"] = "Y";
           }
         }

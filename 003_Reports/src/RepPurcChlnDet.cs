@@ -106,7 +106,7 @@ namespace Reports
 			BaseClass.FillTable(dataTable, selectCommandText);
 			cboBookId.DisplayMember = "BookName";
 			cboBookId.ValueMember = "BookId";
-			((ComboBox)cboBookId).DataSource = dataTable;
+			cboBookId.DataSource = dataTable;
 			// An index of -1 leaves the combo with no selection, so the report starts with no
 			// filter on this field.
 			cboBookId.SelectedIndex = -1;
@@ -117,49 +117,49 @@ namespace Reports
 			BaseClass.FillTable(dataTable2, selectCommandText);
 			cboAccId.DisplayMember = "AccName";
 			cboAccId.ValueMember = "AccId";
-			((ComboBox)cboAccId).DataSource = dataTable2;
+			cboAccId.DataSource = dataTable2;
 			cboAccId.SelectedIndex = -1;
 			DataTable dataTable3 = new DataTable();
 			selectCommandText = "Select 0 as ColChk,isnull(AcGrpMst.AcGrpName,'') AcGrpName,isnull(AcGrpMst.AcGrpId,0) AcGrpId From " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst order by isnull(AcGrpMst.AcGrpName,'')";
 			BaseClass.FillTable(dataTable3, selectCommandText);
 			cboAcGrpId.DisplayMember = "AcGrpName";
 			cboAcGrpId.ValueMember = "AcGrpId";
-			((ComboBox)cboAcGrpId).DataSource = dataTable3;
+			cboAcGrpId.DataSource = dataTable3;
 			cboAcGrpId.SelectedIndex = -1;
 			DataTable dataTable4 = new DataTable();
 			selectCommandText = "select 0 as ColChk,isnull(AccMst.AccName,'') AgentName,isnull(AccMst.AccId,0) AgentId from " + GlobalVars.gCurDatabase + ".dbo.AccMst  where isnull(AccType,'') = 'Agent' order by isnull(AccMst.AccName,'')";
 			BaseClass.FillTable(dataTable4, selectCommandText);
 			cboAgentId.DisplayMember = "AgentName";
 			cboAgentId.ValueMember = "AgentId";
-			((ComboBox)cboAgentId).DataSource = dataTable4;
+			cboAgentId.DataSource = dataTable4;
 			cboAgentId.SelectedIndex = -1;
 			DataTable dataTable5 = new DataTable();
 			selectCommandText = "select 0 as ColChk,isnull(ItemMst.ItemName,'') ItemName, isnull(ItemMst.ItemCode,'') ItemCode,isnull(ItemMst.ItemId,0) ItemId from " + GlobalVars.gCurDatabase + ".dbo.ItemMst  order by isnull(ItemMst.ItemName,'')";
 			BaseClass.FillTable(dataTable5, selectCommandText);
 			cboItemId.DisplayMember = "ItemName";
 			cboItemId.ValueMember = "ItemId";
-			((ComboBox)cboItemId).DataSource = dataTable5;
+			cboItemId.DataSource = dataTable5;
 			cboItemId.SelectedIndex = -1;
 			DataTable dataTable6 = new DataTable();
 			selectCommandText = "select 0 as ColChk,isnull(ItemGrpMst.ItemGrpName,'') ItemGrpName,isnull(ItemGrpMst.ItemGrpId,0) ItemGrpId from " + GlobalVars.gCurDatabase + ".dbo.ItemGrpMst  order by isnull(ItemGrpMst.ItemGrpName,'')";
 			BaseClass.FillTable(dataTable6, selectCommandText);
 			cboItemGrpId.DisplayMember = "ItemGrpName";
 			cboItemGrpId.ValueMember = "ItemGrpId";
-			((ComboBox)cboItemGrpId).DataSource = dataTable6;
+			cboItemGrpId.DataSource = dataTable6;
 			cboItemGrpId.SelectedIndex = -1;
 			DataTable dataTable7 = new DataTable();
 			selectCommandText = "select 0 as ColChk,isnull(AreaMst.AreaName,'') AreaName,isnull(AreaMst.AreaId,0) AreaId from " + GlobalVars.gCurDatabase + ".dbo.AreaMst  order by isnull(AreaMst.AreaName,'')";
 			BaseClass.FillTable(dataTable7, selectCommandText);
 			cboAreaId.DisplayMember = "AreaName";
 			cboAreaId.ValueMember = "AreaId";
-			((ComboBox)cboAreaId).DataSource = dataTable7;
+			cboAreaId.DataSource = dataTable7;
 			cboAreaId.SelectedIndex = -1;
 			DataTable dataTable8 = new DataTable();
 			selectCommandText = "select 0 as ColChk,isnull(CityMst.CityName,'') CityName,isnull(CityMst.CityId,0) CityId from " + GlobalVars.gCurDatabase + ".dbo.CityMst  order by isnull(CityMst.CityName,'')";
 			BaseClass.FillTable(dataTable8, selectCommandText);
 			cboCityId.DisplayMember = "CityName";
 			cboCityId.ValueMember = "CityId";
-			((ComboBox)cboCityId).DataSource = dataTable8;
+			cboCityId.DataSource = dataTable8;
 			cboCityId.SelectedIndex = -1;
 			// The dates start at the financial year bounds and are read back from the text boxes.
 			// That way FDate and TDate hold exactly what the boxes show.
@@ -172,7 +172,7 @@ namespace Reports
 			BaseClass.FillTable(dataTable9, selectCommandText);
 			cboBranchId.DisplayMember = "BranchName";
 			cboBranchId.ValueMember = "BranchId";
-			((ComboBox)cboBranchId).DataSource = dataTable9;
+			cboBranchId.DataSource = dataTable9;
 			cboBranchId.SelectedIndex = -1;
 		}
 

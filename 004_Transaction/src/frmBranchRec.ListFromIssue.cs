@@ -45,16 +45,16 @@ namespace Transaction
             // line, which pre-ticks it in the selection list.
             string sSql1 = "Select case when  sum( case when isnull(IssueDet.IssueDetId,0) > 0 then 1 else 0 end ) > 0 then 1 else 0 end ColChk, isnull(IssueMst.SerialNo,0) SerialNo,convert(varchar(10),IssueMst.SerialDt,3) SerialDate,isnull(AccMst.AccName,'') AccName,   isnull(sum(IssueDet.PCase),0) PCase,isnull(sum(IssueDet.Box),0) Box, isnull(sum(IssueDet.Pcs),0) Pcs, isnull(IssueMst.IssueId,0) IssueId From " + GlobalVars.gCurDatabase + ".dbo.IssueDet left join " + GlobalVars.gCurDatabase + ".dbo.IssueMst on IssueMst.IssueId = IssueDet.IssueId left join " + GlobalVars.gCurDatabase + ".dbo.RcvdDet on RcvdDet.IssueDetId = IssueDet.IssueDetId left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = IssueMst.AccId left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = IssueDet.ItemId where isnull(IssueMst.AccId,0) = " + ((ZalverioMultiCombo)cboAccId).SelectedValue.ToInt32() + " And convert(date,IssueMst.SerialDt,106) <= " + BaseClass.v2c(txtSerialDt.Text.Tostring(), "D") + " And isnull(RcvdDet.IssueDetId,0) In ( " + iDList + ") And isnull(IssueMst.Code,'') Not In ( 'OPEN') group by isnull(IssueMst.IssueId,0),isnull(IssueMst.SerialNo,0),convert(varchar(10),IssueMst.SerialDt,3),isnull(AccMst.AccName,'')";
 
-            frmSelectionList SelectionList = new frmSelectionList(sSql1, this.Name, "", ((Control)cboFromOrdChl).Name);
+            frmSelectionList SelectionList = new frmSelectionList(sSql1, this.Name, "", cboFromOrdChl.Name);
             SelectionList.ShowDialog();
 
             if (SelectionList.Result != null && SelectionList.Result.Count > 0)
             {
                 // The grid is disabled while every line is replaced, so the user cannot edit rows
                 // mid-rebuild. It is then restored to its earlier state rather than forced on.
-                bool bEnabled = ((Control)grdPurc).Enabled;
+                bool bEnabled = grdPurc.Enabled;
 
-                ((Control)grdPurc).Enabled = false;
+                grdPurc.Enabled = false;
 
                 string List1 = "";
 
@@ -76,20 +76,20 @@ namespace Transaction
 
                 BaseClass.FillTable(dt1, sSql3);
 
-                ((DataGridView)grdPurc).AllowUserToAddRows = false;
+                grdPurc.AllowUserToAddRows = false;
 
                 // Read after AllowUserToAddRows is turned off, so the count normally holds only
                 // real rows. The IsNewRow check below still guards against the blank row.
-                int iRetRow = ((DataGridView)grdPurc).Rows.Count;
+                int iRetRow = grdPurc.Rows.Count;
 
                 // Walks the grid backwards because removing a row shifts the indexes of the rows
                 // after it. Moving CurrentCell first makes bindingSourceDet.Current point at the
                 // row being removed.
                 for (int i = iRetRow; i >= 1; i--)
                 {
-                    if (((DataGridView)grdPurc).Rows[i - 1].IsNewRow == false)
+                    if (grdPurc.Rows[i - 1].IsNewRow == false)
                     {
-                        ((DataGridView)grdPurc).CurrentCell = ((DataGridView)grdPurc)[0, i-1];
+                        grdPurc.CurrentCell = grdPurc[0, i-1];
 
                         // The detail has to be handed to the service before RemoveCurrent, because
                         // Current moves to another row once the removal is done.
@@ -171,7 +171,7 @@ namespace Transaction
                     kk++;
                 }
 
-                ((Control)grdPurc).Enabled = bEnabled;
+                grdPurc.Enabled = bEnabled;
 
                 // Commits the last added row before the totals are recalculated from the detail
                 // list.

@@ -8,7 +8,7 @@ namespace Transaction
             string InvChr = Liabrary.Extension.Tostring(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvChr).Trim();
             if (nInvNo > 0)
             {
-                string Condition = " And isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code, "C") + " And isnull(InvNo,0) = " + Liabrary.Extension.ToInt32((object)txtInvNo.Text).ToString() + " And isnull(Mode,'') = " + Liabrary.BaseClass.v2c(Liabrary.Extension.Tostring((object)cboMode.Text).Trim(), "C") + " And isnull(BranchId,0) = " + Liabrary.GlobalVars.gnBranchId.ToString() + " And isnull(SaleId,0) <> " + Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).SaleId).ToString();
+                string Condition = " And isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code, "C") + " And isnull(InvNo,0) = " + Liabrary.Extension.ToInt32(txtInvNo.Text).ToString() + " And isnull(Mode,'') = " + Liabrary.BaseClass.v2c(Liabrary.Extension.Tostring(cboMode.Text).Trim(), "C") + " And isnull(BranchId,0) = " + Liabrary.GlobalVars.gnBranchId.ToString() + " And isnull(SaleId,0) <> " + Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).SaleId).ToString();
 
 
                 if (Liabrary.BaseClass.FindByPrimKey("SaleMst", "InvNo", Liabrary.Extension.ToInt32(this.txtInvNo.Text), Liabrary.GlobalVars.gCurDatabase, Condition) != null && System.Windows.Forms.MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Contoso Clearing", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
@@ -18,7 +18,7 @@ namespace Transaction
 
                     nInvNo = Liabrary.BaseClass.GetMaxNumber("SaleMst", "InvNo", Condition);
                     ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvNo = nInvNo;
-                    this.txtInvNo.Text = Liabrary.Extension.Tostring((object)nInvNo);
+                    this.txtInvNo.Text = Liabrary.Extension.Tostring(nInvNo);
                 }
             }
 
@@ -49,7 +49,7 @@ namespace Transaction
             }
             #region Journal Register
 
-            string FullInvChr = Liabrary.Extension.Tostring((object)((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvChr).Trim();
+            string FullInvChr = Liabrary.Extension.Tostring(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvChr).Trim();
 
             string BillNoChr = FullInvChr + Liabrary.Extension.Tostring(Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvNo)).Trim();
 
@@ -73,7 +73,7 @@ namespace Transaction
             int SaleDetId = 0;
             int InvNo = Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvNo);
             string mInvChr = Liabrary.Extension.Tostring(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvChr).Trim();
-            System.DateTime InvDt = Liabrary.Extension.ToDateTime((object)((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvDt);
+            System.DateTime InvDt = Liabrary.Extension.ToDateTime(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvDt);
 
             int CrId = nDrId;
             int DrId = Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).BookId);

@@ -17,32 +17,32 @@ namespace Transaction
             {
                 return;
             }
-            double TotalBillAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmt.Name].Value.ToDouble()).ToDouble();
-            double TotalSGsAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()).ToDouble();
-            double TotalCGsAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()).ToDouble();
-            double TotalIGsAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()).ToDouble();
-            double TotalGAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColGAmt.Name].Value.ToDouble()).ToDouble();
+            double TotalBillAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmt.Name].Value.ToDouble()).ToDouble();
+            double TotalSGsAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()).ToDouble();
+            double TotalCGsAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()).ToDouble();
+            double TotalIGsAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()).ToDouble();
+            double TotalGAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColGAmt.Name].Value.ToDouble()).ToDouble();
 
             double Amt0 = 0, Amt4 = 0, Amt12 = 0, gAmt5 = 0, gAmt18 = 0, gAmt28 = 0;
 
             // Each query buckets one tax's amount by that tax's own rate column, so a line adds to
             // the SGST, CGST and IGST bucket of its own rate independently; rates that match no
             // listed value fall into no bucket.
-            var SGstAmt0Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble());
-            var SGstAmt5Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble());
-            var SGstAmt12Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble());
-            var SGstAmt18Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 2.5).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble());
-            var SGstAmt28Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 2.5).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble());
-            var SGstAmt36Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 5).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble());
-            var SGstAmt54Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 6).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble());
-            var SGstAmt60Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 6).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble());
-            var SGstAmt90Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 12).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble());
-            var SGstAmt108Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 9).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble());
-            var SGstAmt126Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 9).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble());
-            var SGstAmt180Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 18).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble());
-            var SGstAmt180DAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 14).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble());
-            var SGstAmt180EAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 14).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble());
-            var SGstAmt180FAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 28).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble());
+            var SGstAmt0Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble());
+            var SGstAmt5Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble());
+            var SGstAmt12Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble());
+            var SGstAmt18Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 2.5).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble());
+            var SGstAmt28Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 2.5).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble());
+            var SGstAmt36Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 5).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble());
+            var SGstAmt54Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 6).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble());
+            var SGstAmt60Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 6).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble());
+            var SGstAmt90Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 12).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble());
+            var SGstAmt108Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 9).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble());
+            var SGstAmt126Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 9).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble());
+            var SGstAmt180Amt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 18).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble());
+            var SGstAmt180DAmt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 14).Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble());
+            var SGstAmt180EAmt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColCGstPer.Name].Value.ToDouble() == 14).Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble());
+            var SGstAmt180FAmt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColIGstPer.Name].Value.ToDouble() == 28).Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble());
 
             // Buckets round to two places with halves away from zero, so 0.125 becomes 0.13.
             bindingSource.Current.To<SaleMst>().gAmt5 = Math.Round(gAmt5, 2, MidpointRounding.AwayFromZero);
@@ -122,7 +122,7 @@ namespace Transaction
                 return;
             }
             // View mode never edits the bill number.
-            if (nAddEditMode == (int)BaseClass.EnumAddEditMode.VIEW) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
             if (e.KeyCode == Keys.Enter)
             {
                 if (bindingSource.Current != null)
@@ -147,7 +147,7 @@ namespace Transaction
             // The job is copied only in add mode, only when the user left the combo with focus and
             // a positive id, so moving focus programmatically or viewing an existing invoice never
             // overwrites its fields.
-            if (nAddEditMode == (int)BaseClass.EnumAddEditMode.ADD && cboSaleChlnId.Focused && bindingSource.Current != null && cboSaleChlnId.SelectedValue.ToInt32() > 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && cboSaleChlnId.Focused && bindingSource.Current != null && cboSaleChlnId.SelectedValue.ToInt32() > 0)
             {
                 if (cboSaleChlnId.SelectedItem is DataRowView dr)
                 {

@@ -16,8 +16,8 @@ namespace Transaction
         {
             if (nAddEditMode == 1 && ((Extension.ToInt32(txtChlNo.Text) == 0)))
             {
-                string Condition = " Where isnull(Entry,'') = " + Extension.v2c((object)Entry, "C") + " And isnull(Code,'') = " + Extension.v2c((object)Code, "C")
-                    + " And isnull(ChlChr,'') = " + Extension.v2c((object)txtChlChr.Text.Trim(), "C");
+                string Condition = " Where isnull(Entry,'') = " + Extension.v2c(Entry, "C") + " And isnull(Code,'') = " + Extension.v2c(Code, "C")
+                    + " And isnull(ChlChr,'') = " + Extension.v2c(txtChlChr.Text.Trim(), "C");
 
                 if (BookWise_InvNo == "Y")
                 {

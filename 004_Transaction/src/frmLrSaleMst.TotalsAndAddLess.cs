@@ -21,22 +21,22 @@ namespace Transaction
         /// </summary>
         private void UpdateValues()
         {
-            var TAmt = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[colAmt.Name].Value)));
+            var TAmt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[colAmt.Name].Value)));
 
-            var TDiscAmt = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value)));
-            var TDisc1Amt = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value)));
-            var TGAmt = Extension.ToDouble(((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColGAmt.Name].Value)));
+            var TDiscAmt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value)));
+            var TDisc1Amt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value)));
+            var TGAmt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => Extension.ToDouble(p.Cells[ColGAmt.Name].Value)));
 
             ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TAmt = TAmt;
-            ((TextBox)txtTAmt).Text = TAmt.ToString("0.00");
+            txtTAmt.Text = TAmt.ToString("0.00");
 
-            ((TextBox)txtTGAmt).Text = TGAmt.ToString("0.00");
+            txtTGAmt.Text = TGAmt.ToString("0.00");
 
             ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TDiscAmt = TDiscAmt;
-            ((TextBox)txtTDiscAmt).Text = TDiscAmt.ToString("0.00");
+            txtTDiscAmt.Text = TDiscAmt.ToString("0.00");
 
             ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TDisc1Amt = TDisc1Amt;
-            ((TextBox)txtTDisc1Amt).Text = TDisc1Amt.ToString("0.00");
+            txtTDisc1Amt.Text = TDisc1Amt.ToString("0.00");
 
             ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TGAmt = TGAmt;
 
@@ -63,7 +63,7 @@ namespace Transaction
 
                 // Matches the ColAmount cell's Tag to the formula's field name, ignoring case.
                 // With duplicate tags the first row wins.
-                var AdLsRow = ((DataGridView)grdAdLs).Rows.Cast<DataGridViewRow>().Where(p => (Extension.Tostring(p.Cells["ColAmount"].Tag)).Trim().ToUpper() == (Extension.Tostring(FldName)).Trim().ToUpper()).FirstOrDefault();
+                var AdLsRow = grdAdLs.Rows.Cast<DataGridViewRow>().Where(p => (Extension.Tostring(p.Cells["ColAmount"].Tag)).Trim().ToUpper() == (Extension.Tostring(FldName)).Trim().ToUpper()).FirstOrDefault();
 
                 // Swaps each #name# token for a value formatted to two decimals until no token is
                 // left. Each pass must remove the token it found, or the loop never ends. Replace
@@ -85,7 +85,7 @@ namespace Transaction
                         // characters long. The value read is this pass's new amount only if that
                         // row's formula came earlier in aAddLessFormulas.
                         int ColNo = Extension.ToInt32(Variable.Substring(10, 1)) - 1;
-                        vValue = Extension.ToDouble(((DataGridView)grdAdLs).Rows[ColNo].Cells["ColAmount"].Value).ToString("0.00");
+                        vValue = Extension.ToDouble(grdAdLs.Rows[ColNo].Cells["ColAmount"].Value).ToString("0.00");
                     }
                     else
                     {
@@ -97,7 +97,7 @@ namespace Transaction
                         }
                         else if (Variable.Trim().Contains("txtT"))
                         {
-                            string sGrid = "grdFooter_" + ((DataGridView)grdPurc).Name;
+                            string sGrid = "grdFooter_" + grdPurc.Name;
 
                             // Footer totals sit in row 0 of the footer grid, in the cell named
                             // after the token.
@@ -196,7 +196,7 @@ namespace Transaction
             // 1235.
             var TNetAmt = Math.Round(TGAmt + LocalTGAmt, 0, MidpointRounding.AwayFromZero);
             ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).NetAmt = TNetAmt;
-            ((TextBox)txtNetAmt).Text = TNetAmt.ToString("0.00");
+            txtNetAmt.Text = TNetAmt.ToString("0.00");
 
             // Runs after NetAmt is set on the record and shown.
             CalcCurrAmt();
@@ -208,7 +208,7 @@ namespace Transaction
         /// </summary>
         private void AdLsGridToTable()
         {
-            foreach (DataGridViewRow row in ((DataGridView)grdAdLs).Rows)
+            foreach (DataGridViewRow row in grdAdLs.Rows)
             {
                 var nAmt = Extension.ToDouble(row.Cells["ColAmount"].Value);
 

@@ -529,7 +529,7 @@ namespace Transaction
                     lNewNo = true;
                 }
             }
-            if (nAddEditMode == (int)BaseClass.EnumAddEditMode.ADD || lNewNo)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || lNewNo)
             {
                 if (txtInvNo.Text.ToInt32() == 0)
                 {

@@ -16,29 +16,29 @@ namespace Transaction
         /// </summary>
         private void UpdateValues()
         {
-            double Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)colAmt).Name].Value.ToDouble()).ToDouble();
-            double DiscAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColDiscAmt).Name].Value.ToDouble()).ToDouble();
-            double Disc1Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColDisc1Amt).Name].Value.ToDouble()).ToDouble();
-            double Disc2Amt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColDisc2Amt).Name].Value.ToDouble()).ToDouble();
-            double VatAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColVatAmt).Name].Value.ToDouble()).ToDouble();
-            double CessAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColCessAmt).Name].Value.ToDouble()).ToDouble();
+            double Amt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)colAmt).Name].Value.ToDouble()).ToDouble();
+            double DiscAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColDiscAmt.Name].Value.ToDouble()).ToDouble();
+            double Disc1Amt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColDisc1Amt.Name].Value.ToDouble()).ToDouble();
+            double Disc2Amt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColDisc2Amt.Name].Value.ToDouble()).ToDouble();
+            double VatAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColVatAmt.Name].Value.ToDouble()).ToDouble();
+            double CessAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColCessAmt.Name].Value.ToDouble()).ToDouble();
 
             // Item GST is kept apart from freight GST here, because the note stores both the
             // combined figure and the freight-only figure.
-            double SGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColSGstAmt).Name].Value.ToDouble()).ToDouble();
-            double CGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColCGstAmt).Name].Value.ToDouble()).ToDouble();
-            double IGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColIGstAmt).Name].Value.ToDouble()).ToDouble();
+            double SGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColSGstAmt.Name].Value.ToDouble()).ToDouble();
+            double CGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColCGstAmt.Name].Value.ToDouble()).ToDouble();
+            double IGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()).ToDouble();
 
             // Freight GST is added into TSGstAmt, TCGstAmt and TIGstAmt below. For example, an
             // item SGST of 90 plus a freight SGST of 9 gives TSGstAmt 99, while TFSGstAmt stays 9.
-            double FSGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColFSGstAmt).Name].Value.ToDouble()).ToDouble();
-            double FCGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColFCGstAmt).Name].Value.ToDouble()).ToDouble();
-            double FIGstAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColFIGstAmt).Name].Value.ToDouble()).ToDouble();
+            double FSGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColFSGstAmt.Name].Value.ToDouble()).ToDouble();
+            double FCGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColFCGstAmt.Name].Value.ToDouble()).ToDouble();
+            double FIGstAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColFIGstAmt.Name].Value.ToDouble()).ToDouble();
 
             // The gross amount is also summed from a grid column rather than rebuilt from the
             // totals above, so it relies on each row's GAmt cell already including its discounts
             // and taxes.
-            double GAmt = ((DataGridView)grdPurc).Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[((DataGridViewColumn)ColGAmt).Name].Value.ToDouble()).ToDouble();
+            double GAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColGAmt.Name].Value.ToDouble()).ToDouble();
 
             ((PurcChlnMst)bindingSource.Current).TAmt = Amt;
             ((PurcChlnMst)bindingSource.Current).TDiscAmt = DiscAmt;

@@ -336,9 +336,9 @@ namespace Transaction
                 return;
             // The checks run only when the user is actually on the combo, not when focus moves
             // there through code.
-            if (((Control)cboAccId).Focused)
+            if (cboAccId.Focused)
             {
-                DataRowView dr = (DataRowView)((ComboBox)cboAccId).SelectedItem;
+                DataRowView dr = (DataRowView)cboAccId.SelectedItem;
                 if (dr != null)
                 {
                     if (dr["BlackList"].Tostring().Trim().ToUpper() == "Y")
@@ -386,7 +386,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (((Control)cboAreaId).Focused)
+            if (cboAreaId.Focused)
             {
                 // Both values are read before the account list is rebound, because rebinding
                 // changes what cboAccId holds.
@@ -394,9 +394,9 @@ namespace Transaction
                 int nOldAccId = cboAccId.SelectedValue.ToInt32();
                 string cWhereClause = "";
                 // With no area chosen, the list is not filtered by area.
-                if (nAreaId > 0 && ((Control)cboAreaId).Text.Trim() != "")
+                if (nAreaId > 0 && cboAreaId.Text.Trim() != "")
                 {
-                    cWhereClause = " And isnull(AM.AreaId,0) = " + ((ListControl)cboAreaId).SelectedValue.ToInt32().ToString();
+                    cWhereClause = " And isnull(AM.AreaId,0) = " + cboAreaId.SelectedValue.ToInt32().ToString();
                 }
                 DataTable dt = new DataTable();
                 string cFieldList = "select  AM.AccName,  " +
@@ -427,15 +427,15 @@ namespace Transaction
 
                     "where AM.AccType In ('SALES','PURCHASE','CASH','BANK')" + cWhereClause + " order by AM.AccName";
                 BaseClass.FillTable(dt, cFieldList);
-                ((ListControl)cboAccId).DisplayMember = "AccName";
-                ((ListControl)cboAccId).ValueMember = "AccId";
-                ((ComboBox)cboAccId).DataSource = dt;
+                cboAccId.DisplayMember = "AccName";
+                cboAccId.ValueMember = "AccId";
+                cboAccId.DataSource = dt;
                 // The earlier account is reselected only if its text still matches an entry in the
                 // new area-filtered list, so the selection is not set to an account that is absent
                 // from that list.
-                if (nOldAccId > 0 && ((ComboBox)cboAccId).FindString(((Control)cboAccId).Text.Trim(), 0) > -1)
+                if (nOldAccId > 0 && cboAccId.FindString(cboAccId.Text.Trim(), 0) > -1)
                 {
-                    ((ListControl)cboAccId).SelectedValue = nOldAccId;
+                    cboAccId.SelectedValue = nOldAccId;
                 }
             }
         }
@@ -451,7 +451,7 @@ namespace Transaction
                 bindingSourceDet.Position = nIndex;
                 if (bindingSourceDet.Position > -1 && (PurcDet)bindingSourceDet.Current != null)
                 {
-                    if ((((DataGridView)grdPurc).Rows[nIndex]).IsNewRow == false)
+                    if ((grdPurc.Rows[nIndex]).IsNewRow == false)
                         DisplayUnBindFields(nIndex);
                 }
             }
@@ -469,12 +469,12 @@ namespace Transaction
                     PurcmstService.Reference((PurcDet)bindingSourceDet.Current);
                 }
                 if (((PurcDet)bindingSourceDet.Current).PurcChlnDet != null)
-                    ((DataGridView)grdPurc)[ColOrdChl.Name, nIndex].Value = ((PurcDet)bindingSourceDet.Current).PurcChlnDet.PurcChln.ChlNo;
+                    grdPurc[ColOrdChl.Name, nIndex].Value = ((PurcDet)bindingSourceDet.Current).PurcChlnDet.PurcChln.ChlNo;
 
                 // When both links exist, the order number overwrites the challan number in the
                 // same column.
                 if (((PurcDet)bindingSourceDet.Current).PurcOrdDet != null)
-                    ((DataGridView)grdPurc)[ColOrdChl.Name, nIndex].Value = ((PurcDet)bindingSourceDet.Current).PurcOrdDet.PurcOrd.OrdNo.ToInt32();
+                    grdPurc[ColOrdChl.Name, nIndex].Value = ((PurcDet)bindingSourceDet.Current).PurcOrdDet.PurcOrd.OrdNo.ToInt32();
             }
         }
         private void cboStatus_KeyDown(object sender, KeyEventArgs e)
@@ -499,32 +499,32 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
             // This only warns. Focus goes back to the book, but validation is not cancelled.
-            if (((ComboBox)cboBookId).Focused && ((ComboBox)cboBookId).Text.Tostring() == "")
+            if (cboBookId.Focused && cboBookId.Text.Tostring() == "")
             {
-                MessageBox.Show(this, "Purchase Book should not be blank...", GlobalVars.gcAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1); ((Control)cboBookId).Focus();
+                MessageBox.Show(this, "Purchase Book should not be blank...", GlobalVars.gcAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1); cboBookId.Focus();
             }
-            if (((ComboBox)cboBookId).Focused)
+            if (cboBookId.Focused)
             {
                 // The series code and reverse-charge flag come from the book only for new entries,
                 // or when the series is still blank, so codes already saved on existing records
                 // are not overwritten.
-                if (((Control)txtSerialChr).Text.Trim() == "" || nAddEditMode == BaseClass.EnumAddEditMode.ADD)
+                if (txtSerialChr.Text.Trim() == "" || nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                 {
-                    DataRowView dr = (DataRowView)((ComboBox)cboBookId).SelectedItem;
+                    DataRowView dr = (DataRowView)cboBookId.SelectedItem;
                     if (dr != null)
                     {
-                        ((Control)txtSerialChr).Text = dr["BookChr"].Tostring().Trim().ToUpper();
+                        txtSerialChr.Text = dr["BookChr"].Tostring().Trim().ToUpper();
                         ((PurcMst)bindingSource.Current).SerialChr = dr["BookChr"].Tostring().Trim().ToUpper();
                         // When the book has no ApplyRcm value, the reverse-charge flag defaults to
                         // "N".
                         if (dr["ApplyRcm"].Tostring().Trim() == "")
                         {
-                            ((Control)txtIsRcm).Text = "N";
+                            txtIsRcm.Text = "N";
                             ((PurcMst)bindingSource.Current).IsRcm = "N";
                         }
                         else
                         {
-                            ((Control)txtIsRcm).Text = dr["ApplyRcm"].Tostring().Trim().ToUpper();
+                            txtIsRcm.Text = dr["ApplyRcm"].Tostring().Trim().ToUpper();
                             ((PurcMst)bindingSource.Current).IsRcm = dr["ApplyRcm"].Tostring().Trim().ToUpper();
                         }
                     }
@@ -543,7 +543,7 @@ namespace Transaction
                 if (this.Code != "OPEN")
                 {
                     MessageBox.Show(this, "Serial Date must be within financical date range \nBetween : " + GlobalVars.FyStartDate.ToShortDateString() + " and " + GlobalVars.FyEndDate.ToShortDateString(), GlobalVars.gcAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                    ((Control)txtSerialDt).Focus();
+                    txtSerialDt.Focus();
                 }
             }
             // An invoice date that is still empty follows the serial date, even after the range

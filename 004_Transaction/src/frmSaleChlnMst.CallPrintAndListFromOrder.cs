@@ -50,17 +50,17 @@ namespace Transaction
                 objPrint.ShowDialog();
                 // An empty Tag means the dialog was closed without a choice. Either that or
                 // "Cancel" stops the run with nothing printed.
-                if (Liabrary.Extension.Tostring((object)objPrint.Tag).Trim() == "" || Liabrary.Extension.Tostring((object)objPrint.Tag).Trim() == "Cancel")
+                if (Liabrary.Extension.Tostring(objPrint.Tag).Trim() == "" || Liabrary.Extension.Tostring(objPrint.Tag).Trim() == "Cancel")
                     return;
                 bool Preview = false;
-                if (Liabrary.Extension.Tostring((object)objPrint.Tag).Trim() == "Preview")
+                if (Liabrary.Extension.Tostring(objPrint.Tag).Trim() == "Preview")
                     Preview = true;
                 int NoCopy1 = objPrint.nCopy;
                 int nFromInvNo = objPrint.nFInvNo;
                 // The data is fetched for the range, prefix and tax type picked in the dialog, not
                 // for the values on the form.
                 DataTable printTable = GetPrintTable(objPrint.nFInvNo, objPrint.nTInvNo, objPrint.cInvChr, objPrint.cTaxType);
-                if (Liabrary.Extension.Tostring((object)objPrint.Tag).Trim() == "Mail")
+                if (Liabrary.Extension.Tostring(objPrint.Tag).Trim() == "Mail")
                 {
                     // In mail mode the rows go to the mail dialog, keyed by SaleChlnId, and
                     // nothing is printed.
@@ -70,7 +70,7 @@ namespace Transaction
                 else
                 {
                     bool PDF = false;
-                    if (Liabrary.Extension.Tostring((object)objPrint.Tag).Trim() == "PDF")
+                    if (Liabrary.Extension.Tostring(objPrint.Tag).Trim() == "PDF")
                         PDF = true;
                     DataTable datatable = printTable;
                     string infileName = excelFormName;

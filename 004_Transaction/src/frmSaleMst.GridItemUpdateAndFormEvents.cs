@@ -20,10 +20,10 @@ namespace Transaction
                 return;
             // Only a change in the item id or item code column triggers the lookup. Edits in other
             // cells leave the row's rates untouched.
-            if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ((DataGridViewColumn)ColItemId).Name && ((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ((DataGridViewColumn)ColItemCode).Name)
+            if (grdPurc.CurrentCell.OwningColumn.Name != ColItemId.Name && grdPurc.CurrentCell.OwningColumn.Name != ColItemCode.Name)
                 return;
-            int nItemId = Extension.ToInt32((object)((DataGridView)grdPurc).CurrentCell.Value);
-            DataGridViewComboBoxCell cboItem = ((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[((DataGridViewColumn)ColItemId).Name] as DataGridViewComboBoxCell;
+            int nItemId = Extension.ToInt32(grdPurc.CurrentCell.Value);
+            DataGridViewComboBoxCell cboItem = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
             DataRowView dr = (DataRowView)null;
             try
             {
@@ -42,7 +42,7 @@ namespace Transaction
             {
                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).ItemId = new int?(Extension.ToInt32(dr["ItemId"]));
                
-                int nSelectItemSubGrpId = Extension.ToInt32((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemSubGrpId).Name].Value);
+                int nSelectItemSubGrpId = Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemSubGrpId.Name].Value);
                 DataTable dtItemSubGrpName = new DataTable();
                 // The sub-group list is reloaded on every item pick, so the combo column always
                 // has the row the item's ItemSubGrpId points to.
@@ -52,54 +52,54 @@ namespace Transaction
                 ((DataGridViewComboBoxColumn)ColItemSubGrpId).ValueMember = "ItemSubGrpId";
                 ((DataGridViewComboBoxColumn)ColItemSubGrpId).DisplayMember = "ManufName";
 
-                ((Models.SaleMst.SaleDet)bindingSourceDet.Current).PackPer = new double?(Extension.ToDouble((object)dr["PackPer"]));
+                ((Models.SaleMst.SaleDet)bindingSourceDet.Current).PackPer = new double?(Extension.ToDouble(dr["PackPer"]));
                 // Each cell is written only when it differs from the item value. Setting
                 // DataGridViewCell.Value raises CellValueChanged, so skipping equal values avoids
                 // extra change events.
-                if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColPackPer).Name].Value) != Extension.ToDouble((object)dr["PackPer"]))
-                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColPackPer).Name].Value = (object)Extension.ToDouble((object)dr["PackPer"]);
+                if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPackPer.Name].Value) != Extension.ToDouble(dr["PackPer"]))
+                    grdPurc.CurrentRow.Cells[ColPackPer.Name].Value = Extension.ToDouble(dr["PackPer"]);
                 if (((DataGridViewBand)ColRatePerUnit).Visible)
                 {
-                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).RatePerUnit = new double?(Extension.ToDouble((object)dr["RatePerUnit"]));
-                    if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRatePerUnit).Name].Value) != Extension.ToDouble((object)dr["RatePerUnit"]))
-                        ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRatePerUnit).Name].Value = (object)Extension.ToDouble((object)dr["RatePerUnit"]);
+                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).RatePerUnit = new double?(Extension.ToDouble(dr["RatePerUnit"]));
+                    if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRatePerUnit.Name].Value) != Extension.ToDouble(dr["RatePerUnit"]))
+                        grdPurc.CurrentRow.Cells[ColRatePerUnit.Name].Value = Extension.ToDouble(dr["RatePerUnit"]);
                 }
                 if (((DataGridViewBand)ColPRate).Visible)
                 {
-                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).PRate = new double?(Extension.ToDouble((object)dr["PurchRate"]));
-                    if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColPRate).Name].Value) != Extension.ToDouble((object)dr["PurchRate"]))
-                        ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColPRate).Name].Value = (object)Extension.ToDouble((object)dr["PurchRate"]);
+                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).PRate = new double?(Extension.ToDouble(dr["PurchRate"]));
+                    if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPRate.Name].Value) != Extension.ToDouble(dr["PurchRate"]))
+                        grdPurc.CurrentRow.Cells[ColPRate.Name].Value = Extension.ToDouble(dr["PurchRate"]);
                 }
-                ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Rate = new double?(Extension.ToDouble((object)dr["SaleRate"]));
-                if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value) != Extension.ToDouble((object)dr["SaleRate"]))
-                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value = (object)Extension.ToDouble((object)dr["SaleRate"]);
+                ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Rate = new double?(Extension.ToDouble(dr["SaleRate"]));
+                if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value) != Extension.ToDouble(dr["SaleRate"]))
+                    grdPurc.CurrentRow.Cells[ColRate.Name].Value = Extension.ToDouble(dr["SaleRate"]);
                 // The RatePerUnit cell is synced to the item's value again here, even when that
                 // column is hidden.
-                if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRatePerUnit).Name].Value) != Extension.ToDouble((object)dr["RatePerUnit"]))
-                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRatePerUnit).Name].Value = (object)Extension.ToDouble((object)dr["RatePerUnit"]);
-                ((Models.SaleMst.SaleDet)bindingSourceDet.Current).MstRate = new double?(Extension.ToDouble((object)dr["SaleRate"]));
-                if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColMstRate).Name].Value) != Extension.ToDouble((object)dr["SaleRate"]))
-                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColMstRate).Name].Value = (object)Extension.ToDouble((object)dr["SaleRate"]);
-                ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Mrp = new double?(Extension.ToDouble((object)dr["Mrp"]));
-                if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColMrp).Name].Value) != Extension.ToDouble((object)dr["Mrp"]))
-                    ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColMrp).Name].Value = (object)Extension.ToDouble((object)dr["Mrp"]);
+                if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRatePerUnit.Name].Value) != Extension.ToDouble(dr["RatePerUnit"]))
+                    grdPurc.CurrentRow.Cells[ColRatePerUnit.Name].Value = Extension.ToDouble(dr["RatePerUnit"]);
+                ((Models.SaleMst.SaleDet)bindingSourceDet.Current).MstRate = new double?(Extension.ToDouble(dr["SaleRate"]));
+                if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColMstRate.Name].Value) != Extension.ToDouble(dr["SaleRate"]))
+                    grdPurc.CurrentRow.Cells[ColMstRate.Name].Value = Extension.ToDouble(dr["SaleRate"]);
+                ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Mrp = new double?(Extension.ToDouble(dr["Mrp"]));
+                if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColMrp.Name].Value) != Extension.ToDouble(dr["Mrp"]))
+                    grdPurc.CurrentRow.Cells[ColMrp.Name].Value = Extension.ToDouble(dr["Mrp"]);
                 // A sub-group id of zero or less is not copied, so the row keeps whatever
                 // sub-group it already had.
-                if (Extension.ToInt32((object)dr["ItemSubGrpId"]) > 0)
+                if (Extension.ToInt32(dr["ItemSubGrpId"]) > 0)
                 {
-                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).ItemSubGrpId = new int?(Extension.ToInt32((object)dr["ItemSubGrpId"]));
-                    if (Extension.ToInt32((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemSubGrpId).Name].Value) != Extension.ToInt32((object)dr["ItemSubGrpId"]))
-                        ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemSubGrpId).Name].Value = (object)Extension.ToInt32((object)dr["ItemSubGrpId"]);
+                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).ItemSubGrpId = new int?(Extension.ToInt32(dr["ItemSubGrpId"]));
+                    if (Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemSubGrpId.Name].Value) != Extension.ToInt32(dr["ItemSubGrpId"]))
+                        grdPurc.CurrentRow.Cells[ColItemSubGrpId.Name].Value = Extension.ToInt32(dr["ItemSubGrpId"]);
                 }
-                DataRowView drParty = (DataRowView)((ComboBox)cboAccId).SelectedItem;
+                DataRowView drParty = (DataRowView)cboAccId.SelectedItem;
                 // The rate is set in steps, and each later step overrides the one before:
                 // SaleRate, then WSaleRate for a wholesaler party, then the party's last sale
                 // rate, then the dated party item rate.
                 if (drParty != null && drParty["CategoryType"].ToString().Trim().ToUpper() == "WHOLESALER")
                 {
-                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Rate = new double?(Extension.ToDouble((object)dr["WSaleRate"]));
-                    if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value) != Extension.ToDouble((object)dr["WSaleRate"]))
-                        ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value = (object)Extension.ToDouble((object)dr["WSaleRate"]);
+                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Rate = new double?(Extension.ToDouble(dr["WSaleRate"]));
+                    if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value) != Extension.ToDouble(dr["WSaleRate"]))
+                        grdPurc.CurrentRow.Cells[ColRate.Name].Value = Extension.ToDouble(dr["WSaleRate"]);
                 }
                 // With this setting on, every item pick resets Pcs to 1, which replaces any
                 // quantity already typed.
@@ -108,26 +108,26 @@ namespace Transaction
                 // The last rate is used only when the list has a positive first value and the
                 // lLastRate setting is on. A zero or empty result leaves the earlier rate in
                 // place.
-                List<double> dValueList1 = BaseClass.GetLastRate("SaleMst", Extension.ToInt32((object)dr["ItemId"]), Extension.ToInt32(((ListControl)cboAccId).SelectedValue));
-                if (dValueList1.Count > 0 && Extension.ToDouble((object)dValueList1[0]) > 0.0 && this.lLastRate)
+                List<double> dValueList1 = BaseClass.GetLastRate("SaleMst", Extension.ToInt32(dr["ItemId"]), Extension.ToInt32(cboAccId.SelectedValue));
+                if (dValueList1.Count > 0 && Extension.ToDouble(dValueList1[0]) > 0.0 && this.lLastRate)
                 {
-                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Rate = new double?(Extension.ToDouble((object)dValueList1[0]));
-                    if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value) != Extension.ToDouble((object)dValueList1[0]))
-                        ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value = (object)Extension.ToDouble((object)dValueList1[0]);
+                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Rate = new double?(Extension.ToDouble(dValueList1[0]));
+                    if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value) != Extension.ToDouble(dValueList1[0]))
+                        grdPurc.CurrentRow.Cells[ColRate.Name].Value = Extension.ToDouble(dValueList1[0]);
                 }
-                double dItemRate = BaseClass.GetPartyItemRate(Extension.ToInt32((object)dr["ItemId"]), Extension.ToInt32(((ListControl)cboAccId).SelectedValue), Extension.ToDateTime((object)((Control)txtInvDt).Text));
+                double dItemRate = BaseClass.GetPartyItemRate(Extension.ToInt32(dr["ItemId"]), Extension.ToInt32(cboAccId.SelectedValue), Extension.ToDateTime(txtInvDt.Text));
                 // A party item rate of zero means there is none for this party on the invoice
                 // date, so the rate chosen so far stays.
                 if (dItemRate > 0.0)
                 {
                     ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Rate = new double?(dItemRate);
-                    if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value) != dItemRate)
-                        ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColRate).Name].Value = (object)dItemRate;
+                    if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColRate.Name].Value) != dItemRate)
+                        grdPurc.CurrentRow.Cells[ColRate.Name].Value = (object)dItemRate;
                 }
-                DateTime dtVatFDate = Extension.ToDateTime((object)dr["VatFDate"]);
-                DateTime dtVatTDate = Extension.ToDateTime((object)dr["VatTDate"]);
-                DateTime dtGstFDate = Extension.ToDateTime((object)dr["GstFDate"]);
-                DateTime dtGstTDate = Extension.ToDateTime((object)dr["GstTDate"]);
+                DateTime dtVatFDate = Extension.ToDateTime(dr["VatFDate"]);
+                DateTime dtVatTDate = Extension.ToDateTime(dr["VatTDate"]);
+                DateTime dtGstFDate = Extension.ToDateTime(dr["GstFDate"]);
+                DateTime dtGstTDate = Extension.ToDateTime(dr["GstTDate"]);
                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).VatPer = new double?(0.0);
                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CessPer = new double?(0.0);
                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SGstPer = new double?(0.0);
@@ -135,55 +135,55 @@ namespace Transaction
                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).IGstPer = new double?(0.0);
                 // VAT and cess apply only when the invoice date falls inside the item's VAT
                 // window, and both bounds count as inside.
-                if (Extension.ToDateTime((object)((Control)this.txtInvDt).Text) >= dtVatFDate && Extension.ToDateTime((object)((Control)this.txtInvDt).Text) <= dtVatTDate)
+                if (Extension.ToDateTime(this.txtInvDt.Text) >= dtVatFDate && Extension.ToDateTime(this.txtInvDt.Text) <= dtVatTDate)
                 {
-                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).VatPer = new double?(Extension.ToDouble((object)dr["VatPer"]));
-                    if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColVatPer).Name].Value) != Extension.ToDouble((object)dr["VatPer"]))
-                        ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColVatPer).Name].Value = (object)Extension.ToDouble((object)dr["VatPer"]);
-                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CessPer = new double?(Extension.ToDouble((object)dr["CessPer"]));
-                    if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColCessPer).Name].Value) != Extension.ToDouble((object)dr["CessPer"]))
-                        ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColCessPer).Name].Value = (object)Extension.ToDouble((object)dr["CessPer"]);
+                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).VatPer = new double?(Extension.ToDouble(dr["VatPer"]));
+                    if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) != Extension.ToDouble(dr["VatPer"]))
+                        grdPurc.CurrentRow.Cells[ColVatPer.Name].Value = Extension.ToDouble(dr["VatPer"]);
+                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CessPer = new double?(Extension.ToDouble(dr["CessPer"]));
+                    if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value) != Extension.ToDouble(dr["CessPer"]))
+                        grdPurc.CurrentRow.Cells[ColCessPer.Name].Value = Extension.ToDouble(dr["CessPer"]);
                 }
                 // GST is filled only when the invoice date is inside the item's GST window, the
                 // invoice is not lump sum, and a party is selected.
-                if (Extension.ToDateTime((object)((Control)this.txtInvDt).Text) >= dtGstFDate && !this.lLumSum && Extension.ToDateTime((object)((Control)this.txtInvDt).Text) <= dtGstTDate && drParty != null)
+                if (Extension.ToDateTime(this.txtInvDt.Text) >= dtGstFDate && !this.lLumSum && Extension.ToDateTime(this.txtInvDt.Text) <= dtGstTDate && drParty != null)
                 {
-                    string State = Extension.Tostring((object)drParty["StateName"]).Trim().ToUpper();
-                    string Range = Extension.Tostring((object)drParty["Range"]).Trim().ToUpper();
+                    string State = Extension.Tostring(drParty["StateName"]).Trim().ToUpper();
+                    string Range = Extension.Tostring(drParty["Range"]).Trim().ToUpper();
                     // When the delivery party combo is shown and has a selection, its state and
                     // range replace the billing party's for the tax decision.
-                    if (((Control)this.cboDAccId).Visible)
+                    if (this.cboDAccId.Visible)
                     {
-                        DataRowView drShipPArty = ((ComboBox)this.cboDAccId).SelectedItem as DataRowView;
+                        DataRowView drShipPArty = this.cboDAccId.SelectedItem as DataRowView;
                         if (drShipPArty != null)
                         {
-                            State = Extension.Tostring((object)drShipPArty["StateName"]).Trim().ToUpper();
-                            Range = Extension.Tostring((object)drShipPArty["Range"]).Trim().ToUpper();
+                            State = Extension.Tostring(drShipPArty["StateName"]).Trim().ToUpper();
+                            Range = Extension.Tostring(drShipPArty["Range"]).Trim().ToUpper();
                         }
                     }
                     // A buyer in the company's own state that is not SEZ gets SGST and CGST. Any
                     // other state, or an SEZ range, gets IGST only. The text comparison is trimmed
                     // and case-insensitive.
-                    if (Range != "SEZ" && State == Extension.Tostring((object)GlobalVars.gcCompState).Trim().ToUpper())
+                    if (Range != "SEZ" && State == Extension.Tostring(GlobalVars.gcCompState).Trim().ToUpper())
                     {
-                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SGstPer = new double?(Extension.ToDouble((object)dr["SGstPer"]));
-                        if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColSGstPer).Name].Value) != Extension.ToDouble((object)dr["SGstPer"]))
-                            ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColSGstPer).Name].Value = (object)Extension.ToDouble((object)dr["SGstPer"]);
-                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CGstPer = new double?(Extension.ToDouble((object)dr["CGstPer"]));
-                        if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColCGstPer).Name].Value) != Extension.ToDouble((object)dr["CGstPer"]))
-                            ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColCGstPer).Name].Value = (object)Extension.ToDouble((object)dr["CGstPer"]);
+                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SGstPer = new double?(Extension.ToDouble(dr["SGstPer"]));
+                        if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) != Extension.ToDouble(dr["SGstPer"]))
+                            grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value = Extension.ToDouble(dr["SGstPer"]);
+                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CGstPer = new double?(Extension.ToDouble(dr["CGstPer"]));
+                        if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) != Extension.ToDouble(dr["CGstPer"]))
+                            grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value = Extension.ToDouble(dr["CGstPer"]);
                     }
                     else
                     {
-                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).IGstPer = new double?(Extension.ToDouble((object)dr["IGstPer"]));
-                        if (Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColIGstPer).Name].Value) != Extension.ToDouble((object)dr["IGstPer"]))
-                            ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColIGstPer).Name].Value = (object)Extension.ToDouble((object)dr["IGstPer"]);
+                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).IGstPer = new double?(Extension.ToDouble(dr["IGstPer"]));
+                        if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value) != Extension.ToDouble(dr["IGstPer"]))
+                            grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value = Extension.ToDouble(dr["IGstPer"]);
                     }
                 }
-                if (((DataGridView)grdPurc).CurrentRow != null)
+                if (grdPurc.CurrentRow != null)
                 {
-                    int nPcs = Extension.ToInt32((object)Math.Round(Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColPcs).Name].Value), 0));
-                    int nSelectItemAccId = Extension.ToInt32(((ListControl)cboAccId).SelectedValue);
+                    int nPcs = Extension.ToInt32(Math.Round(Extension.ToDouble(grdPurc.CurrentRow.Cells[ColPcs.Name].Value), 0));
+                    int nSelectItemAccId = Extension.ToInt32(cboAccId.SelectedValue);
                     if (nItemId > 0 && nSelectItemAccId > 0)
                     {
                         using (DataTable dtSchemeItemDet = new DataTable())
@@ -194,7 +194,7 @@ namespace Transaction
                             // The date is built from its year, month and day numbers. This keeps
                             // the DataView #...# literal independent of the current culture's
                             // short date format.
-                            string sDate = Extension.Tostring((object)Extension.ToDateTime((object)((Control)txtInvDt).Text).Year) + "/" + Extension.Tostring((object)Extension.ToDateTime((object)((Control)txtInvDt).Text).Month) + "/" + Extension.Tostring((object)Extension.ToDateTime((object)((Control)txtInvDt).Text).Day);
+                            string sDate = Extension.Tostring(Extension.ToDateTime(txtInvDt.Text).Year) + "/" + Extension.Tostring(Extension.ToDateTime(txtInvDt.Text).Month) + "/" + Extension.Tostring(Extension.ToDateTime(txtInvDt.Text).Day);
                             // When several schemes cover the date, only the first matching row in
                             // the view is used.
                             dtSchemeItemDet.DefaultView.RowFilter = "FDate <= #" + sDate + "# And TDate >= #" + sDate + "#";
@@ -214,8 +214,8 @@ namespace Transaction
                                     // 2 free per 10 gives 5. Seven pcs on the same scheme gives
                                     // 1.4, which becomes 1. Rounding first keeps a value like
                                     // 4.9999999 from flooring to 4.
-                                    nFreePcs = Extension.ToInt32((object)Math.Floor(Math.Round((double)nPcs * dFree / dOnSale, 2)));
-                                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).FPcs = new double?(Extension.ToDouble((object)nFreePcs));
+                                    nFreePcs = Extension.ToInt32(Math.Floor(Math.Round((double)nPcs * dFree / dOnSale, 2)));
+                                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).FPcs = new double?(Extension.ToDouble(nFreePcs));
                                 }
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).ScmFreePcs = new double?(dFree);
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).ScmOnSalePcs = new double?(dOnSale);
@@ -228,9 +228,9 @@ namespace Transaction
                             dtSchemeItemDet.DefaultView.RowFilter = "DFDate <= #" + sDate + "# And DTDate >= #" + sDate + "#";
                             if (dtSchemeItemDet.DefaultView.Count > 0)
                             {
-                                ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Per = new double?(Math.Round(Extension.ToDouble((object)dtSchemeItemDet.DefaultView[0]["DiscPer"]), 2));
-                                double dDiscPer = Math.Round(Extension.ToDouble((object)dtSchemeItemDet.DefaultView[0]["DiscPer"]), 2);
-                                double dDiscAmt = Math.Round(Extension.ToDouble((object)dtSchemeItemDet.DefaultView[0]["DiscAmt"]), 2);
+                                ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Per = new double?(Math.Round(Extension.ToDouble(dtSchemeItemDet.DefaultView[0]["DiscPer"]), 2));
+                                double dDiscPer = Math.Round(Extension.ToDouble(dtSchemeItemDet.DefaultView[0]["DiscPer"]), 2);
+                                double dDiscAmt = Math.Round(Extension.ToDouble(dtSchemeItemDet.DefaultView[0]["DiscAmt"]), 2);
                                 DateTime dtSFDDate = Extension.ToDateTime(dtSchemeItemDet.DefaultView[0]["DFDate"]);
                                 DateTime dtSDTDate = Extension.ToDateTime(dtSchemeItemDet.DefaultView[0]["DTDate"]);
                                 // A per-piece discount amount replaces the scheme percentage with
@@ -241,7 +241,7 @@ namespace Transaction
                                     double dTotDiscAmt = Math.Round(dDiscAmt * (double)nPcs, 2);
                                     // The amount is read from the grid cell as it stands at this
                                     // point.
-                                    double dAmt = Extension.ToDouble((object)((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)colAmt).Name].Value);
+                                    double dAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[((DataGridViewColumn)colAmt).Name].Value);
                                     if (dAmt > 0.0)
                                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Per = new double?(Math.Round(dTotDiscAmt * 100.0 / dAmt, 2));
                                     ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt = new double?(dTotDiscAmt);
@@ -268,9 +268,9 @@ namespace Transaction
                     // A party with AccType CASH gets the item's CashDisc. Every other account type
                     // gets CreditDisc.
                     if (Extension.Tostring(drParty["AccType"]).Trim().ToUpper() == "CASH")
-                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = new double?(Extension.ToDouble((object)dr["CashDisc"]));
+                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = new double?(Extension.ToDouble(dr["CashDisc"]));
                     else
-                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = new double?(Extension.ToDouble((object)dr["CreditDisc"]));
+                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = new double?(Extension.ToDouble(dr["CreditDisc"]));
                 }
                 // A positive party DiscPer always overrides the item discount, whatever the
                 // scheme-only setting says.
@@ -297,30 +297,30 @@ namespace Transaction
                 return;
             // The current driver is read before rebinding, because setting DataSource resets the
             // selection.
-            int nDriverId = Extension.ToInt32(((ListControl)this.cboDriverId).SelectedValue);
+            int nDriverId = Extension.ToInt32(this.cboDriverId.SelectedValue);
             DataTable dtDriver = new DataTable();
             string sql1 = " select  isnull(DriverName,'') DriverName,isnull(DriverMst.MobNo,'') MobNo,DriverId from " + GlobalVars.gCurDatabase + ".dbo.DriverMst order by isnull(DriverName,'')";
             BaseClass.FillTable(dtDriver, sql1);
-            ((ComboBox)this.cboDriverId).DataSource = (object)dtDriver;
-            ((ListControl)this.cboDriverId).DisplayMember = "DriverName";
-            ((ListControl)this.cboDriverId).ValueMember = "DriverId";
+            this.cboDriverId.DataSource = (object)dtDriver;
+            this.cboDriverId.DisplayMember = "DriverName";
+            this.cboDriverId.ValueMember = "DriverId";
             // When no driver was chosen before, binding the list selects its first row. That
             // driver is then kept and written to the record.
-            if (nDriverId == 0 && Extension.ToInt32(((ListControl)this.cboDriverId).SelectedValue) > 0)
-                nDriverId = Extension.ToInt32(((ListControl)this.cboDriverId).SelectedValue);
+            if (nDriverId == 0 && Extension.ToInt32(this.cboDriverId.SelectedValue) > 0)
+                nDriverId = Extension.ToInt32(this.cboDriverId.SelectedValue);
             if (nDriverId > 0)
             {
               
-                ((ListControl)this.cboDriverId).SelectedValue = (object)nDriverId;
+                this.cboDriverId.SelectedValue = (object)nDriverId;
                 ((Models.SaleMst.SaleMst)this.bindingSource.Current).DriverId = new int?(nDriverId);
             }
-            DataRowView drVehicle = ((ComboBox)this.cboVehicleId).SelectedItem as DataRowView;
+            DataRowView drVehicle = this.cboVehicleId.SelectedItem as DataRowView;
             // A vehicle with its own positive DriverId overrides any driver chosen above.
             // Otherwise the earlier choice stands.
-            if (drVehicle == null || Extension.ToInt32((object)drVehicle["DriverId"]) <= 0)
+            if (drVehicle == null || Extension.ToInt32(drVehicle["DriverId"]) <= 0)
                 return;
-            ((ListControl)this.cboDriverId).SelectedValue = (object)Extension.ToInt32((object)drVehicle["DriverId"]);
-            ((Models.SaleMst.SaleMst)this.bindingSource.Current).DriverId = new int?(Extension.ToInt32((object)drVehicle["DriverId"]));
+            this.cboDriverId.SelectedValue = Extension.ToInt32(drVehicle["DriverId"]);
+            ((Models.SaleMst.SaleMst)this.bindingSource.Current).DriverId = new int?(Extension.ToInt32(drVehicle["DriverId"]));
         }
 
         /// <summary>
@@ -329,12 +329,12 @@ namespace Transaction
         /// </summary>
         private void txtInvTime_Validated(object sender, EventArgs e)
         {
-            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked || !((Control)this.txtInvTime).Focused || !Extension.IsDate((object)((Control)this.txtInvDt).Text))
+            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked || !this.txtInvTime.Focused || !Extension.IsDate(this.txtInvDt.Text))
                 return;
             // The invoice date and the typed time are joined and parsed as one value, so InvTime
             // carries the invoice date and not the day of entry.
-            string invDateTime = Extension.ToDateTime((object)((Control)this.txtInvDt).Text).ToShortDateString() + " " + Extension.Tostring((object)((Control)this.txtInvTime).Text).Trim();
-            ((Models.SaleMst.SaleMst)this.bindingSource.Current).InvTime = new DateTime?(Extension.ToDateTime((object)invDateTime));
+            string invDateTime = Extension.ToDateTime(this.txtInvDt.Text).ToShortDateString() + " " + Extension.Tostring(this.txtInvTime.Text).Trim();
+            ((Models.SaleMst.SaleMst)this.bindingSource.Current).InvTime = new DateTime?(Extension.ToDateTime(invDateTime));
         }
 
         /// <summary>
@@ -343,9 +343,9 @@ namespace Transaction
         /// </summary>
         private void txtInvTime_Enter(object sender, EventArgs e)
         {
-            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked || !Extension.IsDate((object)((Control)this.txtInvDt).Text))
+            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked || !Extension.IsDate(this.txtInvDt.Text))
                 return;
-            ((Control)this.txtInvTime).Text = DateTime.Now.ToString("hh:mm tt");
+            this.txtInvTime.Text = DateTime.Now.ToString("hh:mm tt");
         }
         
         private void frmSaleMst_FormClosed(object sender, FormClosedEventArgs e)

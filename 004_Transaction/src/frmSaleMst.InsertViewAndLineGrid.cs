@@ -400,12 +400,12 @@ namespace Transaction
                 return;
             // The next invoice number is generated only when the field is empty or zero, so a
             // number that has already been entered is never replaced.
-            if (Liabrary.Extension.ToInt32((object)txtInvNo.Text) == 0)
+            if (Liabrary.Extension.ToInt32(txtInvNo.Text) == 0)
             {
                 string WhereCls = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 // The numbering is kept separate by tax type when the setting is "Y" or blank. It
                 // is also kept separate by book when book-wise numbering is "Y".
-                if (TaxWise_InvNo == "Y" || (Extension.Tostring((object)TaxWise_InvNo).Trim() == ""))
+                if (TaxWise_InvNo == "Y" || (Extension.Tostring(TaxWise_InvNo).Trim() == ""))
                 {
                     WhereCls += " And isnull(TaxType,'') = " + BaseClass.v2c(cboTaxType.Text.Trim(), "C");
                 }
@@ -416,7 +416,7 @@ namespace Transaction
                 // The number is written to both the text box and the bound record, so it is saved
                 // even if the text box binding does not push the value back.
                 Int32 GenInvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", WhereCls);
-                txtInvNo.Text = Extension.Tostring((object)GenInvNo);
+                txtInvNo.Text = Extension.Tostring(GenInvNo);
                 ((SaleMst)this.bindingSource.Current).InvNo = GenInvNo;
             }
         }

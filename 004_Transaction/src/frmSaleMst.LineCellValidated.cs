@@ -354,7 +354,7 @@ namespace Transaction
                                 {
                                     dtItemOthers.DefaultView.RowFilter = "MinQty <= " + nQty + " And Qty >= " + nQty;
 
-                                    var drAccount = ((ComboBox)cboAccId).SelectedItem as DataRowView;
+                                    var drAccount = cboAccId.SelectedItem as DataRowView;
 
                                     if (dtItemOthers.DefaultView.Count > 0)
                                     {
@@ -581,9 +581,8 @@ namespace Transaction
                     // Each formula (target column in Item1, text in Item3) has its #name# tokens
                     // replaced by numbers with 6 decimals. Names starting with "txt" read form
                     // controls; all others read cells of the current row.
-                    foreach (var tmpVariable in aFormulas)
+                    foreach (var tValue in aFormulas)
                     {
-                        var tValue = tmpVariable;
                         string lpFomula = tValue.Item3.Trim();
                         while (true)
                         {

@@ -46,9 +46,9 @@ namespace Transaction
                 if (((SaleMst)bindingSource.Current).Mode.Tostring().Trim().ToUpper() == "CASH")
                 {
                     CreditAccId = BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND", "");
-                    ChqNo = ChqNo + "-" + ((ComboBox)cboAccId).Text.Tostring().Trim();
+                    ChqNo = ChqNo + "-" + cboAccId.Text.Tostring().Trim();
                 }
-                BaseClass.AddToJournal((int)((SaleMst)bindingSource.Current).SaleId, 0, Entry, Code, (int)((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), (DateTime)((SaleMst)bindingSource.Current).InvDt.ToDateTime(), CreditAccId, (int)((SaleMst)bindingSource.Current).BookId.ToInt32(), (double)((SaleMst)bindingSource.Current).FinalAmt.ToDouble(), ((TextBox)txtRemarks).Text.Trim(), "", "Transaction.frmSaleMst", ChqNo, "", new DateTime());
+                BaseClass.AddToJournal((int)((SaleMst)bindingSource.Current).SaleId, 0, Entry, Code, (int)((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), (DateTime)((SaleMst)bindingSource.Current).InvDt.ToDateTime(), CreditAccId, (int)((SaleMst)bindingSource.Current).BookId.ToInt32(), (double)((SaleMst)bindingSource.Current).FinalAmt.ToDouble(), txtRemarks.Text.Trim(), "", "Transaction.frmSaleMst", ChqNo, "", new DateTime());
                 if (((SaleMst)bindingSource.Current).TVatAmt.ToDouble() > 0 && lVatAcEffect)
                 {
                     int nVatAcId;
@@ -169,9 +169,9 @@ namespace Transaction
                     BaseClass.AddToJournal((int)((SaleMst)bindingSource.Current).SaleId, 0, Entry, Code, (int)((SaleMst)bindingSource.Current).InvNo.ToInt32(), "S", (DateTime)((SaleMst)bindingSource.Current).InvDt.ToDateTime(), nCashAcId, (int)((SaleMst)bindingSource.Current).AccId.ToInt32(), (double)dbCashAmt, "", "", "Transaction.frmSaleMst", RcptChqNo, "", new DateTime());
                 }
                 int itemid = 0;
-                if (((DataGridView)grdPurc).Rows.Count > 0 && ((DataGridView)grdPurc).Rows[0].Cells[ColItemId.Name].Value.ToInt32() > 0)
+                if (grdPurc.Rows.Count > 0 && grdPurc.Rows[0].Cells[ColItemId.Name].Value.ToInt32() > 0)
                 {
-                    itemid = ((DataGridView)grdPurc).Rows[0].Cells[ColItemId.Name].Value.ToInt32();
+                    itemid = grdPurc.Rows[0].Cells[ColItemId.Name].Value.ToInt32();
                 }
                 double dbTotColPcs;
                 double dbTotColBox;
@@ -185,17 +185,17 @@ namespace Transaction
                 dbOpCr = 0;
                 if (nAccId > 0)
                 {
-                    BaseClass.AddToAdjBillMst(((SaleMst)bindingSource.Current).SaleId, Entry, Code, "RCPT", (int)((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), (DateTime)((SaleMst)bindingSource.Current).InvDt.ToDateTime(), nAccId, (int)((SaleMst)bindingSource.Current).BookId.ToInt32(), (double)((SaleMst)bindingSource.Current).FinalAmt.ToDouble(), ((TextBox)txtRemarks).Text.Trim(), ((ComboBox)cboStatus).Text.Trim(), ((ComboBox)cboTaxType).Text.Trim().ToUpper(), "", "Transaction.frmSaleMst", "", itemid, dbTotColPcs, dbTotColBox, dbTotColPCase, dbTotColMtrs, dbOpCr, 0, ((SaleMst)bindingSource.Current).TAmt.ToDouble(), 0, 0, 0);
-                    BaseClass.AddToJournal((int)((SaleMst)bindingSource.Current).SaleId, 0, Entry, Code, (int)((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), (DateTime)((SaleMst)bindingSource.Current).InvDt.ToDateTime(), nAccId, CreditAccId, (double)((SaleMst)bindingSource.Current).FinalAmt.ToDouble(), ((TextBox)txtRemarks).Text.Trim(), "", "Transaction.frmSaleMst", ChqNo, "", new DateTime());
+                    BaseClass.AddToAdjBillMst(((SaleMst)bindingSource.Current).SaleId, Entry, Code, "RCPT", (int)((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), (DateTime)((SaleMst)bindingSource.Current).InvDt.ToDateTime(), nAccId, (int)((SaleMst)bindingSource.Current).BookId.ToInt32(), (double)((SaleMst)bindingSource.Current).FinalAmt.ToDouble(), txtRemarks.Text.Trim(), cboStatus.Text.Trim(), cboTaxType.Text.Trim().ToUpper(), "", "Transaction.frmSaleMst", "", itemid, dbTotColPcs, dbTotColBox, dbTotColPCase, dbTotColMtrs, dbOpCr, 0, ((SaleMst)bindingSource.Current).TAmt.ToDouble(), 0, 0, 0);
+                    BaseClass.AddToJournal((int)((SaleMst)bindingSource.Current).SaleId, 0, Entry, Code, (int)((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), (DateTime)((SaleMst)bindingSource.Current).InvDt.ToDateTime(), nAccId, CreditAccId, (double)((SaleMst)bindingSource.Current).FinalAmt.ToDouble(), txtRemarks.Text.Trim(), "", "Transaction.frmSaleMst", ChqNo, "", new DateTime());
                 }
                 else
                 {
-                    BaseClass.AddToAdjBillMst(((SaleMst)bindingSource.Current).SaleId, Entry, Code, "RCPT", (int)((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), (DateTime)((SaleMst)bindingSource.Current).InvDt.ToDateTime(), CreditAccId, (int)((SaleMst)bindingSource.Current).BookId.ToInt32(), (double)((SaleMst)bindingSource.Current).FinalAmt.ToDouble(), ((TextBox)txtRemarks).Text.Trim(), ((ComboBox)cboStatus).Text.Trim(), ((ComboBox)cboTaxType).Text.Trim().ToUpper(), "", "Transaction.frmSaleMst", "", itemid, dbTotColPcs, dbTotColBox, dbTotColPCase, dbTotColMtrs, dbOpCr, 0, ((SaleMst)bindingSource.Current).TAmt.ToDouble(), 0, 0, 0);
+                    BaseClass.AddToAdjBillMst(((SaleMst)bindingSource.Current).SaleId, Entry, Code, "RCPT", (int)((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), (DateTime)((SaleMst)bindingSource.Current).InvDt.ToDateTime(), CreditAccId, (int)((SaleMst)bindingSource.Current).BookId.ToInt32(), (double)((SaleMst)bindingSource.Current).FinalAmt.ToDouble(), txtRemarks.Text.Trim(), cboStatus.Text.Trim(), cboTaxType.Text.Trim().ToUpper(), "", "Transaction.frmSaleMst", "", itemid, dbTotColPcs, dbTotColBox, dbTotColPCase, dbTotColMtrs, dbOpCr, 0, ((SaleMst)bindingSource.Current).TAmt.ToDouble(), 0, 0, 0);
                 }
                
             }
             DeleteServiceData();
-            if (((TextBox)txtFormNo).Text.IsNumeric() && ((TextBox)txtFormNo).Text.ToInt32() > 0)
+            if (txtFormNo.Text.IsNumeric() && txtFormNo.Text.ToInt32() > 0)
             {
                 if (((MaskedTextBox)txtSDate).Text.ToDateTime().Year > 2000)
                 {
@@ -209,11 +209,11 @@ namespace Transaction
                         FormDays = BaseClass.DateTimeSpan.CompareDates(((MaskedTextBox)txtEDate).Text.ToDateTime(), ((MaskedTextBox)txtSDate).Text.ToDateTime()).Days;
                         if (FormDays > 0)
                         {
-                            FormDays = Math.Round(FormDays / ((TextBox)txtFormNo).Text.ToDouble(), 0).ToInt32();
+                            FormDays = Math.Round(FormDays / txtFormNo.Text.ToDouble(), 0).ToInt32();
                         }
                         DateTime IssDt, IssDt1;
                         IssDt = ((MaskedTextBox)txtSDate).Text.ToDateTime();
-                        for (int i = 0; i < ((TextBox)txtFormNo).Text.ToInt32(); i++)
+                        for (int i = 0; i < txtFormNo.Text.ToInt32(); i++)
                         {
                             IssDt1 = IssDt.ToDateTime();
                             DateTime ExpDt = IssDt1.AddDays(FormDays);
@@ -225,9 +225,9 @@ namespace Transaction
                             int invno = BaseClass.GetMaxNumber("SaleMst", "InvNo", mySql);
                             int itemid1 = 0;
                             int itemgrpid = 0;
-                            if (((DataGridView)grdPurc).Rows.Count > 0 && ((DataGridView)grdPurc).Rows[0].Cells[ColItemId.Name].Value.ToInt32() > 0)
+                            if (grdPurc.Rows.Count > 0 && grdPurc.Rows[0].Cells[ColItemId.Name].Value.ToInt32() > 0)
                             {
-                                itemid1 = ((DataGridView)grdPurc).Rows[0].Cells[ColItemId.Name].Value.ToInt32();
+                                itemid1 = grdPurc.Rows[0].Cells[ColItemId.Name].Value.ToInt32();
                                 using (DataTable MyTable = new DataTable())
                                 {
                                     string mySql1 = "select isnull(ItemMst.ItemGrpId,0) ItemGrpId from " + GlobalVars.gCurDatabase + ".dbo.ItemMst Where isnull(ItemId,0) = " + (itemid1).ToString();
@@ -239,7 +239,7 @@ namespace Transaction
                                 }
                             }
                             string InsertSql = "insert into " + GlobalVars.gCurDatabase + ".dbo.SaleMst(Entry,Code,BookId,AccId,InvNo,InvDt,ItemId,ItemGrpId,IssDt,SaleServiceId,Remarks)" +
-                                                                                  "values(" + Entry.v2c("C") + "," + Code.v2c("C") + "," + (((SaleMst)bindingSource.Current).BookId).Tostring().v2c("N") + "," + (((SaleMst)bindingSource.Current).AccId).Tostring().v2c("N") + "," + invno.ToString() + "," + ((MaskedTextBox)txtInvDt).Text.Tostring().v2c("D") + "," + (itemid1).Tostring().v2c("C") + "," + (itemgrpid).Tostring().v2c("C") + "," + (ExpDt).Tostring().v2c("D") + "," + (((SaleMst)bindingSource.Current).SaleId).Tostring().v2c("C") + "," + (((TextBox)txtRemarks).Text).Tostring().Trim().v2c("C") + ")";
+                                                                                  "values(" + Entry.v2c("C") + "," + Code.v2c("C") + "," + (((SaleMst)bindingSource.Current).BookId).Tostring().v2c("N") + "," + (((SaleMst)bindingSource.Current).AccId).Tostring().v2c("N") + "," + invno.ToString() + "," + ((MaskedTextBox)txtInvDt).Text.Tostring().v2c("D") + "," + (itemid1).Tostring().v2c("C") + "," + (itemgrpid).Tostring().v2c("C") + "," + (ExpDt).Tostring().v2c("D") + "," + (((SaleMst)bindingSource.Current).SaleId).Tostring().v2c("C") + "," + (txtRemarks.Text).Tostring().Trim().v2c("C") + ")";
                             BaseClass.ExecuteSQL(InsertSql);
                             IssDt = ExpDt;
                         }
@@ -302,7 +302,7 @@ namespace Transaction
                 {
                     if (lSMSAlertAgent && AgentMobNo != "" && Agent_IsDnd != "Y" && MessageBox.Show(this, "Send SMS To Agent ?", "Contoso Softworks", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        await OnlineFunc.SendSMS(Msg, AgentMobNo, "", ((ComboBox)cboAgentId).SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
+                        await OnlineFunc.SendSMS(Msg, AgentMobNo, "", cboAgentId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
                     }
                     if (GlobalVars.IsWhatsAppLicense != "N")
                     {
@@ -325,7 +325,7 @@ namespace Transaction
             BaseClass.ExecuteSQL(mySql01);
             using (DataTable MyTable = new DataTable())
             {
-                int AccId = ((ComboBox)cboAccId).SelectedValue.ToInt32();
+                int AccId = cboAccId.SelectedValue.ToInt32();
                 string mySql1 = "Select LastEntryDt from " + GlobalVars.gComDatabase + ".dbo.AccMst Where isnull(AccId,0) = " + AccId.ToString();
                 BaseClass.FillTable(MyTable, mySql1);
                 if (MyTable.Rows.Count > 0 && MyTable.Rows[0]["LastEntryDt"].ToDateTime() < ((MaskedTextBox)txtInvDt).Text.ToDateTime())

@@ -254,7 +254,7 @@ namespace Transaction
         private void grdSubDet_KeyDown(object sender, KeyEventArgs e)
         {
             // F3 For Paste Data Start
-            if ((e.KeyCode == Keys.F3) && (((DataGridView)grdSubDet).CurrentRow != null))
+            if ((e.KeyCode == Keys.F3) && (grdSubDet.CurrentRow != null))
             {
                 DataObject o = (DataObject)Clipboard.GetDataObject();
                 if (o.GetDataPresent(DataFormats.Text))
@@ -265,7 +265,7 @@ namespace Transaction
                     // current row already holds a ProdNo; for three pasted lines and a current
                     // index of 2, rows 2, 3 and 4 get SrNo 3, 4 and 5.
                     string[] pastedRows = Regex.Split(o.GetData(DataFormats.Text).ToString().TrimEnd("\r\n".ToCharArray()), "\r\n");
-                    int n = ((DataGridView)grdSubDet).CurrentRow.Index;
+                    int n = grdSubDet.CurrentRow.Index;
                     if (n < bindingSourceSubDet.Count && Extension.Tostring(grdSubDet.Rows[n].Cells["ProdNo"].Value).Trim() != "")
                         n = bindingSourceSubDet.Count;
                     foreach (string pastedRow in pastedRows)
@@ -295,9 +295,9 @@ namespace Transaction
             }
             // F3 For Paste Data End
             // F2 For ProdNo Selection Grid Start
-            else if ((e.KeyCode == Keys.F2) && (((DataGridView)grdSubDet).CurrentCell != null) && (((DataGridView)grdSubDet).CurrentCell.OwningColumn.Name == "ProdNo") && (((DataGridView)grdPurc).CurrentRow != null))
+            else if ((e.KeyCode == Keys.F2) && (grdSubDet.CurrentCell != null) && (grdSubDet.CurrentCell.OwningColumn.Name == "ProdNo") && (grdPurc.CurrentRow != null))
             {
-                Int32 nItemId = Extension.ToInt32(((DataGridView)grdPurc).CurrentRow.Cells[this.ColItemId.Name].Value);
+                Int32 nItemId = Extension.ToInt32(grdPurc.CurrentRow.Cells[this.ColItemId.Name].Value);
                 // Available stock for the current item comes from two sources joined by UNION ALL:
                 // purchase bills and purchase challans. A number drops out once it is on a
                 // purchase return. It also drops out once it is billed on a sale, unless a sale
@@ -331,7 +331,7 @@ namespace Transaction
                                           " and isnull(PurcRtnSubDet.PurcRtnSubDetId,0) =  0 " +
                                         " ) A order by A.ProdNo ";
                 // The list opens modally, and only the first selected row is used.
-                frmSelectionList NewDt = new frmSelectionList(strProdNo, this.Name, this.Code, ((DataGridView)grdSubDet).CurrentCell.OwningColumn.Name, (ZalverioMultiCombo)null, '\0', new Point(), (ComboBox)null, (DataTable)null, (BindingSource)null, ""
+                frmSelectionList NewDt = new frmSelectionList(strProdNo, this.Name, this.Code, grdSubDet.CurrentCell.OwningColumn.Name, (ZalverioMultiCombo)null, '\0', new Point(), (ComboBox)null, (DataTable)null, (BindingSource)null, ""
                     , (DataGridViewComboBoxCell)null, true );
                 NewDt.ShowDialog();
                 if (NewDt.Result != null && NewDt.Result.Count > 0)
@@ -380,7 +380,7 @@ namespace Transaction
                     Int32 PcsCount = (from DataGridViewRow row in grdSubDet.Rows where Extension.ToInt32(row.Cells["SrNo"].Value) > 0 select row).Count();
                     grdPurc.CurrentRow.Cells[this.ColPcs.Name].Value = Extension.ToDouble(PcsCount);
                 }
-                if (((DataGridView)grdSubDet).Columns[e.ColumnIndex].Name == "ProdNo")
+                if (grdSubDet.Columns[e.ColumnIndex].Name == "ProdNo")
                 {
                     if (bindingSourceSubDet.Current != null)
                     {

@@ -17,7 +17,7 @@ namespace Transaction
                 return;
 
             // The list is rebuilt only when the area box still has focus after validation.
-            if (!((Control)cboAreaId).Focused)
+            if (!cboAreaId.Focused)
                 return;
 
             // Both ids are read before the DataSource is replaced, because rebinding resets the
@@ -113,10 +113,10 @@ namespace Transaction
 
             // The blank check runs only while the box keeps focus, and focus is pulled back so the
             // user must pick a book.
-            if (((Control)cboBookId).Focused && Extension.Tostring(((Control)cboBookId).Text) == "")
+            if (cboBookId.Focused && Extension.Tostring(cboBookId.Text) == "")
             {
                 MessageBox.Show(this, "Sales Book should not be blank...", "Sample Traders", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                ((Control)cboBookId).Focus();
+                cboBookId.Focus();
             }
 
         }
@@ -128,15 +128,15 @@ namespace Transaction
 
         private void grdPurc_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (((DataGridView)grdPurc).Columns[((DataGridView)grdPurc).CurrentCell.ColumnIndex].GetType().Equals(typeof(ZalverioTextBoxColumn)))
+            if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(ZalverioTextBoxColumn)))
             {
-                if (((DataGridView)grdPurc).Columns[((DataGridView)grdPurc).CurrentCell.ColumnIndex].Name == ColExpDt.Name)
+                if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].Name == ColExpDt.Name)
                 {
 
                     TextBox txtGridExpDt = e.Control as TextBox;
                     // The TextBox is renamed after the owning column so other code can tell which
                     // column it is editing.
-                    txtGridExpDt.Name = "txt" + ((DataGridView)grdPurc).CurrentCell.OwningColumn.Name;
+                    txtGridExpDt.Name = "txt" + grdPurc.CurrentCell.OwningColumn.Name;
                     // The grid reuses one editing TextBox across cells and edits. Removing each
                     // handler before adding it keeps the handlers from stacking up and firing
                     // several times per keystroke.
@@ -152,7 +152,7 @@ namespace Transaction
         private void TxtGridExpDt_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ColExpDt.Name)
+            if (grdPurc.CurrentCell.OwningColumn.Name != ColExpDt.Name)
                 return;
 
             TextBox txt;
@@ -187,7 +187,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
-            if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ColExpDt.Name)
+            if (grdPurc.CurrentCell.OwningColumn.Name != ColExpDt.Name)
                 return;
 
             TextBox txt;
@@ -233,10 +233,10 @@ namespace Transaction
             // user retypes from empty rather than editing the bad text.
             if (!lcIsValidMth)
             {
-                if (((DataGridView)grdPurc).CurrentCell != null)
-                    if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name == ColExpDt.Name)
+                if (grdPurc.CurrentCell != null)
+                    if (grdPurc.CurrentCell.OwningColumn.Name == ColExpDt.Name)
                     {
-                        ((DataGridView)grdPurc).CurrentCell.Value = "";
+                        grdPurc.CurrentCell.Value = "";
                     }
                 txt.Text = "";
 
@@ -247,12 +247,12 @@ namespace Transaction
         private void cboGridItemUpdate()
         {
 
-            if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ColItemId.Name &&
-              ((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ColItemCode.Name)
+            if (grdPurc.CurrentCell.OwningColumn.Name != ColItemId.Name &&
+              grdPurc.CurrentCell.OwningColumn.Name != ColItemCode.Name)
                 return;
 
-            int nItemId = Extension.ToInt32(((DataGridView)grdPurc).CurrentCell.Value);
-            var comboCell = ((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
+            int nItemId = Extension.ToInt32(grdPurc.CurrentCell.Value);
+            var comboCell = grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
 
             DataRowView myDataRowView = null;
             try
@@ -313,15 +313,15 @@ namespace Transaction
 
                     // Cells are written only when the value differs, to avoid raising grid change
                     // events that have no effect.
-                    if (Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[ColMstRate.Name].Value) != Extension.ToDouble(myDataRowView["SaleRate"]))
+                    if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColMstRate.Name].Value) != Extension.ToDouble(myDataRowView["SaleRate"]))
                     {
-                        ((DataGridView)grdPurc).CurrentRow.Cells[ColMstRate.Name].Value = Extension.ToDouble(myDataRowView["SaleRate"]);
+                        grdPurc.CurrentRow.Cells[ColMstRate.Name].Value = Extension.ToDouble(myDataRowView["SaleRate"]);
                     }
 
                     // The tax percentages depend on where the customer's state sits relative to
                     // the company state. In the same state, SGST and CGST are filled; otherwise
                     // only IGST is filled.
-                    if (Extension.ToDateTime(((Control)txtOrdDt).Text) >= lcGstFDate && Extension.ToDateTime(((Control)txtOrdDt).Text) <= lcGstTDate)
+                    if (Extension.ToDateTime(txtOrdDt.Text) >= lcGstFDate && Extension.ToDateTime(txtOrdDt.Text) <= lcGstTDate)
                     {
                         DataRowView lcAccDataRowView = null;
                         lcAccDataRowView = (DataRowView)cboAccId.SelectedItem;
@@ -335,28 +335,28 @@ namespace Transaction
 
                                 ((Models.SaleOrdMst.SaleOrdDet)bindingSourceDet.Current).SGstPer = Extension.ToDouble(myDataRowView["SGstPer"]);
 
-                                if (Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[ColSGstPer.Name].Value) != Extension.ToDouble(myDataRowView["SGstPer"]))
+                                if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) != Extension.ToDouble(myDataRowView["SGstPer"]))
                                 {
 
-                                    ((DataGridView)grdPurc).CurrentRow.Cells[ColSGstPer.Name].Value = Extension.ToDouble(myDataRowView["SGstPer"]);
+                                    grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value = Extension.ToDouble(myDataRowView["SGstPer"]);
 
                                 }
 
                                 ((Models.SaleOrdMst.SaleOrdDet)bindingSourceDet.Current).CGstPer = Extension.ToDouble(myDataRowView["CGstPer"]);
-                                if (Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[ColCGstPer.Name].Value) != Extension.ToDouble(myDataRowView["CGstPer"]))
+                                if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) != Extension.ToDouble(myDataRowView["CGstPer"]))
                                 {
 
-                                    ((DataGridView)grdPurc).CurrentRow.Cells[ColCGstPer.Name].Value = Extension.ToDouble(myDataRowView["CGstPer"]);
+                                    grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value = Extension.ToDouble(myDataRowView["CGstPer"]);
                                 }
 
                             }
                             else
                             {
                                 ((Models.SaleOrdMst.SaleOrdDet)bindingSourceDet.Current).IGstPer = Extension.ToDouble(myDataRowView["IGstPer"]);
-                                if (Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[ColIGstPer.Name].Value) != Extension.ToDouble(myDataRowView["IGstPer"]))
+                                if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value) != Extension.ToDouble(myDataRowView["IGstPer"]))
                                 {
 
-                                    ((DataGridView)grdPurc).CurrentRow.Cells[ColIGstPer.Name].Value = Extension.ToDouble(myDataRowView["IGstPer"]);
+                                    grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value = Extension.ToDouble(myDataRowView["IGstPer"]);
                                 }
 
                             }

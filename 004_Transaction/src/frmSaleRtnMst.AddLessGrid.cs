@@ -30,7 +30,7 @@ namespace Transaction
                 var FldName = item.Item1.Trim();
                 // The row is matched by ColAmount's Tag, ignoring case. With no match, the formula
                 // is still evaluated but nothing is applied or added.
-                var row = ((DataGridView)grdAdLs).Rows.Cast<DataGridViewRow>().Where(p => p.Cells["ColAmount"].Tag.Tostring().Trim().ToUpper() == FldName.Tostring().Trim().ToUpper()).FirstOrDefault();
+                var row = grdAdLs.Rows.Cast<DataGridViewRow>().Where(p => p.Cells["ColAmount"].Tag.Tostring().Trim().ToUpper() == FldName.Tostring().Trim().ToUpper()).FirstOrDefault();
                 
                 string strFormula = item.Item2.ToString().Trim();
                 double AdLsAdjAmt = 0;
@@ -51,7 +51,7 @@ namespace Transaction
                         // reachable. The grid row order must match the field number: a digit of 3
                         // reads row index 2.
                         var gridrownumber = Variable.Substring(10, 1).ToInt32() - 1;
-                        value = ((DataGridView)grdAdLs).Rows[gridrownumber].Cells["ColAmount"].Value.ToDouble().ToString("0.00");
+                        value = grdAdLs.Rows[gridrownumber].Cells["ColAmount"].Value.ToDouble().ToString("0.00");
                     }
                     //In case of Master Fields
                     else if (this.Controls[Variable] != null)
@@ -63,7 +63,7 @@ namespace Transaction
                     //In case of Total Trans Fields
                     else if (Variable.Trim().Contains("txtT"))
                     {
-                        var strgrdFooter = "grdFooter_" + ((Control)grdPurc).Name;
+                        var strgrdFooter = "grdFooter_" + grdPurc.Name;
                         // This reads the footer grid's first row, in the column named like the
                         // token.
                         value = ((DataGridView)this.Controls[strgrdFooter]).Rows[0].Cells[Variable].Value.ToDouble().ToString("0.00");
@@ -158,7 +158,7 @@ namespace Transaction
         /// </summary>
         private void AdLsGridToTable()
         {
-            foreach (DataGridViewRow row in ((DataGridView)grdAdLs).Rows)
+            foreach (DataGridViewRow row in grdAdLs.Rows)
             {
                 // This is the amount already rounded and signed-off by UpdateAddLessGridValues,
                 // stored unsigned. The sign goes in its own field.

@@ -244,7 +244,7 @@ namespace Transaction
                 ((SaleRtnMst)bindingSource.Current).PaybleAmt = ((SaleRtnMst)bindingSource.Current).NetAmt.ToDouble();
             }
 
-            if (((ComboBox)cboAccId).SelectedItem is System.Data.DataRowView dr)
+            if (cboAccId.SelectedItem is System.Data.DataRowView dr)
             {
                 this.TdsName = dr["TdsTypeName"].Tostring().Trim();
             }

@@ -23,7 +23,7 @@ namespace Transaction
             TextAddress.Text = "";
             TextCurBal.Text = "";
 
-            DataRowView dr = (DataRowView)((ComboBox)cboAccId).SelectedItem;
+            DataRowView dr = (DataRowView)cboAccId.SelectedItem;
             if (dr != null)
             {
                 TextAddress.Text = dr["CityName"].Tostring() + dr["BlockNo"].Tostring() + dr["Street"].Tostring() + dr["LandMark"].Tostring();
@@ -215,7 +215,7 @@ namespace Transaction
                 // the selected book when book-wise numbering is on, so each series counts on its
                 // own.
                 string Condition = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
-                if (BookWise_InvNo == "Y") { Condition = Condition + " And isnull(BookId,0) = " + ((ComboBox)cboBookId).SelectedValue.ToInt32().ToString(); }
+                if (BookWise_InvNo == "Y") { Condition = Condition + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString(); }
 
                 int nMaxValue = BaseClass.GetMaxNumber("SaleRtnMst", "SerialNo", Condition);
                 txtSerialNo.Text = nMaxValue.Tostring();
@@ -304,14 +304,14 @@ namespace Transaction
                         objfrmMsgBox.ShowDialog();
                         if (objfrmMsgBox.Tag.Tostring().Trim() == "RateList")
                         {
-                            BaseClass.GetLastRateList(((ComboBox)cboAccId).SelectedValue.ToInt32(), grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32(), grdPurc, "SaleMst", Code);
+                            BaseClass.GetLastRateList(cboAccId.SelectedValue.ToInt32(), grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32(), grdPurc, "SaleMst", Code);
                         }
                         else if (objfrmMsgBox.Tag.Tostring().Trim() == "MRP")
                         {
                             // Lists every past sale line of this item to the selected customer,
                             // newest invoice date first, grouped so repeated identical lines show
                             // once.
-                            String tSql = "Select isnull(SaleMst.InvNo,0) InvNo,SaleMst.InvDt,isnull(ItemSubGrpMst.ItemSubGrpName,'') Manuf, isnull(LotMst.LotNo,'') Batch,isnull(SaleDet.ExpDt,'') ExpDt, isnull(SaleDet.Mrp,0) Mrp, isnull(SaleDet.Rate,0) SaleRate,isnull(SaleDet.Pcs,0) Pcs,isnull(SaleDet.ItemSubGrpId,0) ItemSubGrpId, isnull(SaleDet.LotId,0) LotId from " + GlobalVars.gCurDatabase + ".dbo.SaleDet left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleDet.ItemId left join " + GlobalVars.gCurDatabase + ".dbo.ItemSubGrpMst on ItemSubGrpMst.ItemSubGrpId = ItemMst.ItemSubGrpId left join " + GlobalVars.gCurDatabase + ".dbo.LotMst on LotMst.LotId = SaleDet.LotId Where isnull(SaleDet.ItemId,0) = " + grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32() + " And isnull(SaleMst.AccId,0) = " + ((ComboBox)cboAccId).SelectedValue.ToInt32() + " group by isnull(SaleMst.InvNo,0),SaleMst.InvDt,isnull(SaleDet.Mrp,0), isnull(Saledet.Rate,0),isnull(ItemSubGrpMst.ItemSubGrpName,''), isnull(LotMst.LotNo,''),isnull(SaleDet.ExpDt,''), isnull(SaleDet.Pcs,0),isnull(SaleDet.ItemSubGrpId,0),isnull(SaleDet.LotId,0) order by SaleMst.InvDt desc";
+                            String tSql = "Select isnull(SaleMst.InvNo,0) InvNo,SaleMst.InvDt,isnull(ItemSubGrpMst.ItemSubGrpName,'') Manuf, isnull(LotMst.LotNo,'') Batch,isnull(SaleDet.ExpDt,'') ExpDt, isnull(SaleDet.Mrp,0) Mrp, isnull(SaleDet.Rate,0) SaleRate,isnull(SaleDet.Pcs,0) Pcs,isnull(SaleDet.ItemSubGrpId,0) ItemSubGrpId, isnull(SaleDet.LotId,0) LotId from " + GlobalVars.gCurDatabase + ".dbo.SaleDet left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleDet.ItemId left join " + GlobalVars.gCurDatabase + ".dbo.ItemSubGrpMst on ItemSubGrpMst.ItemSubGrpId = ItemMst.ItemSubGrpId left join " + GlobalVars.gCurDatabase + ".dbo.LotMst on LotMst.LotId = SaleDet.LotId Where isnull(SaleDet.ItemId,0) = " + grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32() + " And isnull(SaleMst.AccId,0) = " + cboAccId.SelectedValue.ToInt32() + " group by isnull(SaleMst.InvNo,0),SaleMst.InvDt,isnull(SaleDet.Mrp,0), isnull(Saledet.Rate,0),isnull(ItemSubGrpMst.ItemSubGrpName,''), isnull(LotMst.LotNo,''),isnull(SaleDet.ExpDt,''), isnull(SaleDet.Pcs,0),isnull(SaleDet.ItemSubGrpId,0),isnull(SaleDet.LotId,0) order by SaleMst.InvDt desc";
                             frmSelectionList ofrmSelectionList = new frmSelectionList(tSql, this.Name, "Mrp", grdPurc.Name);
                             ofrmSelectionList.ShowDialog();
                             // Nothing is copied if the user closes the list without a pick or the

@@ -230,7 +230,7 @@ namespace Transaction
                 // The party defaults apply only while the party combo has focus, which means the
                 // user chose the party there. Moving between records does not overwrite the stored
                 // values.
-                if (((Control)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
                     DataRowView oDataSet1_ = cboBookId.SelectedItem as DataRowView;
                     // A tax type set on the book takes precedence over anything taken from the
@@ -302,7 +302,7 @@ namespace Transaction
 
                 }
 
-                if (((Control)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
                     // The current agent is read before the data source is replaced, because
                     // rebinding resets the selection.
@@ -328,7 +328,7 @@ namespace Transaction
                     }
                 }
 
-                if (((Control)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
                     // The transport list is reloaded the same way as the agent list, and the
                     // previous choice is restored afterwards.
@@ -375,7 +375,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             int nNoValue = ((ZalverioTextBox)sender).Text.ToInt32();
             // Zero or non-numeric input gives 0 and is not checked.
-            if (((Control)txtSerialNo).Focused && nNoValue > 0)
+            if (txtSerialNo.Focused && nNoValue > 0)
             {
                 // The current record's own SaleRtnId is excluded, so keeping the number of the
                 // record being edited is not reported as a duplicate. A new record with SaleRtnId
@@ -384,7 +384,7 @@ namespace Transaction
                 // With book-wise numbering, the same serial number may be used once in each book.
                 if (BookWise_InvNo == "Y") { cOptionFilterString = cOptionFilterString + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString(); }
 
-                object yValue = BaseClass.FindByPrimKey("SaleRtnMst", "SerialNo", ((Control)txtSerialNo).Text.ToInt32(), GlobalVars.gCurDatabase, cOptionFilterString);
+                object yValue = BaseClass.FindByPrimKey("SaleRtnMst", "SerialNo", txtSerialNo.Text.ToInt32(), GlobalVars.gCurDatabase, cOptionFilterString);
 
                 if (yValue != null)
                 {
@@ -418,7 +418,7 @@ namespace Transaction
                 bindingSourceSubDet.Position = nIndex;
 
                 // The grid's blank new-row placeholder has no entity behind it and is skipped.
-                if (bindingSourceSubDet.Position > -1 && (SaleRtnAdjDet)bindingSourceSubDet.Current != null && !((DataGridView)grdAdjBill).Rows[nIndex].IsNewRow)
+                if (bindingSourceSubDet.Position > -1 && (SaleRtnAdjDet)bindingSourceSubDet.Current != null && !grdAdjBill.Rows[nIndex].IsNewRow)
                 {
                     // References are loaded before the unbound fields are shown, because that
                     // display reads from them.

@@ -20,16 +20,16 @@ namespace Transaction
         {
             // With no explicit item, only act when the current cell is the item id or item code
             // column; edits to other columns leave the row untouched.
-            if (nItemId == 0 && ((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name != ColItemId.Name && ((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name != ColItemCode.Name)
+            if (nItemId == 0 && this.grdPurc.CurrentCell.OwningColumn.Name != ColItemId.Name && this.grdPurc.CurrentCell.OwningColumn.Name != ColItemCode.Name)
             {
                 return;
             }
             if (nItemId == 0)
             {
-                nItemId = ((DataGridView)this.grdPurc).CurrentCell.Value.ToInt32();
+                nItemId = this.grdPurc.CurrentCell.Value.ToInt32();
             }
 
-            DataGridViewComboBoxCell cbo = ((DataGridView)this.grdPurc).Rows[((DataGridView)this.grdPurc).CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
+            DataGridViewComboBoxCell cbo = this.grdPurc.Rows[this.grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell;
             DataRowView dropdownRow = null;
             try
             {
@@ -126,9 +126,9 @@ namespace Transaction
                 ((SaleRtnDet)bindingSourceDet.Current).MstRate = dropdownRow["SaleRate"].ToDouble();
                 // Writes the master rate into the grid cell only when it differs, avoiding a
                 // needless cell change.
-                if (((DataGridView)this.grdPurc).CurrentRow.Cells[ColMstRate.Name].Value.ToDouble() != dropdownRow["SaleRate"].ToDouble())
+                if (this.grdPurc.CurrentRow.Cells[ColMstRate.Name].Value.ToDouble() != dropdownRow["SaleRate"].ToDouble())
                 {
-                    ((DataGridView)this.grdPurc).CurrentRow.Cells[ColMstRate.Name].Value = dropdownRow["SaleRate"].ToDouble();
+                    this.grdPurc.CurrentRow.Cells[ColMstRate.Name].Value = dropdownRow["SaleRate"].ToDouble();
                 }
 
                 if (dr != null)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SaleChlnTrn = Transaction.Models.SaleChlnMst;
 
 namespace Transaction.Models.SaleMst
 {

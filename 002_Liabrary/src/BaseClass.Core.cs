@@ -1112,7 +1112,7 @@ namespace Liabrary
         /// </summary>
         public static string GetSMSMsg(int nAddEditMode, Form frm, string MsgAddNew, string MsgModify)
         {
-            string cMsg = Extension.Tostring(nAddEditMode == 1 ? MsgAddNew : MsgModify).Trim();
+            string cMsg = Extension.Tostring(nAddEditMode == BaseClass.EnumAddEditMode.ADD ? MsgAddNew : MsgModify).Trim();
             if (cMsg == "" || frm == null)
             {
                 return cMsg;

@@ -155,11 +155,11 @@ namespace Liabrary
 
         private void frmAcGrpMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (AcGrpmst != null && nAddEditMode == 1)
+            if (AcGrpmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 AcGrpmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (AcGrpmst != null && nAddEditMode == 2)
+            else if (AcGrpmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 AcGrpmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -343,7 +343,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode != 0)
+            if (nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
             {
 
                 string strData = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
@@ -366,7 +366,7 @@ namespace Liabrary
                                 return;
                             }
 
-                            if (nAddEditMode == 1)
+                            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                             {
                                 Sqlstr = "Select isnull(AcGrpId,0) AcGrpId" +
                                             " From " + GlobalVars.gComDatabase + ".dbo.AcGrpMst" +
@@ -385,7 +385,7 @@ namespace Liabrary
                                         }
                                         BaseClass.UpdateInCurrent("AcGrpMst", "AcGrpId", nSearchId);
 
-                                        nAddEditMode = 0;
+                                        nAddEditMode = BaseClass.EnumAddEditMode.VIEW;
 
                                         bindingNavigator.Focus();
                                         ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
@@ -461,7 +461,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode != 0 && cboAcGrpName.Text.Tostring().Trim() != "")
+            if (nAddEditMode != BaseClass.EnumAddEditMode.VIEW && cboAcGrpName.Text.Tostring().Trim() != "")
             {
                 (bindingSource.Current as AcGrpMst).AcGrpName = cboAcGrpName.Text.Tostring().Trim();
             }

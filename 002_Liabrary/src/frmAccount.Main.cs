@@ -238,12 +238,12 @@ namespace Liabrary
 
         private void frmAccount_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Accmst.CrtBy = GlobalVars.gnUserID;
                 Accmst.CrtDate = DateTime.Now;
             }
-            else if (nAddEditMode == 2)
+            else if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Accmst.MdfBy = GlobalVars.gnUserID;
                 Accmst.MdfDate = DateTime.Now;

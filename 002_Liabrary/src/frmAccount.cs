@@ -707,7 +707,7 @@ namespace Liabrary
             {
                 // The combo text is written back to the bound AccMst only in modes 1 and 2. In any
                 // other mode the change is not kept on the record.
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                 {
                     ((AccMst)bindingSource.Current).ApplyTcs = Extension.Tostring(cboApplyTcs.Text).Trim();
                 }

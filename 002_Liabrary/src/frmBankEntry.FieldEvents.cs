@@ -178,7 +178,7 @@ namespace Liabrary
 
             if (cboBookId.Focused)
             {
-                if (txtVoucherChr.Text.Tostring().Trim() == "" || nAddEditMode == 1)
+                if (txtVoucherChr.Text.Tostring().Trim() == "" || nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                 {
                     DataRowView view = (DataRowView)cboBookId.SelectedItem;
                     if (view != null)
@@ -274,7 +274,7 @@ namespace Liabrary
             }
             if (cboAreaId.Focused)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                 {
                     int AreaId = cboAreaId.SelectedValue.ToInt32();
                     if (cboAreaId.Text.Tostring().Trim() == "")
@@ -323,7 +323,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (txtAmountUSD.Focused && nAddEditMode != 0 && txtExRate.Text.ToDouble() > 0)
+            if (txtAmountUSD.Focused && nAddEditMode != BaseClass.EnumAddEditMode.VIEW && txtExRate.Text.ToDouble() > 0)
             {
                 int nTmp = 2;
                 if (TextRndOff.Text.Tostring().Trim().ToUpper() == "Y")
@@ -359,7 +359,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (TextRndOff.Focused && nAddEditMode != 0 && txtExRate.Text.ToDouble() > 0)
+            if (TextRndOff.Focused && nAddEditMode != BaseClass.EnumAddEditMode.VIEW && txtExRate.Text.ToDouble() > 0)
             {
                 int nTmp = TextRndOff.Text.Tostring().Trim().ToUpper() == "Y" ? 0 : 2;
                 txtAmount.Text = Math.Round(txtExRate.Text.ToDouble() * txtAmountUSD.Text.ToDouble(), nTmp).ToString("0.00");
@@ -371,7 +371,7 @@ namespace Liabrary
         {
             if (bindingSource.Current != null)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                 {
                     ((Models.BankMst.BankMst)bindingSource.Current).Remarks = txtRemarks.Text.Tostring().Trim();
                 }

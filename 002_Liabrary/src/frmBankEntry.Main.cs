@@ -423,12 +423,12 @@ namespace Liabrary
             {
                 cWhere = cWhere + " And isnull(BookId,0) = " + mst.BookId.ToInt32();
             }
-            if (nAddEditMode == 1 || mst.Voucher.ToInt32() == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || mst.Voucher.ToInt32() == 0)
             {
                 mst.Voucher = BaseClass.GetMaxNumber("BankMst", "Voucher", cWhere);
                 txtVoucher.Text = mst.Voucher.Tostring();
             }
-            if (nAddEditMode == 1 && (TextNextSlip.Text.Trim() == "Y" || mst.SlipNo.ToInt32() == 0))
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && (TextNextSlip.Text.Trim() == "Y" || mst.SlipNo.ToInt32() == 0))
             {
                 mst.SlipNo = BaseClass.GetMaxNumber("BankMst", "SlipNo", " Where isnull(Entry,'') = " + BaseClass.v2c(cEntry, "C") + " And isnull(Mode,'') = " + BaseClass.v2c(cMode, "C") + " And isnull(BookId,0) = " + mst.BookId.ToInt32());
                 txtSlipNo.Text = mst.SlipNo.Tostring();
@@ -448,12 +448,12 @@ namespace Liabrary
 
         private void frmBankEntry_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Bankmst.CrtBy = GlobalVars.gnUserID;
                 Bankmst.CrtDate = DateTime.Now;
             }
-            else if (nAddEditMode == 2)
+            else if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Bankmst.MdfBy = GlobalVars.gnUserID;
                 Bankmst.MdfDate = DateTime.Now;

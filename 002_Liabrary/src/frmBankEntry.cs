@@ -500,7 +500,7 @@ namespace Liabrary
                 // editing only while the name box is blank, so a name typed in by hand is kept.
                 if (cMode == "BVP")
                 {
-                    if (nAddEditMode == 1 || txtChqName.Text.Trim() == "")
+                    if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || txtChqName.Text.Trim() == "")
                     {
 
                         var cFullNm = objval["FullName"].Tostring().Trim() == "" ? cboAccId.Text.Trim() : objval["FullName"].Tostring().Trim();
@@ -575,7 +575,7 @@ namespace Liabrary
                                     TextNextSlip.Text = "N";
                                     // The slip number on the record is replaced only when adding,
                                     // so the slip of an entry being edited stays the same.
-                                    if (nAddEditMode == 1 && bindingSource.Current != null)
+                                    if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && bindingSource.Current != null)
                                     {
                                         ((BankMst)bindingSource.Current).SlipNo = dtNxtSlip.Rows[0]["SlipNo"].ToInt32();
                                         txtSlipNo.Text = dtNxtSlip.Rows[0]["SlipNo"].Tostring().Trim();

@@ -168,8 +168,8 @@ namespace Liabrary
         private void frmSalesManMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // Mode 1 is add and mode 2 is edit. Only the matching audit user field is stamped.
-            if(InsCompmst != null && nAddEditMode == 1)InsCompmst.CrtBy = GlobalVars.gnUserID;
-            else if (InsCompmst != null && nAddEditMode == 2) InsCompmst.MdfBy = GlobalVars.gnUserID;
+            if(InsCompmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)InsCompmst.CrtBy = GlobalVars.gnUserID;
+            else if (InsCompmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT) InsCompmst.MdfBy = GlobalVars.gnUserID;
 
             // An id of 0 means the record was never stored. Create fills the new id on the object,
             // and it is read back so the form stays on the new record.
@@ -323,7 +323,7 @@ namespace Liabrary
         private void cboVehicleName_Validating(object sender, CancelEventArgs e)
         {
             if ((((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true) || (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)) return;
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
             string sCollName = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
 
             if (sCollName != "")
@@ -350,7 +350,7 @@ namespace Liabrary
                             cboInsCompName.Text = ((InsCompMst)bindingSource.Current).InsCompName.Tostring().ToUpper();
                             return;
                         }
-                        else if (nAddEditMode == 1)
+                        else if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                         {
                             // Only in add mode: the name is looked up in the common database to
                             // see if another firm already has this company.
@@ -374,7 +374,7 @@ namespace Liabrary
                                     }
 
                                     BaseClass.UpdateInCurrent("InsCompMst", "InsCompId", nSearchId);
-                                    nAddEditMode = 0;
+                                    nAddEditMode = BaseClass.EnumAddEditMode.VIEW;
                                     bindingNavigator.Focus();
                                     ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                     // The list is refilled so the linked company gets a RecordNo
@@ -401,7 +401,7 @@ namespace Liabrary
         {
             // Enter writes the amount into the bound record at once, but only while adding or
             // editing.
-            if (e.KeyCode == Keys.Return && bindingSource.Current != null && nAddEditMode != 0)
+            if (e.KeyCode == Keys.Return && bindingSource.Current != null && nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
             {
                 ((InsCompMst)bindingSource.Current).Amount = txtAmount.Text.ToDouble();
             }

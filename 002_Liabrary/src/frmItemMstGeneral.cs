@@ -111,7 +111,7 @@ namespace Liabrary
             int nItemId = Extension.ToInt32(drv["ItemId"]);
             List<SqlParameter> lstParam = new List<SqlParameter> { new SqlParameter("@ItemName", Extension.Tostring(drv["ItemName"]).Trim().ToUpper()),
                 new SqlParameter("@ItemCode", Extension.Tostring(drv["ItemCode"]).Trim()), new SqlParameter("@ItemId", nItemId) };
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 DataTable dt = BaseClass.FillTable("Insert into " + GlobalVars.gCurDatabase + ".dbo.ItemMst (ItemName,ItemCode) values (@ItemName,@ItemCode); Select cast(SCOPE_IDENTITY() as int) ItemId", lstParam);
                 nItemId = dt.Rows.Count > 0 ? dt.Rows[0]["ItemId"].ToInt32() : 0;

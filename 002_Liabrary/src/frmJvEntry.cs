@@ -1171,7 +1171,7 @@ namespace Liabrary
                 if (bindingSourceDet.Current != null && !row.IsNewRow)
                 {
                     // Bill details are loaded only outside browse mode (nAddEditMode 0).
-                    if (((BankDet)bindingSourceDet.Current).AdjBillId.ToInt32() > 0 && nAddEditMode != 0)
+                    if (((BankDet)bindingSourceDet.Current).AdjBillId.ToInt32() > 0 && nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
                     {
                         BankmstService.Reference((BankDet)bindingSourceDet.Current);
                     }
@@ -1254,7 +1254,7 @@ namespace Liabrary
 
             // In add mode the voucher number is fetched again at save time, so a number shown on
             // entry is replaced by the current maximum for this entry type.
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 var cWhere = " Where isnull(Entry,'') = " + cEntry.v2c();
 
@@ -1330,12 +1330,12 @@ namespace Liabrary
         {
             // Creator fields are stamped only in add mode (1) and modifier fields only in edit
             // mode (2).
-            if (Bankmst != null && nAddEditMode == 1)
+            if (Bankmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Bankmst.CrtBy = GlobalVars.gnUserID;
                 Bankmst.CrtDate = System.DateTime.Now;
             }
-            else if (Bankmst != null && nAddEditMode == 2)
+            else if (Bankmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Bankmst.MdfBy = GlobalVars.gnUserID;
                 Bankmst.MdfDate = System.DateTime.Now;
@@ -1522,7 +1522,7 @@ namespace Liabrary
             // programmatic validation.
             if (TextNextSlip.Text.Trim() == "Y" && TextNextSlip.Focused)
             {
-                if (nAddEditMode == 1)
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                 {
                     using (var dt = new DataTable())
                     {
@@ -1556,7 +1556,7 @@ namespace Liabrary
                 return;
             }
 
-            if (nAddEditMode == 1 && txtVoucher.Text.ToInt32() == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && txtVoucher.Text.ToInt32() == 0)
             {
                 // In add mode an empty voucher box is filled with the current maximum from BankMst
                 // for this entry type when the box is entered.
@@ -1593,7 +1593,7 @@ namespace Liabrary
             // then enables the grid.
             if (txtAdjBill.Text.Trim() == "N" && txtAdjBill.Focused)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                 {
                     grdBankDet.Enabled = false;
                     txtRemarks.Focus();
@@ -1602,7 +1602,7 @@ namespace Liabrary
 
             if (txtAdjBill.Text.Trim() == "Y" && txtAdjBill.Focused)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                 {
                     cboBillType.Enabled = true;
                     cboBillType.Focus();
@@ -2101,7 +2101,7 @@ namespace Liabrary
             {
                 // Remarks are copied into the record only in add (1) or edit (2) mode, not while
                 // browsing.
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                 {
                     ((BankMst)bindingSource.Current).Remarks = txtRemarks.Text.Tostring().Trim();
                 }

@@ -198,7 +198,7 @@ namespace Liabrary
         /// </summary>
         private void frmBankEntry_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (this.nAddEditMode == 2 && lModeEdit == true)
+            if (this.nAddEditMode == BaseClass.EnumAddEditMode.EDIT && lModeEdit == true)
             {
                 DateTime dt = Extension.ToDateTime(this.txtDate.Text);
                 string cChqName = "";
@@ -493,7 +493,7 @@ namespace Liabrary
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true ||
                   ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
-            if (this.nAddEditMode != 0 && this.txtSlipNo.Focused)
+            if (this.nAddEditMode != BaseClass.EnumAddEditMode.VIEW && this.txtSlipNo.Focused)
             {
                 int nbillno = Extension.ToInt32(((ZalverioTextBox)sender).Text);
                 if (this.txtSlipNo.Focused == true && Extension.ToInt32(this.txtSlipNo.Text) > 0)
@@ -512,7 +512,7 @@ namespace Liabrary
                 return;
             // A new slip gets the next slip number for this entry type the first time the field is
             // entered.
-            if (this.nAddEditMode == 1 && Extension.ToInt32(this.txtSlipNo.Text) == 0)
+            if (this.nAddEditMode == BaseClass.EnumAddEditMode.ADD && Extension.ToInt32(this.txtSlipNo.Text) == 0)
             {
                 string strval = " Where isnull(Entry,'') = " + BaseClass.v2c(cEntry, "C");
                 int nBillno = BaseClass.GetMaxNumber("BankMst", "SlipNo", strval);
@@ -588,7 +588,7 @@ namespace Liabrary
                     }
                     // Fallback numbering for when txtSlipNo_Enter did not run; this path sets only
                     // the text box, not the bound record.
-                    if (this.nAddEditMode == 1 && Extension.ToInt32(this.txtSlipNo.Text) == 0)
+                    if (this.nAddEditMode == BaseClass.EnumAddEditMode.ADD && Extension.ToInt32(this.txtSlipNo.Text) == 0)
                     {
                         string strval = " Where isnull(Entry,'') = " + BaseClass.v2c(cEntry, "C");
                         int nBillno = BaseClass.GetMaxNumber("BankMst", "SlipNo", strval);
@@ -684,7 +684,7 @@ namespace Liabrary
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true ||
                     ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
-            if (this.nAddEditMode != 0 && Extension.Tostring(this.cboMode.Text).Trim() == "")
+            if (this.nAddEditMode != BaseClass.EnumAddEditMode.VIEW && Extension.Tostring(this.cboMode.Text).Trim() == "")
             {
                 System.Windows.Forms.MessageBox.Show("Mode cannot be blank");
                 e.Cancel = true;
@@ -712,7 +712,7 @@ namespace Liabrary
                 {
                     int BankId = Extension.ToInt32(((Models.BankMst.BankMst)this.bindingSource.Current).BankId);
                     int nSlipNo = Extension.ToInt32(((Models.BankMst.BankMst)this.bindingSource.Current).SlipNo);
-                    if (BankId > 0 && this.nAddEditMode == 2 && nSlipNo > 0)
+                    if (BankId > 0 && this.nAddEditMode == BaseClass.EnumAddEditMode.EDIT && nSlipNo > 0)
                     {
                         ((Models.BankMst.BankMst)this.bindingSource.Current).Date = Extension.ToDateTime(this.txtDate.Text);
                         // Journal lines are matched by slip number and entry type, so every line
@@ -747,7 +747,7 @@ namespace Liabrary
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true ||
                     ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
-            if (nAddEditMode != 0 && this.bindingSource.Current != null)
+            if (nAddEditMode != BaseClass.EnumAddEditMode.VIEW && this.bindingSource.Current != null)
             {
                 if (Extension.ToInt32(this.cboBookId.SelectedValue) == 0 && Extension.ToInt32(this.cboBookId.Tag) > 0)
                 {

@@ -168,11 +168,11 @@ namespace Liabrary
 		private void frmUnitMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// Mode 1 records the creator and mode 2 records the modifier.
-			if (Lotmst != null && nAddEditMode == 1)
+			if (Lotmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
 			{
 				Lotmst.CrtBy = GlobalVars.gnUserID;
 			}
-			else if (Lotmst != null && nAddEditMode == 2)
+			else if (Lotmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
 			{
 				Lotmst.MdfBy = GlobalVars.gnUserID;
 			}
@@ -371,7 +371,7 @@ namespace Liabrary
 			{
 				return;
 			}
-			if (nAddEditMode != 0)
+			if (nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
 			{
 				string txt = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
 				if (txt != "")
@@ -396,7 +396,7 @@ namespace Liabrary
 					}
 					// Only a new lot is checked against the company database, because an edited
 					// lot already belongs to this firm.
-					if (nAddEditMode == 1)
+					if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
 					{
 						SQuery = "Select isnull(LotId,0) LotId" +
 								" From " + GlobalVars.gComDatabase + ".dbo.LotMst" +
@@ -418,7 +418,7 @@ namespace Liabrary
 								}
 								BaseClass.UpdateInCurrent("LotMst", "LotId", nSearchId);
 
-								nAddEditMode = 0;
+								nAddEditMode = BaseClass.EnumAddEditMode.VIEW;
 								bindingNavigator.Focus();
 								((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
 
@@ -454,7 +454,7 @@ namespace Liabrary
 			{
 				return;
 			}
-			if (nAddEditMode != 0)
+			if (nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
 			{
 				if (Extension.Tostring(cboLotNo.Text).Trim() != "")
 				{

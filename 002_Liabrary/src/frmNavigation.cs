@@ -203,7 +203,7 @@ namespace Liabrary
             FillControlCenterArray();
             if (OnLoadNav != null) { OnLoadNav(e); }
             BindControls();
-            if (nAddEditMode == 0) { SetMode(); }
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) { SetMode(); }
             // Mono draws the buttons that overflow a narrow screen over the first ones: the
             // screen is made as wide as the navigator's row.
             int nWidth = bindingNavigator.GetPreferredSize(Size.Empty).Width;
@@ -217,7 +217,7 @@ namespace Liabrary
         private void bindingSource_DataSourceChanged(object sender, EventArgs e)
         {
             if (DesignMode || bindingSource.DataSource == null) { return; }
-            if (nAddEditMode == 1 && bindingSource.Count == 0 && bindingSource.AllowNew && !bindingSource.List.IsFixedSize)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && bindingSource.Count == 0 && bindingSource.AllowNew && !bindingSource.List.IsFixedSize)
             {
                 // Added to the list and shown by a reset, as a grid bound to the list takes it.
                 bindingSource.List.Add(Activator.CreateInstance(ListBindingHelper.GetListItemType(bindingSource.List)));
@@ -277,7 +277,7 @@ namespace Liabrary
                     binding.DataSourceNullValue = null;
                     // While viewing, a list refilled in code leaves the shown record as it is (Add refills
                     // its lists before the new record is made: a job invoice lost its job or took the new one).
-                    binding.Parse += (sender, e) => { if (nAddEditMode == 0 && bindingSource.Current != null) { e.Value = pd.GetValue(bindingSource.Current); } };
+                    binding.Parse += (sender, e) => { if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW && bindingSource.Current != null) { e.Value = pd.GetValue(bindingSource.Current); } };
                     // Mono moves the list's position to its first row when a combo is unselected away
                     // from another row, which selects that row: unselected twice, it stays so.
                     ComboBox cbo = (ComboBox)c;
@@ -338,7 +338,7 @@ namespace Liabrary
         /// </summary>
         private void SetMode()
         {
-            bool lEdit = nAddEditMode != 0;
+            bool lEdit = nAddEditMode != BaseClass.EnumAddEditMode.VIEW;
             foreach (Control c in EntryControls(Controls))
             {
                 c.Enabled = lEdit;
@@ -377,7 +377,7 @@ namespace Liabrary
         {
             if (!Raise(InsertBefore_Click, sender)) { return; }
             FocusFirst();
-            nAddEditMode = 1;
+            nAddEditMode = BaseClass.EnumAddEditMode.ADD;
             SetMode();
             Shown(() => Raise(InsertAfter_Click, sender));
         }
@@ -387,14 +387,14 @@ namespace Liabrary
             if (bindingSource.Current == null) { return; }
             if (!Raise(EditBefore_Click, sender)) { return; }
             FocusFirst();
-            nAddEditMode = 2;
+            nAddEditMode = BaseClass.EnumAddEditMode.EDIT;
             SetMode();
             Shown(() => Raise(EditAfter_Click, sender));
         }
 
         private void DoSave(object sender)
         {
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) { return; }
             // The entry controls are validated first; a failed check keeps the screen in edit.
             if (!ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Visible)) { return; }
             int nMode = nAddEditMode;
@@ -406,7 +406,7 @@ namespace Liabrary
                 bool lSaved = false;
                 Shown(() => { if (Raise(SaveBefore_Click, sender)) { Raise(SaveAfter_Click, sender); lSaved = true; } });
                 if (!lSaved || IsDisposed) { return; }
-                nAddEditMode = 0;
+                nAddEditMode = BaseClass.EnumAddEditMode.VIEW;
                 SetMode();
             }
             finally
@@ -430,13 +430,13 @@ namespace Liabrary
 
         private void DoCancel(object sender)
         {
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) { return; }
             btnCancel.Checked = true;
             try
             {
                 if (!Raise(CancelBefore_Click, sender)) { return; }
                 bindingSource.CancelEdit();
-                nAddEditMode = 0;
+                nAddEditMode = BaseClass.EnumAddEditMode.VIEW;
                 SetMode();
                 Raise(View_Click, null);
                 Raise(CancelAfter_Click, sender);
@@ -651,7 +651,7 @@ namespace Liabrary
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (nAddEditMode == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 switch (keyData)
                 {
@@ -673,7 +673,7 @@ namespace Liabrary
 
         protected override bool IsCurrentValue(string field, string value)
         {
-            if (nAddEditMode != 2 || bindingSource.Current == null) { return false; }
+            if (nAddEditMode != BaseClass.EnumAddEditMode.EDIT || bindingSource.Current == null) { return false; }
             System.Reflection.PropertyInfo pi = bindingSource.Current.GetType().GetProperty(field);
             return pi != null && Extension.Tostring(pi.GetValue(bindingSource.Current, null)).Trim().ToUpper() == value.Trim().ToUpper();
         }

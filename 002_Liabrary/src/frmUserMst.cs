@@ -180,11 +180,11 @@ namespace Liabrary
 
         private void frmUserMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Usermst != null && nAddEditMode == 1)
+            if (Usermst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Usermst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Usermst != null && nAddEditMode == 2)
+            else if (Usermst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Usermst.MdfBy = GlobalVars.gnUserID;
             }

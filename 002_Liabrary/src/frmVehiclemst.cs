@@ -158,11 +158,11 @@ namespace Liabrary
         private void frmSalesManMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
-            if (Vehiclemst != null && this.nAddEditMode == 1)
+            if (Vehiclemst != null && this.nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Vehiclemst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Vehiclemst != null && this.nAddEditMode == 2)
+            else if (Vehiclemst != null && this.nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Vehiclemst.MdfBy = GlobalVars.gnUserID;
             }
@@ -348,7 +348,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (this.nAddEditMode != 0)
+            if (this.nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
             {
                 string strItem = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (strItem != "")
@@ -376,7 +376,7 @@ namespace Liabrary
                             // Only in add mode is the common database searched; a number held
                             // there but not in this firm is offered for linking instead of being
                             // created a second time.
-                            if (nAddEditMode == 1)
+                            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                             {
                                 strSql = "Select isnull(VehicleId,0) VehicleId From " + GlobalVars.gComDatabase + ".dbo.VehicleMst " +
                                                 "Where isnull(VehicleNumber,'') = " + BaseClass.v2c(strItem);
@@ -396,7 +396,7 @@ namespace Liabrary
                                         // new record is never saved; FillViewTable then reloads
                                         // the list so the linked vehicle appears in it.
                                         BaseClass.UpdateInCurrent("VehicleMst", "VehicleId", nSearchId);
-                                        this.nAddEditMode = 0;
+                                        this.nAddEditMode = BaseClass.EnumAddEditMode.VIEW;
                                         this.bindingNavigator.Focus();
                                         ((System.Windows.Forms.ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Select();
                                         FillViewTable();
@@ -423,7 +423,7 @@ namespace Liabrary
             {
                 // Enter stores the chassis number only while adding or editing, then moves focus
                 // to Save.
-                if (this.bindingSource.Current != null && this.nAddEditMode != 0)
+                if (this.bindingSource.Current != null && this.nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
                 {
                     ((Liabrary.Models.VehicleMst.VehicleMst)this.bindingSource.Current).ChasisNo = this.txtChasisNo.Text.Tostring().Trim();
                 }
@@ -444,7 +444,7 @@ namespace Liabrary
             }
             // A blank number is never written back, so a cleared box leaves the bound value
             // unchanged.
-            if (this.nAddEditMode != 0 && this.cboVehicleNumber.Text.Tostring().Trim() != "")
+            if (this.nAddEditMode != BaseClass.EnumAddEditMode.VIEW && this.cboVehicleNumber.Text.Tostring().Trim() != "")
             {
                 ((Liabrary.Models.VehicleMst.VehicleMst)this.bindingSource.Current).VehicleNumber = this.cboVehicleNumber.Text.Tostring().Trim();
             }

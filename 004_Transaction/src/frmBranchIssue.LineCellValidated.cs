@@ -32,7 +32,7 @@ namespace Transaction
                 }
 
                 // Nothing is recalculated without a current detail row or outside add/edit mode.
-                if (this.bindingSourceDet.Current == null || this.nAddEditMode == 0)
+                if (this.bindingSourceDet.Current == null || this.nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
                 {
                     return;
                 }

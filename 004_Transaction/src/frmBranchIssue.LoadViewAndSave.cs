@@ -208,7 +208,7 @@ namespace Transaction
 
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Issuemst.CrtBy = GlobalVars.gnUserID;
                 Issuemst.CrtDate = DateTime.Now;
@@ -234,7 +234,7 @@ namespace Transaction
                 IssuemstService.Create(Issuemst);
                 nSearchId = Issuemst.IssueId.ToInt32();
             }
-            if (nAddEditMode != 1)
+            if (nAddEditMode != BaseClass.EnumAddEditMode.ADD)
             {
                 BaseClass.DeleFromJournal(Issuemst.IssueId, Entry);
             }

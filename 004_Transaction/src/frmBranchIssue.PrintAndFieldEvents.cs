@@ -336,7 +336,7 @@ namespace Transaction
             // they stay in step.
             if (cboBookId.Focused)
             {
-                if (Extension.Tostring(txtSerialChr.Text).Trim() == "" || nAddEditMode == 1)
+                if (Extension.Tostring(txtSerialChr.Text).Trim() == "" || nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                 {
                     DataRowView drCurRow = (DataRowView)cboBookId.SelectedItem;
                     if ((drCurRow != null))

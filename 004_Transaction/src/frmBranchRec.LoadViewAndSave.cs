@@ -207,7 +207,7 @@ namespace Transaction
 
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Rcvdmst.CrtBy = GlobalVars.gnUserID;
                 Rcvdmst.CrtDate = DateTime.Now;
@@ -233,7 +233,7 @@ namespace Transaction
                 RcvdmstService.Create(Rcvdmst);
                 nSearchId = Rcvdmst.RcvdId.ToInt32();
             }
-            if (nAddEditMode != 1)
+            if (nAddEditMode != BaseClass.EnumAddEditMode.ADD)
             {
                 BaseClass.DeleFromJournal(Rcvdmst.RcvdId, Entry);
             }

@@ -27,7 +27,7 @@ namespace Transaction
             }
             // Nothing to recalculate without a bound detail record or when the form is not in add
             // or edit mode (mode 0).
-            if (bindingSourceDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }

@@ -22,7 +22,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
             // Modes 0 and 3 skip the check; the type is validated only in the other modes.
-            if (nAddEditMode == 0 || nAddEditMode == 3)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW || nAddEditMode == 3)
                 return;
             if (bindingSource.Current == null)
                 return;
@@ -52,7 +52,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((System.Windows.Forms.ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (nAddEditMode == 0 || nAddEditMode == 3)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW || nAddEditMode == 3)
                 return;
             if (bindingSource.Current == null)
                 return;
@@ -63,7 +63,7 @@ namespace Transaction
                 txtRemarks.Text = Remarks;
                 ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).Remarks = Remarks;
             }
-            else if (nAddEditMode == 1 || (nAddEditMode == 2 && e != null))
+            else if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || (nAddEditMode == BaseClass.EnumAddEditMode.EDIT && e != null))
             {
                 txtRemarks.Text = "";
                 (bindingSource.Current as Transaction.Models.SaleMst.SaleMst).Remarks = "";
@@ -71,7 +71,7 @@ namespace Transaction
             // Each grid line is made current in turn and pushed through the item update and cell
             // validation so its values follow the new tax type. The new-row placeholder is skipped
             // because it has no bound line.
-            if (cboTaxType.Focused || nAddEditMode == 1 || nAddEditMode == 2 && e != null)
+            if (cboTaxType.Focused || nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT && e != null)
             {
                 foreach (DataGridViewRow dgvRow in grdPurc.Rows)
                 {
@@ -115,13 +115,13 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (nAddEditMode == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
                 return;
             DataRowView lDataRow = (System.Data.DataRowView)this.cboDAccId.SelectedItem;
             bool BillToState = false;
             if (lDataRow != null)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                 {
                     // When the billing and delivery accounts differ, the grid is refilled at the
                     // end of this handler.
@@ -132,7 +132,7 @@ namespace Transaction
                 // Address parts are copied only for a new entry (mode 1), so an edited invoice
                 // keeps its saved address. A zero city or area id leaves the current value
                 // unchanged.
-                if (bindingSource.Current != null && nAddEditMode == 1)
+                if (bindingSource.Current != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                 {
                     if (lDataRow["CityId"].ToInt32() > 0)
                         (bindingSource.Current as Transaction.Models.SaleMst.SaleMst).CityId = lDataRow["CityId"].ToInt32();
@@ -169,7 +169,7 @@ namespace Transaction
                                     txtRemarks.Text = Remarks;
                                     ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).Remarks = Remarks;
                                 }
-                                else if (nAddEditMode == 1)
+                                else if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                                 {
                                     txtRemarks.Text = "";
                                     (bindingSource.Current as Transaction.Models.SaleMst.SaleMst).Remarks = "";
@@ -290,7 +290,7 @@ namespace Transaction
         }
         private void txtBillNoStr_Leave(object sender, EventArgs e)
         {
-            if (bindingSource.Current != null && nAddEditMode == 1)
+            if (bindingSource.Current != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 (bindingSource.Current as Transaction.Models.SaleMst.SaleMst).BillNoStr = txtBillNoStr.Text.Tostring().Trim();
             }
@@ -300,7 +300,7 @@ namespace Transaction
         {
             // The && binds tighter than ||, so in mode 2 this assignment runs even when there is
             // no current record.
-            if (bindingSource.Current != null && nAddEditMode == 1 || nAddEditMode == 2)
+            if (bindingSource.Current != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 (bindingSource.Current as Transaction.Models.SaleMst.SaleMst).BillNoStr = txtBillNoStr.Text.Tostring().Trim();
             }
@@ -328,7 +328,7 @@ namespace Transaction
         }
         private void TxtWt_TextChanged(object sender, EventArgs e)
         {
-            if (bindingSource.Current != null && nAddEditMode == 1 || nAddEditMode == 2)
+            if (bindingSource.Current != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 (bindingSource.Current as Transaction.Models.SaleMst.SaleMst).Wt = txtWt.Text.ToDouble();
             }

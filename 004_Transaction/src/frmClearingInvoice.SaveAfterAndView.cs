@@ -23,12 +23,12 @@ namespace Transaction
             }
 
 
-            if (this.Salemst != null && this.nAddEditMode == 1)
+            if (this.Salemst != null && this.nAddEditMode == Liabrary.BaseClass.EnumAddEditMode.ADD)
             {
                 this.Salemst.CrtBy = Liabrary.GlobalVars.gnUserID;
                 this.Salemst.CrtDate = System.DateTime.Now;
             }
-            else if (this.Salemst != null && this.nAddEditMode == 2)
+            else if (this.Salemst != null && this.nAddEditMode == Liabrary.BaseClass.EnumAddEditMode.EDIT)
             {
                 this.Salemst.MdfBy = Liabrary.GlobalVars.gnUserID;
                 this.Salemst.MdfDate = System.DateTime.Now;
@@ -43,7 +43,7 @@ namespace Transaction
                 this.SalemstService.Create(this.Salemst);
                 this.nSearchId = Liabrary.Extension.ToInt32(this.Salemst.SaleId);
             }
-            if (this.nAddEditMode != 1)
+            if (this.nAddEditMode != Liabrary.BaseClass.EnumAddEditMode.ADD)
             {
                 Liabrary.BaseClass.DeleFromJournal(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).SaleId, this.Entry);
             }
@@ -185,7 +185,7 @@ namespace Transaction
             {
             System.Windows.Forms.MessageBox.Show("Some Problem found in Transaction\n Transaction will not save", "Contoso Clearing");
 
-            if (this.nAddEditMode == 1)
+            if (this.nAddEditMode == Liabrary.BaseClass.EnumAddEditMode.ADD)
             {
                 string sSql = "Delete from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(SaleMst.SaleId,0) = " + SaleId.ToString();
                 Liabrary.BaseClass.ExecuteSQL(sSql);
@@ -222,13 +222,13 @@ namespace Transaction
 				{
 					if (System.Windows.Forms.MessageBox.Show(this, "Send SMS ?", "Contoso Clearing", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        await Liabrary.OnlineFunc.SendSMS(strMessage, MobNo, "", Liabrary.Extension.ToInt32(this.cboAccId.SelectedValue), Entry, Code, Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).SaleId), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
+                        await Liabrary.OnlineFunc.SendSMS(strMessage, MobNo, "", Liabrary.Extension.ToInt32(this.cboAccId.SelectedValue), Entry, Code, Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).SaleId), nAddEditMode == Liabrary.BaseClass.EnumAddEditMode.ADD ? "Add" : "Edit", nAddEditMode == Liabrary.BaseClass.EnumAddEditMode.ADD ? SmsTemplateAdd : SmsTemplateModify);
                     }   
 				}
 			}
 
             FillViewTable();
-            if (nAddEditMode == 1)
+            if (nAddEditMode == Liabrary.BaseClass.EnumAddEditMode.ADD)
             {
                 this.cboSaleChlnId.Enabled = true;
                 this.cboSaleChlnId.Focus();

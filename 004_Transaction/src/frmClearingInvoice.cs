@@ -292,7 +292,7 @@ namespace Transaction
             // duplicate prompt above. The next number is drawn per Entry, Code, Mode and BranchId,
             // with no InvChr. It is written both to the bound record and to the text box so the
             // two agree.
-            if ((nAddEditMode == 1 || lNewNum) && this.txtInvNo.Text.ToInt32() == 0)
+            if ((nAddEditMode == BaseClass.EnumAddEditMode.ADD || lNewNum) && this.txtInvNo.Text.ToInt32() == 0)
             {
                 string FilterStr = " where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C")
                                  + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C")

@@ -194,7 +194,7 @@ namespace Transaction
         {
 
             if ((((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked) || (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)) return;
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
 
             DataRowView drv = (DataRowView)cboAccId.SelectedItem;
             if (drv != null)
@@ -212,14 +212,14 @@ namespace Transaction
 
                         if (bindingSource.Current != null)
                         {
-                            if ((nAddEditMode == 1) || (nAddEditMode == 2))
+                            if ((nAddEditMode == BaseClass.EnumAddEditMode.ADD) || (nAddEditMode == BaseClass.EnumAddEditMode.EDIT))
                             {
                                 bool lIsUPDae = true;
 
                                 // In edit mode the address is copied only if the chosen party
                                 // differs from the one stored for this SaleId. That keeps an
                                 // address edited by hand on an unchanged party.
-                                if (nAddEditMode == 2)
+                                if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                                 {
                                     lIsUPDae = false;
 
@@ -285,7 +285,7 @@ namespace Transaction
                                 }
                                 else 
                                 {
-                                    if (nAddEditMode == 1)
+                                    if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                                     {
                                         txtRemarks.Text = "";
                                         ((SaleMst.SaleMst)bindingSource.Current).Remarks = "";
@@ -322,11 +322,11 @@ namespace Transaction
         private void txtInvNo_Enter(object sender, EventArgs e)
         {
             if ((((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked) || (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)) return;
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
 
             // A number is assigned in add mode, or in edit mode only when none is set yet. A
             // number already on an edited invoice is kept.
-            if ((txtInvNo.Text.ToInt32() == 0) || (nAddEditMode == 1))
+            if ((txtInvNo.Text.ToInt32() == 0) || (nAddEditMode == BaseClass.EnumAddEditMode.ADD))
             {
                 // Numbers are counted per Entry, Code, Mode and branch, so import and export
                 // invoices follow separate sequences.
@@ -346,7 +346,7 @@ namespace Transaction
         private void grdPurc_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             if ((((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked) || (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)) return;
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
             if (bindingSourceDet.Current == null) return;
 
             if (grdPurc.CurrentRow == null) { return; }

@@ -355,11 +355,11 @@ namespace Transaction
         private async void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             //Log Manager Implementation
-            if (SaleChlnmst != null && nAddEditMode == 1)
+            if (SaleChlnmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 SaleChlnmst.CrtBy = Liabrary.Extension.ToInt32(Liabrary.GlobalVars.gnUserID);
             }
-            else if (SaleChlnmst != null && nAddEditMode == 2)
+            else if (SaleChlnmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 SaleChlnmst.MdfBy = Liabrary.Extension.ToInt32(Liabrary.GlobalVars.gnUserID);
             }
@@ -403,7 +403,7 @@ namespace Transaction
                     {
                         // The SMS log is tagged with this form's Entry/Code and the job id, and
                         // uses the add or modify template depending on the mode.
-                        await Liabrary.OnlineFunc.SendSMS(cSMSMsg, cMobNo, "", Liabrary.Extension.ToInt32(cboAccId.SelectedValue), Entry, Code, Liabrary.Extension.ToInt32(((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).SaleChlnId), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
+                        await Liabrary.OnlineFunc.SendSMS(cSMSMsg, cMobNo, "", Liabrary.Extension.ToInt32(cboAccId.SelectedValue), Entry, Code, Liabrary.Extension.ToInt32(((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).SaleChlnId), nAddEditMode == BaseClass.EnumAddEditMode.ADD ? "Add" : "Edit", nAddEditMode == BaseClass.EnumAddEditMode.ADD ? SmsTemplateAdd : SmsTemplateModify);
                     }
                 }
             }
@@ -791,7 +791,7 @@ namespace Transaction
                 return;
             }
 
-            if (nAddEditMode == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }
@@ -828,7 +828,7 @@ namespace Transaction
                 return;
             }
 
-            if (nAddEditMode == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }
@@ -852,7 +852,7 @@ namespace Transaction
                 return;
             }
 
-            if (nAddEditMode == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }
@@ -956,7 +956,7 @@ namespace Transaction
                 return;
             }      
 
-            if (nAddEditMode == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }

@@ -393,11 +393,11 @@ namespace Transaction
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
 
-            if (Purcmst != null && nAddEditMode == 1)
+            if (Purcmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Purcmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Purcmst != null && nAddEditMode == 2)
+            else if (Purcmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Purcmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -1051,7 +1051,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (txtRndOff.Focused)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2) { UpdateValues(); }
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT) { UpdateValues(); }
             }
         }
 

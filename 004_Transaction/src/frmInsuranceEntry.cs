@@ -222,7 +222,7 @@ namespace Transaction
                     }
                 }
             }
-            if ((this.nAddEditMode == 1 || lNewNo) && this.txtChlNo.Text.ToInt32() == 0)
+            if ((this.nAddEditMode == BaseClass.EnumAddEditMode.ADD || lNewNo) && this.txtChlNo.Text.ToInt32() == 0)
             {
                 string Where = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 
@@ -525,7 +525,7 @@ namespace Transaction
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (this.bindingSource.Current == null) return;
 
-            if (this.nAddEditMode == 1 && this.txtChlNo.Text.ToInt32() == 0)    // if New Then Generate new Challan Number.
+            if (this.nAddEditMode == BaseClass.EnumAddEditMode.ADD && this.txtChlNo.Text.ToInt32() == 0)    // if New Then Generate new Challan Number.
             {
                 string Where = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 
@@ -671,11 +671,11 @@ namespace Transaction
         private void frmInsuranceEntry_SaveAfter_Click(object sender, CancelEventArgs e)
         {
 
-            if (this.LRLoadmst != null && this.nAddEditMode == 1)
+            if (this.LRLoadmst != null && this.nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 this.LRLoadmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (this.LRLoadmst != null && this.nAddEditMode == 2)
+            else if (this.LRLoadmst != null && this.nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 this.LRLoadmst.MdfBy = GlobalVars.gnUserID;
             }

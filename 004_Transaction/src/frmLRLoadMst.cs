@@ -418,7 +418,7 @@ namespace Transaction
                 }
             }
 
-            if ((nAddEditMode == 1 || lNewNo) && txtChlNo.Text.ToInt32() == 0)
+            if ((nAddEditMode == BaseClass.EnumAddEditMode.ADD || lNewNo) && txtChlNo.Text.ToInt32() == 0)
             {
 
                 string cmd = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
@@ -877,7 +877,7 @@ namespace Transaction
                 return;
             }
 
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 if (txtChlNo.Text.ToInt32() == 0)
                 {
@@ -998,12 +998,12 @@ namespace Transaction
         {
             if (LRLoadmst != null)
             {
-                if (nAddEditMode == 1)
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                 {
                     LRLoadmst.CrtBy = GlobalVars.gnUserID;
                     LRLoadmst.CrtDate = DateTime.Now;
                 }
-                else if (nAddEditMode == 2)
+                else if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                 {
                     LRLoadmst.MdfBy = GlobalVars.gnUserID;
                     LRLoadmst.MdfDate = DateTime.Now;
@@ -1038,7 +1038,7 @@ namespace Transaction
 
                     
                     await OnlineFunc.SendSMS(cSmsMsg, pMobNo, "", nToBranchId, Entry, Code, ((LRLoadMst)bindingSource.Current).LRLoadId.ToInt32(),
-                        (nAddEditMode == 1) ? "Add" : "Edit", (nAddEditMode == 1) ? SmsTemplateAdd : SmsTemplateModify);
+                        (nAddEditMode == BaseClass.EnumAddEditMode.ADD) ? "Add" : "Edit", (nAddEditMode == BaseClass.EnumAddEditMode.ADD) ? SmsTemplateAdd : SmsTemplateModify);
                 }
             }
 
@@ -1051,7 +1051,7 @@ namespace Transaction
         private void ListFromChallan()
         {
             string RecordIdExists = "0" + ",";
-            if (nAddEditMode == 2)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 if (bindingSource.Current != null)
                 {

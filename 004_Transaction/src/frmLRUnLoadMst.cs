@@ -245,7 +245,7 @@ namespace Transaction
                     if (msgres == System.Windows.Forms.DialogResult.Yes)
                     {
                         txtChlNo.Text = "";
-                        if (nAddEditMode == 2)
+                        if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                         {
                             string cWhereNo = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                             (bindingSource.Current as LRUnLoadMst).ChlNo = BaseClass.GetMaxNumber("LRUnLoadMst", "ChlNo", cWhereNo);
@@ -253,7 +253,7 @@ namespace Transaction
                     }
                 }
             }
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 if (Extension.ToInt32(txtChlNo.Text) == 0)
                 {
@@ -563,7 +563,7 @@ namespace Transaction
             {
                 return;
             }
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 if (Extension.ToInt32(txtChlNo.Text) == 0)
                 {
@@ -643,12 +643,12 @@ namespace Transaction
 
         private void FrmLRUnLoadMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (!ReferenceEquals(LRUnLoadmst, null) && nAddEditMode == 1)
+            if (!ReferenceEquals(LRUnLoadmst, null) && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                     LRUnLoadmst.CrtBy = GlobalVars.gnUserID;
                     LRUnLoadmst.CrtDate = DateTime.Now;
             }
-            else if (!ReferenceEquals(LRUnLoadmst, null) && nAddEditMode == 2)
+            else if (!ReferenceEquals(LRUnLoadmst, null) && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                     LRUnLoadmst.MdfBy = GlobalVars.gnUserID;
                     LRUnLoadmst.MdfDate = DateTime.Now;

@@ -157,7 +157,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
             // Amounts are recalculated only when nAddEditMode is 1 or 2.
-            if (nAddEditMode == 1 || nAddEditMode == 2)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                 UpdateValues();
         }
 
@@ -166,7 +166,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
-            if (nAddEditMode == 1 || nAddEditMode == 2)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                 UpdateValues();
         }
 

@@ -14,7 +14,7 @@ namespace Transaction
     {
         private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
-            if (nAddEditMode == 1 && ((Extension.ToInt32(txtChlNo.Text) == 0)))
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && ((Extension.ToInt32(txtChlNo.Text) == 0)))
             {
                 string Condition = " Where isnull(Entry,'') = " + Extension.v2c(Entry, "C") + " And isnull(Code,'') = " + Extension.v2c(Code, "C")
                     + " And isnull(ChlChr,'') = " + Extension.v2c(txtChlChr.Text.Trim(), "C");
@@ -178,13 +178,13 @@ namespace Transaction
 
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if ((SaleChlnmst != null) && nAddEditMode == 1)
+            if ((SaleChlnmst != null) && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 {
                     SaleChlnmst.CrtBy = GlobalVars.gnUserID;
                 }
             }
-            else if ((SaleChlnmst != null) && nAddEditMode == 2)
+            else if ((SaleChlnmst != null) && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 SaleChlnmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -220,7 +220,7 @@ namespace Transaction
                 {
                     if (MessageBox.Show(this, "Send SMS ?", "Harborline Freight", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        OnlineFunc.SendSMS(smsmsg, MobNo, "", nAccId, Entry, Code, ((SaleChlnMst)bindingSource.Current).SaleChlnId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify, "");
+                        OnlineFunc.SendSMS(smsmsg, MobNo, "", nAccId, Entry, Code, ((SaleChlnMst)bindingSource.Current).SaleChlnId.ToInt32(), nAddEditMode == BaseClass.EnumAddEditMode.ADD ? "Add" : "Edit", nAddEditMode == BaseClass.EnumAddEditMode.ADD ? SmsTemplateAdd : SmsTemplateModify, "");
                     }
                 }
             }

@@ -94,7 +94,7 @@ namespace Transaction
             // challans read as SaleChlnId 0 through isnull, so they always pass. For example,
             // editing a voucher linked to challans 12 and 15 gives "0,12,15".
             string str2 = "0,";
-            if ((this.nAddEditMode == 2) && (this.bindingSource.Current != null))
+            if ((this.nAddEditMode == BaseClass.EnumAddEditMode.EDIT) && (this.bindingSource.Current != null))
             {
                 DataTable tViewReport = new DataTable();
                 using (tViewReport)

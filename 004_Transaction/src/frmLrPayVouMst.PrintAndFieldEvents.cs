@@ -392,12 +392,12 @@ namespace Transaction
         /// </summary>
         private void cboCashCredit_Validated(System.Object sender, System.EventArgs e)
         {
-            if (nAddEditMode == 1 && cboMode.Text.Trim().ToUpper() == "CASH")
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && cboMode.Text.Trim().ToUpper() == "CASH")
             {
                 cboStatus.Text = "C";
                 ((PurcMst)bindingSource.Current).Status = "C";
             }
-            else if (nAddEditMode == 1)
+            else if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 cboStatus.Text = "P";
                 ((PurcMst)bindingSource.Current).Status = "P";

@@ -16,12 +16,12 @@ namespace Transaction
 
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Purcmst != null && nAddEditMode == 1)
+            if (Purcmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Purcmst.CrtBy = GlobalVars.gnUserID;
                 Purcmst.CrtDate = DateTime.Now;
             }
-            else if (Purcmst != null && nAddEditMode == 2)
+            else if (Purcmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Purcmst.MdfBy = GlobalVars.gnUserID;
                 Purcmst.MdfDate = DateTime.Now;
@@ -35,7 +35,7 @@ namespace Transaction
                 PurcmstService.Create(Purcmst);
                 nSearchId = Purcmst.PurcId.ToInt32();
             }
-            if (nAddEditMode != 1)
+            if (nAddEditMode != BaseClass.EnumAddEditMode.ADD)
             {
                 BaseClass.DeleFromJournal(Purcmst.PurcId, Entry);
             }
@@ -128,7 +128,7 @@ namespace Transaction
 
         private void grdPurc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (nAddEditMode == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }

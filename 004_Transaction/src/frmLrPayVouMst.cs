@@ -435,7 +435,7 @@ namespace Transaction
 
             // A number is generated when adding (mode 1) or after a duplicate was cleared, and the
             // number is empty or zero.
-            if (this.nAddEditMode == 1 || lNewNo)
+            if (this.nAddEditMode == BaseClass.EnumAddEditMode.ADD || lNewNo)
             {
                 if (txtSerialNo.Text.ToInt32() == 0)
                 {

@@ -20,7 +20,7 @@ namespace Transaction
                 return;
             }
             // Mode 0 is browse mode, where the row is not recalculated.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }

@@ -444,12 +444,12 @@ namespace Transaction
             // Only in add mode: cash sets status C and any other mode sets P. The combo box and
             // the bound record are both set so the saved value matches what is shown. Edit mode
             // leaves the status as it is.
-            if ((nAddEditMode == 1) && (cboMode.Text.Trim().ToUpper() == "CASH"))
+            if ((nAddEditMode == BaseClass.EnumAddEditMode.ADD) && (cboMode.Text.Trim().ToUpper() == "CASH"))
             {
                 cboStatus.Text = "C";
                 ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).Status = "C";
             }
-            else if (nAddEditMode == 1)
+            else if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 cboStatus.Text = "P";
                 ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).Status = "P";

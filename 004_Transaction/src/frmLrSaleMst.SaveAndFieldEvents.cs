@@ -18,12 +18,12 @@ namespace Transaction
 
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Salemst != null && nAddEditMode == 1)
+            if (Salemst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Salemst.CrtBy = GlobalVars.gnUserID;
                 Salemst.CrtDate = DateTime.Now;
             }
-            else if (Salemst != null && nAddEditMode == 2)
+            else if (Salemst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Salemst.MdfBy = GlobalVars.gnUserID;
                 Salemst.MdfDate = DateTime.Now;
@@ -37,7 +37,7 @@ namespace Transaction
                 SalemstService.Create(Salemst);
                 nSearchId = Salemst.SaleId.ToInt32();
             }
-            if (nAddEditMode != 1)
+            if (nAddEditMode != BaseClass.EnumAddEditMode.ADD)
             {
                 BaseClass.DeleFromJournal(Salemst.SaleId, Entry);
             }

@@ -46,12 +46,12 @@ namespace Transaction
         void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // Mode 1 stamps the creator and mode 2 the modifier; any other mode stamps neither.
-            if (PurcChlnmst != null && nAddEditMode == 1)
+            if (PurcChlnmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 PurcChlnmst.CrtBy = GlobalVars.gnUserID;
                 PurcChlnmst.CrtDate = DateTime.Now;
             }
-            else if (PurcChlnmst != null && nAddEditMode == 2)
+            else if (PurcChlnmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 PurcChlnmst.MdfBy = GlobalVars.gnUserID;
                 PurcChlnmst.MdfDate = DateTime.Now;
@@ -227,7 +227,7 @@ namespace Transaction
             {
                 return;
             }
-            if (this.nAddEditMode == 0)
+            if (this.nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }

@@ -94,7 +94,7 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingSourceSubDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceSubDet.Current == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }
@@ -444,7 +444,7 @@ namespace Transaction
             // SerialNo is assigned only for a new entry with no serial typed in. It takes the max for
             // the same Entry, Code and SerialChr, and also the same book when numbering is per
             // book.
-            if (nAddEditMode == 1 && txtSerialNo.Text.ToInt32() == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && txtSerialNo.Text.ToInt32() == 0)
             {
                 string tWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(SerialChr,'') = " + BaseClass.v2c(txtSerialChr.Text.Tostring().Trim(), "C");
                 if (BookWise_InvNo == "Y")

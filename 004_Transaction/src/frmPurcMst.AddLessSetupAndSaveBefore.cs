@@ -190,7 +190,7 @@ namespace Transaction
                 // On a new entry the net amount is not yet in the stored balance, so it is added
                 // before the limit test; on edit the stored balance is used as is. Example: limit
                 // 10000, balance 9000, net 1500 gives 10500, which is over the limit.
-                if (nAddEditMode == 1) { dCurBal += txtNetAmt.Text.ToDouble(); }
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD) { dCurBal += txtNetAmt.Text.ToDouble(); }
                 if (drCust["CrLimit"].ToDouble() < dCurBal)
                 {
                     // Non-admin users are always blocked at the limit; admin users may confirm and
@@ -227,7 +227,7 @@ namespace Transaction
             }
             // A blank or zero serial on a new entry, or one cleared above, takes the next number
             // from PurcMst for this Entry and Code, and also per book when book-wise numbering is on.
-            if ((nAddEditMode == 1 || bNewNumber) && txtSerialNo.Text.ToInt32() == 0)
+            if ((nAddEditMode == BaseClass.EnumAddEditMode.ADD || bNewNumber) && txtSerialNo.Text.ToInt32() == 0)
             {
                 string sqry = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 if (BookWise_InvNo == "Y")

@@ -195,7 +195,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // Totals are recalculated only for a user edit in add (1) or edit (2) mode.
             if (txtRndOff.Focused)
-                if (this.nAddEditMode == 1 || this.nAddEditMode == 2)
+                if (this.nAddEditMode == BaseClass.EnumAddEditMode.ADD || this.nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                     UpdateValues();
         }
 
@@ -317,7 +317,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // In view mode (mode 0) the invoice number is not validated.
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
             if (txtInvNo.Focused == false || bindingSource.Current == null) return;
             if (txtInvNo.Text.Tostring().Trim() == "")
             {

@@ -225,7 +225,7 @@ namespace Transaction
 
             // A new number is assigned when the field is empty or zero, or in mode 1. An existing
             // invoice with a number keeps it.
-            if (Extension.ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == 1)
+            if (Extension.ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 string SqlStr = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 
@@ -249,7 +249,7 @@ namespace Transaction
             {
                 return;
             }
-            if (nAddEditMode == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }
@@ -352,13 +352,13 @@ namespace Transaction
 
             // Only in mode 1: cash mode marks the invoice as cleared ("C"); any other mode sets
             // "P". Both the combo and the bound record are updated.
-            if (nAddEditMode == 1 && cboMode.Text.Trim().ToUpper() == "CASH")
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && cboMode.Text.Trim().ToUpper() == "CASH")
             {
                 cboStatus.Text = "C";
                 ((PurcMst.PurcMst)bindingSource.Current).Status = "C";
                 return;
             }
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 cboStatus.Text = "P";
                 ((PurcMst.PurcMst)bindingSource.Current).Status = "P";

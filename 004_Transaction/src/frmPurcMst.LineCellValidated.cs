@@ -22,7 +22,7 @@ namespace Transaction
 
             // Nothing is worked out in view mode (nAddEditMode 0) or when no detail item is
             // current.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0) return;
+            if (bindingSourceDet.Current == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
 
             if (grdPurc.CurrentRow == null)
                 return;

@@ -14,7 +14,7 @@ namespace Transaction
             // "0", so only challan lines not yet used by any invoice show up.
             string strIn = "0,";
             bool retValue = true;
-            if (nAddEditMode == 2 && bindingSource.Current != null)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT && bindingSource.Current != null)
             {
                 using (DataTable dt = new DataTable())
                 {

@@ -268,7 +268,7 @@ namespace Transaction
                 return;
             }
             // Nothing is validated without a current sub-row or outside add/edit mode.
-            if (bindingSourceSubDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceSubDet.Current == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }

@@ -56,7 +56,7 @@ namespace Transaction
             {
                 if ( grdPurc.Columns[e.ColumnIndex].Name == ColSrNo.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name)
                 {
-                    if (nAddEditMode == 1 ||  nAddEditMode == 2)
+                    if (nAddEditMode == BaseClass.EnumAddEditMode.ADD ||  nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                     {
                         // When a new, unnumbered row is entered right after a numbered row, it
                         // takes values from the row above. The item is copied only when the expiry

@@ -23,7 +23,7 @@ namespace Transaction
             }
             // Mode 0 means the record is only being viewed, so nothing is filled in or warned
             // about.
-            if (this.nAddEditMode == 0)
+            if (this.nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }
@@ -162,7 +162,7 @@ namespace Transaction
                 // This runs only in edit mode (2). It compares the supplier's state with the state
                 // stored for the saved bill, because a change of state alters the GST split for
                 // items already entered.
-                if (dataRowView != null && this.nAddEditMode == 2 && this.bindingSource.Current != null)
+                if (dataRowView != null && this.nAddEditMode == BaseClass.EnumAddEditMode.EDIT && this.bindingSource.Current != null)
                 {
                     string a = dataRowView["StateName"].Tostring().Trim().ToUpper();
                     using (DataTable dataTable4 = new DataTable())

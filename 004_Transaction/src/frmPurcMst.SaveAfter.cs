@@ -13,12 +13,12 @@ namespace Transaction
             UpdateValues();
 
             // Mode 1 is add and mode 2 is edit. Only the matching audit pair is stamped.
-            if ((Purcmst != null) && nAddEditMode == 1)
+            if ((Purcmst != null) && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Purcmst.CrtBy = GlobalVars.gnUserID;
                 Purcmst.CrtDate = System.DateTime.Now;
             }
-            else if ((Purcmst != null) && nAddEditMode == 2)
+            else if ((Purcmst != null) && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Purcmst.MdfBy = GlobalVars.gnUserID;
                 Purcmst.MdfDate = System.DateTime.Now;
@@ -406,7 +406,7 @@ namespace Transaction
 
             string strmsg = "Inserted Successfully.\nSerial Number is " + ((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).SerialNo.ToInt32().ToString();
 
-            if (nAddEditMode == 2)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 strmsg = "Updated Successfully.\nSerial Number is " + ((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).SerialNo.ToInt32().ToString();
             }

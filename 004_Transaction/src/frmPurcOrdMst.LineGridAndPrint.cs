@@ -49,7 +49,7 @@ namespace Transaction
             DataRowView dr = (DataRowView)cboAccId.SelectedItem;
             // The agent and transporter are only filled in while adding or editing. In browse mode
             // the supplier lookup changes nothing.
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
 
             if (dr != null)
             {

@@ -20,7 +20,7 @@ namespace Transaction
             // discarded are left as they are.
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (this.bindingSourceDet.Current == null || this.nAddEditMode == 0)
+            if (this.bindingSourceDet.Current == null || this.nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
                 return;
             if (this.grdPurc.CurrentRow == null)
                 return;
@@ -339,12 +339,12 @@ namespace Transaction
         {
             // Mode 1 is a new entry and gets creation stamps. Mode 2 is an edit and gets
             // modification stamps.
-            if (PurcOrdmst != null && nAddEditMode == 1)
+            if (PurcOrdmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 PurcOrdmst.CrtBy = Liabrary.GlobalVars.gnUserID;
                 PurcOrdmst.CrtDate = DateTime.Now;
             }
-            else if (PurcOrdmst != null && nAddEditMode == 2)
+            else if (PurcOrdmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 PurcOrdmst.MdfBy = Liabrary.GlobalVars.gnUserID;
                 PurcOrdmst.MdfDate = DateTime.Now;

@@ -94,7 +94,7 @@ namespace Transaction
 		{
 			// An e-invoiced return refuses any save in edit mode (2); new entries are not affected
 			// by this flag.
-			if (IsEInvGenrated && nAddEditMode == 2)
+			if (IsEInvGenrated && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
 			{
 				MessageBox.Show("After EInvoice generated edit not possible. If you want to edit, please Close this module and Reopen it.", "Contoso Books");
 				e.Cancel = true;
@@ -166,7 +166,7 @@ namespace Transaction
 			}
 			// An edit that adjusts no bill in the grid keeps the bill list already stored on the
 			// record.
-			if (adjbills == "" && nAddEditMode == 2)
+			if (adjbills == "" && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
 			{
 				adjbills = ((PurcRtnMst)bindingSource.Current).AdjBills;
 			}

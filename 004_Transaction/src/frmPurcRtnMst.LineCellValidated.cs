@@ -25,7 +25,7 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingSourceDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }

@@ -102,7 +102,7 @@ namespace Transaction
 			}
 			// Only a new record gets a number. It is the max for the same Entry and Code, and also
 			// the same book when numbering is per book.
-			if (nAddEditMode == 1)
+			if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
 			{
 				string filter = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 				if (BookWise_InvNo == "Y")
@@ -122,7 +122,7 @@ namespace Transaction
 				return;
 			}
 			// Space in the Pcs column of a row that has an item opens the lot sub grid.
-			if (nAddEditMode != 0 && grdPurc.CurrentRow != null && grdPurc.CurrentCell.OwningColumn.Name == ColPcs.Name && e.KeyChar == ' ' && Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value) > 0)
+			if (nAddEditMode != BaseClass.EnumAddEditMode.VIEW && grdPurc.CurrentRow != null && grdPurc.CurrentCell.OwningColumn.Name == ColPcs.Name && e.KeyChar == ' ' && Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value) > 0)
 			{
 				// A row still being typed is pushed into the binding source first, so the sub grid
 				// works on a real detail.
@@ -284,7 +284,7 @@ namespace Transaction
 					foreach (DataRowView item in itemList.Result)
 					{
 						// Rows are added for a new or edited return.
-						if (nAddEditMode != 0)
+						if (nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
 						{
 							bindingSourceDet.AddNew();
 							if (Extension.ToInt32(item["ItemId"]) > 0)
@@ -338,12 +338,12 @@ namespace Transaction
 		{
 			// Cash mode makes a new return status C, any other mode P. Records being edited keep
 			// their status.
-			if (nAddEditMode == 1 && ((Control)(object)cboMode).Text.Trim().ToUpper() == "CASH")
+			if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && ((Control)(object)cboMode).Text.Trim().ToUpper() == "CASH")
 			{
 				((Control)(object)cboStatus).Text = "C";
 				((PurcRtnMst)bindingSource.Current).Status = "C";
 			}
-			else if (nAddEditMode == 1)
+			else if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
 			{
 				((Control)(object)cboStatus).Text = "P";
 				((PurcRtnMst)bindingSource.Current).Status = "P";

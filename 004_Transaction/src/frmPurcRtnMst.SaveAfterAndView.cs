@@ -17,12 +17,12 @@ namespace Transaction
             UpdateValues();
             // Mode 1 stamps the creator and mode 2 stamps the modifier. Any other mode leaves both
             // sets of fields unchanged.
-            if (this.PurcRtnmst !=null && nAddEditMode == 1)
+            if (this.PurcRtnmst !=null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 PurcRtnmst.CrtBy = GlobalVars.gnUserID;
                 PurcRtnmst.CrtDate = DateTime.Now;
             }
-            else if (PurcRtnmst != null && nAddEditMode == 2)
+            else if (PurcRtnmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 PurcRtnmst.MdfBy = GlobalVars.gnUserID;
                 PurcRtnmst.MdfDate = DateTime.Now;

@@ -103,14 +103,14 @@ namespace Transaction
             {
                 // In add mode, a cash sale is marked status "C" at once; every other mode gets
                 // "P". The early return keeps the "P" rule from overriding the "C" just set.
-                if (nAddEditMode == 1 && cboMode.Text.Trim().ToUpper() == "CASH" && ((SaleMst)bindingSource.Current).Status.Tostring().Trim().ToUpper() != "C")
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && cboMode.Text.Trim().ToUpper() == "CASH" && ((SaleMst)bindingSource.Current).Status.Tostring().Trim().ToUpper() != "C")
                 {
                     cboStatus.Text = "C";
                     ((SaleMst)bindingSource.Current).Status = "C";
                     return;
                 }
 
-                if (nAddEditMode == 1 && ((SaleMst)bindingSource.Current).Status.Tostring().Trim().ToUpper() != "P")
+                if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && ((SaleMst)bindingSource.Current).Status.Tostring().Trim().ToUpper() != "P")
                 {
                     cboStatus.Text = "P";
                     ((SaleMst)bindingSource.Current).Status = "P";
@@ -235,7 +235,7 @@ namespace Transaction
             {
                 if (grdPurc.Columns[e.ColumnIndex].Name == ColSrNo.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemId.Name)
                 {
-                    if (nAddEditMode == 1 || nAddEditMode == 2)
+                    if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                     {
                         // Values are copied only into a row with no serial number whose previous
                         // row has one, so a line that is already filled is never overwritten.
@@ -280,7 +280,7 @@ namespace Transaction
             {
                 // The book's series characters fill the invoice prefix when it is blank, and
                 // always in add mode, so a new invoice follows its book.
-                if (txtInvChr.Text.Tostring().Trim() == "" || nAddEditMode ==  1 )
+                if (txtInvChr.Text.Tostring().Trim() == "" || nAddEditMode ==  BaseClass.EnumAddEditMode.ADD )
                 {
                     DataRowView rowView = (DataRowView)cboBookId.SelectedItem;
                     if (rowView != null)
@@ -434,7 +434,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
 
             // Customer details are looked up only while adding or editing.
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
             if (bindingSource.Current == null) return;
 
             if (txtMobNo.Focused && txtMobNo.Text.Tostring().Trim() != "")

@@ -18,7 +18,7 @@ namespace Transaction
                 int nItemId, nCurRow;
                 if (((System.Windows.Forms.ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((System.Windows.Forms.ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                     return;
-                if (bindingSourceDet.Current == null || nAddEditMode == 0)
+                if (bindingSourceDet.Current == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
                     return;
                 if (grdPurc.CurrentRow == null)
                     return;

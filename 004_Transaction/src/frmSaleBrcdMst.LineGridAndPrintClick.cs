@@ -86,7 +86,7 @@ namespace Transaction
 				 || ((ToolStripButton)(bindingNavigator.Items["btnCancel"])).Checked)
 				return;
 
-			if (nAddEditMode == 0)
+			if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
 				return;
 
 			// Space on the amount column is the trigger for folding free quantity into the rate.

@@ -20,11 +20,11 @@ namespace Transaction
         {
             // nAddEditMode 1 is add and 2 is edit (see the "Add"/"Edit" label sent with the SMS).
             // Only the matching audit field is stamped.
-            if (Salemst != null && nAddEditMode == 1)
+            if (Salemst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Salemst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Salemst != null && nAddEditMode == 2)
+            else if (Salemst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Salemst.MdfBy = GlobalVars.gnUserID;
             }
@@ -415,7 +415,7 @@ namespace Transaction
             {
                 if (MessageBox.Show(this, "Send SMS ?", "Contoso Solutions", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    await OnlineFunc.SendSMS(Msg, MobNo, "", nAccId, Entry, Code, (bindingSource.Current as SaleMst).SaleId.ToInt32(), (nAddEditMode == 1 ? "Add" : "Edit"), (nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify), "");
+                    await OnlineFunc.SendSMS(Msg, MobNo, "", nAccId, Entry, Code, (bindingSource.Current as SaleMst).SaleId.ToInt32(), (nAddEditMode == BaseClass.EnumAddEditMode.ADD ? "Add" : "Edit"), (nAddEditMode == BaseClass.EnumAddEditMode.ADD ? SmsTemplateAdd : SmsTemplateModify), "");
                 }
             }
 

@@ -146,7 +146,7 @@ namespace Transaction
             } // End of If txtInvNo.Text > 0
 
             // *** If Is Is Add Mode and No Inv Number Found*** 
-            if ((nAddEditMode == 1 || bNewInvNo) && Extension.ToInt32(txtInvNo.Text) == 0)
+            if ((nAddEditMode == BaseClass.EnumAddEditMode.ADD || bNewInvNo) && Extension.ToInt32(txtInvNo.Text) == 0)
             {
                 //*** To Get Max Invoice Number ***
                 string strW = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");

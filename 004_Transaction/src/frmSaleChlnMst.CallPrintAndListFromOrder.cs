@@ -311,7 +311,7 @@ namespace Transaction
                 // Transport and station are copied from the delivery party only in add or edit
                 // mode. They are copied only when the party's value is above zero and differs from
                 // the record, so an existing choice is never cleared.
-                if (nAddEditMode != 0)
+                if (nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
                 {
                     if (Liabrary.Extension.ToInt32(((SaleChlnMst)bindingSource.Current).TransportId) != Liabrary.Extension.ToInt32(drv["TransportId"]))
                     {
@@ -422,7 +422,7 @@ namespace Transaction
             {
                 // The challan prefix is taken from the book's BookChr, in upper case. This happens
                 // when the prefix is blank or when nAddEditMode is 1.
-                if (Liabrary.Extension.Tostring(txtChlChr.Text).Trim() == "" || nAddEditMode == 1)
+                if (Liabrary.Extension.Tostring(txtChlChr.Text).Trim() == "" || nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                 {
                     DataRowView drv = (DataRowView)cboBookId.SelectedItem;
                     if (drv != null)

@@ -33,7 +33,7 @@ namespace Transaction
                 }
 
                 // Lines are worked out only in add or edit mode and with a current detail row.
-                if (bindingSourceDet.Current == null || nAddEditMode == 0)
+                if (bindingSourceDet.Current == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
                 {
                     return;
                 }

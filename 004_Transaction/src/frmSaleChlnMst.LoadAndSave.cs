@@ -411,7 +411,7 @@ namespace Transaction
             // A new number is taken only in add mode and only when no number was typed. Numbers
             // run per Entry and Code, and can also run per tax type and per book, depending on the
             // settings.
-            if (nAddEditMode == 1 && txtChlNo.Text.ToInt32() == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && txtChlNo.Text.ToInt32() == 0)
             {
                 string sqlWhere = " Where isnull(Entry,'') = " + GlobalClass.v2c(Entry, "C")
                                 + " And isnull(Code,'') = " + GlobalClass.v2c(Code, "C");

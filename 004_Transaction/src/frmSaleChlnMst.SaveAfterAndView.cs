@@ -24,12 +24,12 @@ namespace Transaction
         /// </summary>
         private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (this.SaleChlnmst != null && this.nAddEditMode == 1)
+            if (this.SaleChlnmst != null && this.nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 this.SaleChlnmst.CrtBy = GlobalVars.gnUserID;
                 this.SaleChlnmst.CrtDate = DateTime.Now;
             }
-            else if (this.SaleChlnmst != null && this.nAddEditMode == 2)
+            else if (this.SaleChlnmst != null && this.nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 this.SaleChlnmst.MdfBy = GlobalVars.gnUserID;
                 this.SaleChlnmst.MdfDate = DateTime.Now;
@@ -84,7 +84,7 @@ namespace Transaction
                             // The id is read from the current binding item, not from SaleChlnmst,
                             // and is logged with the message as "Add" or "Edit" together with the
                             // matching template.
-                            await OnlineFunc.SendSMS(Msg, mobile, "", cboAccId.SelectedValue.ToInt32(), this.Entry, this.Code, ((SaleChlnMst.SaleChlnMst)this.bindingSource.Current).SaleChlnId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? this.SmsTemplateAdd : this.SmsTemplateModify, "");
+                            await OnlineFunc.SendSMS(Msg, mobile, "", cboAccId.SelectedValue.ToInt32(), this.Entry, this.Code, ((SaleChlnMst.SaleChlnMst)this.bindingSource.Current).SaleChlnId.ToInt32(), nAddEditMode == BaseClass.EnumAddEditMode.ADD ? "Add" : "Edit", nAddEditMode == BaseClass.EnumAddEditMode.ADD ? this.SmsTemplateAdd : this.SmsTemplateModify, "");
                         }
                     }
                 }
@@ -105,7 +105,7 @@ namespace Transaction
                 {
                     if (MessageBox.Show(this, "Send SMS To Agent ?", "Bluefield Traders", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        await OnlineFunc.SendSMS(Msg, magent, "", cboAgentId.SelectedValue.ToInt32(), this.Entry, this.Code, ((SaleChlnMst.SaleChlnMst)this.bindingSource.Current).SaleChlnId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? this.SmsTemplateAdd : this.SmsTemplateModify, "");
+                        await OnlineFunc.SendSMS(Msg, magent, "", cboAgentId.SelectedValue.ToInt32(), this.Entry, this.Code, ((SaleChlnMst.SaleChlnMst)this.bindingSource.Current).SaleChlnId.ToInt32(), nAddEditMode == BaseClass.EnumAddEditMode.ADD ? "Add" : "Edit", nAddEditMode == BaseClass.EnumAddEditMode.ADD ? this.SmsTemplateAdd : this.SmsTemplateModify, "");
                     }
                 }
             }
@@ -298,7 +298,7 @@ namespace Transaction
         private void grdPurc_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
-            if (this.nAddEditMode == 0) { return; }
+            if (this.nAddEditMode == BaseClass.EnumAddEditMode.VIEW) { return; }
 
             if (this.grdPurc.CurrentRow != null && this.grdPurc.CurrentCell.OwningColumn.Name == colAmt.Name)
             {
@@ -410,7 +410,7 @@ namespace Transaction
         private void cboAccId_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
-            if (this.nAddEditMode == 0) { return; }
+            if (this.nAddEditMode == BaseClass.EnumAddEditMode.VIEW) { return; }
 
             DataRowView dr;
             dr = (DataRowView)cboAccId.SelectedItem;

@@ -21,7 +21,7 @@ namespace Transaction
             {
                 if (grdPurc.Columns[e.ColumnIndex].Name == this.ColSrNo.Name || grdPurc.Columns[e.ColumnIndex].Name == this.ColItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == this.ColItemCode.Name)
                 {
-                    if (nAddEditMode == 1 || nAddEditMode == 2)
+                    if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                     {
                         // This only applies to a new row (serial number 0) that directly follows a
                         // filled row. Row 0 has no previous row to copy from.
@@ -77,7 +77,7 @@ namespace Transaction
             {
                 // The invoice prefix is refilled from the book when it is empty, or always in add
                 // mode (1).
-                if (txtInvChr.Text.Tostring().Trim() == "" || nAddEditMode == 1)
+                if (txtInvChr.Text.Tostring().Trim() == "" || nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                 {
                     DataRowView selectedItem = (DataRowView)cboBookId.SelectedItem;
                     if (selectedItem != null)

@@ -40,7 +40,7 @@ namespace Transaction
                         {
                             using (DataTable dtInv = new DataTable())
                             {
-                                if (nAddEditMode == 2)
+                                if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
                                 {
                                     // These values are read before the delete below.
                                     string _UserName = GlobalVars.gCurrUserName.ToString();
@@ -308,7 +308,7 @@ namespace Transaction
                 return;
 
             // In mode 0 (viewing only), the space-bar shortcuts below are not active.
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
 
             // Pressing space in the amount column recalculates the rate so that free quantities
             // are absorbed into it. The match against the Rate Applied text uses the column header

@@ -30,7 +30,7 @@ namespace Transaction
 
             // Work is done only when a detail row is bound and the form is adding or editing (mode
             // is non-zero).
-            if (bindingSourceDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }

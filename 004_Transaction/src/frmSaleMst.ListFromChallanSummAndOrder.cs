@@ -30,7 +30,7 @@ namespace Transaction
             frmSelectionList oOperation = default;
             // Mode 2 with a current record is the only case that reads back this invoice's own
             // challan ids.
-            if (nAddEditMode == 2 && (bindingSource.Current != null))
+            if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT && (bindingSource.Current != null))
             {
                 using(var dt = new DataTable())
                 {

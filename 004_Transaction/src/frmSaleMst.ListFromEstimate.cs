@@ -26,7 +26,7 @@ namespace Transaction
 
             // Only in edit mode with a loaded record are the estimate lines already used by this
             // sale added, so they remain selectable when the invoice is reopened.
-            if (nAddEditMode == 2 && bindingSource.Current != null)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.EDIT && bindingSource.Current != null)
             {
                 string strSQuery = "";
                 using (DataTable dtbl = new DataTable())

@@ -27,7 +27,7 @@ namespace Transaction
 
             // Focused is true only when the user validated this box themselves; a programmatic
             // selection change must not reload defaults.
-            if (nAddEditMode == 0 || !cboAccId.Focused)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW || !cboAccId.Focused)
             {
                 return;
             }

@@ -15,12 +15,12 @@ namespace Transaction
         private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             UpdateValues();
-            if (Salemst != null && nAddEditMode == 1)
+            if (Salemst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 Salemst.CrtBy = GlobalVars.gnUserID;
                 Salemst.CrtDate = DateTime.Now;
             }
-            else if (Salemst != null && nAddEditMode == 2)
+            else if (Salemst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 Salemst.MdfBy = GlobalVars.gnUserID;
                 Salemst.MdfDate = DateTime.Now;
@@ -270,7 +270,7 @@ namespace Transaction
                 string mobile = myrow["MobNo"].Tostring().Trim();
                 if (lSMSAlert && MessageBox.Show(this, "Send SMS ?", "Contoso Softworks", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    await OnlineFunc.SendSMS(Msg, mobile, "", CreditAccId, Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
+                    await OnlineFunc.SendSMS(Msg, mobile, "", CreditAccId, Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == BaseClass.EnumAddEditMode.ADD ? "Add" : "Edit", nAddEditMode == BaseClass.EnumAddEditMode.ADD ? SmsTemplateAdd : SmsTemplateModify);
                 }
             }
             if (myrow != null && Msg.Trim() != "" && GlobalVars.IsWhatsAppLicense != "N")
@@ -302,7 +302,7 @@ namespace Transaction
                 {
                     if (lSMSAlertAgent && AgentMobNo != "" && Agent_IsDnd != "Y" && MessageBox.Show(this, "Send SMS To Agent ?", "Contoso Softworks", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        await OnlineFunc.SendSMS(Msg, AgentMobNo, "", cboAgentId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
+                        await OnlineFunc.SendSMS(Msg, AgentMobNo, "", cboAgentId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == BaseClass.EnumAddEditMode.ADD ? "Add" : "Edit", nAddEditMode == BaseClass.EnumAddEditMode.ADD ? SmsTemplateAdd : SmsTemplateModify);
                     }
                     if (GlobalVars.IsWhatsAppLicense != "N")
                     {

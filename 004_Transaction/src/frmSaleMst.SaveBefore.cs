@@ -22,7 +22,7 @@ namespace Transaction
         {
             // Mode 2 is edit; once an e-invoice exists for this bill the record is locked for the
             // rest of this form session.
-            if (IsEInvGenrated == true && nAddEditMode == 2)
+            if (IsEInvGenrated == true && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 MessageBox.Show("After EInvoice generated edit not possible. If you want to edit, please Close this module and Reopen it.", "Contoso Billing");
                 e.Cancel = true;
@@ -140,7 +140,7 @@ namespace Transaction
                     double dbcurbal = Extension.ToDouble(cboRowView12["CurBal"]);
                     // On add, the new net amount is added to the current balance; on edit, CurBal
                     // is compared as it stands.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                     {
                         dbcurbal = dbcurbal + Extension.ToDouble(txtNetAmt.Text);
                     }
@@ -242,7 +242,7 @@ namespace Transaction
                 }
             }
 
-            if (nAddEditMode == 1 || bNewNumber)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD || bNewNumber)
             {
                 // Only new records, or ones whose number was cleared above, get one; the filters
                 // match the duplicate check above so both use the same number series.
@@ -277,7 +277,7 @@ namespace Transaction
             // rows are handled.
             bindingSource.EndEdit();
 
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 // LastDate is only updated on add.
                 LastDate = (DateTime)Extension.ToDateTime(txtInvDt.Text);

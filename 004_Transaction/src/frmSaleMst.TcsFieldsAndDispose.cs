@@ -21,7 +21,7 @@ namespace Transaction
             // handler does not change data during those actions.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             // Mode zero is treated as view-only, and no lookups are done in that mode.
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
             if (bindingSource.Current == null) return;
             // The lookups run only when the mobile box itself still has focus and holds text. This
             // keeps them from firing when the control is validated programmatically or during save
@@ -147,7 +147,7 @@ namespace Transaction
         private void cboDAccId_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) return;
             if (!cboDAccId.Focused) return;
             DataRowView drv = (DataRowView)cboDAccId.SelectedItem;
             if (cboDAccId.Visible)
@@ -166,7 +166,7 @@ namespace Transaction
                 if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
                 if (cboDAccId.Visible && cboDAccId.Focused)
                 {
-                    if (nAddEditMode != 0)
+                    if (nAddEditMode != BaseClass.EnumAddEditMode.VIEW)
                     {
                         // The state check applies only when the company has a GST number set. With
                         // no GST number, a blank state is accepted.

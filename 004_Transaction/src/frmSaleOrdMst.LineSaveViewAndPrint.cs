@@ -21,7 +21,7 @@ namespace Transaction
             // discarded are left as they are.
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (this.bindingSourceDet.Current == null || this.nAddEditMode == 0)
+            if (this.bindingSourceDet.Current == null || this.nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
                 return;
             if (this.grdPurc.CurrentRow == null)
                 return;
@@ -340,12 +340,12 @@ namespace Transaction
         {
             // Mode 1 is a new entry and gets creation stamps. Mode 2 is an edit and gets
             // modification stamps.
-            if (SaleOrdmst != null && nAddEditMode == 1)
+            if (SaleOrdmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 SaleOrdmst.CrtBy = Liabrary.GlobalVars.gnUserID;
                 SaleOrdmst.CrtDate = DateTime.Now;
             }
-            else if (SaleOrdmst != null && nAddEditMode == 2)
+            else if (SaleOrdmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 SaleOrdmst.MdfBy = Liabrary.GlobalVars.gnUserID;
                 SaleOrdmst.MdfDate = DateTime.Now;

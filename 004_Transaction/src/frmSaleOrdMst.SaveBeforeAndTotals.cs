@@ -58,7 +58,7 @@ namespace Transaction
 
 		    // A new number is assigned only when adding or when the user asked for one, and only
 		    // while the number is blank or zero, so a number the user typed is kept.
-		    if((nAddEditMode==1 || bNewNumber) && txtOrdNo.Text.ToInt32()==0)
+		    if((nAddEditMode==BaseClass.EnumAddEditMode.ADD || bNewNumber) && txtOrdNo.Text.ToInt32()==0)
 		    {
                 string strCondition = " Where isnull(Entry,'') = " + Entry.v2c("C") + " And isnull(Code,'') = " + Code.v2c("C");
                 int nMaxNum = BaseClass.GetMaxNumber("SaleOrdMst", "OrdNo", strCondition);

@@ -233,7 +233,7 @@ namespace Transaction
             }
             // A new receipt, or one whose number was cleared above, with no serial takes the next
             // number from GetMaxNumber for the same Entry and Code.
-            if ((nAddEditMode == 1 || bNewNumber) && this.txtSerialNo.Text.ToInt32() == 0)
+            if ((nAddEditMode == BaseClass.EnumAddEditMode.ADD || bNewNumber) && this.txtSerialNo.Text.ToInt32() == 0)
             {
                 string cFilter = " Where isnull(Entry,'') = " + Entry.v2c() + " And isnull(Code,'') = " + Code.v2c();
                 int nMaxNo = BaseClass.GetMaxNumber("SaleRcptMst", "SerialNo", cFilter);
@@ -287,7 +287,7 @@ namespace Transaction
             {
                 return;
             }
-            if (grdPurc.CurrentRow == null || grdPurc.CurrentCell == null || nAddEditMode == 0)
+            if (grdPurc.CurrentRow == null || grdPurc.CurrentCell == null || nAddEditMode == BaseClass.EnumAddEditMode.VIEW)
             {
                 return;
             }
@@ -1121,11 +1121,11 @@ namespace Transaction
 
         private void frmPurcMst_SaveAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (SaleRcptmst != null && nAddEditMode == 1)
+            if (SaleRcptmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 SaleRcptmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (SaleRcptmst != null && nAddEditMode == 2)
+            else if (SaleRcptmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 SaleRcptmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -1864,7 +1864,7 @@ namespace Transaction
 
             // On entering the serial box for a new receipt, the next number is proposed and also
             // written to the bound header.
-            if (nAddEditMode == 1 && this.txtSerialNo.Text.ToInt32() == 0)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && this.txtSerialNo.Text.ToInt32() == 0)
             {
                 string cFilter = " Where isnull(Entry,'') = " + Entry.v2c() + " And isnull(Code,'') = " + Code.v2c();
                 int nMaxNo = BaseClass.GetMaxNumber("SaleRcptMst", "SerialNo", cFilter);

@@ -92,7 +92,7 @@ namespace Transaction
         {
             // When nAddEditMode is 2 and an e-invoice has already been generated, saving is
             // refused outright. This check runs before every other one.
-            if (IsEInvGenrated == true && nAddEditMode == 2)
+            if (IsEInvGenrated == true && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 MessageBox.Show("After EInvoice generated edit not possible. If you want to edit, please Close this module and Reopen it.", "Fabrikam Billing");
                 e.Cancel = true;
@@ -208,7 +208,7 @@ namespace Transaction
 
             // In edit mode, if no adjusted bill qualifies, the value already stored on the record
             // is kept instead of being cleared.
-            if (AdjBills == "" && nAddEditMode == 2)
+            if (AdjBills == "" && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
             {
                 AdjBills = ((SaleRtnMst)bindingSource.Current).AdjBills;
             }

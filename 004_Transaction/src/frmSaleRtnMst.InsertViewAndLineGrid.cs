@@ -209,7 +209,7 @@ namespace Transaction
             // While Save or Cancel is being processed, focus moves through this box; returning
             // here stops a new number being taken during that pass.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (nAddEditMode == 1)
+            if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
                 // New returns are numbered within the same entry type and code, and also within
                 // the selected book when book-wise numbering is on, so each series counts on its
@@ -225,7 +225,7 @@ namespace Transaction
         private void grdPurc_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)) { return; }
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) { return; }
             // The space key in the pieces column opens the sub-detail grid, but only for a row
             // that already has an item chosen.
             if (grdPurc.CurrentRow != null && grdPurc.CurrentCell.OwningColumn.Name == ColPcs.Name && e.KeyChar == ' ')

@@ -123,7 +123,7 @@ namespace Transaction
                     // after the removed one.
                     for (int i = nRows; i >= 1; i--)
                     {
-                        if (nAddEditMode == 1 && !grdPurc.Rows[i - 1].IsNewRow)
+                        if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && !grdPurc.Rows[i - 1].IsNewRow)
                         {
                             // Moving CurrentCell makes that row bindingSourceDet.Current, which is
                             // the row that DeleteSaleRtnDet and RemoveCurrent act on.
@@ -143,7 +143,7 @@ namespace Transaction
                     {
                         // New lines are added only in add mode (nAddEditMode 1). In any other mode
                         // the old lines are kept as they are.
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                         {
                             bindingSourceDet.AddNew();
 
@@ -208,12 +208,12 @@ namespace Transaction
 		/// </summary>
 		private void cboMode_Validated(object sender, EventArgs e)
 		{
-			if (nAddEditMode == 1 && cboMode.Text.Trim().ToUpper() == "CASH")
+			if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && cboMode.Text.Trim().ToUpper() == "CASH")
 			{
 				cboStatus.Text = "C";
 				((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).Status = "C";
 			}
-			else if (nAddEditMode == 1)
+			else if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
 			{
 				cboStatus.Text = "P";
 				((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).Status = "P";
@@ -295,7 +295,7 @@ namespace Transaction
                     frmEInvBillStatus.ShowDialog();
                     // The Edit button is turned off after the e-invoice dialog. IsEInvGenrated is
                     // set only in add mode.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
                     {
                         IsEInvGenrated = true;
                     }

@@ -27,12 +27,12 @@ namespace Transaction
             // Pulls the grid and footer values into SaleRtnmst before the audit fields are stamped
             // and the record is saved.
             UpdateValues();
-            if (SaleRtnmst != null && nAddEditMode == 1)
+            if (SaleRtnmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
 			{
                 SaleRtnmst.CrtBy = Extension.ToInt32(Liabrary.GlobalVars.gnUserID);
                 SaleRtnmst.CrtDate = DateTime.Now;
 			}
-            else if (SaleRtnmst != null && nAddEditMode == 2)
+            else if (SaleRtnmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT)
 			{
                 SaleRtnmst.MdfBy = Extension.ToInt32(Liabrary.GlobalVars.gnUserID);
                 SaleRtnmst.MdfDate = DateTime.Now;
@@ -322,7 +322,7 @@ namespace Transaction
                 {
                     if (MessageBox.Show(this, "Send SMS ?", "Contoso Billing", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        await OnlineFunc.SendSMS(Msg, cMobNo, "", nAccid, Entry, Code, Extension.ToInt32(((SaleRtnMst)bindingSource.Current).SaleRtnId), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify, "");
+                        await OnlineFunc.SendSMS(Msg, cMobNo, "", nAccid, Entry, Code, Extension.ToInt32(((SaleRtnMst)bindingSource.Current).SaleRtnId), nAddEditMode == BaseClass.EnumAddEditMode.ADD ? "Add" : "Edit", nAddEditMode == BaseClass.EnumAddEditMode.ADD ? SmsTemplateAdd : SmsTemplateModify, "");
                     }
                 }
             }

@@ -87,7 +87,7 @@ namespace Liabrary
             this.txtNewGstDate.Text = Table.DefaultView[0]["Value"].Tostring().Trim();
         }
 
-        private void frmBookSetup_Load(object sender, EventArgs e)
+        private void frmAccGstinDetails_Load(object sender, EventArgs e)
         {
         }
 
@@ -465,7 +465,7 @@ namespace Liabrary
             base.Controls.Add(this.btnProceed);
             this.Name = "frmAccGstinDetails";
             this.Text = "Details of GSTIN ";
-            base.Load += new System.EventHandler(this.frmBookSetup_Load);
+            base.Load += new System.EventHandler(this.frmAccGstinDetails_Load);
             base.ResumeLayout(false);
             base.PerformLayout();
         }

@@ -218,7 +218,7 @@ namespace Liabrary
             this.Controls.Add(this.grdConfigure);
             this.Name = "frmFormConfigure";
             this.Text = "Form Level Configuration";
-            this.Load += new System.EventHandler(this.frmGridConfigure_Load);
+            this.Load += new System.EventHandler(this.frmFormConfigure_Load);
             this.Shown += new System.EventHandler(this.frmFormConfigure_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.grdConfigure)).EndInit();
             this.ResumeLayout(false);

@@ -29,7 +29,7 @@ namespace Liabrary
             frm = FRM;
             lSaveFromPropertyGrid = LONLYSAVE;
         }
-        private void frmGridConfigure_Load(object sender, EventArgs e)
+        private void frmFormConfigure_Load(object sender, EventArgs e)
         {
             String strXml = "";
             string rptName = FormName, rptStyle = FormName;

@@ -165,7 +165,7 @@ namespace Liabrary
             }
 
         }
-        private void frmSalesManMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmInsCompMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // Mode 1 is add and mode 2 is edit. Only the matching audit user field is stamped.
             if(InsCompmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)InsCompmst.CrtBy = GlobalVars.gnUserID;
@@ -214,7 +214,7 @@ namespace Liabrary
         {
 
         }
-        private async void frmSalesManMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmInsCompMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // Returns early when the Save or Cancel button is checked, as the delete and name
             // validation handlers also do.
@@ -240,7 +240,7 @@ namespace Liabrary
             cboInsCompName.SelectedIndex = -1;
             cboInsCompName.Focus();
         }
-        private async void frmSalesManMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmInsCompMst_View_Click(object sender, CancelEventArgs e)
         {
             string stag = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             // A null sender or a non-empty tag means step navigation. Otherwise the user picks
@@ -738,10 +738,10 @@ namespace Liabrary
             this.msgInsertAfterSave = false;
             this.Name = "frmInsCompMst";
             this.Text = "Insurance Master";
-            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSalesManMst_InsertAfter_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmInsCompMst_InsertAfter_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.FrmInsCompMst_DeleteAfter_Click);
-            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSalesManMst_SaveAfter_Click);
-            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSalesManMst_View_Click);
+            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmInsCompMst_SaveAfter_Click);
+            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmInsCompMst_View_Click);
             this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.CollByMst_OnLoadNav);
             this.Load += new System.EventHandler(this.CollByMst_Load);
             this.Controls.SetChildIndex(this.lblCollName, 0);

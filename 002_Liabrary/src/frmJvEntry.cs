@@ -66,7 +66,7 @@ namespace Liabrary
         /// When opened from another screen with a combo, the given record is shown at once and
         /// focus goes to Edit.
         /// </summary>
-        private void frmBankEntry_Load(object sender, EventArgs e)
+        private void frmJvEntry_Load(object sender, EventArgs e)
         {
             if (NavigationField.Trim() == "")
             {
@@ -130,7 +130,7 @@ namespace Liabrary
             grdBankDet.Columns[ColFld5Perc.Name].Visible = grdBankDet.Columns[ColFld5Amount.Name].Visible = lVisible;
         }
 
-        private async void frmBankEntry_OnLoadNav(EventArgs e)
+        private async void frmJvEntry_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
 
@@ -544,7 +544,7 @@ namespace Liabrary
         }
 
 
-        private async void frmBankEntry_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmJvEntry_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -1057,7 +1057,7 @@ namespace Liabrary
             }
         }
 
-        private void frmBankEntry_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmJvEntry_EditAfter_Click(object sender, CancelEventArgs e)
         {
             TextAddress.Enabled = TextAddress1.Enabled = false;
             TextNextSlip.Text = "N";
@@ -1222,7 +1222,7 @@ namespace Liabrary
 
         }
 
-        private void frmBankEntry_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmJvEntry_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             var lValid = true;
             var cText = "";
@@ -1326,7 +1326,7 @@ namespace Liabrary
 
         }
 
-        private void frmBankEntry_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmJvEntry_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // Creator fields are stamped only in add mode (1) and modifier fields only in edit
             // mode (2).
@@ -3374,16 +3374,16 @@ namespace Liabrary
             this.Text = "Journal Entry";
             this.ViewBoxWidth = 400;
             this.InsertBefore_Click += new frmNavigation.eventDelegate(this.frmJvEntry_InsertBefore_Click);
-            this.InsertAfter_Click += new frmNavigation.eventDelegate(this.frmBankEntry_InsertAfter_Click);
-            this.EditAfter_Click += new frmNavigation.eventDelegate(this.frmBankEntry_EditAfter_Click);
+            this.InsertAfter_Click += new frmNavigation.eventDelegate(this.frmJvEntry_InsertAfter_Click);
+            this.EditAfter_Click += new frmNavigation.eventDelegate(this.frmJvEntry_EditAfter_Click);
             this.DeleteAfter_Click += new frmNavigation.eventDelegate(this.frmJvEntry_DeleteAfter_Click);
-            this.SaveBefore_Click += new frmNavigation.eventDelegate(this.frmBankEntry_SaveBefore_Click);
-            this.SaveAfter_Click += new frmNavigation.eventDelegate(this.frmBankEntry_SaveAfter_Click);
+            this.SaveBefore_Click += new frmNavigation.eventDelegate(this.frmJvEntry_SaveBefore_Click);
+            this.SaveAfter_Click += new frmNavigation.eventDelegate(this.frmJvEntry_SaveAfter_Click);
             this.CancelAfter_Click += new frmNavigation.eventDelegate(this.FrmJvEntry_CancelAfter_Click);
             this.Print_Click += new frmNavigation.eventDelegate(this.frmJvEntry_Print_Click);
             this.View_Click += new frmNavigation.eventDelegate(this.frmJvEntry_View_Click);
-            this.OnLoadNav += new frmNavigation.LoadDelegate(this.frmBankEntry_OnLoadNav);
-            this.Load += new System.EventHandler(this.frmBankEntry_Load);
+            this.OnLoadNav += new frmNavigation.LoadDelegate(this.frmJvEntry_OnLoadNav);
+            this.Load += new System.EventHandler(this.frmJvEntry_Load);
             this.Controls.SetChildIndex(this.txtVoucher, 0);
             this.Controls.SetChildIndex(this.lblAccount, 0);
             this.Controls.SetChildIndex(this.cboAccId, 0);

@@ -39,13 +39,13 @@ namespace Liabrary
         private Color Clr = Color.LightSteelBlue;
         private DateTime LastDate = Extension.ToDateTime(DateTime.Now);
 
-        private void frmBankEntry_Load(object sender, EventArgs e)
+        private void frmJvEntryDet_Load(object sender, EventArgs e)
         {
             this.lblDay.Visible = false;
             this.grdBankDet.EnableHeadersVisualStyles = false;
             if (this.ParamCombo != null == true)
             {
-                frmJvEntry_View_Click(null, null);
+                frmJvEntryDet_View_Click(null, null);
                 bindingNavigator.Focus();
                 ((ToolStripButton)this.bindingNavigator.Items["btnEdit"]).Select();
             }
@@ -53,7 +53,7 @@ namespace Liabrary
             BaseClass.SetFormFromXML(this.Name, this);
             msgDeleteAlert = false;
         }
-        private void frmBankEntry_OnLoadNav(EventArgs e)
+        private void frmJvEntryDet_OnLoadNav(EventArgs e)
         {
             if (this.NavigationField.Trim() == "")
                 this.NavigationField = "SlipNo";
@@ -150,7 +150,7 @@ namespace Liabrary
         /// Starts a new slip: SlipNo -1 matches no rows, so the grid opens empty; stored header
         /// values are cleared so RowEnter does not refill them.
         /// </summary>
-        private void frmBankEntry_InsertAfter_Click(object sender, CancelEventArgs e)
+        private void frmJvEntryDet_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true ||
                     ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
@@ -175,7 +175,7 @@ namespace Liabrary
         /// Takes a snapshot of the header into each control's Tag and locks date, mode and book
         /// until btnEditMode is pressed.
         /// </summary>
-        private void frmBankEntry_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmJvEntryDet_EditAfter_Click(object sender, CancelEventArgs e)
         {
             lModeEdit = false;
             btnEditMode.Enabled = true;
@@ -196,7 +196,7 @@ namespace Liabrary
         /// date, mode and narration on every row of the slip and reposts each row to the journal,
         /// since those header fields are shared by all rows.
         /// </summary>
-        private void frmBankEntry_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmJvEntryDet_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (this.nAddEditMode == BaseClass.EnumAddEditMode.EDIT && lModeEdit == true)
             {
@@ -287,7 +287,7 @@ namespace Liabrary
         /// Picks the slip to show: from the calling combo, from a filter kept in the View button's
         /// Tag, or from the selection list. If nothing is chosen, the current slip stays.
         /// </summary>
-        private void frmJvEntry_View_Click(object sender, CancelEventArgs e)
+        private void frmJvEntryDet_View_Click(object sender, CancelEventArgs e)
         {
             DataTable SelectedTable;
             string otag = Extension.Tostring(((ToolStripButton)this.bindingNavigator.Items["btnView"]).Tag).Trim();
@@ -356,7 +356,7 @@ namespace Liabrary
                 this.bindingSource.CurrencyManager.Refresh();
             }
         }
-        private void frmJvEntry_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmJvEntryDet_InsertBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
@@ -468,7 +468,7 @@ namespace Liabrary
             }
         }
 
-        private void frmJvEntry_Print_Click(object sender, CancelEventArgs e)
+        private void frmJvEntryDet_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

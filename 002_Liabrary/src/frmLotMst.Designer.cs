@@ -1855,9 +1855,9 @@ namespace Liabrary
 			this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLotMst_InsertAfter_Click);
 			this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLotMst_DeleteBefore_Click);
 			this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.FrmLotMst_DeleteAfter_Click);
-			this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmUnitMst_SaveAfter_Click);
+			this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLotMst_SaveAfter_Click);
 			this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLotMst_View_Click);
-			this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmUnitMst_OnLoadNav);
+			this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmLotMst_OnLoadNav);
 			this.Load += new System.EventHandler(this.frmLotMst_Load);
 			this.Controls.SetChildIndex(this.txtPlanningTime3, 0);
 			this.Controls.SetChildIndex(this.txtPlanningDate3, 0);

@@ -42,7 +42,7 @@ namespace Liabrary
 		ZalverioComboColumn gridcombo;
 
 
-		private async void frmUnitMst_OnLoadNav(EventArgs e)
+		private async void frmLotMst_OnLoadNav(EventArgs e)
 		{
 			FillControlCenterArray();
 
@@ -165,7 +165,7 @@ namespace Liabrary
 		}
 
 
-		private void frmUnitMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+		private void frmLotMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// Mode 1 records the creator and mode 2 records the modifier.
 			if (Lotmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)

@@ -334,7 +334,7 @@ namespace Liabrary
             this.Margin = new System.Windows.Forms.Padding(6, 4, 6, 4);
             this.Name = "frmTransferMobileAppData";
             this.Text = "Mobile App Data Transfer";
-            this.Load += new System.EventHandler(this.frmAllocation_Load);
+            this.Load += new System.EventHandler(this.frmTransferMobileAppData_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

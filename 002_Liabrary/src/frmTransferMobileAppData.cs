@@ -26,7 +26,7 @@ namespace Liabrary
 
         }
 
-        private void frmAllocation_Load(System.Object sender, System.EventArgs e)
+        private void frmTransferMobileAppData_Load(System.Object sender, System.EventArgs e)
         {
             Product_Name = Extension.Tostring(Application.ProductName).Trim().ToUpper();
             // ----------------------------- Mysql Server Details -------------------------------------

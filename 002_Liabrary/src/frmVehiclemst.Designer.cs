@@ -407,10 +407,10 @@ namespace Liabrary
             this.msgInsertAfterSave = false;
             this.Name = "frmVehicleMst";
             this.Text = "Vehicle Master";
-            this.InsertAfter_Click += new frmNavigation.eventDelegate(this.frmSalesManMst_InsertAfter_Click);
+            this.InsertAfter_Click += new frmNavigation.eventDelegate(this.frmVehicleMst_InsertAfter_Click);
             this.DeleteAfter_Click += new frmNavigation.eventDelegate(this.FrmVehicleMst_DeleteAfter_Click);
-            this.SaveAfter_Click += new frmNavigation.eventDelegate(this.frmSalesManMst_SaveAfter_Click);
-            this.View_Click += new frmNavigation.eventDelegate(this.frmSalesManMst_View_Click);
+            this.SaveAfter_Click += new frmNavigation.eventDelegate(this.frmVehicleMst_SaveAfter_Click);
+            this.View_Click += new frmNavigation.eventDelegate(this.frmVehicleMst_View_Click);
             this.OnLoadNav += new frmNavigation.LoadDelegate(this.CollByMst_OnLoadNav);
             this.Load += new System.EventHandler(this.CollByMst_Load);
             this.Controls.SetChildIndex(this.lblCollName, 0);

@@ -155,7 +155,7 @@ namespace Liabrary
             this.bindingNavigator.BindingSource = bindingSource;
         }
 
-        private void frmSalesManMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmVehicleMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
             if (Vehiclemst != null && this.nAddEditMode == BaseClass.EnumAddEditMode.ADD)
@@ -207,7 +207,7 @@ namespace Liabrary
         {
 
         }
-        private async void frmSalesManMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmVehicleMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Inserting, validating and deleting are skipped while Save or Cancel is checked, so
             // those handlers do not fire again mid-action.
@@ -236,7 +236,7 @@ namespace Liabrary
             cboVehicleNumber.SelectedIndex = -1;
             this.cboVehicleNumber.Focus();
         }
-        private async void frmSalesManMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmVehicleMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             string ButtonClicked = ((System.Windows.Forms.ToolStripButton)(object)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             // A null sender or a tagged navigator button means step through records by RecordNo;

@@ -572,7 +572,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepClearingBillGrpSum";
             this.Text = "Bill Expense Summary[Group]";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepClearingBillGrpSum_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -40,7 +40,7 @@ namespace Reports
         /// FillComboFromXml lists the report styles saved for this report in cboStyle;
         /// RepOptionsLoad then binds the filter combos.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepClearingBillGrpSum_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();

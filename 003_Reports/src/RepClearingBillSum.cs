@@ -616,7 +616,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepClearingBillSum";
             this.Text = "Bill Expense Summary";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepClearingBillSum_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);
@@ -636,7 +636,7 @@ namespace Reports
         /// The combos are filled from XML before RepOptionsLoad binds their data sources and resets
         /// the selections and date defaults.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepClearingBillSum_Load(object sender, EventArgs e)
         {
             FillComboFromXml();
             RepOptionsLoad();

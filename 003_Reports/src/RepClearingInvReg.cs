@@ -55,7 +55,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepClearingInvReg_Load(object sender, EventArgs e)
         {
             this.FillComboFromXml(false);
             RepOptionsLoad();
@@ -905,7 +905,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepClearingInvReg";
             this.Text = "Job Invoice Register";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepClearingInvReg_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -52,7 +52,7 @@ namespace Reports
         /// The saved combo state is loaded before the lists and defaults are set, so the defaults
         /// in RepOptionsLoad are applied last.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepClearingJobReg_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
 
@@ -843,7 +843,7 @@ namespace Reports
             ClientSize = new System.Drawing.Size(1070, 542);
             Name = "RepClearingJobReg";
             Text = "Job Register";
-            Load += new EventHandler(frmGridLedger_Load);
+            Load += new EventHandler(RepClearingJobReg_Load);
             splitContainer1.Panel1.ResumeLayout(false);
             splitContainer1.Panel1.PerformLayout();
             splitContainer1.Panel2.ResumeLayout(false);

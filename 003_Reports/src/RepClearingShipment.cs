@@ -22,7 +22,7 @@ namespace Reports
 
         #region Methods
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepClearingShipment_Load(object sender, EventArgs e)
         {
             this.FillComboFromXml(false);
             this.RepOptionsLoad();

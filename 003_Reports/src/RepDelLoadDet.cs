@@ -38,7 +38,7 @@ namespace Reports
             this.InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepDelLoadDet_Load(object sender, EventArgs e)
         {
             base.FillComboFromXml(false);
             this.RepOptionsLoad();
@@ -513,7 +513,7 @@ namespace Reports
             base.ClientSize = new System.Drawing.Size(0x42e, 0x21e);
             base.Name = "RepDelLoadDet";
             this.Text = "Delivery Load Detail Report";
-            base.Load += new System.EventHandler(this.frmGridLedger_Load);
+            base.Load += new System.EventHandler(this.RepDelLoadDet_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();

@@ -630,7 +630,7 @@ namespace Reports
       this.ClientSize = new System.Drawing.Size(1070, 542);
       this.Name = "RepItemStock";
       this.Text = "Item Stock Report";
-      this.Load += new System.EventHandler(this.frmGridLedger_Load);
+      this.Load += new System.EventHandler(this.RepItemStock_Load);
       this.splitContainer1.Panel1.ResumeLayout(false);
       this.splitContainer1.Panel1.PerformLayout();
       this.splitContainer1.Panel2.ResumeLayout(false);

@@ -18,7 +18,7 @@ namespace Reports
     public RepItemStock() 
     { InitializeComponent(); }
 
-    private void frmGridLedger_Load(object sender, EventArgs e)
+    private void RepItemStock_Load(object sender, EventArgs e)
     {
       // The combo lists are loaded before the report options so that they are ready when the saved
       // options are applied.

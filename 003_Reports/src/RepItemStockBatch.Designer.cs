@@ -477,7 +477,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepItemStockBatch";
             this.Text = "Item Stock Report(BatchWise)";
-            this.Load += new System.EventHandler(this.FrmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepItemStockBatch_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

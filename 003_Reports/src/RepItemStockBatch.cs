@@ -38,7 +38,7 @@ namespace Reports
         /// FillComboFromXml runs before RepOptionsLoad, so the data sources and default dates set
         /// there are the ones that stay in place.
         /// </summary>
-        private void FrmGridLedger_Load(object sender, EventArgs e)
+        private void RepItemStockBatch_Load(object sender, EventArgs e)
         {
             FillComboFromXml();
             RepOptionsLoad();

@@ -26,7 +26,7 @@ namespace Reports
         {
             InitializeComponent();
         }
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepItemStockDay_Load(object sender, EventArgs e)
         {
             this.FillComboFromXml(false);
             RepOptionsLoad();
@@ -911,7 +911,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepItemStockDay";
             this.Text = "Item Stock Report";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepItemStockDay_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -19,7 +19,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepItemStockFifo_Load(object sender, EventArgs e)
         {
             // Cases are the default unit. Some unit option has to be checked for the zero-row
             // cleanup and for the transfer.

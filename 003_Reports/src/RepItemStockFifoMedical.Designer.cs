@@ -537,7 +537,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size( 1070, 542 );
             this.Name = "RepItemStockFifoMedical";
             this.Text = "Item Stock Report(Stock Value)";
-            this.Load += new System.EventHandler( this.FrmGridLedger_Load );
+            this.Load += new System.EventHandler( this.RepItemStockFifoMedical_Load );
             this.splitContainer1.Panel1.ResumeLayout( false );
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout( false );

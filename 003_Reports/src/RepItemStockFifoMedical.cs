@@ -43,7 +43,7 @@ namespace Reports
                 T.SelectionStart = 4;
             }
         }
-        private void FrmGridLedger_Load( object sender, EventArgs e )
+        private void RepItemStockFifoMedical_Load( object sender, EventArgs e )
         {
             FillComboFromXml();
 

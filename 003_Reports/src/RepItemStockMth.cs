@@ -16,7 +16,7 @@ namespace Reports
         public RepItemStockMth() { InitializeComponent(); }
         public RepItemStockMth(Liabrary.ZalverioMultiCombo COMBO)
         { InitializeComponent(); ParamCombo = COMBO; nParamItemId = COMBO.Items[0].ToInt32(); }
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepItemStockMth_Load(object sender, EventArgs e)
         {
             // Saved options are loaded before the defaults in RepOptionsLoad are applied, so the
             // defaults below overwrite matching controls.

@@ -24,7 +24,7 @@ namespace Reports
         /// The combo fill from XML runs before RepOptionsLoad, which then rebinds every combo to
         /// its own table and sets the default dates.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void supplies_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();
@@ -552,7 +552,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepLRLoadDet";
             this.Text = "LR Load Detail Report";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.supplies_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();

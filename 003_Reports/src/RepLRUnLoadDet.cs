@@ -22,7 +22,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepLRUnLoadDet_Load(object sender, EventArgs e)
         {
             // Saved combo settings are loaded before RepOptionsLoad, which then rebinds each
             // combo's data source and clears its selection.

@@ -30,7 +30,7 @@ namespace Reports
         /// The saved combo settings are loaded before RepOptionsLoad, which rebinds every filter
         /// combo and sets the default dates.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepLrReg_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();

@@ -23,7 +23,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepPayVouDet_Load(object sender, EventArgs e)
         {
             // FillComboFromXml runs before RepOptionsLoad, which then sets the defaults and fills
             // the combo data sources.

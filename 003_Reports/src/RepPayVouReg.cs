@@ -20,7 +20,7 @@ namespace Reports
             InitializeComponent();
         }
     
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepPayVouReg_Load(object sender, EventArgs e)
         {
             // The saved combo settings are loaded first, then RepOptionsLoad replaces each combo's
             // data source and clears its selection.

@@ -46,7 +46,7 @@ namespace Reports
 		/// <summary>
 		/// FillComboFromXml runs before the lists are filled with data and the dates are set.
 		/// </summary>
-		private void frmGridLedger_Load(object sender, System.EventArgs e)
+		private void RepProdDet_Load(object sender, System.EventArgs e)
 		{            
 			FillComboFromXml(false);
 			RepOptionsLoad();
@@ -548,7 +548,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepProdDet";
             this.Text = "Production Detail";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepProdDet_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

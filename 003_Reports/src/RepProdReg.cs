@@ -38,7 +38,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepProdReg_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();
@@ -486,7 +486,7 @@ namespace Reports
             ClientSize = new Size(1070, 542);
             Name = "RepProdReg";
             Text = "Production Register";
-            Load += new EventHandler(frmGridLedger_Load);
+            Load += new EventHandler(RepProdReg_Load);
             splitContainer1.Panel1.ResumeLayout(false);
             splitContainer1.Panel1.PerformLayout();
             splitContainer1.Panel2.ResumeLayout(false);

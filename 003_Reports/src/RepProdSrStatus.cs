@@ -42,7 +42,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepProdSrStatus_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();
@@ -1295,7 +1295,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepProdSrStatus";
             this.Text = "Product Serial Status";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepProdSrStatus_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

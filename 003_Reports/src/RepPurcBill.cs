@@ -35,7 +35,7 @@ namespace Reports
         /// <summary>
         /// The layout saved in XML is applied before the filter lists are filled.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepPurcBill_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();

@@ -49,7 +49,7 @@ namespace Reports
         /// The saved combo settings are loaded before the lists are filled. The show runs last,
         /// once every filter is ready.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepPurcBillDet_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();

@@ -90,7 +90,7 @@ namespace Reports
 		/// <summary>
 		/// The combo settings are read from XML before the lists are filled.
 		/// </summary>
-		private void frmGridLedger_Load(object sender, EventArgs e)
+		private void RepPurcChlnDet_Load(object sender, EventArgs e)
 		{
 			FillComboFromXml(false);
 			RepOptionsLoad();
@@ -733,7 +733,7 @@ namespace Reports
 			base.ClientSize = new System.Drawing.Size(1070, 542);
 			base.Name = "RepPurcChlnDet";
 			Text = "Purchase Challan Detail";
-			base.Load += new System.EventHandler(frmGridLedger_Load);
+			base.Load += new System.EventHandler(RepPurcChlnDet_Load);
 			splitContainer1.Panel1.ResumeLayout(false);
 			splitContainer1.Panel1.PerformLayout();
 			splitContainer1.Panel2.ResumeLayout(false);

@@ -27,7 +27,7 @@ namespace Reports
         {
             InitializeComponent();
         }
-        private void frmGridLedger_Load(object sender, System.EventArgs e)
+        private void RepPurcChlnReg_Load(object sender, System.EventArgs e)
         {
             // The combo setup is loaded before RepOptionsLoad, which then replaces each combo's
             // DataSource and clears its selection.
@@ -740,7 +740,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepPurcChlnReg";
             this.Text = "Purchase Challan Register";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepPurcChlnReg_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

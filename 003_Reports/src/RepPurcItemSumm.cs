@@ -19,7 +19,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepPurcItemSumm_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();

@@ -48,7 +48,7 @@ namespace Reports
         private string ProdDatabase = "";
         private string OrdDatabase = "";
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepPurcOrder_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
 

@@ -448,7 +448,7 @@ namespace Reports
             this.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.Name = "RepPurcOrderDet";
             this.Text = "Purchase Order Detail";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepPurcOrderDet_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

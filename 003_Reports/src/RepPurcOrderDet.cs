@@ -26,7 +26,7 @@ namespace Reports
         /// Combos are filled from the saved layout first, then the lists and default dates are
         /// loaded.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepPurcOrderDet_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();

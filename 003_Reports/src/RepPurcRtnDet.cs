@@ -80,7 +80,7 @@ namespace Reports
         /// The combos must be filled before the report runs. When opened with a parameter combo,
         /// the report is shown immediately without waiting for the user.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepPurcRtnDet_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();
@@ -988,7 +988,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepPurcRtnDet";
             this.Text = "Purchase Return Detail";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepPurcRtnDet_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

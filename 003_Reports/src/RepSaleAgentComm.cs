@@ -14,7 +14,7 @@ namespace Reports
         {
             InitializeComponent();
         }
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepSaleAgentComm_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();

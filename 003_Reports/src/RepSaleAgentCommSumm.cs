@@ -41,7 +41,7 @@ namespace Reports
         /// Combo setup has to run here, not in the constructor. RepOptionsLoad binds every filter
         /// list from the current database.
         /// </summary>
-        private void frmGridLedger_Load(object sender, System.EventArgs e)
+        private void RepSaleAgentCommSumm_Load(object sender, System.EventArgs e)
         {
             base.FillComboFromXml(false);
             RepOptionsLoad();

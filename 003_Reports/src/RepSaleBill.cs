@@ -37,7 +37,7 @@ namespace Reports
         /// On load the combo layout from XML is filled first, then RepOptionsLoad binds the option
         /// lists and default dates.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepSaleBill_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();

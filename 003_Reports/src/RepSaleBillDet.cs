@@ -88,7 +88,7 @@ namespace Reports
         private ZalverioLabel zalverioLabel20;
 
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepSaleBillDet_Load(object sender, EventArgs e)
         {
             FillComboFromXml();
             RepOptionsLoad();
@@ -1718,7 +1718,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepSaleBillDet";
             this.Text = "Sale Invoice Detail";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepSaleBillDet_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

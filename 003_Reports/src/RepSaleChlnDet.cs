@@ -73,7 +73,7 @@ namespace Reports
 		/// The saved combo settings are loaded first, then RepOptionsLoad fills the combos and the
 		/// dates.
 		/// </summary>
-		private void frmGridLedger_Load(object sender, EventArgs e)
+		private void RepSaleChlnDet_Load(object sender, EventArgs e)
 		{
 			FillComboFromXml(false);
 			RepOptionsLoad();
@@ -1155,7 +1155,7 @@ namespace Reports
 			this.ClientSize = new System.Drawing.Size(1070, 542);
 			this.Name = "RepSaleChlnDet";
 			this.Text = "Sale Challan Detail";
-			this.Load += new System.EventHandler(this.frmGridLedger_Load);
+			this.Load += new System.EventHandler(this.RepSaleChlnDet_Load);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.PerformLayout();
 			this.splitContainer1.Panel2.ResumeLayout(false);

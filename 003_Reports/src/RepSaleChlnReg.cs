@@ -50,7 +50,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepSaleChlnReg_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();
@@ -842,7 +842,7 @@ namespace Reports
             ClientSize = new System.Drawing.Size(1070, 542);
             Name = "RepSaleChlnReg";
             Text = "Sale Challan Register";
-            Load += new EventHandler(frmGridLedger_Load);
+            Load += new EventHandler(RepSaleChlnReg_Load);
             splitContainer1.Panel1.ResumeLayout(false);
             splitContainer1.Panel1.PerformLayout();
             splitContainer1.Panel2.ResumeLayout(false);

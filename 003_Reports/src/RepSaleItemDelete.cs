@@ -25,7 +25,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepSaleItemDelete_Load(object sender, EventArgs e)
         {
 
             // The combo settings are loaded before the lists are filled, because RepOptionsLoad
@@ -836,7 +836,7 @@ namespace Reports
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "RepSaleItemDelete";
             this.Text = "Sale Item Summary";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepSaleItemDelete_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -20,7 +20,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepSaleItemSumm_Load(object sender, EventArgs e)
         {
             FillComboFromXml();
             RepOptionsLoad();

@@ -470,7 +470,7 @@ namespace Reports
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "RepSaleOrder";
             this.Text = "Sale Order Register";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepSaleOrder_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

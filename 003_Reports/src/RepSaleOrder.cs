@@ -52,7 +52,7 @@ namespace Reports
             }
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepSaleOrder_Load(object sender, EventArgs e)
         {
             base.FillComboFromXml(false);
             RepOptionsLoad();

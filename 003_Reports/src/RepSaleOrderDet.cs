@@ -33,7 +33,7 @@ namespace Reports
         /// The saved combo settings are loaded first, then the option lists and default dates are
         /// set.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepSaleOrderDet_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             RepOptionsLoad();
@@ -819,7 +819,7 @@ namespace Reports
             this.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.Name = "RepSaleOrderDet";
             this.Text = "Sale Order Detail";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepSaleOrderDet_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

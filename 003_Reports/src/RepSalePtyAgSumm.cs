@@ -78,7 +78,7 @@ namespace Reports
 			InitializeComponent();
 		}
 
-		private void frmGridLedger_Load(object sender, EventArgs e)
+		private void RepSalePtyAgSumm_Load(object sender, EventArgs e)
         {
             // Saved combo contents are loaded first. RepOptionsLoad then rebinds each combo from
             // the database and clears its selection.
@@ -1780,7 +1780,7 @@ namespace Reports
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "RepSalePtyAgSumm";
             this.Text = "Party Agent Summary";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepSalePtyAgSumm_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

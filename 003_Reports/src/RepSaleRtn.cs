@@ -59,7 +59,7 @@ namespace Reports
         /// <summary>
         /// The combos are filled from XML first; then the report's own lists and dates are set.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepSaleRtn_Load(object sender, EventArgs e)
         {
             // For Combos
             FillComboFromXml(false);
@@ -910,7 +910,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepSaleRtn";
             this.Text = "Sale Return Register";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepSaleRtn_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -55,7 +55,7 @@ namespace Reports
         /// Fill the pick lists and default dates before the automatic Show click, because the click
         /// reads those controls.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepSaleRtnDet_Load(object sender, EventArgs e)
         {
             FillComboFromXml(false);
             this.RepOptionsLoad();
@@ -1320,7 +1320,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepSaleRtnDet";
             this.Text = "Sale Return Detail";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepSaleRtnDet_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -44,7 +44,7 @@ namespace Reports
 			InitializeComponent();
 		}
 
-		private void frmGridLedger_Load(object sender, EventArgs e)
+		private void RepServiceReg_Load(object sender, EventArgs e)
 		{
             // RepOptionsLoad runs after this and rebinds every filter combo, so its data sources
             // are the ones in effect.
@@ -1031,7 +1031,7 @@ namespace Reports
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepServiceReg";
             this.Text = "Service Register";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepServiceReg_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -304,7 +304,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmBranchIssue_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // A challan that FindRelatedData reports as linked under this Entry and Code cannot be
             // edited.
@@ -312,7 +312,7 @@ namespace Transaction
                 e.Cancel = true;
         }
 
-        private void frmSaleChlnMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmBranchIssue_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The same linkage rule blocks deletion.
             if (bindingSource.Current != null && BaseClass.FindRelatedData(Extension.ToInt32(((IssueMst)bindingSource.Current).IssueId), "IssueMST", Entry, Code))

@@ -35,7 +35,7 @@ namespace Transaction
             ParamCombo = MULTICOMBO;
         }
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmBranchRec_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             Entry = "RCVD";
@@ -58,7 +58,7 @@ namespace Transaction
             FillViewTable();
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmBranchRec_Load(object sender, EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "") NavigationField = "SerialNo";
             if (txtSerialNo.Text.ToInt32() == 0) cboAccId.SelectedIndex = cboBookId.SelectedIndex = -1;
@@ -75,7 +75,7 @@ namespace Transaction
             bindingNavigator.Items["btnAdd"].Select();
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmBranchRec_View_Click(null, null);
             }
         }
 
@@ -142,7 +142,7 @@ namespace Transaction
             grdPurc.DataSource = bindingSourceDet;
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmBranchRec_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             nSearchId = -1;
@@ -164,7 +164,7 @@ namespace Transaction
             CallFooterTotal();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmBranchRec_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             txtTAmt.Enabled = txtNetAmt.Enabled = false;
@@ -172,7 +172,7 @@ namespace Transaction
             cboBookId.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmBranchRec_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (cboAccId.SelectedValue.ToInt32() == 0 || cboBookId.SelectedValue.ToInt32() == 0)
             {
@@ -205,7 +205,7 @@ namespace Transaction
             bindingSource.EndEdit();
         }
 
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmBranchRec_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
@@ -254,7 +254,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmBranchRec_View_Click(object sender, CancelEventArgs e)
         {
             string xStr = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || xStr != "")
@@ -287,7 +287,7 @@ namespace Transaction
             bindingNavigator.Items["btnEdit"].Select();
         }
 
-        private async void frmBranch_DeleteAfter_Click(object sender, CancelEventArgs e)
+        private async void frmBranchRec_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             int nId = Rcvdmst.RcvdId.ToInt32();
@@ -297,7 +297,7 @@ namespace Transaction
             FillViewTable();
         }
 
-        private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmBranchRec_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

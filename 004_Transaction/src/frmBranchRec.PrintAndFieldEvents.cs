@@ -468,7 +468,7 @@ namespace Transaction
             }
         }
        
-        private void frmSaleChlnMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmBranchRec_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
@@ -481,7 +481,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmBranchRec_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {

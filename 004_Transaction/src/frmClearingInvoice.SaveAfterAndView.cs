@@ -2,7 +2,7 @@ namespace Transaction
 {
     public partial class frmClearingInvoice : Liabrary.frmNavigation
     {
-        private async void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmClearingInvoice_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             int nInvNo = Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvNo);
             string InvChr = Liabrary.Extension.Tostring(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).InvChr).Trim();
@@ -235,7 +235,7 @@ namespace Transaction
             }
 
         }
-        private void frmPurcMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingInvoice_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             FillcboSaleChlnId(0);
 
@@ -296,7 +296,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmClearingInvoice_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             int nSaleChlnId = 0;
             string xStr = Liabrary.Extension.Tostring(((System.Windows.Forms.ToolStripButton)this.bindingNavigator.Items["btnView"]).Tag).Trim();
@@ -381,7 +381,7 @@ namespace Transaction
             this.bindingNavigator.Items["btnEdit"].Select();
         }
 
-        private void frmSaleChlnMst_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingInvoice_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             CallPrint(sender);
 

@@ -55,7 +55,7 @@ namespace Transaction
         /// In that case Param_NewInstance is filled from Code only when it was blank. Entry and
         /// Code must be settled before FillViewTable, because its query filters on them.
         /// </summary>
-        private async void frmPurcOrdMst_OnLoadNav(System.EventArgs e)
+        private async void frmClearingInvoice_OnLoadNav(System.EventArgs e)
         {
             Entry = "SALE";
             Code = Param_NewInstance.Tostring();
@@ -104,7 +104,7 @@ namespace Transaction
         /// for the sales book and is stamped on every saved invoice. When the form was opened with
         /// a ParamCombo it jumps straight to the view and puts focus on Edit.
         /// </summary>
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmClearingInvoice_Load(object sender, EventArgs e)
         {
             string SQry = " Select 'Regular' as DefInvType Union All Select 'SEZ Supplies Without Payment' as DefInvType";
             DataTable TblccMst = new DataTable();
@@ -123,7 +123,7 @@ namespace Transaction
             this.bindingNavigator.Items["btnAdd"].Select();
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmClearingInvoice_View_Click(null, null);
                 this.bindingNavigator.Focus();
                 this.bindingNavigator.Items["btnEdit"].Select();
             }
@@ -201,7 +201,7 @@ namespace Transaction
         /// rather than typed. The GST percent columns are hidden. Focus goes to the job combo,
         /// since a job is required to save.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmClearingInvoice_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked = false;
             nSearchId = -1;
@@ -219,7 +219,7 @@ namespace Transaction
         /// In edit mode the job can no longer be changed. Branch remarks are loaded only when an
         /// account row is selected in cboAccId.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingInvoice_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             TextERIRNo.Enabled = cboMode.Enabled = false;
             txtInvChr.ReadOnly = true;
@@ -242,7 +242,7 @@ namespace Transaction
             this.txtInvNo.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingInvoice_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // SelectedValue.ToInt32() of 0 means no job is chosen. The save stops before any field
             // is copied onto the record.

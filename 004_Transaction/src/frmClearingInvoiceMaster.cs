@@ -148,7 +148,7 @@ namespace Transaction
         }
 
 
-        private void frmSaleChlnMst_EditBefore_Click(object sender, CancelEventArgs e) {
+        private void frmClearingInvoice_EditBefore_Click(object sender, CancelEventArgs e) {
             if(bindingSource.Current != null)
             {
                 if (((SaleMst.SaleMst)bindingSource.Current).BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
@@ -177,7 +177,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_DeleteBefore_Click(object sender, CancelEventArgs e)
+        private void frmClearingInvoice_DeleteBefore_Click(object sender, CancelEventArgs e)
         {
 
             if ((((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked) || (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)) return;

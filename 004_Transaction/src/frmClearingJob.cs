@@ -109,7 +109,7 @@ namespace Transaction
 
         #region Form Event
 
-        private async void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private async void frmClearingJob_OnLoadNav(EventArgs e)
         {
             Entry = "SCHL";
             // Code comes from the form's launch parameter. The value "OPEN" changes the title and
@@ -164,7 +164,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmClearingJob_Load(object sender, EventArgs e)
         {
             // Key Field Set
             if (Liabrary.Extension.Tostring(NavigationField).Trim() == "")
@@ -275,7 +275,7 @@ namespace Transaction
 
         #region FormEvent
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmClearingJob_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // While the Save or Cancel button is in its checked state, this handler and the others
             // with the same test do nothing. This keeps focus and validation events from
@@ -296,7 +296,7 @@ namespace Transaction
 
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingJob_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -306,7 +306,7 @@ namespace Transaction
             cboMode.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingJob_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).Entry = Entry;
             ((Transaction.Models.SaleChlnMst.SaleChlnMst)bindingSource.Current).Code = Code;
@@ -352,7 +352,7 @@ namespace Transaction
         /// This runs after the base form saves. Mode 1 is add and mode 2 is edit, and they set the
         /// creator and modifier ids respectively.
         /// </summary>
-        private async void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmClearingJob_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             //Log Manager Implementation
             if (SaleChlnmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
@@ -412,11 +412,11 @@ namespace Transaction
             FillViewTable();
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmClearingJob_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {       
         }
 
-        private async void frmPurcMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmClearingJob_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             string cFilter = Extension.Tostring(bindingNavigator.Items["btnView"].Tag).Trim();
 
@@ -485,7 +485,7 @@ namespace Transaction
         {
         }
 
-        private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmClearingJob_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -881,7 +881,7 @@ namespace Transaction
 
         #region EditDeleteBefore
 
-        private void frmSaleChlnMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmClearingJob_EditBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
@@ -908,7 +908,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_DeleteBefore_Click(object sender, CancelEventArgs e)
+        private void frmClearingJob_DeleteBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {
@@ -933,7 +933,7 @@ namespace Transaction
             }
         }
 
-        private async void frmSaleChlnMst_DeleteAfter_Click(object sender, CancelEventArgs e)
+        private async void frmClearingJob_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -2029,18 +2029,18 @@ namespace Transaction
             this.Name = "frmClearingJob";
             this.Text = "Job Detail";
             this.ViewBoxWidth = 400;
-            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
-            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
-            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_EditBefore_Click);
-            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
-            this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_DeleteBefore_Click);
-            this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_DeleteAfter_Click);
-            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
-            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
-            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleChlnMst_Print_Click);
-            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
-            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
-            this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
+            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmClearingJob_InsertBefore_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmClearingJob_InsertAfter_Click);
+            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmClearingJob_EditBefore_Click);
+            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmClearingJob_EditAfter_Click);
+            this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmClearingJob_DeleteBefore_Click);
+            this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmClearingJob_DeleteAfter_Click);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmClearingJob_SaveBefore_Click);
+            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmClearingJob_SaveAfter_Click);
+            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmClearingJob_Print_Click);
+            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmClearingJob_View_Click);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmClearingJob_OnLoadNav);
+            this.Load += new System.EventHandler(this.frmClearingJob_Load);
             this.Controls.SetChildIndex(this.zalverioLabel2, 0);
             this.Controls.SetChildIndex(this.cboAccId, 0);
             this.Controls.SetChildIndex(this.zalverioLabel8, 0);

@@ -46,7 +46,7 @@ namespace Transaction
         /// Works out Entry and Code for this instance. Code "GOPN" is the opening-balance variant,
         /// which turns off the default current date and the financial-year check on both dates.
         /// </summary>
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmGenPurcMst_OnLoadNav(EventArgs e)
         {
             Code = Param_NewInstance.Tostring();
             if (Code == "GOPN")
@@ -91,7 +91,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmGenPurcMst_Load(object sender, EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "")
             {
@@ -121,7 +121,7 @@ namespace Transaction
             // When opened from another screen with a record id, that record is shown at once.
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmGenPurcMst_View_Click(null, null);
                 bindingNavigator.Focus(); bindingNavigator.Items["btnEdit"].Select();
             }
             using (DataTable tbl = new DataTable())
@@ -227,7 +227,7 @@ namespace Transaction
         /// defaults. These values are set both on the bound object and on the controls, so the
         /// screen and the record agree before binding refreshes.
         /// </summary>
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmGenPurcMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             nSearchId = -1;
@@ -283,7 +283,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmGenPurcMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             txtLessPer.Enabled = txtLessAmt.Enabled = txtAddPer.Enabled = txtAddAmt.Enabled = false;
@@ -299,7 +299,7 @@ namespace Transaction
         /// Runs before the record is written. It fills the keys the record needs and remembers this
         /// entry's values as defaults for the next insert.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmGenPurcMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (Entry == "") { Entry = "GPRC"; };
             if (Code == "") { Code = "GPRC"; };
@@ -390,7 +390,7 @@ namespace Transaction
         /// this PurcId and Entry are removed first, so editing a bill replaces its postings instead
         /// of adding to them.
         /// </summary>
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmGenPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
 
             if (Purcmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
@@ -578,7 +578,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmGenPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
@@ -884,7 +884,7 @@ namespace Transaction
         /// stored in the View button's Tag (the first match by invoice number), or from the
         /// selection dialog. Then the record is loaded and the grid is refreshed.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmGenPurcMst_View_Click(object sender, CancelEventArgs e)
         {
             string SqlC = bindingNavigator.Items["btnView"].Tag.Tostring().Trim();
             if (sender == null || SqlC != "")

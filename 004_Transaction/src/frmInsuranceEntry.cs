@@ -37,7 +37,7 @@ namespace Transaction
             InitializeComponent();
             this.ParamCombo = MULTICOMBO;
         }
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmInsuranceEntry_OnLoadNav(EventArgs e)
         {
            
             Entry = "INSE";
@@ -117,7 +117,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmInsuranceEntry_Load(object sender, EventArgs e)
         {
             if (this.NavigationField.Tostring().Trim() == "") this.NavigationField = "ChlNo";
              
@@ -125,7 +125,7 @@ namespace Transaction
             txtStartDate.TabStop = txtEndDate.TabStop =  true;
             if (this.ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmInsuranceEntry_View_Click(null, null);
 
                 this.bindingNavigator.Focus();
                 this.bindingNavigator.Items["btnEdit"].Select();
@@ -177,7 +177,7 @@ namespace Transaction
             this.grdPurc.DataSource = this.bindingSourceDet;
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmInsuranceEntry_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked) { return; }
             nSearchId = -1;
@@ -193,14 +193,14 @@ namespace Transaction
             this.txtChlNo.Focus();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmInsuranceEntry_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked) { return; }
             this.txtChlNo.Focus();
 
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmInsuranceEntry_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).AgentId = null;
             ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).CityId = null;
@@ -280,12 +280,12 @@ namespace Transaction
             }
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmInsuranceEntry_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             
         }
 
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmInsuranceEntry_View_Click(object sender, CancelEventArgs e)
         {
             string SearchString = this.bindingNavigator.Items["btnView"].Tag.Tostring().Trim();
             if (sender == null || SearchString != "")
@@ -339,7 +339,7 @@ namespace Transaction
 
         }
 
-        private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmInsuranceEntry_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -504,7 +504,7 @@ namespace Transaction
 
         }
 
-        private void frmSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmInsuranceEntry_EditBefore_Click(object sender, CancelEventArgs e)
         {
 
         }

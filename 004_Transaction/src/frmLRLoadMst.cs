@@ -48,7 +48,7 @@ namespace Transaction
 
         #region FormEvents
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmLRLoadMst_OnLoadNav(EventArgs e)
         {
             Entry = "LOAD";
             Code = Param_NewInstance.Tostring();
@@ -236,7 +236,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLRLoadMst_Load(object sender, EventArgs e)
         {
 
             if (NavigationField.Tostring().Trim() == "") NavigationField = "ChlNo";
@@ -247,7 +247,7 @@ namespace Transaction
             if (ParamCombo != null)
             {
                
-                frmPurcMst_View_Click(null, null);
+                frmLRLoadMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
@@ -355,7 +355,7 @@ namespace Transaction
             bindingSourceDet.DataMember = nameof(LRLoadmst.LRLoadDet);
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmLRLoadMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -389,7 +389,7 @@ namespace Transaction
 
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -401,7 +401,7 @@ namespace Transaction
             txtChlNo.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             bool lNewNo = false;
             if (txtChlNo.Text.ToInt32() > 0)
@@ -592,11 +592,11 @@ namespace Transaction
         }
              
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
           
         }
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmLRLoadMst_View_Click(object sender, CancelEventArgs e)
         {
 
             string pWhereStr = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
@@ -662,7 +662,7 @@ namespace Transaction
 
         }
 
-        private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -835,7 +835,7 @@ namespace Transaction
            
         }
 
-        private void frmSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
             using (DataTable TblAdj = new DataTable())
             {

@@ -49,7 +49,7 @@ namespace Transaction
         #endregion
 
         #region Local Function Area
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmLRUnLoadMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             Entry = "ULOD";
@@ -139,7 +139,7 @@ namespace Transaction
         #endregion
 
         #region Events Area
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLRUnLoadMst_Load(object sender, EventArgs e)
         {
             if (Extension.Tostring(NavigationField).Trim() == "")
             {
@@ -151,7 +151,7 @@ namespace Transaction
             }
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmLRUnLoadMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
@@ -210,7 +210,7 @@ namespace Transaction
             
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(System.Object sender, CancelEventArgs e)
+        private async void frmLRUnLoadMst_InsertAfter_Click(System.Object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
@@ -225,7 +225,7 @@ namespace Transaction
             CallFooterTotal();
             txtChlNo.Focus();
         }
-        private void frmPurcChlnMst_EditAfter_Click(System.Object sender, CancelEventArgs e)
+        private void frmLRUnLoadMst_EditAfter_Click(System.Object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             TextLicNo.Enabled = TextLicNo.TabStop = TextOwner.Enabled = TextOwner.TabStop = false;
@@ -233,7 +233,7 @@ namespace Transaction
             txtChlNo.Focus();
 
         }
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRUnLoadMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (Extension.ToInt32(txtChlNo.Text) > 0)
             {
@@ -390,11 +390,11 @@ namespace Transaction
                 e.Cancel = true;
             }
         }
-        private void frmPurcMst_InsertBefore_Click(System.Object sender, CancelEventArgs e)
+        private void frmLRUnLoadMst_InsertBefore_Click(System.Object sender, CancelEventArgs e)
         {
             
         }
-        private async void frmPurcMst_View_Click(System.Object sender, CancelEventArgs e)
+        private async void frmLRUnLoadMst_View_Click(System.Object sender, CancelEventArgs e)
         {
             string cFilter = Extension.Tostring(bindingNavigator.Items["btnView"].Tag).Trim();
             if ((sender == null || (!(cFilter == ""))))
@@ -451,7 +451,7 @@ namespace Transaction
         }
 
 
-        private void frmSaleMst_Print_Click(System.Object sender, CancelEventArgs e)
+        private void frmLRUnLoadMst_Print_Click(System.Object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -532,7 +532,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRUnLoadMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
             using (DataTable tblAdjbill = new DataTable())
             {

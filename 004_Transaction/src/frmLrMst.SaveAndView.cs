@@ -12,7 +12,7 @@ namespace Transaction
 {
     public partial class frmLrMst : frmNavigation
     {
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (nAddEditMode == BaseClass.EnumAddEditMode.ADD && ((Extension.ToInt32(txtChlNo.Text) == 0)))
             {
@@ -176,7 +176,7 @@ namespace Transaction
             txtNetAmt.Text = dblNetAmt.ToDouble().ToString("0.00");
         }
 
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmLrMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if ((SaleChlnmst != null) && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
@@ -236,12 +236,12 @@ namespace Transaction
             }
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
 
         }
 
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmLrMst_View_Click(object sender, CancelEventArgs e)
         {
             string SearchFld = bindingNavigator.Items["btnView"].Tag.Tostring().Trim();
             if (sender is null || SearchFld != "")
@@ -424,7 +424,7 @@ namespace Transaction
 
         }
 
-        private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmLrMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

@@ -164,7 +164,7 @@ namespace Transaction
         protected DataTable TblSaleChlnMst = new DataTable();
         protected SaleChlnMst SaleChlnmst = new SaleChlnMst();
         string LastLrChr = "", LastLocalOgs = "", LastMode = "";
-        private void frmPurcOrdMst_OnLoadNav(System.EventArgs e)
+        private void frmLrMst_OnLoadNav(System.EventArgs e)
         {
             // Param_NewInstance picks the mode. "LROP" gives the opening-receipt screen, and an
             // empty value falls back to "LRCH". Entry is always "LRCH", so only Code tells the two
@@ -232,7 +232,7 @@ namespace Transaction
                 return;
             }
         }
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLrMst_Load(object sender, EventArgs e)
         {
             // ChlNo is the default navigation field unless the saved form settings set another
             // one.
@@ -350,7 +350,7 @@ namespace Transaction
             bindingSource.DataSource = SaleChlnmst;
             bindingNavigator.BindingSource = bindingSource;
         }
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmLrMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // Insert-after also fires while Save or Cancel is in progress. Those checked states
             // mean the insert is finishing, so prefill must not run and overwrite the record.
@@ -446,7 +446,7 @@ namespace Transaction
                 cboHasteId.Focus();
             }
         }
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmLrMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked ||
                     ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked) return;            

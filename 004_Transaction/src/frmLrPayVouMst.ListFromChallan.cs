@@ -64,7 +64,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmLrPayVouMst_Print_Click(object sender, CancelEventArgs e)
         {
             this.CallPrint(sender);
         }

@@ -361,7 +361,7 @@ namespace Transaction
         /// A voucher that FindRelatedData reports as linked needs confirmation to edit. The party
         /// and book are then locked, so the linked entries keep pointing at the same accounts.
         /// </summary>
-        private void frmSaleMst_EditBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmLrPayVouMst_EditBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null && Liabrary.BaseClass.FindRelatedData(Extension.ToInt32(((PurcMst)bindingSource.Current).PurcId), "PurcMST", Entry, Code))
             {
@@ -554,7 +554,7 @@ namespace Transaction
         /// <summary>
         /// Linked vouchers cannot be deleted. The delete is cancelled without any message here.
         /// </summary>
-        private void frmSaleMst_DeleteBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmLrPayVouMst_DeleteBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {

@@ -10,11 +10,11 @@ namespace Transaction
 {
     public partial class frmLrPayVouMst : frmNavigation
     {
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrPayVouMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmLrPayVouMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (Purcmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
@@ -67,7 +67,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmLrPayVouMst_View_Click(object sender, CancelEventArgs e)
         {
             string xStr = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || xStr != "")

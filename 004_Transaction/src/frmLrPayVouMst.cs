@@ -118,7 +118,7 @@ namespace Transaction
             this.ParamCombo = MULTICOMBO;
         }
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmLrPayVouMst_OnLoadNav(EventArgs e)
         {
             base.FillControlCenterArray();
             this.Entry = "Purc";
@@ -183,7 +183,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLrPayVouMst_Load(object sender, EventArgs e)
         {
             if (this.NavigationField.Tostring().Trim() == "") {
                 this.NavigationField = "SerialNo";
@@ -229,7 +229,7 @@ namespace Transaction
             // the focus.
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmLrPayVouMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
@@ -345,7 +345,7 @@ namespace Transaction
                 }
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmLrPayVouMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Nothing runs when the insert was reached through Save or Cancel.
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
@@ -384,7 +384,7 @@ namespace Transaction
             CallFooterTotal();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmLrPayVouMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
@@ -400,7 +400,7 @@ namespace Transaction
         /// <summary>
         /// Runs before saving. Setting e.Cancel stops the save.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmLrPayVouMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Both the customer and the book must be selected, or the save is cancelled.
             if (cboAccId.SelectedValue.ToInt32() == 0 || cboBookId.SelectedValue.ToInt32() == 0)

@@ -148,7 +148,7 @@ namespace Transaction
             if (cboFromOrdChl.Text.Trim() == "") { cboFromOrdChl.Text = "Direct"; }
         }
 
-        private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -408,7 +408,7 @@ namespace Transaction
 
         }
 
-        private void frmSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
             // When other documents refer to this invoice, the user has to confirm the edit. The
             // account and book are then locked so the linked records keep pointing at the same

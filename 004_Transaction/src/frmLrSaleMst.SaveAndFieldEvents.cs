@@ -12,11 +12,11 @@ namespace Transaction
 {
     public partial class frmLrSaleMst : frmNavigation
     {
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (Salemst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
@@ -68,7 +68,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmLrSaleMst_View_Click(object sender, CancelEventArgs e)
         {
             string xStr = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || xStr != "")
@@ -126,7 +126,7 @@ namespace Transaction
             FillViewTable();
         }
 
-        private void frmSaleMst_DeleteBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_DeleteBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {

@@ -168,7 +168,7 @@ namespace Transaction
             ParamCombo = MULTICOMBO;
         }
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmLrSaleMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             grdPurc.Enabled = false;
@@ -232,7 +232,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLrSaleMst_Load(object sender, EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "")
             {
@@ -276,7 +276,7 @@ namespace Transaction
             bindingNavigator.Items["btnAdd"].Select();
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmLrSaleMst_View_Click(null, null);
                 this.bindingNavigator.Focus();
                 this.bindingNavigator.Items["btnEdit"].Select();
             }
@@ -424,7 +424,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmLrSaleMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Also raised during save or cancel; returning here keeps those from resetting the
             // record.
@@ -484,7 +484,7 @@ namespace Transaction
             CallFooterTotal();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmLrSaleMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -497,7 +497,7 @@ namespace Transaction
             cboBookId.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmLrSaleMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // A missing customer or book cancels the save; ToInt32 turns a null selection into
             // zero.

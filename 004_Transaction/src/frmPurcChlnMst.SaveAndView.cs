@@ -43,7 +43,7 @@ namespace Transaction
         }
         #region Events
 
-        void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        void frmPurcChlnMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // Mode 1 stamps the creator and mode 2 the modifier; any other mode stamps neither.
             if (PurcChlnmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
@@ -118,7 +118,7 @@ namespace Transaction
             }
         }
 
-        void frmPurcMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        void frmPurcChlnMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Item lists are reloaded only when lRefreshAllList is set, and the item-code list
             // only if that column is shown.
@@ -133,7 +133,7 @@ namespace Transaction
             }
         }
 
-        async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        async void frmPurcChlnMst_View_Click(object sender, CancelEventArgs e)
         {
             string str = (bindingNavigator.Items["btnView"].Tag).Tostring().Trim();
             // A null sender (called from code) or a stored filter means a direct lookup; a toolbar
@@ -437,7 +437,7 @@ namespace Transaction
             }
         }
 
-        void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        void frmPurcChlnMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

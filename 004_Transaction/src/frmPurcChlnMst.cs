@@ -173,7 +173,7 @@ namespace Transaction
             InitializeComponent();
         }
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmPurcChlnMst_OnLoadNav(EventArgs e)
         {
             // The sub-detail grid is created in code, not in the designer. It is added hidden and
             // is shown only over the item grid when needed.

@@ -49,7 +49,7 @@ namespace Transaction
                 }
             }
         }
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmPurcMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // The navigator also raises this event during save or cancel; the checked state of
             // those buttons marks that case, which must not reset the entry.
@@ -120,7 +120,7 @@ namespace Transaction
             AdLsGridSetup();
             CallFooterTotal();
         }
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmPurcMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -144,7 +144,7 @@ namespace Transaction
             this.Controls["grdAddLessGrid"].Enabled = true;
             cboBookId.Focus();
         }
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null) 
             {

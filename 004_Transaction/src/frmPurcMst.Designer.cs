@@ -3278,10 +3278,10 @@ namespace Transaction
             this.EntityName = "PurcMst";
             this.Name = "frmPurcMst";
             this.Text = "Purchase Invoice";
-            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
-            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
-            this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
-            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
+            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_EditAfter_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertAfter_Click);
+            this.Load += new System.EventHandler(this.frmPurcMst_Load);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveBefore_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteAfter_Click);
             this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteBefore_Click);
             this.Detail_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_Detail_Click);
@@ -3292,7 +3292,7 @@ namespace Transaction
             this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
             this.Shown += new System.EventHandler(this.frmPurcMst_Shown);
             this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
-            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcMst_OnLoadNav);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdPurc)).EndInit();
             this.ResumeLayout(false);

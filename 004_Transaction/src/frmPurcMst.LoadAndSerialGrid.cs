@@ -12,7 +12,7 @@ namespace Transaction
 {
     public partial class frmPurcMst : frmNavigation
     {        
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmPurcMst_Load(object sender, EventArgs e)
         {
             // With no field given, navigation uses SerialNo.
             if (Extension.Tostring(base.NavigationField).Trim() == "")

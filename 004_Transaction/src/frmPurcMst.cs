@@ -223,7 +223,7 @@ namespace Transaction
         private Liabrary.ZalverioTextBoxColumn ColAddPer;
         private Liabrary.ZalverioTextBoxColumn ColAddAmt;
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmPurcMst_OnLoadNav(EventArgs e)
         {
             // The serial grid is built in code rather than in the designer. It is added hidden and
             // is only laid out and shown later.

@@ -142,7 +142,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmPurcOrdMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

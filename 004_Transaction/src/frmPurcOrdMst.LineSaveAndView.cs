@@ -335,7 +335,7 @@ namespace Transaction
         /// Stamps creation or modification details on the order, saves it, optionally offers
         /// printing and refreshes the view list.
         /// </summary>
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmPurcOrdMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // Mode 1 is a new entry and gets creation stamps. Mode 2 is an edit and gets
             // modification stamps.
@@ -418,7 +418,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcOrdMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             // Reloads the item combo lists before a new entry when list refreshing is on. The code
             // list is only loaded while its column is visible.
@@ -434,7 +434,7 @@ namespace Transaction
         /// <summary>
         /// Finds the order to show, loads it and puts the form into a read-only view state.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmPurcOrdMst_View_Click(object sender, CancelEventArgs e)
         {
             string sTagCons = ((ToolStripButton)this.bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             // A null sender or a tagged View button means a lookup without the selection dialog.

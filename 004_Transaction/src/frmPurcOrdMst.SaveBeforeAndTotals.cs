@@ -13,7 +13,7 @@ namespace Transaction
 {
     public partial class frmPurcOrdMst : Liabrary.frmNavigation
     {
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcOrdMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null)
             {

@@ -180,7 +180,7 @@ namespace Transaction
 
             FillViewTable();
         }
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmPurcOrdMst_Load(object sender, EventArgs e)
         {
             // With no navigation field given, navigation moves by order number.
             if (NavigationField.Tostring().Trim() == "")
@@ -367,7 +367,7 @@ namespace Transaction
 				}
 			}
 		}        
-		private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+		private async void frmPurcOrdMst_InsertAfter_Click(object sender, CancelEventArgs e)
 		{
 			// The handler does nothing while Save or Cancel is checked.
 			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true ||((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
@@ -400,7 +400,7 @@ namespace Transaction
 			CallFooterTotal();
 		}
 
-		private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+		private void frmPurcOrdMst_EditAfter_Click(object sender, CancelEventArgs e)
 		{
 			// The handler does nothing while Save or Cancel is checked.
 			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true ||((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)

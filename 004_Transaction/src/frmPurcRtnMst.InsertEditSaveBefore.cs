@@ -15,7 +15,7 @@ namespace Transaction
 		/// This does nothing while Save or Cancel is checked, so the new-entry setup runs only once
 		/// for a real insert.
 		/// </summary>
-		private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+		private async void frmPurcRtnMst_InsertAfter_Click(object sender, CancelEventArgs e)
 		{
 			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 			{
@@ -70,7 +70,7 @@ namespace Transaction
 		/// This is skipped during Save or Cancel like the insert setup. It sets the same field
 		/// locks but keeps the stored book, mode and flags.
 		/// </summary>
-		private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+		private void frmPurcRtnMst_EditAfter_Click(object sender, CancelEventArgs e)
 		{
 			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 			{
@@ -90,7 +90,7 @@ namespace Transaction
 			this.ColInvNo.TabStop = this.ColNetAmt.TabStop = this.ColRecAmt.TabStop = this.ColBalAmt.TabStop = this.ColStatus.TabStop = false;
 			cboBookId.Focus();
 		}
-		private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+		private void frmPurcRtnMst_SaveBefore_Click(object sender, CancelEventArgs e)
 		{
 			// An e-invoiced return refuses any save in edit mode (2); new entries are not affected
 			// by this flag.

@@ -277,7 +277,7 @@ namespace Transaction
         }
 
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmPurcRtnMst_Load(object sender, EventArgs e)
         {
             // When no navigation field is given, records are browsed by SerialNo.
             if (NavigationField.Tostring().Trim() == "")

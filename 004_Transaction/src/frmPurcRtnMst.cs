@@ -241,7 +241,7 @@ namespace Transaction
 
         #endregion "Constroctor & Dispose"
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmPurcRtnMst_OnLoadNav(EventArgs e)
         {
 
             // The product-detail grid is created in code and added hidden. SetSubGrid later binds

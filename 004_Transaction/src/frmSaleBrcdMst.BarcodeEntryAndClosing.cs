@@ -340,7 +340,7 @@ namespace Transaction
             }
         }
 
-        private async void frmSaleMst_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleBrcdMst_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
 

@@ -62,7 +62,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleBrcdMst_EditBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ColItemGrpId.Visible = false;
 
@@ -196,7 +196,7 @@ namespace Transaction
                 ((SaleMst)bindingSource.Current).CurrencyAmt = nAmt;
         }
 
-        private void frmSaleMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleBrcdMst_DeleteBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked) return;
             if (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;

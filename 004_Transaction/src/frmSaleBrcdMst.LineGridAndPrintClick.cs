@@ -195,7 +195,7 @@ namespace Transaction
 			}
 		}
 
-		private void frmSaleMst_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
+		private void frmSaleBrcdMst_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			CallPrint(sender);
 		}

@@ -16,7 +16,7 @@ namespace Transaction
     {
         #region SearchingMethod
 
-        private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleBrcdMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // nAddEditMode 1 is add and 2 is edit (see the "Add"/"Edit" label sent with the SMS).
             // Only the matching audit field is stamped.
@@ -501,7 +501,7 @@ namespace Transaction
                 e.Cancel = true;
             }
         }
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleBrcdMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             // Refresh Combolist
             if (lRefreshAllList)
@@ -512,7 +512,7 @@ namespace Transaction
                 unitOfWork.FillCombo(null, ColItemId, null);
             }
         }
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmSaleBrcdMst_View_Click(object sender, CancelEventArgs e)
         {
 
             // The sub-detail link is cleared before a different sale is loaded.

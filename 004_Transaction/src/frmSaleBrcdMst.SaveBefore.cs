@@ -13,7 +13,7 @@ namespace Transaction
     {
         // ***************************** Form Level Events ***************************
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleBrcdMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Each check that fails cancels the save and stops, so only the first problem is
             // reported.

@@ -341,7 +341,7 @@ namespace Transaction
 
         #region  Navigation
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleBrcdMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
             // This does nothing when the insert event comes from a Save or Cancel press.
@@ -449,7 +449,7 @@ namespace Transaction
         /// Editing unlocks the same controls as insert but keeps the loaded values and the record's
         /// defaults.
         /// </summary>
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleBrcdMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true ||
                 ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)

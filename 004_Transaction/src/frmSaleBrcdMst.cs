@@ -172,7 +172,7 @@ namespace Transaction
         private string LastMode = "";
         private string LastTaxType = "";
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleBrcdMst_OnLoadNav(EventArgs e)
 		{
 			// The sub-detail grid is added but kept hidden. It exists only as a control on the
 			// form.
@@ -325,7 +325,7 @@ namespace Transaction
             FillViewTable();
 		}
         
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleBrcdMst_Load(object sender, EventArgs e)
         {
 			// Navigation uses InvNo when no field has been set.
 			if (NavigationField.Trim() == "")
@@ -453,7 +453,7 @@ namespace Transaction
             // Edit button is selected instead of Add.
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmSaleBrcdMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }

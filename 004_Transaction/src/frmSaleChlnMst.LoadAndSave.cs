@@ -88,7 +88,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleChlnMst_Load(object sender, EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "")
             {
@@ -277,7 +277,7 @@ namespace Transaction
             catch (Exception) { }
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
 
             // InsertAfter and EditAfter do nothing while a Save or Cancel button is checked, so
@@ -365,7 +365,7 @@ namespace Transaction
             cboBookId.Focus();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true ||
                 ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
@@ -390,7 +390,7 @@ namespace Transaction
             cboBookId.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (this.bindingSource.Current != null)
             {

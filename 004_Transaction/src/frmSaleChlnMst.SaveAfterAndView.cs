@@ -22,7 +22,7 @@ namespace Transaction
         /// the agent. Mode 1 is add and mode 2 is edit; any other mode leaves both stamp pairs
         /// untouched.
         /// </summary>
-        private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleChlnMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (this.SaleChlnmst != null && this.nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
@@ -199,7 +199,7 @@ namespace Transaction
         /// When lRefreshAllList is set, the item combo columns are reloaded before a new entry so
         /// that recently added items appear. The code column is reloaded only while it is visible.
         /// </summary>
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleChlnMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (this.lRefreshAllList == true)
             {
@@ -214,7 +214,7 @@ namespace Transaction
         /// Tag, the id is taken from ParamCombo or from the first matching row by ChlNo. Otherwise
         /// a selection list is shown.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmSaleChlnMst_View_Click(object sender, CancelEventArgs e)
         {
             if (sender == null || this.bindingNavigator.Items["btnView"].Tag.Tostring().Trim() != "")
             {

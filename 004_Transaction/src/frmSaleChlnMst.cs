@@ -158,7 +158,7 @@ namespace Transaction
             InitializeComponent();
         }
 
-        void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        void frmSaleChlnMst_OnLoadNav(EventArgs e)
         {
             // The sub-detail grid is created in code and kept hidden; it overlays the item grid
             // only while serials are being entered.

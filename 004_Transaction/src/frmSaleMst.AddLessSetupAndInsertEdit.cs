@@ -150,7 +150,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // This handler does nothing while a save or cancel is in progress, so it never resets
             // a record that is being committed or discarded.
@@ -246,7 +246,7 @@ namespace Transaction
             CallFooterTotal();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             // Editing keeps the stored values and only sets which controls are editable; computed
             // totals stay disabled.

@@ -235,7 +235,7 @@ namespace Transaction
         int LastTransportId = 0;
         int LastAreaId = 0;
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleMst_OnLoadNav(EventArgs e)
         {
             grdSubDet.Name = "grdSubDet";
             Controls.Add(grdSubDet);

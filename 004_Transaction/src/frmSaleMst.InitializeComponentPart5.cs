@@ -114,25 +114,25 @@ namespace Transaction
             Name = "frmSaleMst";
             Text = "Sale Invoice Module";
             ViewBoxWidth = 400;
-            InsertBefore_Click += new eventDelegate(frmPurcMst_InsertBefore_Click);
-            InsertAfter_Click += new eventDelegate(frmPurcChlnMst_InsertAfter_Click);
+            InsertBefore_Click += new eventDelegate(frmSaleMst_InsertBefore_Click);
+            InsertAfter_Click += new eventDelegate(frmSaleMst_InsertAfter_Click);
 
             EditBefore_Click += new eventDelegate(frmSaleMst_EditBefore_Click);
-            EditAfter_Click += new eventDelegate(frmPurcChlnMst_EditAfter_Click);
+            EditAfter_Click += new eventDelegate(frmSaleMst_EditAfter_Click);
 
             DeleteBefore_Click += new eventDelegate(frmSaleMst_DeleteBefore_Click);
             DeleteAfter_Click += new eventDelegate(frmSaleMst_DeleteAfter_Click);
 
-            SaveBefore_Click += new eventDelegate(frmPurcChlnMst_SaveBefore_Click);
-            SaveAfter_Click += new eventDelegate(frmPurcMst_SaveAfter_Click);
+            SaveBefore_Click += new eventDelegate(frmSaleMst_SaveBefore_Click);
+            SaveAfter_Click += new eventDelegate(frmSaleMst_SaveAfter_Click);
 
             Print_Click += new eventDelegate(frmSaleMst_Print_Click);
-            View_Click += new eventDelegate(frmPurcMst_View_Click);
+            View_Click += new eventDelegate(frmSaleMst_View_Click);
 
             Detail_Click += new eventDelegate(frmSaleMst_Detail_Click);
-            OnLoadNav += new LoadDelegate(frmPurcOrdMst_OnLoadNav);
+            OnLoadNav += new LoadDelegate(frmSaleMst_OnLoadNav);
             FormClosed += new FormClosedEventHandler(frmSaleMst_FormClosed);
-            Load += new EventHandler(frmPurcChlnMst_Load);
+            Load += new EventHandler(frmSaleMst_Load);
             Shown += new EventHandler(frmSaleMst_Shown);
 
             Controls.SetChildIndex(lblCustMobNo, 0);

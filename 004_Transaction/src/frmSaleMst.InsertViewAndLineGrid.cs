@@ -139,7 +139,7 @@ namespace Transaction
         /// When the lists need a refresh, the item combos are reloaded before a new record is
         /// inserted. The item code column is filled only when it is visible.
         /// </summary>
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -157,7 +157,7 @@ namespace Transaction
         /// filter held in the View button's tag, and otherwise the user picks from a selection
         /// list.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmSaleMst_View_Click(object sender, CancelEventArgs e)
         {
             string TmpStr = ((ToolStripButton)(bindingNavigator.Items["btnView"])).Tag.Tostring().Trim();
 

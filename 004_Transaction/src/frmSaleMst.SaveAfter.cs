@@ -12,7 +12,7 @@ namespace Transaction
     partial class frmSaleMst
     {
        
-        private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             UpdateValues();
             if (Salemst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)

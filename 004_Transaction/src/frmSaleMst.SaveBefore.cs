@@ -18,7 +18,7 @@ namespace Transaction
         /// Runs before the record is saved; setting e.Cancel and returning stops the save, so each
         /// check below must succeed before any field of the current SaleMst is changed.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // Mode 2 is edit; once an e-invoice exists for this bill the record is locked for the
             // rest of this form session.

@@ -16,7 +16,7 @@ namespace Transaction
     public partial class frmSaleMst : Liabrary.frmNavigation
     {
         #region Form & Navigation
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleMst_Load(object sender, EventArgs e)
         {
             // InvNo is the default navigation key when none is set.
             if (Extension.Tostring(this.NavigationField).Trim() == "")
@@ -109,7 +109,7 @@ namespace Transaction
             // focus to Edit instead of Add.
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmSaleMst_View_Click(null, null);
                 this.bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }

@@ -336,7 +336,7 @@ namespace Transaction
         /// Stamps creation or modification details on the order, saves it, optionally offers
         /// printing and refreshes the view list.
         /// </summary>
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleOrdMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // Mode 1 is a new entry and gets creation stamps. Mode 2 is an edit and gets
             // modification stamps.
@@ -373,7 +373,7 @@ namespace Transaction
         /// <summary>
         /// Finds the order to show, loads it and puts the form into a read-only view state.
         /// </summary>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmSaleOrdMst_View_Click(object sender, CancelEventArgs e)
         {
             string sTagCons = ((ToolStripButton)this.bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             // A null sender or a tagged View button means a lookup without the selection dialog.

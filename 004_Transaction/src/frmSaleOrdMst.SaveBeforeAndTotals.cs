@@ -12,7 +12,7 @@ namespace Transaction
     public partial class frmSaleOrdMst:frmNavigation
     {
 
-		void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+		void frmSaleOrdMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
             if (bindingSource.Current !=null)

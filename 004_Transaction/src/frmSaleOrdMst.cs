@@ -106,7 +106,7 @@ namespace Transaction
             InitializeComponent();
         }
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleOrdMst_OnLoadNav(EventArgs e)
         {
            FillControlCenterArray();            
            // Detail rows with a null or zero ItemId are deleted from the whole SaleOrdDet table on
@@ -270,7 +270,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleOrdMst_Load(object sender, EventArgs e)
         {
             // OrdNo is the default navigation field when none was set by the caller.
             if (NavigationField.Tostring().Trim() == "")
@@ -417,7 +417,7 @@ namespace Transaction
             grdPurc.DataSource = bindingSourceDet;
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleOrdMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // Insert is ignored while a save or cancel is in progress, which the checked state of
             // those buttons signals.
@@ -451,7 +451,7 @@ namespace Transaction
             cboBookId.Focus();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleOrdMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {

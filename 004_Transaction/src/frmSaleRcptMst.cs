@@ -44,7 +44,7 @@ namespace Transaction
             ParamCombo = MULTICOMBO;
         }
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleRcptMst_OnLoadNav(EventArgs e)
         {
             base.FillControlCenterArray();
             Entry = "RCPT";
@@ -105,7 +105,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(System.Object sender, System.EventArgs e)
+        private void frmSaleRcptMst_Load(System.Object sender, System.EventArgs e)
         {
             if (this.txtSerialNo.Text.ToInt32() == 0)
             {
@@ -123,7 +123,7 @@ namespace Transaction
             BaseClass.CreateFooter(this, this.grdPurc);
             if (ParamCombo != null)
             {
-                frmPurcMst_View_Click(null, null);
+                frmSaleRcptMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
@@ -184,7 +184,7 @@ namespace Transaction
             this.bindingSourceDet.DataMember = "SaleRcptDet";
             this.grdPurc.DataSource = this.bindingSourceDet;
         }
-        private async void frmPurcChlnMst_InsertAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleRcptMst_InsertAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -201,7 +201,7 @@ namespace Transaction
             this.txtSerialNo.Focus();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleRcptMst_EditAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -213,7 +213,7 @@ namespace Transaction
             this.txtSerialNo.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleRcptMst_SaveBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             bool bNewNumber = false;
             if (this.txtSerialNo.Text.ToInt32() > 0)
@@ -391,7 +391,7 @@ namespace Transaction
             // SaveBefore runs first so that Entry, Code and a serial number are on the header
             // before it is created or edited. Without it, the voucher lookups below would see
             // serial 0 and a header without Entry or Code.
-            frmPurcChlnMst_SaveBefore_Click(null, null);
+            frmSaleRcptMst_SaveBefore_Click(null, null);
             // A header with id 0 has never been stored. It is created here so the detail row gets
             // an id that BankDet lookups can join on.
             if (((SaleRcptMst)bindingSource.Current).SaleRcptId.ToInt32() == 0)
@@ -1119,7 +1119,7 @@ namespace Transaction
             return lReturn;
         }
 
-        private void frmPurcMst_SaveAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleRcptMst_SaveAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (SaleRcptmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)
             {
@@ -1267,10 +1267,10 @@ namespace Transaction
             }
         }
 
-        private void frmPurcMst_InsertBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleRcptMst_InsertBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
-        private async void frmPurcMst_View_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleRcptMst_View_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             string cTag = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || cTag != "")
@@ -1330,7 +1330,7 @@ namespace Transaction
             CallFooterTotal();
         }
 
-        private void frmSaleMst_Print_Click(Object sender, CancelEventArgs e)
+        private void frmSaleRcptMst_Print_Click(Object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -1436,12 +1436,12 @@ namespace Transaction
             }
         }
 
-        private void frmSaleMst_EditBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleRcptMst_EditBefore_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             SetAddLessColumns(false);
         }
 
-        private async void frmRcptMst_DeleteAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleRcptMst_DeleteAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -2514,18 +2514,18 @@ namespace Transaction
             this.Name = "frmSaleRcptMst";
             this.Text = "Sale Receipt Module";
             this.ViewBoxWidth = 400;
-            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
-            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
-            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_EditBefore_Click);
-            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
+            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRcptMst_InsertBefore_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRcptMst_InsertAfter_Click);
+            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRcptMst_EditBefore_Click);
+            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRcptMst_EditAfter_Click);
             this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRcptMst_DeleteBefore_Click);
-            this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmRcptMst_DeleteAfter_Click);
-            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
-            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
-            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_Print_Click);
-            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
-            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
-            this.Load += new EventHandler(this.frmPurcChlnMst_Load);
+            this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRcptMst_DeleteAfter_Click);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRcptMst_SaveBefore_Click);
+            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRcptMst_SaveAfter_Click);
+            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRcptMst_Print_Click);
+            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRcptMst_View_Click);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmSaleRcptMst_OnLoadNav);
+            this.Load += new EventHandler(this.frmSaleRcptMst_Load);
             this.Controls.SetChildIndex(this.zalverioLabel1, 0);
             this.Controls.SetChildIndex(this.zalverioLabel3, 0);
             this.Controls.SetChildIndex(this.txtRemarks, 0);

@@ -2747,18 +2747,18 @@ namespace Transaction
             base.Name = "frmSaleRtnMst";
             this.Text = "Sale Return Module";
             base.ViewBoxWidth = 400;
-            base.InsertBefore_Click += new eventDelegate(this.frmPurcRtnMst_InsertBefore_Click);
-            base.InsertAfter_Click += new eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
-            base.EditAfter_Click += new eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
+            base.InsertBefore_Click += new eventDelegate(this.frmSaleRtnMst_InsertBefore_Click);
+            base.InsertAfter_Click += new eventDelegate(this.frmSaleRtnMst_InsertAfter_Click);
+            base.EditAfter_Click += new eventDelegate(this.frmSaleRtnMst_EditAfter_Click);
             base.DeleteBefore_Click += new eventDelegate(this.frmSaleRtnMst_DeleteBefore_Click);
             base.DeleteAfter_Click += new eventDelegate(this.frmSaleRtnMst_DeleteAfter_Click);
-            base.SaveBefore_Click += new eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
-            base.SaveAfter_Click += new eventDelegate(this.frmPurcRtnMst_SaveAfter_Click);
-            base.Print_Click += new eventDelegate(this.frmPurcRtnMst_Print_Click);
-            base.View_Click += new eventDelegate(this.frmPurcRtnMst_View_Click);
+            base.SaveBefore_Click += new eventDelegate(this.frmSaleRtnMst_SaveBefore_Click);
+            base.SaveAfter_Click += new eventDelegate(this.frmSaleRtnMst_SaveAfter_Click);
+            base.Print_Click += new eventDelegate(this.frmSaleRtnMst_Print_Click);
+            base.View_Click += new eventDelegate(this.frmSaleRtnMst_View_Click);
             base.Detail_Click += new eventDelegate(this.frmSaleRtnMst_Detail_Click);
-            base.OnLoadNav += new LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
-            base.Load += new EventHandler(this.frmPurcChlnMst_Load);
+            base.OnLoadNav += new LoadDelegate(this.frmSaleRtnMst_OnLoadNav);
+            base.Load += new EventHandler(this.frmSaleRtnMst_Load);
 
             // Reset ChildIndex
             base.Controls.SetChildIndex(this.zalverioLabel1, 0);

@@ -11,7 +11,7 @@ namespace Transaction
 {
     public partial class frmSaleRtnMst : Liabrary.frmNavigation
     {
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleRtnMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // These handlers do nothing while the Save or Cancel button is checked.
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
@@ -68,7 +68,7 @@ namespace Transaction
             this.ColInvNo.TabStop = this.ColNetAmt.TabStop = this.ColRecAmt.TabStop = this.ColBalAmt.TabStop = this.ColStatus.TabStop = false;
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleRtnMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked == true)
             {
@@ -88,7 +88,7 @@ namespace Transaction
             this.cboBookId.Focus();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleRtnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // When nAddEditMode is 2 and an e-invoice has already been generated, saving is
             // refused outright. This check runs before every other one.

@@ -36,7 +36,7 @@ namespace Transaction
         /// Item lists are refilled before a new return only when the refresh flag is set; the code
         /// column is skipped while it is hidden.
         /// </summary>
-        private void frmPurcRtnMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleRtnMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (lRefreshAllList == true)
             {
@@ -46,7 +46,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcRtnMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleRtnMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             string tag = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             string Condition = "";

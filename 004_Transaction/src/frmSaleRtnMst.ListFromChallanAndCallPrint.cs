@@ -220,7 +220,7 @@ namespace Transaction
 			}
 		}
 
-		private void frmPurcRtnMst_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
+		private void frmSaleRtnMst_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             CallPrint(sender);
         }

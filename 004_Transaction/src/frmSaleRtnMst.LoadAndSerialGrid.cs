@@ -256,7 +256,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, System.EventArgs e)
+        private void frmSaleRtnMst_Load(object sender, System.EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "")
                 NavigationField = "SerialNo";
@@ -330,7 +330,7 @@ namespace Transaction
             {
                 // When opened with ParamCombo, the form loads a record straight away and places
                 // focus on Edit instead of Add.
-                frmPurcRtnMst_View_Click(null, null);
+                frmSaleRtnMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }

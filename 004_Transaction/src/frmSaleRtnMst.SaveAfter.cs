@@ -22,7 +22,7 @@ namespace Transaction
         /// header, link the adjusted bills, rebuild the journal, write the bill adjustment, then
         /// notify.
         /// </summary>
-        private async void frmPurcRtnMst_SaveAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleRtnMst_SaveAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
 		{
             // Pulls the grid and footer values into SaleRtnmst before the audit fields are stamped
             // and the record is saved.

@@ -217,7 +217,7 @@ namespace Transaction
             InitializeComponent();
             ParamCombo = MULTICOMBO;
         }
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleRtnMst_OnLoadNav(EventArgs e)
         {
             // The sub-detail grid is built in code, not in the designer. It stays hidden until
             // needed and is placed over grdPurc by SetSubGrid.

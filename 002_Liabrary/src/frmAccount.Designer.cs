@@ -502,7 +502,7 @@ namespace Liabrary
             this.txtOpening.Name = "txtOpening";
             this.txtOpening.Size = new System.Drawing.Size(120, 23);
             this.txtOpening.DataType = enumDataType.NumericOnly;
-            this.txtOpening.DisplayFormat = "0.00";
+            this.txtOpening.DisplayFormat = "N2";
             this.txtOpening.TabIndex = 24;
             // 
             // cboOpCrDr

@@ -342,7 +342,7 @@ namespace Liabrary
             this.txtAmountUSD.Name = "txtAmountUSD";
             this.txtAmountUSD.Size = new System.Drawing.Size(90, 23);
             this.txtAmountUSD.DataType = enumDataType.NumericOnly;
-            this.txtAmountUSD.DisplayFormat = "0.00";
+            this.txtAmountUSD.DisplayFormat = "N2";
             this.txtAmountUSD.TabIndex = 11;
             this.txtAmountUSD.Validated += new System.EventHandler(this.txtAmountUSD_Validated);
             // 
@@ -353,7 +353,7 @@ namespace Liabrary
             this.txtExRate.Name = "txtExRate";
             this.txtExRate.Size = new System.Drawing.Size(70, 23);
             this.txtExRate.DataType = enumDataType.NumericOnly;
-            this.txtExRate.DisplayFormat = "0.00";
+            this.txtExRate.DisplayFormat = "N2";
             this.txtExRate.TabIndex = 12;
             this.txtExRate.Validated += new System.EventHandler(this.txtExRate_Validated);
             // 
@@ -374,7 +374,7 @@ namespace Liabrary
             this.txtAmount.Name = "txtAmount";
             this.txtAmount.Size = new System.Drawing.Size(120, 23);
             this.txtAmount.DataType = enumDataType.NumericOnly;
-            this.txtAmount.DisplayFormat = "0.00";
+            this.txtAmount.DisplayFormat = "N2";
             this.txtAmount.Mendatory = true;
             this.txtAmount.TabIndex = 14;
             this.txtAmount.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Amount", true));

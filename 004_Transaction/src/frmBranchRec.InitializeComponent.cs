@@ -326,7 +326,7 @@ namespace Transaction
             this.txtTAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtTAmt.DisplayFormat = "0.00";
+            this.txtTAmt.DisplayFormat = "N2";
             this.txtTAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTAmt.Location = new System.Drawing.Point(590, 370);
             this.txtTAmt.MaxLength = 20;
@@ -352,7 +352,7 @@ namespace Transaction
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtNetAmt.DisplayFormat = "0.00";
+            this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNetAmt.Location = new System.Drawing.Point(850, 370);
             this.txtNetAmt.MaxLength = 20;

@@ -1452,7 +1452,7 @@ namespace Transaction
             this.txtPcs.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPcs.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPcs.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtPcs.DisplayFormat = "0.00";
+            this.txtPcs.DisplayFormat = "N2";
             this.txtPcs.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPcs.Location = new System.Drawing.Point(860, 92);
             this.txtPcs.MaxLength = 20;
@@ -1469,7 +1469,7 @@ namespace Transaction
             this.txtWt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtWt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtWt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtWt.DisplayFormat = "0.000";
+            this.txtWt.DisplayFormat = "N3";
             this.txtWt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtWt.Location = new System.Drawing.Point(860, 121);
             this.txtWt.MaxLength = 20;
@@ -1487,7 +1487,7 @@ namespace Transaction
             this.txtQty.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtQty.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtQty.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtQty.DisplayFormat = "0.000";
+            this.txtQty.DisplayFormat = "N3";
             this.txtQty.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtQty.Location = new System.Drawing.Point(860, 150);
             this.txtQty.MaxLength = 20;
@@ -1537,7 +1537,7 @@ namespace Transaction
             this.txtTAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtTAmt.DisplayFormat = "0.00";
+            this.txtTAmt.DisplayFormat = "N2";
             this.txtTAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTAmt.Location = new System.Drawing.Point(860, 237);
             this.txtTAmt.MaxLength = 20;
@@ -1578,7 +1578,7 @@ namespace Transaction
             this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyRate.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtCurrencyRate.DisplayFormat = "0.00";
+            this.txtCurrencyRate.DisplayFormat = "N2";
             this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyRate.Location = new System.Drawing.Point(860, 295);
             this.txtCurrencyRate.MaxLength = 20;
@@ -1595,7 +1595,7 @@ namespace Transaction
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtCurrencyAmt.DisplayFormat = "0.00";
+            this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyAmt.Location = new System.Drawing.Point(860, 324);
             this.txtCurrencyAmt.MaxLength = 20;
@@ -1613,7 +1613,7 @@ namespace Transaction
             this.txtTDiscAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDiscAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDiscAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtTDiscAmt.DisplayFormat = "0.00";
+            this.txtTDiscAmt.DisplayFormat = "N2";
             this.txtTDiscAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDiscAmt.Location = new System.Drawing.Point(860, 353);
             this.txtTDiscAmt.MaxLength = 20;
@@ -1630,7 +1630,7 @@ namespace Transaction
             this.txtTDisc1Amt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDisc1Amt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDisc1Amt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtTDisc1Amt.DisplayFormat = "0.00";
+            this.txtTDisc1Amt.DisplayFormat = "N2";
             this.txtTDisc1Amt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDisc1Amt.Location = new System.Drawing.Point(860, 382);
             this.txtTDisc1Amt.MaxLength = 20;
@@ -1647,7 +1647,7 @@ namespace Transaction
             this.txtTVatAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTVatAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTVatAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtTVatAmt.DisplayFormat = "0.00";
+            this.txtTVatAmt.DisplayFormat = "N2";
             this.txtTVatAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTVatAmt.Location = new System.Drawing.Point(860, 411);
             this.txtTVatAmt.MaxLength = 20;
@@ -1664,7 +1664,7 @@ namespace Transaction
             this.txtLocalCollection.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLocalCollection.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLocalCollection.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtLocalCollection.DisplayFormat = "0.00";
+            this.txtLocalCollection.DisplayFormat = "N2";
             this.txtLocalCollection.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLocalCollection.Location = new System.Drawing.Point(860, 440);
             this.txtLocalCollection.MaxLength = 20;
@@ -1682,7 +1682,7 @@ namespace Transaction
             this.txtDoorDelivery.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDoorDelivery.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDoorDelivery.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtDoorDelivery.DisplayFormat = "0.00";
+            this.txtDoorDelivery.DisplayFormat = "N2";
             this.txtDoorDelivery.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDoorDelivery.Location = new System.Drawing.Point(860, 469);
             this.txtDoorDelivery.MaxLength = 20;
@@ -1700,7 +1700,7 @@ namespace Transaction
             this.txtAddAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtAddAmt.DisplayFormat = "0.00";
+            this.txtAddAmt.DisplayFormat = "N2";
             this.txtAddAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddAmt.Location = new System.Drawing.Point(860, 498);
             this.txtAddAmt.MaxLength = 20;
@@ -1717,7 +1717,7 @@ namespace Transaction
             this.txtLessAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtLessAmt.DisplayFormat = "0.00";
+            this.txtLessAmt.DisplayFormat = "N2";
             this.txtLessAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessAmt.Location = new System.Drawing.Point(860, 527);
             this.txtLessAmt.MaxLength = 20;
@@ -1734,7 +1734,7 @@ namespace Transaction
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtTGAmt.DisplayFormat = "0.00";
+            this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTGAmt.Location = new System.Drawing.Point(1120, 34);
             this.txtTGAmt.MaxLength = 20;
@@ -1751,7 +1751,7 @@ namespace Transaction
             this.txtCstPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCstPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCstPer.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtCstPer.DisplayFormat = "0.00";
+            this.txtCstPer.DisplayFormat = "N2";
             this.txtCstPer.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCstPer.Location = new System.Drawing.Point(1120, 63);
             this.txtCstPer.MaxLength = 20;
@@ -1768,7 +1768,7 @@ namespace Transaction
             this.txtCstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCstAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtCstAmt.DisplayFormat = "0.00";
+            this.txtCstAmt.DisplayFormat = "N2";
             this.txtCstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCstAmt.Location = new System.Drawing.Point(1120, 92);
             this.txtCstAmt.MaxLength = 20;
@@ -1785,7 +1785,7 @@ namespace Transaction
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtNetAmt.DisplayFormat = "0.00";
+            this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNetAmt.Location = new System.Drawing.Point(1120, 121);
             this.txtNetAmt.MaxLength = 20;
@@ -1802,7 +1802,7 @@ namespace Transaction
             this.txtHireRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtHireRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtHireRate.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtHireRate.DisplayFormat = "0.00";
+            this.txtHireRate.DisplayFormat = "N2";
             this.txtHireRate.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtHireRate.Location = new System.Drawing.Point(1120, 150);
             this.txtHireRate.MaxLength = 20;
@@ -1820,7 +1820,7 @@ namespace Transaction
             this.txtHireAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtHireAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtHireAmt.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtHireAmt.DisplayFormat = "0.00";
+            this.txtHireAmt.DisplayFormat = "N2";
             this.txtHireAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtHireAmt.Location = new System.Drawing.Point(1120, 179);
             this.txtHireAmt.MaxLength = 20;
@@ -1838,7 +1838,7 @@ namespace Transaction
             this.txtAdvance.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAdvance.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAdvance.DataType = Liabrary.enumDataType.NumericOnly;
-            this.txtAdvance.DisplayFormat = "0.00";
+            this.txtAdvance.DisplayFormat = "N2";
             this.txtAdvance.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAdvance.Location = new System.Drawing.Point(1120, 208);
             this.txtAdvance.MaxLength = 20;

@@ -255,16 +255,20 @@ namespace Tests
             Assert.Equal(1, jrn.Rows.Count);
             Assert.Equal(900, Extension.ToDouble(jrn.Rows[0]["Amount"]));
 
-            // A digit typed with the caret before the point of an amount with decimals goes into its whole part.
+            // An amount typed with two decimals goes in whole, and a digit typed with the caret before its point
+            // goes into its whole part.
             Click(frm, "btnEdit");
             TextBox amount = Field<TextBox>(frm, "txtAmount");
-            amount.Text = "900.50";
+            amount.Text = "";
             amount.Focus();
-            amount.SelectionStart = 0;
-            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(amount, new object[] { Message.Create(amount.Handle, 0x102, (IntPtr)'1', IntPtr.Zero) });
-            Assert.Equal("1900.50", amount.Text);
+            foreach (char key in "900.551")
+            {
+                if (key == '1') amount.SelectionStart = 0;
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(amount, new object[] { Message.Create(amount.Handle, 0x102, (IntPtr)key, IntPtr.Zero) });
+            }
+            Assert.Equal("1900.55", amount.Text);
             Save(frm);
-            Assert.Equal(1900.5, Extension.ToDouble(Rows(sql, remarks).Rows[0]["Amount"]));
+            Assert.Equal(1900.55, Extension.ToDouble(Rows(sql, remarks).Rows[0]["Amount"]));
 
             Delete(frm, sql, remarks);
             mdi.Close();

@@ -554,7 +554,7 @@ namespace Transaction
                 cFldValue = (ColFld2Amount.Tag) as string[];
                 ((SaleRcptDet)bindingSourceDet.Current).Fld2Caption = cFldValue[0].Tostring().Trim();
                 Bankdet.Fld2Caption = cFldValue[0].Tostring().Trim();
-                if (grdPurc.CurrentCell.OwningColumn.Name == ColAdjAmt.Name && cFldValue[1].ToDouble() > 0 && ((SaleRcptDet)bindingSourceDet.Current).Fld1Perc.ToDouble() == 0)
+                if (grdPurc.CurrentCell.OwningColumn.Name == ColAdjAmt.Name && cFldValue[1].ToDouble() > 0 && ((SaleRcptDet)bindingSourceDet.Current).Fld2Perc.ToDouble() == 0)
                 {
                     ((SaleRcptDet)bindingSourceDet.Current).Fld2Perc = cFldValue[1].ToDouble();
                     Bankdet.Fld2Perc = cFldValue[1].ToDouble();
@@ -582,7 +582,7 @@ namespace Transaction
                 cFldValue = (ColFld3Amount.Tag) as string[];
                 ((SaleRcptDet)bindingSourceDet.Current).Fld3Caption = cFldValue[0].Tostring().Trim();
                 Bankdet.Fld3Caption = cFldValue[0].Tostring().Trim();
-                if (grdPurc.CurrentCell.OwningColumn.Name == ColAdjAmt.Name && cFldValue[1].ToDouble() > 0 && ((SaleRcptDet)bindingSourceDet.Current).Fld1Perc.ToDouble() == 0)
+                if (grdPurc.CurrentCell.OwningColumn.Name == ColAdjAmt.Name && cFldValue[1].ToDouble() > 0 && ((SaleRcptDet)bindingSourceDet.Current).Fld3Perc.ToDouble() == 0)
                 {
                     ((SaleRcptDet)bindingSourceDet.Current).Fld3Perc = cFldValue[1].ToDouble();
                     Bankdet.Fld3Perc = cFldValue[1].ToDouble();
@@ -610,7 +610,7 @@ namespace Transaction
                 cFldValue = (ColFld4Amount.Tag) as string[];
                 ((SaleRcptDet)bindingSourceDet.Current).Fld4Caption = cFldValue[0].Tostring().Trim();
                 Bankdet.Fld4Caption = cFldValue[0].Tostring().Trim();
-                if (grdPurc.CurrentCell.OwningColumn.Name == ColAdjAmt.Name && cFldValue[1].ToDouble() > 0 && ((SaleRcptDet)bindingSourceDet.Current).Fld1Perc.ToDouble() == 0)
+                if (grdPurc.CurrentCell.OwningColumn.Name == ColAdjAmt.Name && cFldValue[1].ToDouble() > 0 && ((SaleRcptDet)bindingSourceDet.Current).Fld4Perc.ToDouble() == 0)
                 {
                     ((SaleRcptDet)bindingSourceDet.Current).Fld4Perc = cFldValue[1].ToDouble();
                     Bankdet.Fld4Perc = cFldValue[1].ToDouble();
@@ -639,7 +639,7 @@ namespace Transaction
                 cFldValue = (ColFld5Amount.Tag) as string[];
                 ((SaleRcptDet)bindingSourceDet.Current).Fld5Caption = cFldValue[0].Tostring().Trim();
                 Bankdet.Fld5Caption = cFldValue[0].Tostring().Trim();
-                if (grdPurc.CurrentCell.OwningColumn.Name == ColAdjAmt.Name && cFldValue[1].ToDouble() > 0 && ((SaleRcptDet)bindingSourceDet.Current).Fld1Perc.ToDouble() == 0)
+                if (grdPurc.CurrentCell.OwningColumn.Name == ColAdjAmt.Name && cFldValue[1].ToDouble() > 0 && ((SaleRcptDet)bindingSourceDet.Current).Fld5Perc.ToDouble() == 0)
                 {
                     ((SaleRcptDet)bindingSourceDet.Current).Fld5Perc = cFldValue[1].ToDouble();
                     Bankdet.Fld5Perc = cFldValue[1].ToDouble();

@@ -709,6 +709,42 @@ namespace Tests
         }
 
         /// <summary>
+        /// With two receipt charges set up (a 2% discount and 1% bank charges, both deducted), the
+        /// amount typed against a bill takes each charge's own percentage, worked out on what the
+        /// bill has outstanding.
+        /// </summary>
+        [Fact]
+        public void SaleRcptMst_TwoChargesEachTakeTheirPercentage()
+        {
+            Form mdi = Mdi();
+            int nSaleId = SaveBill(mdi, "18/05/2025");
+            DataRow bil = Query("select AdjBillId,VouNo from Y.AdjBillMst where Entry = 'SALE' and RecordId = @p0", nSaleId).Rows[0];
+            BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND");
+            int nDiscAcId = BaseClass.AddNewAccount("RECEIPT DISC A/C", "EXPENSES", "P & L EXPENSE");
+            int nChrgAcId = BaseClass.AddNewAccount("BANK CHARGES A/C", "EXPENSES", "P & L EXPENSE");
+            Query("insert into Y.AddlessMst (Module,Fld1Caption,Fld1AdLsSign,Fld1Perc,Fld1AccId,Fld1Visible,Fld2Caption,Fld2AdLsSign,Fld2Perc,Fld2AccId,Fld2Visible) values ('Receipt','DISCOUNT','-',2,@p0,'Y','BANK CHARGES','-',1,@p1,'Y')", nDiscAcId, nChrgAcId);
+            try
+            {
+                frmNavigation frm = Open(mdi, "frmSaleRcptMst", "RCPT", "mnuSaleRcptMst");
+                DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+                Click(frm, "btnAdd");
+                Field<Control>(frm, "txtSerialDt").Text = "19/05/2025";
+                TypeCell(grd, "ColBillNo", 0, Extension.Tostring(bil["VouNo"]));
+                TypeCell(grd, "ColBookId", 0, "CASH A/C");
+                TypeCell(grd, "ColAdjAmt", 0, "100");
+                Settle();
+                // The bill's 210 outstanding: 2% is 4.20, 1% is 2.10.
+                Assert.Equal("2|4.2|1|2.1", string.Join("|", new[] { "ColFld1Perc", "ColFld1Amount", "ColFld2Perc", "ColFld2Amount" }.Select(c => Extension.ToDouble(grd[c, 0].Value))));
+                Click(frm, "btnSave");
+                Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+                DataRow rd = Query("select * from Y.SaleRcptDet where SaleRcptId = @p0", Current<int>(frm, "SaleRcptId")).Rows.Cast<DataRow>().Single();
+                Assert.Equal("4.2|2.1", Extension.ToDouble(rd["Fld1Amount"]) + "|" + Extension.ToDouble(rd["Fld2Amount"]));
+            }
+            finally { Query("delete from Y.AddlessMst where Module = 'Receipt'"); }
+            mdi.Close();
+        }
+
+        /// <summary>
         /// A receipt opened again (Last) shows its line's bill, and Edit takes a higher amount typed
         /// into the cell: the bill's received amount and balance follow it.
         /// </summary>

@@ -64,7 +64,7 @@ namespace Liabrary
             connBuilder.UserID = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbUser"] ?? "";
             connBuilder.Password = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbPassword"] ?? "";
             connBuilder.Database = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbName"] ?? "";
-            connBuilder.SslMode = MySqlSslMode.None;
+            connBuilder.SslMode = MySqlSslMode.Preferred;
             connString = connBuilder.ToString();
 
             FillLists();

@@ -33,10 +33,10 @@ namespace Liabrary
             var connBuilder = new MySqlConnectionStringBuilder();
             connBuilder.Server = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbServer"] ?? "127.0.0.1";
             connBuilder.Port = 3306;
-            connBuilder.UserID = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbUser"] ?? "<db-user>";
-            connBuilder.Password = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbPassword"] ?? "<db-password>";
+            connBuilder.UserID = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbUser"] ?? "";
+            connBuilder.Password = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbPassword"] ?? "";
             connBuilder.Database = System.Configuration.ConfigurationManager.AppSettings["MobileAppDbName"] ?? "<db-name>";
-            connBuilder.SslMode = MySqlSslMode.None;
+            connBuilder.SslMode = MySqlSslMode.Preferred;
 
             connBuilder.Pooling = false;
             connBuilder.ConvertZeroDateTime = true;

@@ -2,7 +2,8 @@
 # Starts the stand-ins of the outside services on 127.0.0.1 (see README): stubs/Services/http_standin.py on
 # 14380 and 14381 (internet check, SMS and WhatsApp gateways, help page; requests kept in $data/http-requests.log)
 # and the software update FTP server (Debian's python3-pyftpdlib, installed when missing) on port 21, serving
-# $data/ftp (the release files under /releases) to the user and password frmUpdateSoftware logs in with.
+# $data/ftp (the release files under /releases) to the user and password frmUpdateSoftware logs in with (the
+# SoftwareUpdateFtpUser and SoftwareUpdateFtpPassword settings of 001_GENERAL/App.config).
 # Data folder: STANDINS_DATA (/tmp/standins). Safe to run again.
 set -eu
 cd "$(dirname "$0")/.."

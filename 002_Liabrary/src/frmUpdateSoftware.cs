@@ -89,8 +89,8 @@ namespace Liabrary
                         {
                             Protocol = Protocol.Ftp,
                             HostName = System.Configuration.ConfigurationManager.AppSettings["SoftwareUpdateFtpHost"] ?? "127.0.0.1",
-                            UserName = "<ftp-user>",
-                            Password = "<ftp-password>",
+                            UserName = System.Configuration.ConfigurationManager.AppSettings["SoftwareUpdateFtpUser"],
+                            Password = System.Configuration.ConfigurationManager.AppSettings["SoftwareUpdateFtpPassword"],
                         };
 
                         using (Session session = new Session())

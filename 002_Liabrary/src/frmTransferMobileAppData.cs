@@ -184,7 +184,7 @@ namespace Liabrary
                                             string pEmail = Extension.Tostring(drSale["eMail"]);
                                             string pPassWord = "";
                                             string pDBName = "Owner";
-                                            string pPWD = "<default-password>";
+                                            string pPWD = System.Configuration.ConfigurationManager.AppSettings["MobileAppUserPassword"];
 
                                             string pAccRights = "";
 

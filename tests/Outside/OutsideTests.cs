@@ -69,6 +69,14 @@ namespace Tests
             readOnly.SetValue(settings, false);
             settings[key] = value;
             readOnly.SetValue(settings, true);
+            // Mono builds a new collection at each read, from the configuration it keeps: the setting is set there too.
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            Configuration cfg = system?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(system) as Configuration;
+            if (cfg != null)
+            {
+                cfg.AppSettings.Settings.Remove(key);
+                cfg.AppSettings.Settings.Add(key, value);
+            }
         }
 
         /// <summary>Closes each message box as it opens and keeps its text; other dialogs go to OnDialog.</summary>
@@ -131,6 +139,9 @@ namespace Tests
             {
                 OutsideFixture.MobileAppTable(cSql, cEntryEmail);
             }
+            // The password the created users start with is the setting's.
+            string cPassword = ConfigurationManager.AppSettings["MobileAppUserPassword"], cStartPassword = "start-" + DateTime.Now.Ticks;
+            OutsideFixture.SetSetting("MobileAppUserPassword", cStartPassword);
             Form mdi = new Form { IsMdiContainer = true };
             mdi.Show();
             OutsideFixture.Messages.Clear();
@@ -146,10 +157,13 @@ namespace Tests
             Application.DoEvents();
             mdi.Close();
 
-            DataTable users = OutsideFixture.MobileAppTable("select AccId,Accname from users where entryemail = @entryemail order by AccId", cEntryEmail);
+            OutsideFixture.SetSetting("MobileAppUserPassword", cPassword);
+
+            DataTable users = OutsideFixture.MobileAppTable("select AccId,Accname,Accpwd from users where entryemail = @entryemail order by AccId", cEntryEmail);
             DataTable accounts = BaseClass.FillTable("select AccId,AccName from " + GlobalVars.gCurDatabase + ".dbo.AccMst order by AccId", new List<SqlParameter>());
             Assert.NotEmpty(accounts.Rows);
             Assert.Equal(accounts.Rows.Cast<DataRow>().Select(r => r["AccId"] + "|" + r["AccName"]), users.Rows.Cast<DataRow>().Select(r => r["AccId"] + "|" + r["Accname"]));
+            Assert.All(users.Rows.Cast<DataRow>(), r => Assert.Equal(cStartPassword, r["Accpwd"]));
             Assert.Single(OutsideFixture.MobileAppTable("select * from entryupdatemst where entryemail = @entryemail and reportname = 'accmst'", cEntryEmail).Rows);
         }
 

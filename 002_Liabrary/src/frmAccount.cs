@@ -604,10 +604,10 @@ namespace Liabrary
                                             string username = Extension.Tostring(frmSelectionR["AccName"]);
                                             string accemailid = Extension.Tostring(frmSelectionR["eMail"]);
                                             // The entry password is always written as an empty
-                                            // string. Only Accpwd gets the fixed value below.
+                                            // string. Only Accpwd gets the MobileAppUserPassword setting below.
                                             string accpassword = "";
                                             string moderights = "Owner";
-                                            string Passpwd = "<default-password>";
+                                            string Passpwd = System.Configuration.ConfigurationManager.AppSettings["MobileAppUserPassword"];
                                             string AreaName = Extension.Tostring(frmSelectionR["AreaName"]);
                                             string sqluserrights = "";
                                             string sqlaccrights = Extension.Tostring(frmSelectionR["AccType"]);

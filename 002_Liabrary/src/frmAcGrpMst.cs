@@ -390,9 +390,11 @@ namespace Liabrary
                                         bindingNavigator.Focus();
                                         ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                         FillViewTable();
+                                        ((ToolStripButton)bindingNavigator.Items["btnSave"]).Visible = true;
                                     }
                                     else
                                     {
+                                        ((ToolStripButton)bindingNavigator.Items["btnSave"]).Visible = true;
                                         e.Cancel = true;
                                         return;
                                     }

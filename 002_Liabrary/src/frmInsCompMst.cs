@@ -382,6 +382,7 @@ namespace Liabrary
                                     FillViewTable();
 
                                 }
+                                ((ToolStripButton)bindingNavigator.Items["btnSave"]).Visible = true;
                             }
                         }
                         ((InsCompMst)bindingSource.Current).InsCompName = cboInsCompName.Text.Trim();

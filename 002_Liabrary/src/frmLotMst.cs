@@ -424,6 +424,7 @@ namespace Liabrary
 
 								FillViewTable();
 							}
+							((ToolStripButton)bindingNavigator.Items["btnSave"]).Visible = true;
 						}
 					}
 					((LotMst)bindingSource.Current).LotNo = cboLotNo.Text.Trim();

@@ -401,6 +401,7 @@ namespace Liabrary
                                         ((System.Windows.Forms.ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Select();
                                         FillViewTable();
                                     }
+                                    ((System.Windows.Forms.ToolStripButton)this.bindingNavigator.Items["btnSave"]).Visible = true;
                                 }
 
                             }

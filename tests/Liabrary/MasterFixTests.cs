@@ -61,6 +61,30 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// A new lot whose number another firm holds, its question answered No as the box is left by Tab:
+        /// Save is there again and saves the lot in this firm.
+        /// </summary>
+        [Fact]
+        public void LotMst_NumberOfAnotherFirm_AnsweredNo_StillSaves()
+        {
+            string lot = "OTHER FIRM LOT " + DateTime.Now.Ticks.ToString().Substring(9);
+            Rows("insert into C.LotMst (LotNo) values (@p0)", lot);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLotMst", "mnuLot");
+            Click(frm, "btnAdd");
+            Control cbo = Field<Control>(frm, "cboLotNo");
+            cbo.Focus();
+            cbo.Text = lot;
+            Key(cbo, Keys.Tab);
+            Assert.Contains("This Type found in other firm\n Want to Add this Lot in current firm ?", ReportFixture.Messages);
+            Assert.True(frm.bindingNavigator.Items["btnSave"].Available);
+            Click(frm, "btnSave");
+            Assert.Equal(0, frm.nAddEditMode);
+            Assert.Equal(1, Rows("select LotId from Y.LotMst where LotNo = @p0", lot).Rows.Count);
+            mdi.Close();
+        }
+
         /// <summary>Add after an account with a state: a blank account, its second state not picked for it, and Dr opening.</summary>
         [Fact]
         public void Account_Add_StartsBlankAndSavesWhatTheScreenShows()

@@ -141,7 +141,7 @@ namespace Liabrary
                     nRecordNo = (TblAcGrpMst.DefaultView[0]["RecordNo"]).ToInt32();
                 }
                 TblAcGrpMst.DefaultView.RowFilter = null;
-                cboAcGrpName.Text = AcGrpmst.AcGrpName.Tostring().Trim();
+                cboAcGrpName.Text = AcGrpmst?.AcGrpName.Tostring().Trim();
             }
             if (AcGrpmst == null || nSearchId < 1)
             {

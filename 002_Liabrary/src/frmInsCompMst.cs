@@ -118,7 +118,7 @@ namespace Liabrary
                 if (TblInsCompMst.DefaultView.Count > 0)
                     nRecordNo = Extension.ToInt32(TblInsCompMst.DefaultView[0]["RecordNo"]);
                 TblInsCompMst.DefaultView.RowFilter = null;
-                cboInsCompName.Text = (InsCompmst.InsCompName).Tostring().Trim();
+                cboInsCompName.Text = (InsCompmst?.InsCompName).Tostring().Trim();
 
             }
 

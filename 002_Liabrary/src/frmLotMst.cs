@@ -150,7 +150,7 @@ namespace Liabrary
 				}
 				TblLotMst.DefaultView.RowFilter = null;
 
-				cboLotNo.Text = Extension.Tostring(Lotmst.LotNo).Trim();
+				cboLotNo.Text = Extension.Tostring(Lotmst?.LotNo).Trim();
 			}
 			if (Lotmst == null || nSearchId < 1)
 			{

@@ -139,7 +139,7 @@ namespace Liabrary
                 }
                 TblVehicleMst.DefaultView.RowFilter = null;
 
-                this.cboVehicleNumber.Text = Vehiclemst.VehicleNumber.Tostring().Trim();
+                this.cboVehicleNumber.Text = Vehiclemst?.VehicleNumber.Tostring().Trim();
             }
             // A negative nSearchId, as set before an insert, also lands here and yields a fresh
             // entity to bind.

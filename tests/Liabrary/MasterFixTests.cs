@@ -85,6 +85,38 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>A lot another user deleted after the screen listed it: stepping to it shows a blank lot.</summary>
+        [Fact]
+        public void LotMst_StepToALotDeletedMeanwhile_ShowsItBlank()
+        {
+            Rows("delete from Y.LotMst where LotNo like 'ZZZ GONE %'; delete from C.LotMst where LotNo like 'ZZZ GONE %'");
+            string lot = "ZZZ GONE " + DateTime.Now.Ticks.ToString().Substring(9);
+            Rows("insert into C.LotMst (LotNo) values (@p0); insert into Y.LotMst (LotId,LotNo) select LotId,LotNo from C.LotMst where LotNo = @p0", lot);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLotMst", "mnuLot");
+            Click(frm, "btnFirst");
+            Rows("delete from Y.LotMst where LotNo = @p0; delete from C.LotMst where LotNo = @p0", lot);
+            Click(frm, "btnLast");
+            Assert.Equal("", Field<Control>(frm, "cboLotNo").Text);
+            mdi.Close();
+        }
+
+        /// <summary>An account group another user deleted after the screen listed it: stepping to it shows a blank group.</summary>
+        [Fact]
+        public void AcGrpMst_StepToAGroupDeletedMeanwhile_ShowsItBlank()
+        {
+            Rows("delete from Y.AcGrpMst where AcGrpName like 'ZZZ GONE %'; delete from C.AcGrpMst where AcGrpName like 'ZZZ GONE %'");
+            string grp = "ZZZ GONE GROUP " + DateTime.Now.Ticks.ToString().Substring(9);
+            Rows("insert into C.AcGrpMst (AcGrpName) values (@p0); insert into Y.AcGrpMst (AcGrpId,AcGrpName) select AcGrpId,AcGrpName from C.AcGrpMst where AcGrpName = @p0", grp);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmAcGrpMst", "accountGroupToolStripMenuItem");
+            Click(frm, "btnFirst");
+            Rows("delete from Y.AcGrpMst where AcGrpName = @p0; delete from C.AcGrpMst where AcGrpName = @p0", grp);
+            Click(frm, "btnLast");
+            Assert.Equal("", Field<Control>(frm, "cboAcGrpName").Text);
+            mdi.Close();
+        }
+
         /// <summary>Add after an account with a state: a blank account, its second state not picked for it, and Dr opening.</summary>
         [Fact]
         public void Account_Add_StartsBlankAndSavesWhatTheScreenShows()

@@ -141,7 +141,7 @@ namespace Liabrary
                     nRecordNo = (TblAcGrpMst.DefaultView[0]["RecordNo"]).ToInt32();
                 }
                 TblAcGrpMst.DefaultView.RowFilter = null;
-                cboAcGrpName.Text = AcGrpmst.AcGrpName.Tostring().Trim();
+                cboAcGrpName.Text = AcGrpmst?.AcGrpName.Tostring().Trim();
             }
             if (AcGrpmst == null || nSearchId < 1)
             {
@@ -390,9 +390,11 @@ namespace Liabrary
                                         bindingNavigator.Focus();
                                         ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                         FillViewTable();
+                                        ((ToolStripButton)bindingNavigator.Items["btnSave"]).Visible = true;
                                     }
                                     else
                                     {
+                                        ((ToolStripButton)bindingNavigator.Items["btnSave"]).Visible = true;
                                         e.Cancel = true;
                                         return;
                                     }

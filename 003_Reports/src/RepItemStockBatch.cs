@@ -970,8 +970,8 @@ namespace Reports
                                     ".dbo.PurcChlnDet " +
                                     " left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId " +
                                     "Where isnull(PurcChlnMst.Entry,'') = 'ADJ' and isnull(PurcChlnMst.Code,'') = 'ADJ'  And isnull(ItemId,0) = " + BaseClass.v2c(itemId.Tostring(), "N") +
-                                    " And isnull(ItemSubGrpId,0) = " + BaseClass.v2c(itemSubGrpId.Tostring(), "N") +
-                                    " And isnull(LotId,0) = " + BaseClass.v2c(lotId.Tostring(), "N") +
+                                    " And isnull(ItemSubGrpId,0) = " + itemSubGrpId +
+                                    " And isnull(LotId,0) = " + lotId +
                                     " And isnull(ExpDt,'') = " + BaseClass.v2c(expDt.Tostring(), "C");
 
                     BaseClass.FillTable(dtDupl, strSql);
@@ -1090,8 +1090,8 @@ namespace Reports
                                     ".dbo.PurcChlnDet " +
                                     " left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId " +
                                     "Where isnull(PurcChlnMst.Entry,'') = 'ADJ' and isnull(PurcChlnMst.Code,'') = 'ADJ'  And isnull(ItemId,0) = " + BaseClass.v2c(itemId.Tostring(), "N") +
-                                    " And isnull(ItemSubGrpId,0) = " + BaseClass.v2c(itemSubGrpId.Tostring(), "N") +
-                                    " And isnull(LotId,0) = " + BaseClass.v2c(lotId.Tostring(), "N") +
+                                    " And isnull(ItemSubGrpId,0) = " + itemSubGrpId +
+                                    " And isnull(LotId,0) = " + lotId +
                                     " And isnull(ExpDt,'') = " + BaseClass.v2c(expDt.Tostring(), "C");
 
                     BaseClass.FillTable(dtDupl, strSql);
@@ -1207,8 +1207,8 @@ namespace Reports
                                     ".dbo.PurcChlnDet " +
                                     " left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId " +
                                     "Where isnull(PurcChlnMst.Entry,'') = 'ADJ' and isnull(PurcChlnMst.Code,'') = 'ADJ'  And isnull(ItemId,0) = " + BaseClass.v2c(itemId.Tostring(), "N") +
-                                    " And isnull(ItemSubGrpId,0) = " + BaseClass.v2c(itemSubGrpId.Tostring(), "N") +
-                                    " And isnull(LotId,0) = " + BaseClass.v2c(lotId.Tostring(), "N") +
+                                    " And isnull(ItemSubGrpId,0) = " + itemSubGrpId +
+                                    " And isnull(LotId,0) = " + lotId +
                                     " And isnull(ExpDt,'') = " + BaseClass.v2c(expDt.Tostring(), "C");
 
                     BaseClass.FillTable(dtDupl, strSql);

@@ -546,7 +546,7 @@ namespace Reports
                     using ( DataTable dt = new DataTable() )
                     {
                         string strsql = "Select isnull(PurcChlnDetId,0) PurcChlnDetId from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId Where isnull(PurcChlnMst.Entry,'') = 'ADJ' and isnull(PurcChlnMst.Code,'') = 'ADJ' " +
-                                        " And isnull(ItemId,0) = " + Extension.Tostring( ItemId ).v2c( "N" ) + " And isnull(ItemSubGrpId,0) = " + Extension.Tostring( ItemSubGrpId ).v2c( "N" ) + " And isnull(LotId,0) = " + Extension.Tostring( LotId ).v2c( "N" ) + " " +
+                                        " And isnull(ItemId,0) = " + Extension.Tostring( ItemId ).v2c( "N" ) + " And isnull(ItemSubGrpId,0) = " + ItemSubGrpId + " And isnull(LotId,0) = " + LotId + " " +
                                         " And isnull(ExpDt,'') = " + Extension.Tostring( ExpDt ).v2c( "C" ) + " And isnull(Mrp,0) = " + UpDatedValue + " And isnull(SaleRate,0) = " + PSaleRate1 + " And isnull(Rate,0) = " + PRate + "";
                         BaseClass.FillTable( dt, strsql );
                         if ( dt.Rows.Count > 0 )
@@ -607,7 +607,7 @@ namespace Reports
                     using ( DataTable dt = new DataTable() )
                     {
                         string strsql = "Select isnull(PurcChlnDetId,0) PurcChlnDetId from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId Where isnull(PurcChlnMst.Entry,'') = 'ADJ' and isnull(PurcChlnMst.Code,'') = 'ADJ' " +
-                                        " And isnull(ItemId,0) = " + Extension.Tostring( ItemId ).v2c( "N" ) + " And isnull(ItemSubGrpId,0) = " + Extension.Tostring( ItemSubGrpId ).v2c( "N" ) + " And isnull(LotId,0) = " + Extension.Tostring( LotId ).v2c( "N" ) + " " +
+                                        " And isnull(ItemId,0) = " + Extension.Tostring( ItemId ).v2c( "N" ) + " And isnull(ItemSubGrpId,0) = " + ItemSubGrpId + " And isnull(LotId,0) = " + LotId + " " +
                                         " And isnull(ExpDt,'') = " + Extension.Tostring( ExpDt ).v2c( "C" ) + " And isnull(Mrp,0) = " + PMrp1 + " And isnull(SaleRate,0) = " + PSaleRate1 + " And isnull(Rate,0) = " + UpDatedValue + "";
                         BaseClass.FillTable( dt, strsql );
                         if ( dt.Rows.Count > 0 )
@@ -673,7 +673,7 @@ namespace Reports
                     using ( DataTable dt = new DataTable() )
                     {
                         string strsql = "Select isnull(PurcChlnDetId,0) PurcChlnDetId from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId Where isnull(PurcChlnMst.Entry,'') = 'ADJ' and isnull(PurcChlnMst.Code,'') = 'ADJ' " +
-                                        " And isnull(ItemId,0) = " + Extension.Tostring( ItemId ).v2c( "N" ) + " And isnull(ItemSubGrpId,0) = " + Extension.Tostring( ItemSubGrpId ).v2c( "N" ) + " And isnull(LotId,0) = " + Extension.Tostring( LotId ).v2c( "N" ) + " " +
+                                        " And isnull(ItemId,0) = " + Extension.Tostring( ItemId ).v2c( "N" ) + " And isnull(ItemSubGrpId,0) = " + ItemSubGrpId + " And isnull(LotId,0) = " + LotId + " " +
                                         " And isnull(ExpDt,'') = " + Extension.Tostring( ExpDt ).v2c( "C" ) + " And isnull(Mrp,0) = " + PMrp1 + " And isnull(SaleRate,0) = " + UpDatedValue + " And isnull(Rate,0) = " + PRate1 + "";
                         BaseClass.FillTable( dt, strsql );
                         if ( dt.Rows.Count > 0 )

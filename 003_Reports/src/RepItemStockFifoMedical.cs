@@ -545,9 +545,11 @@ namespace Reports
                     double BalPcs = Extension.ToDouble( parentRow.Cells[ "BalPcs" ].Value );
                     using ( DataTable dt = new DataTable() )
                     {
+                        // The cell already holds the new MRP, so the batch's adjustment entry is looked up
+                        // by its other fields: matching the new value would find none and add a second entry.
                         string strsql = "Select isnull(PurcChlnDetId,0) PurcChlnDetId from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId Where isnull(PurcChlnMst.Entry,'') = 'ADJ' and isnull(PurcChlnMst.Code,'') = 'ADJ' " +
                                         " And isnull(ItemId,0) = " + Extension.Tostring( ItemId ).v2c( "N" ) + " And isnull(ItemSubGrpId,0) = " + ItemSubGrpId + " And isnull(LotId,0) = " + LotId + " " +
-                                        " And isnull(ExpDt,'') = " + Extension.Tostring( ExpDt ).v2c( "C" ) + " And isnull(Mrp,0) = " + UpDatedValue + " And isnull(SaleRate,0) = " + PSaleRate1 + " And isnull(Rate,0) = " + PRate + "";
+                                        " And isnull(ExpDt,'') = " + Extension.Tostring( ExpDt ).v2c( "C" ) + " And isnull(SaleRate,0) = " + PSaleRate1 + " And isnull(Rate,0) = " + PRate + "";
                         BaseClass.FillTable( dt, strsql );
                         if ( dt.Rows.Count > 0 )
                         {
@@ -606,9 +608,11 @@ namespace Reports
                     double BalPcs = Extension.ToDouble( parentRow.Cells[ "BalPcs" ].Value );
                     using ( DataTable dt = new DataTable() )
                     {
+                        // The cell already holds the new rate, so the batch's adjustment entry is looked up
+                        // by its other fields: matching the new value would find none and add a second entry.
                         string strsql = "Select isnull(PurcChlnDetId,0) PurcChlnDetId from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId Where isnull(PurcChlnMst.Entry,'') = 'ADJ' and isnull(PurcChlnMst.Code,'') = 'ADJ' " +
                                         " And isnull(ItemId,0) = " + Extension.Tostring( ItemId ).v2c( "N" ) + " And isnull(ItemSubGrpId,0) = " + ItemSubGrpId + " And isnull(LotId,0) = " + LotId + " " +
-                                        " And isnull(ExpDt,'') = " + Extension.Tostring( ExpDt ).v2c( "C" ) + " And isnull(Mrp,0) = " + PMrp1 + " And isnull(SaleRate,0) = " + PSaleRate1 + " And isnull(Rate,0) = " + UpDatedValue + "";
+                                        " And isnull(ExpDt,'') = " + Extension.Tostring( ExpDt ).v2c( "C" ) + " And isnull(Mrp,0) = " + PMrp1 + " And isnull(SaleRate,0) = " + PSaleRate1 + "";
                         BaseClass.FillTable( dt, strsql );
                         if ( dt.Rows.Count > 0 )
                         {
@@ -672,9 +676,11 @@ namespace Reports
                     double BalPcs = Extension.ToDouble( parentRow.Cells[ "BalPcs" ].Value );
                     using ( DataTable dt = new DataTable() )
                     {
+                        // The cell already holds the new sale rate, so the batch's adjustment entry is looked up
+                        // by its other fields: matching the new value would find none and add a second entry.
                         string strsql = "Select isnull(PurcChlnDetId,0) PurcChlnDetId from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId Where isnull(PurcChlnMst.Entry,'') = 'ADJ' and isnull(PurcChlnMst.Code,'') = 'ADJ' " +
                                         " And isnull(ItemId,0) = " + Extension.Tostring( ItemId ).v2c( "N" ) + " And isnull(ItemSubGrpId,0) = " + ItemSubGrpId + " And isnull(LotId,0) = " + LotId + " " +
-                                        " And isnull(ExpDt,'') = " + Extension.Tostring( ExpDt ).v2c( "C" ) + " And isnull(Mrp,0) = " + PMrp1 + " And isnull(SaleRate,0) = " + UpDatedValue + " And isnull(Rate,0) = " + PRate1 + "";
+                                        " And isnull(ExpDt,'') = " + Extension.Tostring( ExpDt ).v2c( "C" ) + " And isnull(Mrp,0) = " + PMrp1 + " And isnull(Rate,0) = " + PRate1 + "";
                         BaseClass.FillTable( dt, strsql );
                         if ( dt.Rows.Count > 0 )
                         {

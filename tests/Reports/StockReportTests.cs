@@ -158,6 +158,39 @@ namespace Tests
             Assert.Equal(1430, Val(drTotal, "StockAmt"), 2);
         }
 
+        /// <summary>
+        /// An MRP typed into the grid line of a batch that has an adjustment entry (ADJ challan
+        /// line of 5 pcs at MRP 100) moves that entry to the new MRP; no second entry is added.
+        /// </summary>
+        [Fact]
+        public void ItemStockValue_typed_mrp_moves_the_batchs_adjustment_entry()
+        {
+            string y = ReportFixture.CurDb + ".dbo.";
+            BaseClass.ExecuteSQL("insert into " + y + "PurcChlnMst (Entry,Code,SerialDt,ChlDt) values ('ADJ','ADJ','2025-04-01','2025-04-01')");
+            int nAdjId = Extension.ToInt32(BaseClass.FillTable("select PurcChlnId from " + y + "PurcChlnMst where Code = 'ADJ'", new List<SqlParameter>()).Rows[0]["PurcChlnId"]);
+            BaseClass.ExecuteSQL("insert into " + y + "PurcChlnDet (PurcChlnId,SrNo,ItemId,Pcs,Rate,Mrp) values (" + nAdjId + ",1,1,5,40,100)");
+            try
+            {
+                System.Windows.Forms.Form mdi = Screen.Mdi();
+                BaseClass.OpenChildForm(mdi, "Reports.RepItemStockFifoMedical", null, null, "RepItemStockValue");
+                System.Windows.Forms.Form frm = mdi.MdiChildren.Single();
+                Screen.Field<System.Windows.Forms.Button>(frm, "btnShow").PerformClick();
+                Screen.Settle();
+                System.Windows.Forms.DataGridView grd = Screen.Field<System.Windows.Forms.DataGridView>(Screen.Field<Xceed.Grid.GridControl>(frm, "gridControl1"), "m_View");
+                int nRow = Enumerable.Range(0, grd.RowCount).Single(i => Extension.ToInt32(grd["ItemId", i].Value) == 1 && Extension.ToDouble(grd["PMrp", i].Value) == 100);
+                Screen.TypeCell(grd, "PMrp", nRow, "120");
+                mdi.Close();
+                DataTable dtAdj = BaseClass.FillTable("select Pcs,Mrp from " + y + "PurcChlnDet where PurcChlnId = " + nAdjId, new List<SqlParameter>());
+                DataRow drAdj = Assert.Single(dtAdj.Rows.Cast<DataRow>());
+                Assert.Equal(120, Val(drAdj, "Mrp"), 2);
+                Assert.Equal(5, Val(drAdj, "Pcs"), 3);
+            }
+            finally
+            {
+                BaseClass.ExecuteSQL("delete from " + y + "PurcChlnDet where PurcChlnId = " + nAdjId + "; delete from " + y + "PurcChlnMst where PurcChlnId = " + nAdjId);
+            }
+        }
+
         [Fact]
         public void ItemStockMth_opens_april_with_the_masters_opening_cases()
         {

@@ -310,6 +310,19 @@ namespace Reports
 			DataTable dt=new DataTable();
 			BaseClass.FillTable(dt, SqlStr);
 			GetCustomFields(dt);
+			// The challan-level amounts repeat on every line of the challan. They are kept on its
+			// first line only, so the totals count each challan once.
+			System.Collections.Generic.HashSet<int> ChlnIds = new System.Collections.Generic.HashSet<int>();
+			foreach(DataRow dr in dt.Rows)
+			{
+				if(!ChlnIds.Add(dr["SaleChlnId"].ToInt32()))
+				{
+					foreach(string Col in new string[] {"VatAmt","TSGstAmt","TCGstAmt","TIGstAmt","CessAmt","TGAmt","CstAmt","AddAmt","LessAmt","NetAmt"})
+					{
+						dr[Col] = 0;
+					}
+				}
+			}
 			this.SumRowGroupColorName = "LightBlue";
 			// Each entry gives the column name, the aggregate and the display format. Quantities
 			// are summed to three decimals and amounts to two, while Rate is averaged rather than

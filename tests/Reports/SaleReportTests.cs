@@ -97,6 +97,9 @@ namespace Tests
             Assert.Equal(17, Extension.ToDouble(drTotal["Pcs"]), 3);
             Assert.Equal(1700, Extension.ToDouble(drTotal["Amt"]), 2);
             Assert.Equal(100, Extension.ToDouble(drTotal["Rate"]), 2);
+            // Challan 1's two lines count its net amount once.
+            Assert.Equal(1802, Extension.ToDouble(drTotal["NetAmt"]), 2);
+            Assert.Equal(new double[] { 0, 530, 1272 }, rows.Select(r => Extension.ToDouble(r["NetAmt"])).OrderBy(n => n));
         }
 
         [Theory]

@@ -57,6 +57,7 @@ namespace Reports
 		private string AreaIds = "";
 		private string CityIds = "";
 		private string BranchIds = "";
+		private string CategoryIds = "";
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -178,6 +179,14 @@ namespace Reports
 			cboBranchId.ValueMember="BranchId";
 			cboBranchId.DataSource=dtCombo12;
 			cboBranchId.SelectedIndex=-1;
+			DataTable dtCombo13=new DataTable();
+			SqlCombo="select 0 as ColChk,isnull(CategoryMst.CategoryName,'') CategoryName,isnull(CategoryMst.CategoryId,0) CategoryId from " + GlobalVars.gCurDatabase + ".dbo.CategoryMst " +
+				" order by isnull(CategoryMst.CategoryName,'')";
+			BaseClass.FillTable(dtCombo13, SqlCombo);
+			cboCategoryId.DisplayMember="CategoryName";
+			cboCategoryId.ValueMember="CategoryId";
+			cboCategoryId.DataSource=dtCombo13;
+			cboCategoryId.SelectedIndex=-1;
 		}
 
 		private void btnShow_Click(object sender, EventArgs e)
@@ -239,6 +248,11 @@ namespace Reports
 				// City is matched through the customer account, while area is matched on the
 				// challan itself.
 				Str = Str + " And AccMst.CityId In (" + CityIds + ")";
+			}
+			CategoryIds=this.GetIds(this.cboCategoryId);
+			if(CategoryIds != "")
+			{
+				Str = Str + " And AccMst.CategoryId In (" + CategoryIds + ")";
 			}
 			// The date filter is applied only when both dates convert to a year after 1911.
 			// Otherwise the report covers all dates.

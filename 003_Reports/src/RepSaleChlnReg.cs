@@ -45,6 +45,7 @@ namespace Reports
         private string AreaIds = "";
         private string CityIds = "";
         private string BranchIds = "";
+        private string CategoryIds = "";
         public RepSaleChlnReg()
         {
             InitializeComponent();
@@ -131,6 +132,14 @@ namespace Reports
             cboBranchId.ValueMember = "BranchId";
             cboBranchId.DataSource = BranchTable;
             cboBranchId.SelectedIndex = -1;
+            System.Data.DataTable CategoryTable = new System.Data.DataTable();
+            string strCategory = "select 0 as ColChk,isnull(CategoryMst.CategoryName,'') CategoryName,isnull(CategoryMst.CategoryId,0) CategoryId from " + GlobalVars.gCurDatabase + ".dbo.CategoryMst " +
+            "order by isnull(CategoryMst.CategoryName,'')";
+            BaseClass.FillTable(CategoryTable, strCategory);
+            cboCategoryId.DisplayMember = "CategoryName";
+            cboCategoryId.ValueMember = "CategoryId";
+            cboCategoryId.DataSource = CategoryTable;
+            cboCategoryId.SelectedIndex = -1;
         }
 
         /// <summary>
@@ -189,6 +198,12 @@ namespace Reports
                 // City is matched on the customer account's city. Area, by contrast, is matched on
                 // the challan's own AreaId.
                 Cond = Cond + " And AccMst.CityId In (" + CityIds + ")";
+            }
+
+            CategoryIds = GetIds(cboCategoryId);
+            if (CategoryIds != "")
+            {
+                Cond = Cond + " And AccMst.CategoryId In (" + CategoryIds + ")";
             }
 
             // The date range is applied only when both entered dates fall after year 1911;

@@ -30,6 +30,7 @@ namespace Reports
         string BranchIds = "";
         string ItemSubGrpIds = "";
         string LotIds = "";
+        string CategoryIds = "";
         /// <summary>
         /// When the screen is opened with this combo, it fixes the item and the period. Items[0] is
         /// read as the item id, Items[1] as the from date and Items[2] as the to date.
@@ -165,6 +166,14 @@ namespace Reports
             this.cboBranchId.DataSource = dtBranch;
             this.cboBranchId.SelectedIndex = -1;
 
+            DataTable dtCategory = new DataTable();
+            s = "select 0 as ColChk,isnull(CategoryMst.CategoryName,'') CategoryName,isnull(CategoryMst.CategoryId,0) CategoryId from " + GlobalVars.gCurDatabase + ".dbo.CategoryMst order by isnull(CategoryMst.CategoryName,'')";
+            BaseClass.FillTable(dtCategory, s);
+            this.cboCategoryId.DisplayMember = "CategoryName";
+            this.cboCategoryId.ValueMember = "CategoryId";
+            this.cboCategoryId.DataSource = dtCategory;
+            this.cboCategoryId.SelectedIndex = -1;
+
         }
 
         /// <summary>
@@ -242,6 +251,12 @@ namespace Reports
             if (BranchIds != "")
             {
                 cond = cond + " And BranchMst.BranchId In (" + BranchIds + ")";
+            }
+
+            this.CategoryIds = this.GetIds(cboCategoryId);
+            if (CategoryIds != "")
+            {
+                cond = cond + " And AccMst.CategoryId In (" + CategoryIds + ")";
             }
 
             // The date range is applied only when both dates parsed to a year after 1911. A blank

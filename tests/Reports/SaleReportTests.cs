@@ -11,7 +11,7 @@ namespace Tests
     /// ReportFixture's company in databases of its own (RepSlsCom, RepSls2526) with what the sale-side reports read:
     /// an agent's commission on COTTON FABRIC for SHREE GANESH TRADERS (1.5 a piece), a sale order of two lines,
     /// two challans (one line of the first from the order), two deleted bill lines and a sale return of two lines
-    /// with 100 received against it.
+    /// with 100 received against it; SHREE GANESH TRADERS in category RETAIL, MAHALAXMI MILLS in WHOLESALE.
     /// </summary>
     public class SaleReportFixture : ReportFixture
     {
@@ -41,6 +41,8 @@ namespace Tests
             BaseClass.ExecuteSQL("insert into " + y + "SaleRtnDet (SaleRtnId,SrNo,ItemId,Pcs,NetPcs,Rate,Amt,GAmt) values (1,1,1,2,2,100,200,212)");
             BaseClass.ExecuteSQL("insert into " + y + "SaleRtnDet (SaleRtnId,SrNo,ItemId,Pcs,NetPcs,Rate,Amt,GAmt) values (1,2,2,1,1,100,100,106)");
             BaseClass.ExecuteSQL("insert into " + y + "AdjBillMst (RecordId,Entry,Code,RecAmt) values (1,'SRTN','SRTN',100)");
+            BaseClass.ExecuteSQL("insert into " + y + "CategoryMst (CategoryName) values ('RETAIL'); insert into " + y + "CategoryMst (CategoryName) values ('WHOLESALE')");
+            BaseClass.ExecuteSQL("update " + y + "AccMst set CategoryId = 1 where AccId = 3; update " + y + "AccMst set CategoryId = 2 where AccId = 4");
             Messages.Clear();
         }
     }
@@ -88,6 +90,15 @@ namespace Tests
         }
 
         [Fact]
+        public void ChlnReg_keeps_the_challans_of_a_ticked_category()
+        {
+            DataRow drTotal;
+            DataRow[] rows = ReportTests.Split(ReportTests.Show("RepSaleChlnReg", "RepSaleChlnReg",
+                frm => ((DataTable)Screen.Field<ZalverioMultiCombo>(frm, "cboCategoryId").DataSource).Rows[0]["ColChk"] = 1), out drTotal);
+            Assert.Equal(new[] { 1 }, rows.Select(r => Extension.ToInt32(r["ChlNo"])));
+        }
+
+        [Fact]
         public void ChlnDet_shows_each_challan_line()
         {
             DataRow drTotal;
@@ -100,6 +111,15 @@ namespace Tests
             // Challan 1's two lines count its net amount once.
             Assert.Equal(1802, Extension.ToDouble(drTotal["NetAmt"]), 2);
             Assert.Equal(new double[] { 0, 530, 1272 }, rows.Select(r => Extension.ToDouble(r["NetAmt"])).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void ChlnDet_keeps_the_lines_of_a_ticked_category()
+        {
+            DataRow drTotal;
+            DataRow[] rows = ReportTests.Split(ReportTests.Show("RepSaleChlnDet", "RepSaleChlnDet",
+                frm => ((DataTable)Screen.Field<ZalverioMultiCombo>(frm, "cboCategoryId").DataSource).Rows[0]["ColChk"] = 1), out drTotal);
+            Assert.Equal(new[] { 1, 1 }, rows.Select(r => Extension.ToInt32(r["ChlNo"])));
         }
 
         [Theory]
@@ -151,6 +171,15 @@ namespace Tests
             Assert.Equal(318, rows.Sum(r => Extension.ToDouble(r["NetAmt"])), 2);
             Assert.Equal(300, Extension.ToDouble(drTotal["Amt"]), 2);
             Assert.Equal(318, Extension.ToDouble(drTotal["NetAmt"]), 2);
+        }
+
+        [Fact]
+        public void SaleRtnDet_keeps_only_the_returns_of_a_ticked_category()
+        {
+            DataRow drTotal;
+            DataRow[] rows = ReportTests.Split(ReportTests.Show("RepSaleRtnDet", "mnuSaleRtnDet",
+                frm => ((DataTable)Screen.Field<ZalverioMultiCombo>(frm, "cboCategoryId").DataSource).Rows[1]["ColChk"] = 1), out drTotal);
+            Assert.Empty(rows);
         }
     }
 }

@@ -649,7 +649,9 @@ namespace Reports
             if (MessageBox.Show(this, "Transfer Minus Stock ?", "Northgate Traders", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
             {
                 string strFilter = TblView.RowFilter.Tostring().Trim();
-                if (strFilter != "") { strFilter += " And "; }
+                // The current filter may be a chain of Or terms: it is bracketed so the balance
+                // condition applies to all of it.
+                if (strFilter != "") { strFilter = "(" + strFilter + ") And "; }
 
                 if (chkStkOnBox.Checked)
                 {

@@ -140,6 +140,46 @@ namespace Tests
             Assert.Equal(1230, Val(drTotal, "PRateValue"), 2);
         }
 
+        /// <summary>
+        /// With COTTON FABRIC's first lot sold out by a second sale of 1 case / 10 pcs on 20-05-2025, a
+        /// transfer on cases answered No to "Transfer Minus Stock ?" leaves that lot out of the view the
+        /// transfer reads, with the lines still in hand (the transfer then stops: no next year here).
+        /// </summary>
+        [Fact]
+        public void ItemStockFifo_transfer_without_minus_stock_leaves_out_a_sold_out_lot()
+        {
+            string y = ReportFixture.CurDb + ".dbo.";
+            BaseClass.ExecuteSQL("insert into " + y + "SaleMst (Entry,Code,InvNo,InvDt,BookId,AccId,TAmt,TGAmt) values ('SALE','SALE',2,'2025-05-20',1,3,1000,1000)");
+            int nSaleId = Extension.ToInt32(BaseClass.FillTable("select SaleId from " + y + "SaleMst where InvNo = 2", new List<SqlParameter>()).Rows[0]["SaleId"]);
+            BaseClass.ExecuteSQL("insert into " + y + "SaleDet (SaleId,SrNo,ItemId,PCase,Pcs,NetPcs,Rate,Amt,GAmt) values (" + nSaleId + ",1,1,1,10,10,100,1000,1000)");
+            List<string> asked = new List<string>();
+            System.Reflection.FieldInfo text = null;
+            DialogAnswerer answerer = new DialogAnswerer(() => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
+                .Where(f => f.DialogResult == System.Windows.Forms.DialogResult.None && (text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)) != null).ToList()
+                .ForEach(f =>
+                {
+                    asked.Add(Extension.Tostring(text.GetValue(f)));
+                    f.DialogResult = asked.Last() == "Transfer Minus Stock ?" ? System.Windows.Forms.DialogResult.No : System.Windows.Forms.DialogResult.Yes;
+                }));
+            DataTable tbl;
+            ReportFixture.Hold = true;
+            System.Windows.Forms.Application.AddMessageFilter(answerer);
+            try { tbl = ReportTests.Show("RepItemStockFifo", "RepItemStockDayFifo", frm => Screen.Field<System.Windows.Forms.CheckBox>(frm, "ChkTransfer").Checked = true); }
+            finally
+            {
+                System.Windows.Forms.Application.RemoveMessageFilter(answerer);
+                ReportFixture.Hold = false;
+                BaseClass.ExecuteSQL("delete from " + y + "SaleDet where SaleId = " + nSaleId + "; delete from " + y + "SaleMst where SaleId = " + nSaleId);
+            }
+            Assert.Equal("Transfer Minus Stock ?", asked[1]);
+            Assert.StartsWith("Next year Not created", asked.Last());
+            DataRow drTotal;
+            DataRow[] rows = ReportTests.Split(tbl, out drTotal);
+            Assert.DoesNotContain(rows, r => Extension.ToInt32(r["ItemId"]) == 1 && Extension.ToDateTime(r["sDate"]) == new DateTime(2025, 4, 20));
+            Assert.All(rows, r => Assert.True(Val(r, "BalCase") > 0));
+            Assert.Equal(3, rows.Length);
+        }
+
         [Fact]
         public void ItemStockValue_values_the_balance_at_the_net_purchase_rate()
         {

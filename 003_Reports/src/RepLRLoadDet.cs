@@ -135,6 +135,17 @@ namespace Reports
                 condition = condition + " And convert(date,LRLoadMst.ChlDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " And " + BaseClass.v2c(TDate.Tostring(), "D");
             }
 
+            // Pending keeps the loaded notes that no unload has taken yet, Close those unloaded.
+            if (rboPending.Checked)
+            {
+                condition = condition + " And not exists (select 1 from " + GlobalVars.gCurDatabase + ".dbo.LRUnLoadDet where LRUnLoadDet.SaleChlnId = LRLoadDet.SaleChlnId)";
+            }
+
+            if (rboClose.Checked)
+            {
+                condition = condition + " And exists (select 1 from " + GlobalVars.gCurDatabase + ".dbo.LRUnLoadDet where LRUnLoadDet.SaleChlnId = LRLoadDet.SaleChlnId)";
+            }
+
             // MonthName numbers months from April as 1, so grid sort and grouping follow the
             // financial year: May gives "2-May", January gives "10-January", March gives
             // "12-March". Days counts from each challan date to the To date, not to today, so a

@@ -84,6 +84,17 @@ namespace Tests
             Assert.Equal(3180, Extension.ToDouble(drTotal["NetAmt"]), 2);
         }
 
+        [Theory]
+        [InlineData("rboPending", new[] { "B-2", "" })]
+        [InlineData("rboClose", new[] { "B-1" })]
+        public void LrLoadDetail_pending_keeps_the_notes_not_unloaded_and_close_the_unloaded(string option, string[] bagSrNos)
+        {
+            DataRow drTotal;
+            DataRow[] rows = ReportTests.Split(ReportTests.Show("RepLRLoadDet", "RepLRLoadDet",
+                frm => Screen.Field<System.Windows.Forms.RadioButton>(frm, option).Checked = true), out drTotal);
+            Assert.Equal(bagSrNos, rows.Select(r => Extension.Tostring(r["BagSrNo"])));
+        }
+
         [Fact]
         public void DeliveryLoadDetail_names_the_party_of_each_note_or_bill()
         {

@@ -24,8 +24,8 @@ namespace Reports
 
         private void RepLRUnLoadDet_Load(object sender, EventArgs e)
         {
-            // Saved combo settings are loaded before RepOptionsLoad, which then rebinds each
-            // combo's data source and clears its selection.
+            // FillComboFromXml lists the saved report styles in cboStyle; RepOptionsLoad then binds
+            // the filter lists, which keep no saved selection.
             FillComboFromXml(false);
             RepOptionsLoad();
         }

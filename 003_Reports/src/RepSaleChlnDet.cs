@@ -57,6 +57,7 @@ namespace Reports
 		private string AreaIds = "";
 		private string CityIds = "";
 		private string BranchIds = "";
+		private string CategoryIds = "";
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -178,6 +179,14 @@ namespace Reports
 			cboBranchId.ValueMember="BranchId";
 			cboBranchId.DataSource=dtCombo12;
 			cboBranchId.SelectedIndex=-1;
+			DataTable dtCombo13=new DataTable();
+			SqlCombo="select 0 as ColChk,isnull(CategoryMst.CategoryName,'') CategoryName,isnull(CategoryMst.CategoryId,0) CategoryId from " + GlobalVars.gCurDatabase + ".dbo.CategoryMst " +
+				" order by isnull(CategoryMst.CategoryName,'')";
+			BaseClass.FillTable(dtCombo13, SqlCombo);
+			cboCategoryId.DisplayMember="CategoryName";
+			cboCategoryId.ValueMember="CategoryId";
+			cboCategoryId.DataSource=dtCombo13;
+			cboCategoryId.SelectedIndex=-1;
 		}
 
 		private void btnShow_Click(object sender, EventArgs e)
@@ -239,6 +248,11 @@ namespace Reports
 				// City is matched through the customer account, while area is matched on the
 				// challan itself.
 				Str = Str + " And AccMst.CityId In (" + CityIds + ")";
+			}
+			CategoryIds=this.GetIds(this.cboCategoryId);
+			if(CategoryIds != "")
+			{
+				Str = Str + " And AccMst.CategoryId In (" + CategoryIds + ")";
 			}
 			// The date filter is applied only when both dates convert to a year after 1911.
 			// Otherwise the report covers all dates.
@@ -310,6 +324,19 @@ namespace Reports
 			DataTable dt=new DataTable();
 			BaseClass.FillTable(dt, SqlStr);
 			GetCustomFields(dt);
+			// The challan-level amounts repeat on every line of the challan. They are kept on its
+			// first line only, so the totals count each challan once.
+			System.Collections.Generic.HashSet<int> ChlnIds = new System.Collections.Generic.HashSet<int>();
+			foreach(DataRow dr in dt.Rows)
+			{
+				if(!ChlnIds.Add(dr["SaleChlnId"].ToInt32()))
+				{
+					foreach(string Col in new string[] {"VatAmt","TSGstAmt","TCGstAmt","TIGstAmt","CessAmt","TGAmt","CstAmt","AddAmt","LessAmt","NetAmt"})
+					{
+						dr[Col] = 0;
+					}
+				}
+			}
 			this.SumRowGroupColorName = "LightBlue";
 			// Each entry gives the column name, the aggregate and the display format. Quantities
 			// are summed to three decimals and amounts to two, while Rate is averaged rather than

@@ -72,6 +72,39 @@ namespace Tests
             Assert.Equal(1590, Val(drTotal, "SGAmt"), 2);
         }
 
+        /// <summary>
+        /// An MRP typed into the grid line of an item with no subgroup and no lot finds the item's
+        /// adjustment entry (ADJ challan line of 5 pcs at MRP 100) and moves it; no second entry is added.
+        /// </summary>
+        [Fact]
+        public void ItemStockBatch_typed_mrp_moves_the_items_adjustment_entry()
+        {
+            string y = ReportFixture.CurDb + ".dbo.";
+            BaseClass.ExecuteSQL("insert into " + y + "PurcChlnMst (Entry,Code,SerialDt,ChlDt) values ('ADJ','ADJ','2025-04-01','2025-04-01')");
+            int nAdjId = Extension.ToInt32(BaseClass.FillTable("select PurcChlnId from " + y + "PurcChlnMst where Code = 'ADJ'", new List<SqlParameter>()).Rows[0]["PurcChlnId"]);
+            BaseClass.ExecuteSQL("insert into " + y + "PurcChlnDet (PurcChlnId,SrNo,ItemId,Pcs,Rate,Mrp) values (" + nAdjId + ",1,1,5,40,100)");
+            try
+            {
+                System.Windows.Forms.Form mdi = Screen.Mdi();
+                BaseClass.OpenChildForm(mdi, "Reports.RepItemStockBatch", null, null, "RepItemStockBatch");
+                System.Windows.Forms.Form frm = mdi.MdiChildren.Single();
+                Screen.Field<System.Windows.Forms.Button>(frm, "btnShow").PerformClick();
+                Screen.Settle();
+                System.Windows.Forms.DataGridView grd = Screen.Field<System.Windows.Forms.DataGridView>(Screen.Field<Xceed.Grid.GridControl>(frm, "gridControl1"), "m_View");
+                int nRow = Enumerable.Range(0, grd.RowCount).First(i => Extension.ToInt32(grd["ItemId", i].Value) == 1);
+                Screen.TypeCell(grd, "PMrp", nRow, "120");
+                mdi.Close();
+                DataTable dtAdj = BaseClass.FillTable("select Pcs,Mrp from " + y + "PurcChlnDet where PurcChlnId = " + nAdjId, new List<SqlParameter>());
+                DataRow drAdj = Assert.Single(dtAdj.Rows.Cast<DataRow>());
+                Assert.Equal(120, Val(drAdj, "Mrp"), 2);
+                Assert.Equal(5, Val(drAdj, "Pcs"), 3);
+            }
+            finally
+            {
+                BaseClass.ExecuteSQL("delete from " + y + "PurcChlnDet where PurcChlnId = " + nAdjId + "; delete from " + y + "PurcChlnMst where PurcChlnId = " + nAdjId);
+            }
+        }
+
         [Fact]
         public void ItemStockDay_carries_each_days_balance_into_the_next()
         {
@@ -107,6 +140,46 @@ namespace Tests
             Assert.Equal(1230, Val(drTotal, "PRateValue"), 2);
         }
 
+        /// <summary>
+        /// With COTTON FABRIC's first lot sold out by a second sale of 1 case / 10 pcs on 20-05-2025, a
+        /// transfer on cases answered No to "Transfer Minus Stock ?" leaves that lot out of the view the
+        /// transfer reads, with the lines still in hand (the transfer then stops: no next year here).
+        /// </summary>
+        [Fact]
+        public void ItemStockFifo_transfer_without_minus_stock_leaves_out_a_sold_out_lot()
+        {
+            string y = ReportFixture.CurDb + ".dbo.";
+            BaseClass.ExecuteSQL("insert into " + y + "SaleMst (Entry,Code,InvNo,InvDt,BookId,AccId,TAmt,TGAmt) values ('SALE','SALE',2,'2025-05-20',1,3,1000,1000)");
+            int nSaleId = Extension.ToInt32(BaseClass.FillTable("select SaleId from " + y + "SaleMst where InvNo = 2", new List<SqlParameter>()).Rows[0]["SaleId"]);
+            BaseClass.ExecuteSQL("insert into " + y + "SaleDet (SaleId,SrNo,ItemId,PCase,Pcs,NetPcs,Rate,Amt,GAmt) values (" + nSaleId + ",1,1,1,10,10,100,1000,1000)");
+            List<string> asked = new List<string>();
+            System.Reflection.FieldInfo text = null;
+            DialogAnswerer answerer = new DialogAnswerer(() => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
+                .Where(f => f.DialogResult == System.Windows.Forms.DialogResult.None && (text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)) != null).ToList()
+                .ForEach(f =>
+                {
+                    asked.Add(Extension.Tostring(text.GetValue(f)));
+                    f.DialogResult = asked.Last() == "Transfer Minus Stock ?" ? System.Windows.Forms.DialogResult.No : System.Windows.Forms.DialogResult.Yes;
+                }));
+            DataTable tbl;
+            ReportFixture.Hold = true;
+            System.Windows.Forms.Application.AddMessageFilter(answerer);
+            try { tbl = ReportTests.Show("RepItemStockFifo", "RepItemStockDayFifo", frm => Screen.Field<System.Windows.Forms.CheckBox>(frm, "ChkTransfer").Checked = true); }
+            finally
+            {
+                System.Windows.Forms.Application.RemoveMessageFilter(answerer);
+                ReportFixture.Hold = false;
+                BaseClass.ExecuteSQL("delete from " + y + "SaleDet where SaleId = " + nSaleId + "; delete from " + y + "SaleMst where SaleId = " + nSaleId);
+            }
+            Assert.Equal("Transfer Minus Stock ?", asked[1]);
+            Assert.StartsWith("Next year Not created", asked.Last());
+            DataRow drTotal;
+            DataRow[] rows = ReportTests.Split(tbl, out drTotal);
+            Assert.DoesNotContain(rows, r => Extension.ToInt32(r["ItemId"]) == 1 && Extension.ToDateTime(r["sDate"]) == new DateTime(2025, 4, 20));
+            Assert.All(rows, r => Assert.True(Val(r, "BalCase") > 0));
+            Assert.Equal(3, rows.Length);
+        }
+
         [Fact]
         public void ItemStockValue_values_the_balance_at_the_net_purchase_rate()
         {
@@ -123,6 +196,39 @@ namespace Tests
             Assert.Equal(550, Val(drCS, "StockAmt"), 2);
             Assert.Equal(1680, Val(drTotal, "PGrossAmt"), 2);
             Assert.Equal(1430, Val(drTotal, "StockAmt"), 2);
+        }
+
+        /// <summary>
+        /// An MRP typed into the grid line of a batch that has an adjustment entry (ADJ challan
+        /// line of 5 pcs at MRP 100) moves that entry to the new MRP; no second entry is added.
+        /// </summary>
+        [Fact]
+        public void ItemStockValue_typed_mrp_moves_the_batchs_adjustment_entry()
+        {
+            string y = ReportFixture.CurDb + ".dbo.";
+            BaseClass.ExecuteSQL("insert into " + y + "PurcChlnMst (Entry,Code,SerialDt,ChlDt) values ('ADJ','ADJ','2025-04-01','2025-04-01')");
+            int nAdjId = Extension.ToInt32(BaseClass.FillTable("select PurcChlnId from " + y + "PurcChlnMst where Code = 'ADJ'", new List<SqlParameter>()).Rows[0]["PurcChlnId"]);
+            BaseClass.ExecuteSQL("insert into " + y + "PurcChlnDet (PurcChlnId,SrNo,ItemId,Pcs,Rate,Mrp) values (" + nAdjId + ",1,1,5,40,100)");
+            try
+            {
+                System.Windows.Forms.Form mdi = Screen.Mdi();
+                BaseClass.OpenChildForm(mdi, "Reports.RepItemStockFifoMedical", null, null, "RepItemStockValue");
+                System.Windows.Forms.Form frm = mdi.MdiChildren.Single();
+                Screen.Field<System.Windows.Forms.Button>(frm, "btnShow").PerformClick();
+                Screen.Settle();
+                System.Windows.Forms.DataGridView grd = Screen.Field<System.Windows.Forms.DataGridView>(Screen.Field<Xceed.Grid.GridControl>(frm, "gridControl1"), "m_View");
+                int nRow = Enumerable.Range(0, grd.RowCount).Single(i => Extension.ToInt32(grd["ItemId", i].Value) == 1 && Extension.ToDouble(grd["PMrp", i].Value) == 100);
+                Screen.TypeCell(grd, "PMrp", nRow, "120");
+                mdi.Close();
+                DataTable dtAdj = BaseClass.FillTable("select Pcs,Mrp from " + y + "PurcChlnDet where PurcChlnId = " + nAdjId, new List<SqlParameter>());
+                DataRow drAdj = Assert.Single(dtAdj.Rows.Cast<DataRow>());
+                Assert.Equal(120, Val(drAdj, "Mrp"), 2);
+                Assert.Equal(5, Val(drAdj, "Pcs"), 3);
+            }
+            finally
+            {
+                BaseClass.ExecuteSQL("delete from " + y + "PurcChlnDet where PurcChlnId = " + nAdjId + "; delete from " + y + "PurcChlnMst where PurcChlnId = " + nAdjId);
+            }
         }
 
         [Fact]

@@ -60,6 +60,30 @@ namespace Tests
             return BaseClass.FillTable(sql.Replace("Y.", ReportFixture.CurDb + ".dbo."), new List<SqlParameter> { new SqlParameter("@Id", nId) });
         }
 
+        /// <summary>
+        /// Tools > Update Database run, then a branch receipt and a branch issue of item 1 saved
+        /// through their services: the stock summary view (View_ItemStockSumm) counts the pieces
+        /// received and the free pieces issued.
+        /// </summary>
+        [Fact]
+        public void ItemStockSumm_counts_received_and_free_issued_pieces()
+        {
+            using (frmUpdateTables frm = new frmUpdateTables("A")) { frm.UpdateDatabase(); }
+            string cSql = "select isnull(sum(RecPcs),0) RecPcs, isnull(sum(IssFPcs),0) IssFPcs from Y.View_ItemStockSumm where ItemId = @Id";
+            DataRow before = Rows(cSql, 1).Rows[0];
+            Transaction.Models.RcvdMst.RcvdMst rcvd = new Transaction.Models.RcvdMst.RcvdMst { Remarks = "STOCK SUMM" };
+            rcvd.RcvdDet.Add(new Transaction.Models.RcvdMst.RcvdDet { SrNo = 1, ItemId = 1, Pcs = 4 });
+            new Transaction.Models.Services.RcvdMstService().Create(rcvd);
+            Transaction.Models.IssueMst.IssueMst issue = new Transaction.Models.IssueMst.IssueMst { Remarks = "STOCK SUMM" };
+            issue.IssueDet.Add(new Transaction.Models.IssueMst.IssueDet { SrNo = 1, ItemId = 1, Pcs = 3, FPcs = 2 });
+            new Transaction.Models.Services.IssueMstService().Create(issue);
+            DataRow after = Rows(cSql, 1).Rows[0];
+            Assert.Equal(4, Extension.ToDouble(after["RecPcs"]) - Extension.ToDouble(before["RecPcs"]));
+            Assert.Equal(2, Extension.ToDouble(after["IssFPcs"]) - Extension.ToDouble(before["IssFPcs"]));
+            Task.Run(() => new Transaction.Models.Services.RcvdMstService().Delete(rcvd.RcvdId)).Wait();
+            Task.Run(() => new Transaction.Models.Services.IssueMstService().Delete(issue.IssueId)).Wait();
+        }
+
         [Theory]
         [InlineData("SaleMst", "SaleDet", "SrNo", "SaleSubDet")]
         [InlineData("SaleChlnMst", "SaleChlnDet", "SrNo", "SaleChlnSubDet")]

@@ -397,6 +397,10 @@ namespace Tests
             Assert.Equal(Extension.ToInt32(drJob["AccId"]), Extension.ToInt32(tbl.Rows[0]["AccId"]));
             Assert.Equal(2, Extension.ToInt32(tbl.Rows[0]["ItemId"]));
             Assert.Equal(1000, Extension.ToDouble(tbl.Rows[0]["Amt"]));
+            // The line's taxable amount is kept in the slab of its GST rate.
+            DataRow drSlab = Rows("select M.gAmt0, M.gAmt5, M.gAmt12, M.gAmt18, M.gAmt28, D.SGstPer, D.IGstPer from Y.SaleMst M join Y.SaleDet D on D.SaleId = M.SaleId where M.SaleId = @p0", tbl.Rows[0]["SaleId"]).Rows[0];
+            double nGstPer = Math.Max(2 * Extension.ToDouble(drSlab["SGstPer"]), Extension.ToDouble(drSlab["IGstPer"]));
+            Assert.Equal(1000, Extension.ToDouble(drSlab["gAmt" + nGstPer]));
             // Add with the bill shown, and a second job billed: the first bill keeps its job.
             Click(frm, "btnAdd");
             cboSaleChlnId.Focus();

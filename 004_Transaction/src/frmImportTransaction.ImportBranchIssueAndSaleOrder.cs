@@ -564,6 +564,9 @@ private void BtnBranchIssue_Click(object sender, EventArgs e)
 								rowCnt = rowCnt + 1;
 								nSrNo = nSrNo + 1;
 								}
+
+							// Each order is saved with its lines as soon as they are read.
+							this.SaleOrdmstService.Create(this.SaleOrdmst);
 							}
 						else
 							{

@@ -493,7 +493,7 @@ private void BtnBranchIssue_Click(object sender, EventArgs e)
 					DateTime nOrdDt = Extension.ToDateTime(dtbl.DefaultView[rowCnt]["OrdDt"]);
 				
 					int nAccId = BaseClass.AddNewAccount(strAccName, "SALES", "SUNDRY DEBTORS", "");
-					int nBookId = BaseClass.AddNewAccount(strBookName, "SALE RTN BOOK", "P & L INCOME", "");
+					int nBookId = BaseClass.AddNewAccount(strBookName, "SALES BOOK", "P & L INCOME", "");
 					// The agent is ensured like an account even when the name is blank. The id is
 					// stored only when it is greater than 0.
 					int nAgentId = BaseClass.AddNewAccount(strAgentName, "AGENT", "SUNDRY DEBTORS", "");

@@ -739,19 +739,22 @@ namespace Tests
                 Rows("insert into Y.ScheduleMst (Schedule,SubSchedule) values ('CURRENT ASSETS','SUNDRY DEBTORS')");
             }
             int nOrdNo = 1000 + (int)(DateTime.Now.Ticks / 10000 % 100000) * 2;
+            // A new book each run: the import makes it, as a sale book the sale order screen lists.
+            string cBook = "ORDER BOOK " + nOrdNo;
             string cFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sale-order-" + DateTime.Now.Ticks + ".csv");
             System.IO.File.WriteAllLines(cFile, new[] {
                 "BookName,AccName,AgentName,Pcs,Qty,Weight,OrdNo,OrdDt,Code,ItemName",
-                "IMPORT ORDER BOOK,IMPORT ORDER PARTY,IMPORT ORDER AGENT,10,2,50," + nOrdNo + ",20/06/2025,,COTTON FABRIC",
-                "IMPORT ORDER BOOK,IMPORT ORDER PARTY,IMPORT ORDER AGENT,4,1,20," + nOrdNo + ",20/06/2025,,COTTON SHIRT" });
+                cBook + ",IMPORT ORDER PARTY,IMPORT ORDER AGENT,10,2,50," + nOrdNo + ",20/06/2025,,COTTON FABRIC",
+                cBook + ",IMPORT ORDER PARTY,IMPORT ORDER AGENT,4,1,20," + nOrdNo + ",20/06/2025,,COTTON SHIRT" });
             Form mdi = Mdi();
             List<string> lstSeen = Import(mdi, "frmImportTransaction", "mnuImportTransaction", "btnSaleOrder", cFile);
-            DataTable tbl = Rows("select M.OrdDt, A.AccName, I.ItemName, D.Pcs, D.PCase, D.Box from Y.SaleOrdMst M join Y.SaleOrdDet D on D.SaleOrdId = M.SaleOrdId" +
-                " left join C.AccMst A on A.AccId = M.AccId left join Y.ItemMst I on I.ItemId = D.ItemId where M.Entry = 'SORD' and M.OrdNo = @p0 order by D.SrNo", nOrdNo);
+            DataTable tbl = Rows("select M.OrdDt, A.AccName, I.ItemName, D.Pcs, D.PCase, D.Box, K.AccName BookName, K.AccType BookType from Y.SaleOrdMst M join Y.SaleOrdDet D on D.SaleOrdId = M.SaleOrdId" +
+                " left join C.AccMst A on A.AccId = M.AccId left join Y.AccMst K on K.AccId = M.BookId left join Y.ItemMst I on I.ItemId = D.ItemId where M.Entry = 'SORD' and M.OrdNo = @p0 order by D.SrNo", nOrdNo);
             Assert.True(tbl.Rows.Count == 2, "imported " + tbl.Rows.Count + ": " + string.Join(" | ", ReportFixture.Messages) + " seen " + string.Join(" | ", lstSeen));
             Assert.Contains(ReportFixture.Messages, m => m.Contains("Sale Order Transaction Transferred Successfully"));
             Assert.Equal(new DateTime(2025, 6, 20), Extension.ToDateTime(tbl.Rows[0]["OrdDt"]).Date);
             Assert.Equal("IMPORT ORDER PARTY", Extension.Tostring(tbl.Rows[0]["AccName"]));
+            Assert.Equal(new[] { cBook, "SALES BOOK" }, new[] { Extension.Tostring(tbl.Rows[0]["BookName"]), Extension.Tostring(tbl.Rows[0]["BookType"]) });
             Assert.Equal(new object[] { "COTTON FABRIC", 10.0, 2.0, 50.0 }, new object[] { Extension.Tostring(tbl.Rows[0]["ItemName"]), Extension.ToDouble(tbl.Rows[0]["Pcs"]), Extension.ToDouble(tbl.Rows[0]["PCase"]), Extension.ToDouble(tbl.Rows[0]["Box"]) });
             Assert.Equal(new object[] { "COTTON SHIRT", 4.0, 1.0, 20.0 }, new object[] { Extension.Tostring(tbl.Rows[1]["ItemName"]), Extension.ToDouble(tbl.Rows[1]["Pcs"]), Extension.ToDouble(tbl.Rows[1]["PCase"]), Extension.ToDouble(tbl.Rows[1]["Box"]) });
             mdi.Close();

@@ -138,6 +138,45 @@ namespace Tests
             mdi.Close();
         }
     
+        /// <summary>
+        /// LR entry: F5 in the order box lists the customer's order lines still pending, an order
+        /// line an earlier LR took in part among them, with what is left of it; the line picked
+        /// fills the LR with that balance.
+        /// </summary>
+        [Fact]
+        public void LrEntry_takes_the_balance_of_a_part_filled_order_on_F5()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLrMst", "LRCH", "mnuLrEntry");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "12/05/2025";
+            Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 0;
+            ComboBox cboAccId = Field<ComboBox>(frm, "cboAccId");
+            cboAccId.SelectedIndex = 0;
+            int nAccId = Extension.ToInt32(cboAccId.SelectedValue);
+            // An order line of 100 pieces, 300 weight and 5000 value, of which an earlier LR took 40, 100 and 2000.
+            int nOrdNo = 500000 + (int)(DateTime.Now.Ticks / 10000 % 100000);
+            Rows("insert into Y.SaleOrdMst (Entry,Code,OrdNo,OrdDt,AccId) values ('SORD','SORD',@p0,'2025-05-01',@p1)", nOrdNo, nAccId);
+            int nOrdId = Extension.ToInt32(Rows("select SaleOrdId from Y.SaleOrdMst where Entry = 'SORD' and OrdNo = @p0", nOrdNo).Rows[0]["SaleOrdId"]);
+            Rows("insert into Y.SaleOrdDet (SaleOrdId,SrNo,ItemId,Pcs,PCase,Box,Rate) values (@p0,1,1,100,5000,300,50)", nOrdId);
+            int nOrdDetId = Extension.ToInt32(Rows("select SaleOrdDetId from Y.SaleOrdDet where SaleOrdId = @p0", nOrdId).Rows[0]["SaleOrdDetId"]);
+            Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,ChlChr,ChlDt,HasteId,AccId,DAccId,SaleOrdDetId,Pcs,Wt,TAmt) values ('LRCH','LRCH',@p0,'O','2025-05-05',1,@p1,@p1,@p2,40,100,2000)", nOrdNo, nAccId, nOrdDetId);
+            Control txtOrderNo = Field<Control>(frm, "txtOrderNo");
+            txtOrderNo.Focus();
+            Settle();
+            List<string> lstSeen = new List<string>();
+            DialogAnswerer answerer = new DialogAnswerer(() => PickInList(nOrdNo.ToString(), "SaleOrdDetId", lstSeen, nOrdDetId));
+            Application.AddMessageFilter(answerer);
+            try { Key(txtOrderNo, Keys.F5); }
+            finally { Application.RemoveMessageFilter(answerer); }
+            Transaction.Models.SaleChlnMst.SaleChlnMst lr = (Transaction.Models.SaleChlnMst.SaleChlnMst)frm.bindingSource.Current;
+            Assert.True(nOrdDetId == Extension.ToInt32(lr.SaleOrdDetId), "not picked: " + string.Join(" | ", lstSeen) + " " + string.Join(" | ", ReportFixture.Messages));
+            Assert.Equal(new[] { 60.0, 200, 3000 }, new[] { Extension.ToDouble(lr.Pcs), Extension.ToDouble(lr.Wt), Extension.ToDouble(lr.TAmt) });
+            Assert.Equal(nOrdNo.ToString(), txtOrderNo.Text);
+            Click(frm, "btnCancel");
+            mdi.Close();
+        }
+
         [Fact]
         public void LrUnLoad_saves_an_unloading_with_its_LR_lines()
         {

@@ -936,25 +936,30 @@ namespace Transaction
                 return;
             }
 
-            await Task.Run(() => { LRLoadmstService.Delete(LRLoadmst.LRLoadId.ToInt32());});
-          
-            FillViewTable();
-
-            if (bindingSource.Current is SaleChlnMst)
+            // A load is not deleted while an LR of its lines is in a bill; the lines are looked
+            // for in the bills before anything is deleted.
+            if (bindingSource.Current is LRLoadMst)
             {
-                int nChlnId = ((SaleChlnMst)bindingSource.Current).SaleChlnId.ToInt32();
-                using (DataTable Tbl = new DataTable())
+                foreach (LRLoadDet det in ((LRLoadMst)bindingSource.Current).LRLoadDet.Where(d => d.SaleChlnId.ToInt32() > 0))
                 {
-                    string cmd = "select isnull(SaleMst.InvNo,0) InvNo from " + GlobalVars.gCurDatabase + ".dbo.SaleMst left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleId = SaleMst.SaleId Where isnull(SaleDet.SaleChlnId,0) = "+ nChlnId.ToString();
-                    BaseClass.FillTable(Tbl, cmd);
-                    if (Tbl.Rows.Count > 0)
+                    int nChlnId = det.SaleChlnId.ToInt32();
+                    using (DataTable Tbl = new DataTable())
                     {
-                        MessageBox.Show(this,"Bill number : "+Tbl.Rows[0]["InvNo"].ToInt32().ToString()+" Generated","Deletion not possible");
-                        e.Cancel = true;
-                        return;
+                        string cmd = "select isnull(SaleMst.InvNo,0) InvNo from " + GlobalVars.gCurDatabase + ".dbo.SaleMst left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleId = SaleMst.SaleId Where isnull(SaleDet.SaleChlnId,0) = "+ nChlnId.ToString();
+                        BaseClass.FillTable(Tbl, cmd);
+                        if (Tbl.Rows.Count > 0)
+                        {
+                            MessageBox.Show(this,"Bill number : "+Tbl.Rows[0]["InvNo"].ToInt32().ToString()+" Generated","Deletion not possible");
+                            e.Cancel = true;
+                            return;
+                        }
                     }
                 }
             }
+
+            await Task.Run(() => { LRLoadmstService.Delete(LRLoadmst.LRLoadId.ToInt32());});
+          
+            FillViewTable();
 
             using (DataTable Tbl = new DataTable())
             {

@@ -126,6 +126,48 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>LR Load: Delete keeps a load while one of its LRs is in a bill, and deletes it once the bill is gone.</summary>
+        [Fact]
+        public void LrLoad_DeleteRefusedWhileAnLrIsBilled()
+        {
+            int nChlNo = 10000 + Extension.ToInt32(Rows("select isnull(max(ChlNo),0) No from Y.SaleChlnMst where Code = 'LRCH'").Rows[0]["No"]);
+            Rows("insert into Y.SaleChlnMst (Entry,Code,ChlNo,ChlChr,ChlDt,HasteId,AccId,DAccId,Qty,Wt,NetAmt) values ('LRCH','LRCH',@p0,'','2025-05-11',1,1,2,5,120,900)", nChlNo);
+            int nLrId = Extension.ToInt32(Rows("select SaleChlnId from Y.SaleChlnMst where Code = 'LRCH' and ChlNo = @p0", nChlNo).Rows[0]["SaleChlnId"]);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLRLoadMst", "LOAD", "mnuLRLoad");
+            frm.msgDeleteAlert = false;
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtChlDt").Text = "13/05/2025";
+            Field<ComboBox>(frm, "cboHasteId").SelectedIndex = 0;
+            Field<ComboBox>(frm, "cboTHasteId").SelectedIndex = 1;
+            string cRemarks = "GRID LOAD BILLED " + DateTime.Now.Ticks;
+            Field<Control>(frm, "txtRemarks").Text = cRemarks;
+            TypeCell(Field<DataGridView>(frm, "grdPurc"), "ColChlNo", 0, nChlNo.ToString());
+            Click(frm, "btnSave");
+            Assert.True(frm.nAddEditMode == 0, string.Join(" | ", ReportFixture.Messages));
+            int nLoadId = Extension.ToInt32(Rows("select LRLoadId from Y.LRLoadMst where Remarks = @p0", cRemarks).Rows[0]["LRLoadId"]);
+            // The LR is billed (LR Invoice keeps the LR on the bill's line).
+            int nInvNo = 90000 + nChlNo % 10000;
+            Rows("insert into Y.SaleMst (Entry,Code,InvNo,InvDt,AccId) values ('SALE','LRIN',@p0,'2025-05-14',1)", nInvNo);
+            int nSaleId = Extension.ToInt32(Rows("select SaleId from Y.SaleMst where Code = 'LRIN' and InvNo = @p0", nInvNo).Rows[0]["SaleId"]);
+            Rows("insert into Y.SaleDet (SaleId,SrNo,SaleChlnId,Amt) values (@p0,1,@p1,900)", nSaleId, nLrId);
+            ReportFixture.Messages.Clear();
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 20; i++) { Settle(); }
+            Assert.Equal(1, Rows("select LRLoadId from Y.LRLoadMst where LRLoadId = @p0", nLoadId).Rows.Count);
+            Assert.Equal(1, Rows("select LRLoadDetId from Y.LRLoadDet where LRLoadId = @p0", nLoadId).Rows.Count);
+            Assert.Contains(ReportFixture.Messages, m => m.Contains("Bill number : " + nInvNo));
+            // Once the bill is gone the load deletes.
+            Rows("delete from Y.SaleDet where SaleId = @p0; delete from Y.SaleMst where SaleId = @p0", nSaleId);
+            // The navigator went on to the load before it, if there is one: Next comes back.
+            if (Extension.ToInt32(((Transaction.Models.LRLoadMst.LRLoadMst)frm.bindingSource.Current).LRLoadId) != nLoadId) { Click(frm, "btnNext"); }
+            Assert.Equal(nLoadId, Extension.ToInt32(((Transaction.Models.LRLoadMst.LRLoadMst)frm.bindingSource.Current).LRLoadId));
+            Click(frm, "btnDelete");
+            for (int i = 0; i < 100 && Rows("select LRLoadId from Y.LRLoadMst where LRLoadId = @p0", nLoadId).Rows.Count > 0; i++) { Settle(); }
+            Assert.Equal(0, Rows("select LRLoadId from Y.LRLoadMst where LRLoadId = @p0", nLoadId).Rows.Count);
+            mdi.Close();
+        }
+
         /// <summary>Payment Voucher: the line whose item is chosen by name takes its Pcs, Rate and Advance; the header totals the advance.</summary>
         [Fact]
         public void PaymentVoucher_LineTyped()

@@ -428,9 +428,13 @@ namespace Liabrary
             }
         }
 
+        /// <summary>
+        /// Cancel works while the buttons are in edit, also where the screen itself has left the entry
+        /// (a master taken from another firm sets viewing and selects Cancel).
+        /// </summary>
         private void DoCancel(object sender)
         {
-            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW) { return; }
+            if (nAddEditMode == BaseClass.EnumAddEditMode.VIEW && !btnCancel.Enabled) { return; }
             btnCancel.Checked = true;
             try
             {

@@ -85,6 +85,47 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// A new lot whose number another firm holds, its question answered Yes: the firm's lot is taken into this firm,
+        /// and Cancel leaves the new entry, with the record buttons at work again.
+        /// </summary>
+        [Fact]
+        public void LotMst_NumberOfAnotherFirm_AnsweredYes_CancelShowsTheLot()
+        {
+            string lot = "OTHER FIRM LOT " + DateTime.Now.Ticks.ToString().Substring(9);
+            Rows("insert into C.LotMst (LotNo) values (@p0)", lot);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLotMst", "mnuLot");
+            Click(frm, "btnAdd");
+            Control cbo = Field<Control>(frm, "cboLotNo");
+            cbo.Focus();
+            cbo.Text = lot;
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.Visible && f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance) != null) { f.DialogResult = DialogResult.Yes; }
+                }
+            };
+            ReportFixture.Hold = true;
+            tmr.Start();
+            try
+            {
+                Key(cbo, Keys.Tab);
+            }
+            finally
+            {
+                tmr.Stop();
+                ReportFixture.Hold = false;
+            }
+            Assert.Equal(1, Rows("select LotId from Y.LotMst where LotNo = @p0", lot).Rows.Count);
+            Click(frm, "btnCancel");
+            Assert.True(frm.bindingNavigator.Items["btnAdd"].Enabled);
+            Assert.False(cbo.Enabled);
+            mdi.Close();
+        }
+
         /// <summary>A lot another user deleted after the screen listed it: stepping to it shows a blank lot.</summary>
         [Fact]
         public void LotMst_StepToALotDeletedMeanwhile_ShowsItBlank()

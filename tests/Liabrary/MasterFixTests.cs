@@ -62,39 +62,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// A new lot whose number another firm holds, its question answered No as the box is left by Tab:
-        /// Save is there again and saves the lot in this firm.
+        /// A new lot whose number another firm holds, typed into a new entry and left by Tab, its question answered as
+        /// given (the question kept in ReportFixture.Messages).
         /// </summary>
-        [Fact]
-        public void LotMst_NumberOfAnotherFirm_AnsweredNo_StillSaves()
+        private static frmNavigation AddLotOfAnotherFirm(Form mdi, string lot, DialogResult answer)
         {
-            string lot = "OTHER FIRM LOT " + DateTime.Now.Ticks.ToString().Substring(9);
             Rows("insert into C.LotMst (LotNo) values (@p0)", lot);
-            Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, "frmLotMst", "mnuLot");
-            Click(frm, "btnAdd");
-            Control cbo = Field<Control>(frm, "cboLotNo");
-            cbo.Focus();
-            cbo.Text = lot;
-            Key(cbo, Keys.Tab);
-            Assert.Contains("This Type found in other firm\n Want to Add this Lot in current firm ?", ReportFixture.Messages);
-            Assert.True(frm.bindingNavigator.Items["btnSave"].Available);
-            Click(frm, "btnSave");
-            Assert.Equal(0, frm.nAddEditMode);
-            Assert.Equal(1, Rows("select LotId from Y.LotMst where LotNo = @p0", lot).Rows.Count);
-            mdi.Close();
-        }
-
-        /// <summary>
-        /// A new lot whose number another firm holds, its question answered Yes: the firm's lot is taken into this firm,
-        /// and Cancel leaves the new entry, with the record buttons at work again.
-        /// </summary>
-        [Fact]
-        public void LotMst_NumberOfAnotherFirm_AnsweredYes_CancelShowsTheLot()
-        {
-            string lot = "OTHER FIRM LOT " + DateTime.Now.Ticks.ToString().Substring(9);
-            Rows("insert into C.LotMst (LotNo) values (@p0)", lot);
-            Form mdi = Mdi();
             frmNavigation frm = Open(mdi, "frmLotMst", "mnuLot");
             Click(frm, "btnAdd");
             Control cbo = Field<Control>(frm, "cboLotNo");
@@ -105,7 +78,12 @@ namespace Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.Visible && f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance) != null) { f.DialogResult = DialogResult.Yes; }
+                    System.Reflection.FieldInfo fldText = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    if (f.Visible && fldText != null)
+                    {
+                        ReportFixture.Messages.Add(Extension.Tostring(fldText.GetValue(f)));
+                        f.DialogResult = answer;
+                    }
                 }
             };
             ReportFixture.Hold = true;
@@ -119,10 +97,34 @@ namespace Tests
                 tmr.Stop();
                 ReportFixture.Hold = false;
             }
+            Assert.Contains("This Type found in other firm\n Want to Add this Lot in current firm ?", ReportFixture.Messages);
+            return frm;
+        }
+
+        /// <summary>
+        /// A new lot whose number another firm holds: answered No, Save is there again and saves the lot in this firm;
+        /// answered Yes, the firm's lot is taken into this firm, and Cancel leaves the new entry, with the record buttons
+        /// at work again.
+        /// </summary>
+        [Fact]
+        public void LotMst_NumberOfAnotherFirm_AnsweredNoSaves_AnsweredYesIsTakenIn()
+        {
+            string lot = "OTHER FIRM LOT " + DateTime.Now.Ticks.ToString().Substring(9);
+            Form mdi = Mdi();
+            frmNavigation frm = AddLotOfAnotherFirm(mdi, lot, DialogResult.No);
+            Assert.True(frm.bindingNavigator.Items["btnSave"].Available);
+            Click(frm, "btnSave");
+            Assert.Equal(0, frm.nAddEditMode);
+            Assert.Equal(1, Rows("select LotId from Y.LotMst where LotNo = @p0", lot).Rows.Count);
+            mdi.Close();
+
+            lot = "OTHER FIRM LOT Y" + DateTime.Now.Ticks.ToString().Substring(9);
+            mdi = Mdi();
+            frm = AddLotOfAnotherFirm(mdi, lot, DialogResult.Yes);
             Assert.Equal(1, Rows("select LotId from Y.LotMst where LotNo = @p0", lot).Rows.Count);
             Click(frm, "btnCancel");
             Assert.True(frm.bindingNavigator.Items["btnAdd"].Enabled);
-            Assert.False(cbo.Enabled);
+            Assert.False(Field<Control>(frm, "cboLotNo").Enabled);
             mdi.Close();
         }
 

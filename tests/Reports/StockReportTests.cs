@@ -79,30 +79,7 @@ namespace Tests
         [Fact]
         public void ItemStockBatch_typed_mrp_moves_the_items_adjustment_entry()
         {
-            string y = ReportFixture.CurDb + ".dbo.";
-            BaseClass.ExecuteSQL("insert into " + y + "PurcChlnMst (Entry,Code,SerialDt,ChlDt) values ('ADJ','ADJ','2025-04-01','2025-04-01')");
-            int nAdjId = Extension.ToInt32(BaseClass.FillTable("select PurcChlnId from " + y + "PurcChlnMst where Code = 'ADJ'", new List<SqlParameter>()).Rows[0]["PurcChlnId"]);
-            BaseClass.ExecuteSQL("insert into " + y + "PurcChlnDet (PurcChlnId,SrNo,ItemId,Pcs,Rate,Mrp) values (" + nAdjId + ",1,1,5,40,100)");
-            try
-            {
-                System.Windows.Forms.Form mdi = Screen.Mdi();
-                BaseClass.OpenChildForm(mdi, "Reports.RepItemStockBatch", null, null, "RepItemStockBatch");
-                System.Windows.Forms.Form frm = mdi.MdiChildren.Single();
-                Screen.Field<System.Windows.Forms.Button>(frm, "btnShow").PerformClick();
-                Screen.Settle();
-                System.Windows.Forms.DataGridView grd = Screen.Field<System.Windows.Forms.DataGridView>(Screen.Field<Xceed.Grid.GridControl>(frm, "gridControl1"), "m_View");
-                int nRow = Enumerable.Range(0, grd.RowCount).First(i => Extension.ToInt32(grd["ItemId", i].Value) == 1);
-                Screen.TypeCell(grd, "PMrp", nRow, "120");
-                mdi.Close();
-                DataTable dtAdj = BaseClass.FillTable("select Pcs,Mrp from " + y + "PurcChlnDet where PurcChlnId = " + nAdjId, new List<SqlParameter>());
-                DataRow drAdj = Assert.Single(dtAdj.Rows.Cast<DataRow>());
-                Assert.Equal(120, Val(drAdj, "Mrp"), 2);
-                Assert.Equal(5, Val(drAdj, "Pcs"), 3);
-            }
-            finally
-            {
-                BaseClass.ExecuteSQL("delete from " + y + "PurcChlnDet where PurcChlnId = " + nAdjId + "; delete from " + y + "PurcChlnMst where PurcChlnId = " + nAdjId);
-            }
+            TypedMrpMovesTheAdjustmentEntry("Reports.RepItemStockBatch", "RepItemStockBatch", grd => Enumerable.Range(0, grd.RowCount).First(i => Extension.ToInt32(grd["ItemId", i].Value) == 1));
         }
 
         [Fact]
@@ -205,6 +182,15 @@ namespace Tests
         [Fact]
         public void ItemStockValue_typed_mrp_moves_the_batchs_adjustment_entry()
         {
+            TypedMrpMovesTheAdjustmentEntry("Reports.RepItemStockFifoMedical", "RepItemStockValue", grd => Enumerable.Range(0, grd.RowCount).Single(i => Extension.ToInt32(grd["ItemId", i].Value) == 1 && Extension.ToDouble(grd["PMrp", i].Value) == 100));
+        }
+
+        /// <summary>
+        /// Adds an adjustment entry of item 1 (ADJ challan line of 5 pcs at MRP 100), opens the report, types MRP 120 into
+        /// the line that line picks, and checks the entry itself took the new MRP.
+        /// </summary>
+        private static void TypedMrpMovesTheAdjustmentEntry(string report, string menu, Func<System.Windows.Forms.DataGridView, int> line)
+        {
             string y = ReportFixture.CurDb + ".dbo.";
             BaseClass.ExecuteSQL("insert into " + y + "PurcChlnMst (Entry,Code,SerialDt,ChlDt) values ('ADJ','ADJ','2025-04-01','2025-04-01')");
             int nAdjId = Extension.ToInt32(BaseClass.FillTable("select PurcChlnId from " + y + "PurcChlnMst where Code = 'ADJ'", new List<SqlParameter>()).Rows[0]["PurcChlnId"]);
@@ -212,12 +198,12 @@ namespace Tests
             try
             {
                 System.Windows.Forms.Form mdi = Screen.Mdi();
-                BaseClass.OpenChildForm(mdi, "Reports.RepItemStockFifoMedical", null, null, "RepItemStockValue");
+                BaseClass.OpenChildForm(mdi, report, null, null, menu);
                 System.Windows.Forms.Form frm = mdi.MdiChildren.Single();
                 Screen.Field<System.Windows.Forms.Button>(frm, "btnShow").PerformClick();
                 Screen.Settle();
                 System.Windows.Forms.DataGridView grd = Screen.Field<System.Windows.Forms.DataGridView>(Screen.Field<Xceed.Grid.GridControl>(frm, "gridControl1"), "m_View");
-                int nRow = Enumerable.Range(0, grd.RowCount).Single(i => Extension.ToInt32(grd["ItemId", i].Value) == 1 && Extension.ToDouble(grd["PMrp", i].Value) == 100);
+                int nRow = line(grd);
                 Screen.TypeCell(grd, "PMrp", nRow, "120");
                 mdi.Close();
                 DataTable dtAdj = BaseClass.FillTable("select Pcs,Mrp from " + y + "PurcChlnDet where PurcChlnId = " + nAdjId, new List<SqlParameter>());

@@ -128,35 +128,24 @@ namespace Tests
             mdi.Close();
         }
 
-        /// <summary>A lot another user deleted after the screen listed it: stepping to it shows a blank lot.</summary>
-        [Fact]
-        public void LotMst_StepToALotDeletedMeanwhile_ShowsItBlank()
+        /// <summary>
+        /// A lot or an account group another user deleted after the screen listed it: stepping to it shows a blank record.
+        /// </summary>
+        [Theory]
+        [InlineData("frmLotMst", "mnuLot", "LotMst", "LotId", "LotNo", "cboLotNo")]
+        [InlineData("frmAcGrpMst", "accountGroupToolStripMenuItem", "AcGrpMst", "AcGrpId", "AcGrpName", "cboAcGrpName")]
+        public void Master_StepToARecordDeletedMeanwhile_ShowsItBlank(string form, string menu, string table, string id, string name, string box)
         {
-            Rows("delete from Y.LotMst where LotNo like 'ZZZ GONE %'; delete from C.LotMst where LotNo like 'ZZZ GONE %'");
-            string lot = "ZZZ GONE " + DateTime.Now.Ticks.ToString().Substring(9);
-            Rows("insert into C.LotMst (LotNo) values (@p0); insert into Y.LotMst (LotId,LotNo) select LotId,LotNo from C.LotMst where LotNo = @p0", lot);
+            string y = "Y." + table, c = "C." + table;
+            Rows("delete from " + y + " where " + name + " like 'ZZZ GONE %'; delete from " + c + " where " + name + " like 'ZZZ GONE %'");
+            string gone = "ZZZ GONE " + DateTime.Now.Ticks.ToString().Substring(9);
+            Rows("insert into " + c + " (" + name + ") values (@p0); insert into " + y + " (" + id + "," + name + ") select " + id + "," + name + " from " + c + " where " + name + " = @p0", gone);
             Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, "frmLotMst", "mnuLot");
+            frmNavigation frm = Open(mdi, form, menu);
             Click(frm, "btnFirst");
-            Rows("delete from Y.LotMst where LotNo = @p0; delete from C.LotMst where LotNo = @p0", lot);
+            Rows("delete from " + y + " where " + name + " = @p0; delete from " + c + " where " + name + " = @p0", gone);
             Click(frm, "btnLast");
-            Assert.Equal("", Field<Control>(frm, "cboLotNo").Text);
-            mdi.Close();
-        }
-
-        /// <summary>An account group another user deleted after the screen listed it: stepping to it shows a blank group.</summary>
-        [Fact]
-        public void AcGrpMst_StepToAGroupDeletedMeanwhile_ShowsItBlank()
-        {
-            Rows("delete from Y.AcGrpMst where AcGrpName like 'ZZZ GONE %'; delete from C.AcGrpMst where AcGrpName like 'ZZZ GONE %'");
-            string grp = "ZZZ GONE GROUP " + DateTime.Now.Ticks.ToString().Substring(9);
-            Rows("insert into C.AcGrpMst (AcGrpName) values (@p0); insert into Y.AcGrpMst (AcGrpId,AcGrpName) select AcGrpId,AcGrpName from C.AcGrpMst where AcGrpName = @p0", grp);
-            Form mdi = Mdi();
-            frmNavigation frm = Open(mdi, "frmAcGrpMst", "accountGroupToolStripMenuItem");
-            Click(frm, "btnFirst");
-            Rows("delete from Y.AcGrpMst where AcGrpName = @p0; delete from C.AcGrpMst where AcGrpName = @p0", grp);
-            Click(frm, "btnLast");
-            Assert.Equal("", Field<Control>(frm, "cboAcGrpName").Text);
+            Assert.Equal("", Field<Control>(frm, box).Text);
             mdi.Close();
         }
 

@@ -1826,6 +1826,10 @@ namespace Transaction
                 UpdateValues();
                 CallFooterTotal();
             }
+            else
+            {
+                e.Cancel = true;
+            }
         }
 
         private void grdPurc_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)

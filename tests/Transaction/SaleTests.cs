@@ -778,6 +778,40 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>
+        /// Delete answered Yes to the first question and No to the receipt's own "Sure to Delete ?":
+        /// the receipt, its cash voucher and its journal all stay.
+        /// </summary>
+        [Fact]
+        public void SaleRcptMst_DeleteAnsweredNo_KeepsReceiptAndVoucher()
+        {
+            Form mdi = Mdi();
+            int nSaleId = SaveBill(mdi, "20/05/2025");
+            BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND");
+            frmNavigation frm = Open(mdi, "frmSaleRcptMst", "RCPT", "mnuSaleRcptMst");
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtSerialDt").Text = "21/05/2025";
+            TypeCell(grd, "ColBillNo", 0, Extension.Tostring(Query("select VouNo from Y.AdjBillMst where Entry = 'SALE' and RecordId = @p0", nSaleId).Rows[0]["VouNo"]));
+            TypeCell(grd, "ColBookId", 0, "CASH A/C");
+            TypeCell(grd, "ColAdjAmt", 0, "100");
+            Click(frm, "btnSave");
+            int nRcptId = Current<int>(frm, "SaleRcptId");
+            int nBankDetId = Extension.ToInt32(Query("select BankDetId from Y.SaleRcptDet where SaleRcptId = @p0", nRcptId).Rows[0]["BankDetId"]);
+            ReportFixture.Hold = true;
+            DialogAnswerer answerer = new DialogAnswerer(() => Application.OpenForms.Cast<Form>().Where(f => f.DialogResult == DialogResult.None && f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null).ToList()
+                .ForEach(f => f.DialogResult = Extension.Tostring(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).StartsWith("Sure to Delete") ? DialogResult.No : DialogResult.Yes));
+            Application.AddMessageFilter(answerer);
+            try { Click(frm, "btnDelete"); }
+            finally { Application.RemoveMessageFilter(answerer); ReportFixture.Hold = false; }
+            for (int i = 0; i < 20; i++) { Settle(); }
+            Assert.Equal(1, Query("select SaleRcptId from Y.SaleRcptMst where SaleRcptId = @p0", nRcptId).Rows.Count);
+            DataRow bank = Query("select BankId from Y.BankDet where BankDetId = @p0", nBankDetId).Rows.Cast<DataRow>().Single();
+            Assert.Equal(1, Query("select BankId from Y.BankMst where BankId = @p0", bank["BankId"]).Rows.Count);
+            Assert.NotEmpty(Query("select * from Y.JournalMst where Entry = 'CASH' and RecordId = @p0", bank["BankId"]).Rows);
+            mdi.Close();
+        }
+
         /// <summary>Transaction > Receipt Module opens the sale receipt screen.</summary>
         [Fact]
         public void ReceiptModule_menu_opens_the_sale_receipt()

@@ -169,10 +169,14 @@ namespace Liabrary
             else
             {
                 AcGrpmstService.Create(AcGrpmst);
-                nSearchId = AcGrpmst.AcGrpId.ToInt32();
             }
 
+            // FillViewTable points nSearchId at the last row; the saved group's id and RecordNo
+            // are read back after it so the screen stays on it.
             FillViewTable();
+            nSearchId = AcGrpmst.AcGrpId.ToInt32();
+            DataRow[] drSaved = TblAcGrpMst.Select("AcGrpId = " + nSearchId.ToString());
+            if (drSaved.Length > 0) nRecordNo = (drSaved[0]["RecordNo"]).ToInt32();
 
             if (combo != null)
             {

@@ -171,8 +171,7 @@ namespace Liabrary
             if(InsCompmst != null && nAddEditMode == BaseClass.EnumAddEditMode.ADD)InsCompmst.CrtBy = GlobalVars.gnUserID;
             else if (InsCompmst != null && nAddEditMode == BaseClass.EnumAddEditMode.EDIT) InsCompmst.MdfBy = GlobalVars.gnUserID;
 
-            // An id of 0 means the record was never stored. Create fills the new id on the object,
-            // and it is read back so the form stays on the new record.
+            // An id of 0 means the record was never stored. Create fills the new id on the object.
             if (InsCompmst.InsCompId != 0)
             {
                 InsCompmstService.Edit(InsCompmst);
@@ -180,12 +179,15 @@ namespace Liabrary
             else
             {
                 InsCompmstService.Create(InsCompmst);
-                nSearchId = InsCompmst.InsCompId.ToInt32();
             }
 
             // The list is refreshed before the caller's combo is refilled, so RecordNo numbering
-            // includes the saved company.
+            // includes the saved company. FillViewTable points nSearchId at the last row, so the
+            // saved company's id and RecordNo are read back after it and the form stays on it.
             FillViewTable();
+            nSearchId = InsCompmst.InsCompId.ToInt32();
+            DataRow[] drSaved = TblInsCompMst.Select("InsCompId = " + nSearchId.ToString());
+            if (drSaved.Length > 0) nRecordNo = Extension.ToInt32(drSaved[0]["RecordNo"]);
             if (combo != null)
             {
                 UnitOfWork unitOfWork = new UnitOfWork();

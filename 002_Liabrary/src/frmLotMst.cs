@@ -177,8 +177,7 @@ namespace Liabrary
 				Lotmst.MdfBy = GlobalVars.gnUserID;
 			}
 
-			// A LotId of zero marks an unsaved lot. After Create, the new id becomes the search id
-			// so the saved lot stays shown.
+			// A LotId of zero marks an unsaved lot; Create fills the new id on the lot.
 			if (Lotmst.LotId != 0)
 			{
 				LotmstService.Edit(Lotmst);
@@ -186,7 +185,6 @@ namespace Liabrary
 			else
 			{
 				LotmstService.Create(Lotmst);
-				nSearchId = Lotmst.LotId.ToInt32();
 			}
 			// When opened from a caller's combo, the caller's list is refilled, the new lot is
 			// selected there, and the form closes.
@@ -216,7 +214,12 @@ namespace Liabrary
 
 				this.Close();
 			}
+			// FillViewTable points nSearchId at the last row; the saved lot's id and RecordNo are
+			// read back after it so the saved lot stays shown.
 			FillViewTable();
+			nSearchId = Lotmst.LotId.ToInt32();
+			DataRow[] drSaved = TblLotMst.Select("LotId = " + nSearchId.ToString());
+			if (drSaved.Length > 0) nRecordNo = drSaved[0]["RecordNo"].ToInt32();
 		}
 
 

@@ -108,9 +108,9 @@ namespace Liabrary
                  + " Order By UserMst.UserName";
 
             BaseClass.FillTable(TblUserMst, sSql);
-            // The last row's UserId becomes the search id. After a save or delete, FillViewTable
-            // rebuilds the table and the form is left pointing at the last user by name, or at 0
-            // when no users remain.
+            // The last row's UserId becomes the search id. After a delete, FillViewTable rebuilds
+            // the table and the form is left pointing at the last user by name, or at 0 when no
+            // users remain (a save points it back at the saved user).
             int count = TblUserMst.Rows.Count - 1;
             if (count > -1)
             {
@@ -198,14 +198,17 @@ namespace Liabrary
             else
             {
                 UsermstService.Create(Usermst);
-                // The new UserId is read back from the model after Create, so Create has to fill
-                // it in for the next lookup to find the record just added.
-                nSearchId = Usermst.UserId.ToInt32();
             }
 
             bindingNavigator.Items["btnLast"].Enabled = bindingNavigator.Items["btnbindingNavigatorPositionItem"].Enabled = bindingNavigator.Items["btnNext"].Enabled = bindingNavigator.Items["btnPrevious"].Enabled = bindingNavigator.Items["btnFirst"].Enabled = false;
 
             FillViewTable();
+            // The new UserId is read back from the model after Create, so Create has to fill it
+            // in; it and its RecordNo are read after FillViewTable, which points at the last row,
+            // for the next lookup to find the record just saved.
+            nSearchId = Usermst.UserId.ToInt32();
+            DataRow[] drSaved = TblUserMst.Select("UserId = " + nSearchId.ToString());
+            if (drSaved.Length > 0) nRecordNo = drSaved[0]["RecordNo"].ToInt32();
         }
 
         private async void frmUserMst_View_Click(object sender, CancelEventArgs e)

@@ -168,7 +168,7 @@ namespace Liabrary
             }
 
             // VehicleId 0 means the entity has never been stored, so it is created; otherwise it
-            // is updated. The new id is kept so the list can return to it.
+            // is updated.
             if (Vehiclemst.VehicleId != 0)
             {
                 VehiclemstService.Edit(Vehiclemst);
@@ -176,7 +176,6 @@ namespace Liabrary
             else
             {
                 VehiclemstService.Create(Vehiclemst);
-                nSearchId = Vehiclemst.VehicleId.ToInt32();
             }
             // Each picker is refilled and, for the multi-combo and grid column, pointed at the
             // saved vehicle's id before the form closes, handing the new vehicle back to the
@@ -201,7 +200,12 @@ namespace Liabrary
                 gridcombo.Tag = ((Liabrary.Models.VehicleMst.VehicleMst)bindingSource.Current).VehicleId.ToInt32();
                 this.Close();
             }
+            // FillViewTable points nSearchId at the last row; the saved vehicle's id and RecordNo
+            // are read back after it so the list returns to it.
             FillViewTable();
+            nSearchId = Vehiclemst.VehicleId.ToInt32();
+            System.Data.DataRow[] drSaved = TblVehicleMst.Select("VehicleId = " + nSearchId.ToString());
+            if (drSaved.Length > 0) nRecordNo = Extension.ToInt32(drSaved[0]["RecordNo"]);
         }
         private void txtSalesManName_KeyDown(object sender, KeyEventArgs e)
         {

@@ -149,6 +149,31 @@ namespace Tests
             mdi.Close();
         }
 
+        /// <summary>A new record before others by name (insurance company, lot, group, vehicle), saved: Edit and Cancel show it again.</summary>
+        [Theory]
+        [InlineData("frmInsCompMst", "mnuInsCompany", "InsCompMst", "InsCompId", "InsCompName", "cboInsCompName")]
+        [InlineData("frmLotMst", "mnuLot", "LotMst", "LotId", "LotNo", "cboLotNo")]
+        [InlineData("frmAcGrpMst", "accountGroupToolStripMenuItem", "AcGrpMst", "AcGrpId", "AcGrpName", "cboAcGrpName")]
+        [InlineData("frmVehicleMst", "mnuVehicle", "VehicleMst", "VehicleId", "VehicleNumber", "cboVehicleNumber")]
+        public void Master_NewRecordNotLast_StaysShownAfterSave(string form, string menu, string table, string id, string name, string box)
+        {
+            foreach (string other in new[] { "ZZ OTHER A", "ZZ OTHER B" })
+            {
+                if (Rows("select " + id + " from C." + table + " where " + name + " = @p0", other).Rows.Count == 0) { Rows("insert into C." + table + " (" + name + ") values (@p0); insert into Y." + table + " (" + id + "," + name + ") select " + id + "," + name + " from C." + table + " where " + name + " = @p0", other); }
+            }
+            string added = "AA NEW " + DateTime.Now.Ticks.ToString().Substring(9);
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, form, menu);
+            Click(frm, "btnAdd");
+            Field<Control>(frm, box).Text = added;
+            Click(frm, "btnSave");
+            Assert.Equal(0, frm.nAddEditMode);
+            Click(frm, "btnEdit");
+            Click(frm, "btnCancel");
+            Assert.Equal(added, Field<Control>(frm, box).Text);
+            mdi.Close();
+        }
+
         /// <summary>Add after an account with a state: a blank account, its second state not picked for it, and Dr opening.</summary>
         [Fact]
         public void Account_Add_StartsBlankAndSavesWhatTheScreenShows()

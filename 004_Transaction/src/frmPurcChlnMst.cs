@@ -272,6 +272,7 @@ namespace Transaction
         /// </summary>
         private void SetSubGrid()
         {
+            grdSubDet.DataSource = bindingSourceSubDet;
             foreach (DataGridViewColumn objCol in grdSubDet.Columns)
             {
                 if (objCol.Name == "SrNo" || objCol.Name == "ProdNo" || objCol.Name == "Remarks" || objCol.Name == "EngineNo" || objCol.Name == "ChasisNo" || objCol.Name == "Colour" || objCol.Name == "KeyNo")
@@ -283,8 +284,6 @@ namespace Transaction
                     objCol.Visible = false;
                 }
             }
-
-            grdSubDet.DataSource = bindingSourceSubDet;
 
             grdSubDet.Columns["ProdNo"].DisplayIndex = 0;
             grdSubDet.Columns["SrNo"].DisplayIndex = 1;

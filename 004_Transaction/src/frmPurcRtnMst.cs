@@ -381,6 +381,7 @@ namespace Transaction
         /// </summary>
         private void SetSubGrid()
         {
+            grdSubDet.DataSource = bindingSourceProdDet;
             foreach (DataGridViewColumn dc in grdSubDet.Columns)
             {
                 if (dc.Name == "SrNo" || dc.Name == "ProdNo" || dc.Name == "Remarks" || dc.Name == "EngineNo" || dc.Name == "ChasisNo"
@@ -397,7 +398,6 @@ namespace Transaction
 
             // Column lookups by name below need these columns to exist after binding. If any of
             // the seven names is missing, the indexer throws.
-            grdSubDet.DataSource = bindingSourceProdDet;
             grdSubDet.Columns["ProdNo"].DisplayIndex = 0;
             grdSubDet.Columns["SrNo"].DisplayIndex = 1;
             grdSubDet.Columns["Remarks"].DisplayIndex = 2;

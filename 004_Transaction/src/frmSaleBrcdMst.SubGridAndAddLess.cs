@@ -18,6 +18,7 @@ namespace Transaction
         /// </summary>
         private void SetSubGrid()
         {
+            grdSubDet.DataSource = bindingSourceSubDet;
             foreach (DataGridViewColumn Col in grdSubDet.Columns)
             {
                 if (Col.Name == "SrNo" || Col.Name == "ProdNo" || Col.Name == "Remarks" || Col.Name == "EngineNo" ||
@@ -26,7 +27,6 @@ namespace Transaction
                 else
                     Col.Visible = false;
             }
-            grdSubDet.DataSource = bindingSourceSubDet;
             grdSubDet.Columns["ProdNo"].DisplayIndex = 0;
             grdSubDet.Columns["SrNo"].DisplayIndex = 1;
             grdSubDet.Columns["Remarks"].DisplayIndex = 2;

@@ -245,6 +245,7 @@ namespace Transaction
         }
         void SetSubGrid()
         {
+            grdSubDet.DataSource = bindingSourceSubDet;
             foreach (DataGridViewColumn col in grdSubDet.Columns)
             {
                 // Only the identification columns are shown; all other sub-detail fields stay
@@ -260,7 +261,6 @@ namespace Transaction
                 }
             }
 
-            grdSubDet.DataSource = bindingSourceSubDet;
             grdSubDet.Columns["ProdNo"].DisplayIndex = 0;
             grdSubDet.Columns["SrNo"].DisplayIndex = 1;
             grdSubDet.Columns["Remarks"].DisplayIndex = 2;

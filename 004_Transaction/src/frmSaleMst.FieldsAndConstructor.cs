@@ -338,6 +338,7 @@ namespace Transaction
         {
             int Bal = 0;
 
+            grdSubDet.DataSource = bindingSourceSubDet;
             // Only the listed columns stay visible, and all others from the bound source are
             // hidden. This must run before the column lookups below, which throw if a named column
             // is absent.
@@ -353,8 +354,6 @@ namespace Transaction
                     colloop.Visible = false;
                 }
             }
-
-            grdSubDet.DataSource = bindingSourceSubDet;
 
             // ProdNo is shown before SrNo even though SrNo comes first in the list above.
             grdSubDet.Columns["ProdNo"].DisplayIndex = 0;

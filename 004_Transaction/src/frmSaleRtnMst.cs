@@ -337,6 +337,7 @@ namespace Transaction
         {
             int lWidthDiff;
 
+            grdSubDet.DataSource = bindingSourceProdDet;
             // Any column not named in this list is hidden, so new model properties stay invisible
             // unless they are added here.
             foreach (DataGridViewColumn column in grdSubDet.Columns)
@@ -350,7 +351,6 @@ namespace Transaction
                     column.Visible = false;
                 }
             }
-            grdSubDet.DataSource = bindingSourceProdDet;
 
             grdSubDet.Columns["ProdNo"].DisplayIndex = 0;
             grdSubDet.Columns["SrNo"].DisplayIndex = 1;

@@ -352,6 +352,30 @@ namespace Tests
         }
 
         /// <summary>
+        /// A space in the pieces of a line with an item opens the line's serial grid, which shows
+        /// the serial columns only: the ids of the serial row and of its line stay hidden.
+        /// </summary>
+        [Theory]
+        [InlineData("Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice", "PurcSubDetId")]
+        [InlineData("Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn", "PurcRtnSubDetId")]
+        public void PurcMstRtn_SerialGridShowsOnlyItsColumns(string cForm, string cEntry, string cMenu, string cSubId)
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, cForm, cEntry, cMenu);
+            Add(frm, "txtSerialDt");
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            TypeCell(grd, "ColItemId", 0, "COTTON FABRIC");
+            grd.CurrentCell = grd["ColPcs", 0];
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grd, new object[] { Message.Create(grd.Handle, 0x102, (IntPtr)' ', IntPtr.Zero) });
+            Settle();
+            DataGridView grdSubDet = Field<DataGridView>(frm, "grdSubDet");
+            Assert.True(grdSubDet.Visible && grdSubDet.Columns.Contains(cSubId));
+            string[] aShown = { "SrNo", "ProdNo", "Remarks", "EngineNo", "ChasisNo", "Colour", "KeyNo" };
+            Assert.Empty(grdSubDet.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !aShown.Contains(c.Name)).Select(c => c.Name));
+            mdi.Close();
+        }
+
+        /// <summary>
         /// Answers frmPrintOption with Preview for the bill's serial number, and closes the
         /// print preview once it shows the bill's pages.
         /// </summary>

@@ -389,6 +389,32 @@ namespace Tests
         }
 
         /// <summary>
+        /// A space in the pieces of a line with an item opens the line's serial grid, which shows
+        /// the serial columns only: the ids of the serial row and of its line stay hidden.
+        /// </summary>
+        [Theory]
+        [InlineData("frmSaleChlnMst", "SCHL", "mnuSaleChallan", "SaleChlnSubDetId")]
+        [InlineData("frmSaleMst", "SALE", "mnuSaleInvoice", "SaleSubDetId")]
+        [InlineData("frmSaleBrcdMst", "BSAL", "mnuSaleInvBarcode", "SaleSubDetId")]
+        [InlineData("frmSaleRtnMst", "SRTN", "mnuSaleReturn", "SaleRtnSubDetId")]
+        public void SaleScreens_SerialGridShowsOnlyItsColumns(string name, string entry, string menu, string cSubId)
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, name, entry, menu);
+            Click(frm, "btnAdd");
+            EnterLines(frm, new[] { new object[] { 1, 1.0, 10.0 } });
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            grd.CurrentCell = grd["ColPcs", 0];
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grd, new object[] { Message.Create(grd.Handle, 0x102, (IntPtr)' ', IntPtr.Zero) });
+            Settle();
+            DataGridView grdSubDet = Field<DataGridView>(frm, "grdSubDet");
+            Assert.True(grdSubDet.Visible && grdSubDet.Columns.Contains(cSubId));
+            string[] aShown = { "SrNo", "ProdNo", "Remarks", "EngineNo", "ChasisNo", "Colour", "KeyNo" };
+            Assert.Empty(grdSubDet.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !aShown.Contains(c.Name)).Select(c => c.Name));
+            mdi.Close();
+        }
+
+        /// <summary>
         /// Answers the screen's lists (frmSelectionList) as a user does: the row of nId picked in
         /// the first (Enter), every row selected in the next ones (Enter).
         /// </summary>

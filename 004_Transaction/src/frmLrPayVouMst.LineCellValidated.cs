@@ -144,11 +144,12 @@ namespace Transaction
                 {
                     // FldName names the grid column that is multiplied by the rate to give the
                     // amount. Example: 12 pieces at rate 15.5 gives 186.00. Math.Round without a
-                    // mode rounds exact halves to even.
+                    // mode rounds exact halves to even. An amount basis keeps the line's amount as
+                    // it is, so validating the row again does not multiply it again.
                     string lFldName = lRow["FldName"].Tostring().Trim().ToUpper();
                     if (lFldName == colAmt.Name.ToUpper())
                     {
-                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = (Math.Round((grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToInt32() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble()), 2));
+                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = (Math.Round(grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToDouble(), 2));
                     }
                     else if (lFldName == ColPcs.Name.ToUpper())
                     {

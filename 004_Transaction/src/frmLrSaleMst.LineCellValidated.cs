@@ -54,10 +54,11 @@ namespace Transaction
                 {
                     string fName = row["FldName"].Tostring().Trim().ToUpper();
                     // The rate basis row names the column whose value is multiplied by the rate.
-                    // The result is rounded to 2 decimals.
+                    // The result is rounded to 2 decimals. An amount basis keeps the line's amount
+                    // as it is, so validating the row again does not multiply it again.
                     if (fName == colAmt.Name.ToUpper())
                     {
-                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToInt32() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
+                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToDouble(), 2);
                     }
                     else if (fName == ColPcs.Name.ToUpper())
                     {

@@ -193,5 +193,31 @@ namespace Tests
             Assert.Equal(new[] { 1.0, 3, 100, 50, 50 }, new[] { "ItemId", "Pcs", "Rate", "AdvanceAmt", "TAdvanceAmt" }.Select(c => Extension.ToDouble(row[c])).ToArray());
             mdi.Close();
         }
+
+        /// <summary>
+        /// Payment Voucher: a line priced on its packs (3 at 100) and then put on the Amount basis
+        /// keeps its amount of 300 as further cells of the line are left; it is not multiplied by
+        /// the rate again.
+        /// </summary>
+        [Fact]
+        public void PaymentVoucher_AmountBasisKeepsTheAmount()
+        {
+            Form mdi = Mdi();
+            frmNavigation frm = Open(mdi, "frmLrPayVouMst", "PVCH", "mnuPaymentVoucher");
+            Click(frm, "btnAdd");
+            Field<Control>(frm, "txtSerialDt").Text = "19/05/2025";
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            TypeCell(grd, "ColItemId", 0, "COTTON FABRIC");
+            TypeCell(grd, "ColPcs", 0, "3");
+            TypeCell(grd, "ColRateApp", 0, "No of Pack");
+            TypeCell(grd, "ColRate", 0, "100");
+            Assert.Equal(300, Extension.ToDouble(grd["colAmt", 0].Value));
+            TypeCell(grd, "ColRateApp", 0, "Amount");
+            TypeCell(grd, "ColAdvanceAmt", 0, "50");
+            TypeCell(grd, "ColRate", 0, "100");
+            Assert.Equal(300, Extension.ToDouble(grd["colAmt", 0].Value));
+            Click(frm, "btnCancel");
+            mdi.Close();
+        }
     }
 }

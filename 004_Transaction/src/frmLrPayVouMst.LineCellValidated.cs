@@ -161,7 +161,7 @@ namespace Transaction
                     }
                     else if (lFldName == ColQty.Name.ToUpper())
                     {
-                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = (Math.Round((grdPurc.CurrentRow.Cells[ColQty.Name].Value.ToInt32() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble()), 2));
+                        grdPurc.CurrentRow.Cells[colAmt.Name].Value = (Math.Round((grdPurc.CurrentRow.Cells[ColQty.Name].Value.ToDouble() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble()), 2));
                     }
                 }
 

@@ -195,9 +195,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Payment Voucher: a line priced on its packs (3 at 100) and then put on the Amount basis
-        /// keeps its amount of 300 as further cells of the line are left; it is not multiplied by
-        /// the rate again.
+        /// Payment Voucher: a line priced on its charged weight takes the weight as typed (2.5 at
+        /// 120 is 300); put then on the Amount basis it keeps its amount of 300 as further cells
+        /// of the line are left; it is not multiplied by the rate again.
         /// </summary>
         [Fact]
         public void PaymentVoucher_AmountBasisKeepsTheAmount()
@@ -208,13 +208,13 @@ namespace Tests
             Field<Control>(frm, "txtSerialDt").Text = "19/05/2025";
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
             TypeCell(grd, "ColItemId", 0, "COTTON FABRIC");
-            TypeCell(grd, "ColPcs", 0, "3");
-            TypeCell(grd, "ColRateApp", 0, "No of Pack");
-            TypeCell(grd, "ColRate", 0, "100");
+            TypeCell(grd, "ColQty", 0, "2.5");
+            TypeCell(grd, "ColRateApp", 0, "Chrged. Wt");
+            TypeCell(grd, "ColRate", 0, "120");
             Assert.Equal(300, Extension.ToDouble(grd["colAmt", 0].Value));
             TypeCell(grd, "ColRateApp", 0, "Amount");
             TypeCell(grd, "ColAdvanceAmt", 0, "50");
-            TypeCell(grd, "ColRate", 0, "100");
+            TypeCell(grd, "ColRate", 0, "120");
             Assert.Equal(300, Extension.ToDouble(grd["colAmt", 0].Value));
             Click(frm, "btnCancel");
             mdi.Close();

@@ -568,6 +568,14 @@ namespace Tests
             Save(frm);
             DataRow drDisc = Rows("select Amt, DiscAmt from Y.SaleDet where SaleId = @p0 and DiscPer = 10", Extension.ToInt32(tbl.Rows[0]["SaleId"])).Rows[0];
             Assert.Equal(Math.Round(Extension.ToDouble(drDisc["Amt"]) / 10, 2), Extension.ToDouble(drDisc["DiscAmt"]));
+            // A line charged on its charged weight takes the weight as typed: 12.5 at 10 is 125.
+            Click(frm, "btnEdit");
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
+            TypeCell(grd, "ColRateApp", 0, "Chrged. Wt");
+            TypeCell(grd, "ColQty", 0, "12.5");
+            TypeCell(grd, "ColRate", 0, "10");
+            Save(frm);
+            Assert.Equal(125, Extension.ToDouble(Rows("select Amt from Y.SaleDet where SaleId = @p0 and Qty = 12.5", Extension.ToInt32(tbl.Rows[0]["SaleId"])).Rows[0]["Amt"]));
             Delete(frm, "select SaleId from Y.SaleMst where SaleId = @p0", Extension.ToInt32(tbl.Rows[0]["SaleId"]));
             Assert.Equal(0, Rows("select SaleId from Y.SaleMst where Remarks = @p0", cRemarks).Rows.Count);
             mdi.Close();

@@ -356,13 +356,14 @@ namespace Tests
         /// the serial columns only: the ids of the serial row and of its line stay hidden.
         /// </summary>
         [Theory]
-        [InlineData("Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice", "PurcSubDetId")]
-        [InlineData("Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn", "PurcRtnSubDetId")]
-        public void PurcMstRtn_SerialGridShowsOnlyItsColumns(string cForm, string cEntry, string cMenu, string cSubId)
+        [InlineData("Transaction.frmPurcMst", "PURC", "mnuPurchaseInvoice", "PurcSubDetId", "txtSerialDt")]
+        [InlineData("Transaction.frmPurcRtnMst", "PRTN", "mnuPurcReturn", "PurcRtnSubDetId", "txtSerialDt")]
+        [InlineData("Transaction.frmPurcChlnMst", "PCHL", "mnuPurchaseChallan", "PurcChlnSubDetId", "txtChlDt")]
+        public void PurcScreens_SerialGridShowsOnlyItsColumns(string cForm, string cEntry, string cMenu, string cSubId, string cDateBox)
         {
             Form mdi = Mdi();
             frmNavigation frm = Open(mdi, cForm, cEntry, cMenu);
-            Add(frm, "txtSerialDt");
+            Add(frm, cDateBox);
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
             TypeCell(grd, "ColItemId", 0, "COTTON FABRIC");
             grd.CurrentCell = grd["ColPcs", 0];

@@ -5,6 +5,11 @@ namespace Transaction.Models.PurcChlnMst
 {
     public partial class PurcChlnDet
     {
+        public PurcChlnDet()
+        {
+            PurcChlnSubDet = new List<PurcChlnSubDet>();
+        }
+
         public int PurcChlnDetId { get; set; }
         public int PurcChlnId { get; set; }
         /// <summary>

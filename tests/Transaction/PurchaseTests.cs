@@ -366,6 +366,14 @@ namespace Tests
             Add(frm, cDateBox);
             DataGridView grd = Field<DataGridView>(frm, "grdPurc");
             TypeCell(grd, "ColItemId", 0, "COTTON FABRIC");
+            SpaceInPcsShowsOnlyTheSerialColumns(frm, cSubId);
+            mdi.Close();
+        }
+
+        /// <summary>A space in the first line's pieces: the serial grid opens with the serial columns only.</summary>
+        internal static void SpaceInPcsShowsOnlyTheSerialColumns(frmNavigation frm, string cSubId)
+        {
+            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
             grd.CurrentCell = grd["ColPcs", 0];
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grd, new object[] { Message.Create(grd.Handle, 0x102, (IntPtr)' ', IntPtr.Zero) });
             Settle();
@@ -373,7 +381,6 @@ namespace Tests
             Assert.True(grdSubDet.Visible && grdSubDet.Columns.Contains(cSubId));
             string[] aShown = { "SrNo", "ProdNo", "Remarks", "EngineNo", "ChasisNo", "Colour", "KeyNo" };
             Assert.Empty(grdSubDet.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !aShown.Contains(c.Name)).Select(c => c.Name));
-            mdi.Close();
         }
 
         /// <summary>

@@ -403,14 +403,7 @@ namespace Tests
             frmNavigation frm = Open(mdi, name, entry, menu);
             Click(frm, "btnAdd");
             EnterLines(frm, new[] { new object[] { 1, 1.0, 10.0 } });
-            DataGridView grd = Field<DataGridView>(frm, "grdPurc");
-            grd.CurrentCell = grd["ColPcs", 0];
-            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grd, new object[] { Message.Create(grd.Handle, 0x102, (IntPtr)' ', IntPtr.Zero) });
-            Settle();
-            DataGridView grdSubDet = Field<DataGridView>(frm, "grdSubDet");
-            Assert.True(grdSubDet.Visible && grdSubDet.Columns.Contains(cSubId));
-            string[] aShown = { "SrNo", "ProdNo", "Remarks", "EngineNo", "ChasisNo", "Colour", "KeyNo" };
-            Assert.Empty(grdSubDet.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !aShown.Contains(c.Name)).Select(c => c.Name));
+            PurchaseTests.SpaceInPcsShowsOnlyTheSerialColumns(frm, cSubId);
             mdi.Close();
         }
 
